@@ -1,0 +1,125 @@
+namespace BELROREN
+{
+    using System;
+    using PT_BASE;
+
+    /// <summary>
+    /// Request to hand the room owner role to whoever occupies the given slot.
+    /// </summary>
+    [Serializable, ProtoBuf.ProtoContract(Name="CS_PacketChangeMasterReq")]
+    public class CS_PacketChangeMasterReq : ProtoBuf.IExtensible
+    {
+        private PacketID _id1;
+        private PacketID2 _id2;
+        private int _slot;
+        private ProtoBuf.IExtension extensionObject;
+        /// <summary>
+        /// Null unless the constructor hook is installed. Hooks are static and apply to every
+        /// instance of this type.
+        /// </summary>
+        private XLua.LuaTable __Hitfix_xluaStateTable;
+        private static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject;
+        private static XLua.__Gen_Hotfix_Delegate1235 __Hitfix0_get_id1;
+        private static XLua.__Gen_Hotfix_Delegate1236 __Hitfix0_set_id1;
+        private static XLua.__Gen_Hotfix_Delegate1237 __Hitfix0_get_id2;
+        private static XLua.__Gen_Hotfix_Delegate1238 __Hitfix0_set_id2;
+        private static XLua.__Gen_Hotfix_Delegate81 __Hitfix0_get_slot;
+        private static XLua.__Gen_Hotfix_Delegate102 __Hitfix0_set_slot;
+
+        public CS_PacketChangeMasterReq()
+        {
+            if (_c__Hitfix0_ctor != null)
+            {
+                this.__Hitfix_xluaStateTable = _c__Hitfix0_ctor(this);
+            }
+        }
+
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            if (__Hitfix0_GetExtensionObject != null)
+            {
+                return __Hitfix0_GetExtensionObject(this.__Hitfix_xluaStateTable, createIfMissing);
+            }
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+
+        [ProtoBuf.ProtoMember(1, IsRequired=true, Name="id1", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+        public PacketID id1
+        {
+            get
+            {
+                if (__Hitfix0_get_id1 != null)
+                {
+                    return __Hitfix0_get_id1(this.__Hitfix_xluaStateTable);
+                }
+                return this._id1;
+            }
+            set
+            {
+                if (__Hitfix0_set_id1 != null)
+                {
+                    __Hitfix0_set_id1(this.__Hitfix_xluaStateTable, value);
+                }
+                else
+                {
+                    this._id1 = value;
+                }
+            }
+        }
+
+        [ProtoBuf.ProtoMember(2, IsRequired=true, Name="id2", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+        public PacketID2 id2
+        {
+            get
+            {
+                if (__Hitfix0_get_id2 != null)
+                {
+                    return __Hitfix0_get_id2(this.__Hitfix_xluaStateTable);
+                }
+                return this._id2;
+            }
+            set
+            {
+                if (__Hitfix0_set_id2 != null)
+                {
+                    __Hitfix0_set_id2(this.__Hitfix_xluaStateTable, value);
+                }
+                else
+                {
+                    this._id2 = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Target slot for the new owner. It is required, so 0 is always written, and the value is
+        /// not validated here.
+        /// </summary>
+        [ProtoBuf.ProtoMember(3, IsRequired=true, Name="slot", DataFormat=ProtoBuf.DataFormat.TwosComplement)]
+        public int slot
+        {
+            get
+            {
+                if (__Hitfix0_get_slot != null)
+                {
+                    return __Hitfix0_get_slot(this.__Hitfix_xluaStateTable);
+                }
+                return this._slot;
+            }
+            // When a setter hook exists, the local field keeps its default and the value lives
+            // only in script state.
+            set
+            {
+                if (__Hitfix0_set_slot != null)
+                {
+                    __Hitfix0_set_slot(this.__Hitfix_xluaStateTable, value);
+                }
+                else
+                {
+                    this._slot = value;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+namespace BELROREN
+{
+    /// <summary>
+    /// Reply to a gift send; carries only the header ids and the result code.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CS_PacketItemShopSendRes")]
+    public class CS_PacketItemShopSendRes : global::ProtoBuf.IExtensible
+    {
+        public CS_PacketItemShopSendRes() {
+        }
+
+        private PacketID _id1;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"id1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public PacketID id1
+        {
+            get { return _id1; }
+            set { _id1 = value; }
+        }
+        private PacketID2 _id2;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"id2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public PacketID2 id2
+        {
+            get { return _id2; }
+            set { _id2 = value; }
+        }
+        private ret_error_code _res;
+        /// <summary>
+        /// Required result code; unlike the buy reply there is no batch field returned.
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"res", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public ret_error_code res
+        {
+            get { return _res; }
+            set { _res = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    
+}

@@ -1,0 +1,12 @@
+using BELROREN;
+using ProtoBuf;
+
+
+namespace BELROREN
+{
+	[ProtoPartialName(@"CartDataManager")]
+	public partial class CartDataManager
+	{
+	}
+	
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Runs the onFinished delegates one frame after ExcuWorkList is called, not immediately.
+/// </summary>
+public class CallBackAndExcu : LuaBehaviour
+{
+	public List<EventDelegate> onFinished = new List<EventDelegate>();
+
+	public void ExcuWorkList()
+	{
+		StartCoroutine (a ());
+	}
+	IEnumerator a()
+	{
+		yield return 0;
+		EventDelegate.Execute (onFinished);
+	}
+}

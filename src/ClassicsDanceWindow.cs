@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ClassicsDanceWindow : UIWindow
+{
+    /// <summary>
+    /// Base OnOpen is not called; the window only hides the top UI.
+    /// </summary>
+    protected override void OnOpen(params object[] pars)
+    {
+        TopUI.Instance.HideAll();
+    }
+}

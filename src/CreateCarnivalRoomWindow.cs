@@ -1,0 +1,4 @@
+using BELROREN;
+public class CreateCarnivalRoomWindow : CreateRoomWindow
+{
+}

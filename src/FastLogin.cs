@@ -1,0 +1,27 @@
+using UnityEngine;
+using BELROREN;
+using Common;
+
+/// <summary>
+/// Empty behaviour with no logic of its own.
+/// </summary>
+public class FastLogin : LuaBehaviour
+{
+    #region Function
+
+
+    // Use this for initialization
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+
+    #endregion
+
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+using BELROREN;
+
+/// <summary>
+/// Empty behaviour with no logic of its own.
+/// </summary>
+public class Forget : LuaBehaviour
+{
+	#region Function
+	
+
+	// Use this for initialization
+	void Start () {
+	}
+
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	
+	#endregion
+	
+}

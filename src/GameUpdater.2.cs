@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using UnityEngine;
+using XLua;
+using XLua.CSObjectWrap;
+public enum PatchType
+{
+  Released,
+  Freebuild,
+  Unchangeable,
+  Debug,
+}
+public partial class GameUpdater : MonoBehaviour
+{
+  public class goVersionInfo
+  {
+    public string Project;
+    public string BuildType;
+    public string AppVersion;
+    public string BuildNumber;
+    public string DynamicPkg;
+    public string GetFullVersion()
+    {
+      // A missing key yields the empty default, which skips the suffix below.
+      string stringFromKey = UnitySettingManager.GetStringFromKey("UnityResourceVersion", string.Empty);
+      // Keeps the first (index of '.' + 1) * 2 characters. With "1.2.3" and BuildNumber "45" that
+      // gives "1.2." + "45" = "1.2.45". If there is no '.', the prefix is empty. If AppVersion is
+      // shorter than that length, Substring throws.
+      string result = this.AppVersion.Substring(0, (this.AppVersion.IndexOf('.') + 1) * 2) + this.BuildNumber;
+      if (!string.IsNullOrEmpty(stringFromKey))
+      {
+        result += ("." + stringFromKey);
+      }
+      return result;
+    }
+    public string GetAppVersion()
+    {
+      return string.Format("Project: {0}\nBuildType: {1}\nAppVersion: {2}\nBuildNumber: {3}\nAssetsVersion: {4}", new object[]
+      {
+        this.Project,
+        this.BuildType,
+        this.AppVersion,
+        this.BuildNumber,
+        this.DynamicPkg
+      });
+    }
+    public string GetDownloadURL()
+    {
+      // BuildTypeAdditionalSymbol fills both {3} and {8}, once in the folder and once in the file
+      // name.
+      return string.Format("{0}{1}/{2}{3}/{4}_{5}.{6}.{7}_{8}_{9}.apk", new object[]
+      {
+        BaseConfig.ProductURL,
+        this.Project,
+        this.BuildType,
+        BaseConfig.BuildTypeAdditionalSymbol,
+        this.Project,
+        this.BuildType,
+        this.AppVersion,
+        this.BuildNumber,
+        BaseConfig.BuildTypeAdditionalSymbol,
+        BaseConfig.DownloadEditionText
+      });
+    }
+  }
+  public enum goCheckingType
+  {
+    Normal,
+    OnlyCheckingLocalHash,
+    CheckingAllPackageContent,
+  }
+  private enum ConnectState
+  {
+    State_Unknown,
+    State_Connecting,
+    State_Connected,
+    State_Receiving,
+    State_Received,
+    State_Disconnected
+  }
+  [Serializable]
+  public class PackageFileInfo
+  {
+    public string path;
+    public List<string> includes;
+    public List<string> excludes;
+  }
+  public static List<string> _show;
+  private GameUpdater.goCheckingType _goCheckSize = GameUpdater.goCheckingType.CheckingAllPackageContent;
+  private LuaFunction updaterDoneStep;
+  private Thread thread;
+  private byte[] _fileWriteBuffer;
+  public static GameUpdater Instance;
+  private void AddEvent()
+  {
+    // Runs on this MonoBehaviour and stops if its GameObject is disabled or destroyed.
+    base.StartCoroutine(this.DonloadChargeAd());
+  }
+  public void YieldAndCallback(object obj, Action callback)
+  {
+    // obj must hold a boxed int; a boxed long or double throws InvalidCastException.
+    base.StartCoroutine(this._cYieldAndCallback((int)obj, callback));
+  }
+}

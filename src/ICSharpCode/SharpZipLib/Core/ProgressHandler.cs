@@ -1,0 +1,7 @@
+namespace ICSharpCode.SharpZipLib.Core
+{
+	/// <summary>
+	/// Progress reports use the standard sender and event-args pattern.
+	/// </summary>
+	public delegate void ProgressHandler(object sender, ProgressEventArgs e);
+}

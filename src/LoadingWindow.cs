@@ -1,0 +1,9 @@
+using BELROREN;
+using UnityEngine;
+using Client;
+using TableView;
+
+
+public class LoadingWindow : UIWindow
+{
+}

@@ -1,0 +1,19 @@
+/// <summary>
+/// Short-circuits, so the right node is evaluated only when the left one is false.
+/// </summary>
+internal class OrJudgment : AbstractJudgment
+{
+    private AbstractJudgment left;
+    private AbstractJudgment right;
+
+    public OrJudgment(AbstractJudgment left, AbstractJudgment right)
+    {
+        this.left = left;
+        this.right = right;
+    }
+
+    public override bool Judgment()
+    {
+        return this.left.Judgment() || this.right.Judgment();
+    }
+}
