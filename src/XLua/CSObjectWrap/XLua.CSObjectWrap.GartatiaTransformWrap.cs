@@ -1,7 +1,6 @@
 namespace XLua.CSObjectWrap
 {
     using System;
-    using XLua.LuaDLL;
 
     using LuaAPI = XLua.LuaDLL.Lua;
     using RealStatePtr = System.IntPtr;

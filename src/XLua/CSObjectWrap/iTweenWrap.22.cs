@@ -3,7 +3,7 @@ using XLua;
 
 namespace XLua.CSObjectWrap
 {
-    public class iTweenWrap
+    public partial class iTweenWrap
     {
         /// <summary>
         /// The native entry point Lua calls for iTween.scaleFrom. The attribute marks it as a

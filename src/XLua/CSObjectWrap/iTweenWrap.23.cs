@@ -10,7 +10,7 @@ namespace XLua.CSObjectWrap
     /// the argument count and the type at each position. The branches are tested in source order,
     /// so the first shape that fits wins.
     /// </summary>
-    public class iTweenWrap
+    public partial class iTweenWrap
     {
         /// <summary>
         /// Registered as a native Lua C function. The attribute keeps the callback usable as a

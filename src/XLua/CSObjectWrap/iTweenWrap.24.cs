@@ -13,7 +13,7 @@ using System;
 
 namespace XLua.CSObjectWrap
 {
-    public class iTweenWrap
+    public partial class iTweenWrap
     {
 
 		[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

@@ -3,7 +3,7 @@ namespace XLua.CSObjectWrap
     using System;
     using XLua;
 
-    public class iTweenWrap
+    public partial class iTweenWrap
     {
         /// <summary>
         /// Static entry point called from Lua for iTween.fadeFrom. Overloads are chosen by exact

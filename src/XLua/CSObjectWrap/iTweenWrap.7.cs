@@ -8,7 +8,7 @@ namespace XLua.CSObjectWrap
     /// This class is the Lua-facing wrapper for the iTween helper. Lua arguments are matched to one
     /// of the moveByWorld overloads by count and type.
     /// </summary>
-    public class iTweenWrap
+    public partial class iTweenWrap
     {
         /// <summary>
         /// The attribute lets native Lua call this static method through a function pointer on

@@ -1,0 +1,29 @@
+// Stand-in for the xLua runtime: LuaBase, the C# handle of a Lua value, and DelegateBridgeBase.
+using System;
+
+namespace XLua
+{
+	/// <summary>
+	/// xLua keeps the registry reference of the Lua value and its environment here; with no VM the
+	/// reference stays 0 and the environment null.
+	/// </summary>
+	public abstract class LuaBase : IDisposable
+	{
+		protected int luaReference;
+
+		protected LuaEnv luaEnv;
+
+		public virtual void Dispose()
+		{
+		}
+	}
+
+	/// <summary>
+	/// The base of DelegateBridge, whose generated pieces (src/XLua/DelegateBridge*.cs) call the
+	/// referenced Lua function with the error handler kept in errorFuncRef.
+	/// </summary>
+	public abstract class DelegateBridgeBase : LuaBase
+	{
+		protected int errorFuncRef;
+	}
+}
