@@ -1,21 +1,15 @@
 // Stand-in for the xLua runtime: LuaBase, the C# handle of a Lua value, and DelegateBridgeBase.
-using System;
-
 namespace XLua
 {
 	/// <summary>
 	/// xLua keeps the registry reference of the Lua value and its environment here; with no VM the
 	/// reference stays 0 and the environment null.
 	/// </summary>
-	public abstract class LuaBase : IDisposable
+	public abstract class LuaBase
 	{
 		protected int luaReference;
 
 		protected LuaEnv luaEnv;
-
-		public virtual void Dispose()
-		{
-		}
 	}
 
 	/// <summary>

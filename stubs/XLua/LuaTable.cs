@@ -13,17 +13,12 @@ namespace XLua
 
 		public T Get<T>(string key)
 		{
-			return this.Get<string, T>(key);
-		}
-
-		public TValue Get<TKey, TValue>(TKey key)
-		{
 			object value;
-			if (this.fields.TryGetValue(key, out value) && value is TValue)
+			if (this.fields.TryGetValue(key, out value) && value is T)
 			{
-				return (TValue)value;
+				return (T)value;
 			}
-			return default(TValue);
+			return default(T);
 		}
 
 		public void Set<TKey, TValue>(TKey key, TValue value)
@@ -31,7 +26,7 @@ namespace XLua
 			this.fields[key] = value;
 		}
 
-		public override void Dispose()
+		public void Dispose()
 		{
 			this.fields.Clear();
 		}
