@@ -18,6 +18,8 @@ namespace XLua
 
 		private static readonly Regex requireCall = new Regex("\\brequire\\s*\\(?\\s*(?:'([^']*)'|\"([^\"]*)\"|\\[\\[(.*?)\\]\\])");
 
+		public readonly LuaTable Global = new LuaTable();
+
 		public readonly object luaEnvLock = new object();
 
 		public readonly IntPtr rawL = IntPtr.Zero;
@@ -32,15 +34,12 @@ namespace XLua
 
 		public LuaEnv()
 		{
-			this.Global = new LuaTable();
 			ObjectTranslatorPool.Instance.Add(this.rawL, this.translator);
 			foreach (Action<LuaEnv, ObjectTranslator> initer in LuaEnv.initers)
 			{
 				initer(this, this.translator);
 			}
 		}
-
-		public LuaTable Global { get; private set; }
 
 		public static void AddIniter(Action<LuaEnv, ObjectTranslator> initer)
 		{
