@@ -1,0 +1,560 @@
+// Stand-in for the Unity engine: the math types (vectors, quaternion, colours, Mathf, Rect, Bounds, Random).
+using System;
+
+namespace UnityEngine
+{
+	public struct Vector2
+	{
+		public float x;
+		public float y;
+
+		public Vector2(float x, float y) { this.x = x; this.y = y; }
+
+		public static Vector2 zero { get { return new Vector2(0f, 0f); } }
+		public static Vector2 one { get { return new Vector2(1f, 1f); } }
+		public static Vector2 up { get { return new Vector2(0f, 1f); } }
+		public static Vector2 right { get { return new Vector2(1f, 0f); } }
+
+		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
+		public float sqrMagnitude { get { return x * x + y * y; } }
+		public Vector2 normalized { get { float m = magnitude; return m > 1E-05f ? this / m : zero; } }
+
+		public float this[int i] { get { return i == 0 ? x : y; } set { if (i == 0) x = value; else y = value; } }
+
+		public void Set(float x, float y) { this.x = x; this.y = y; }
+		public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
+		public static float Dot(Vector2 a, Vector2 b) { return a.x * b.x + a.y * b.y; }
+		public static Vector2 Lerp(Vector2 a, Vector2 b, float t) { t = Mathf.Clamp01(t); return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t); }
+		public static float Angle(Vector2 from, Vector2 to)
+		{
+			float d = (float)Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
+			if (d < 1E-15f) return 0f;
+			return (float)Math.Acos(Mathf.Clamp(Dot(from, to) / d, -1f, 1f)) * Mathf.Rad2Deg;
+		}
+
+		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
+		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
+		public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
+		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
+		public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
+		public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
+		public static bool operator ==(Vector2 a, Vector2 b) { return (a - b).sqrMagnitude < 9.99999944E-11f; }
+		public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
+		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
+		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
+
+		public override bool Equals(object o) { return o is Vector2 && this == (Vector2)o; }
+		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
+		public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
+	}
+
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
+
+		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+		public Vector3(float x, float y) { this.x = x; this.y = y; this.z = 0f; }
+
+		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
+		public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
+		public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
+		public static Vector3 down { get { return new Vector3(0f, -1f, 0f); } }
+		public static Vector3 left { get { return new Vector3(-1f, 0f, 0f); } }
+		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
+		public static Vector3 forward { get { return new Vector3(0f, 0f, 1f); } }
+		public static Vector3 back { get { return new Vector3(0f, 0f, -1f); } }
+
+		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
+		public Vector3 normalized { get { return Normalize(this); } }
+
+		public float this[int i]
+		{
+			get { return i == 0 ? x : (i == 1 ? y : z); }
+			set { if (i == 0) x = value; else if (i == 1) y = value; else z = value; }
+		}
+
+		public void Set(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+		public void Normalize() { this = Normalize(this); }
+		public static Vector3 Normalize(Vector3 v) { float m = v.magnitude; return m > 1E-05f ? v / m : zero; }
+		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
+		public static float SqrMagnitude(Vector3 v) { return v.sqrMagnitude; }
+		public static float Magnitude(Vector3 v) { return v.magnitude; }
+		public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
+		public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
+		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
+		public void Scale(Vector3 s) { x *= s.x; y *= s.y; z *= s.z; }
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return LerpUnclamped(a, b, t); }
+		public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t) { return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t); }
+		public static Vector3 Slerp(Vector3 a, Vector3 b, float t) { return Lerp(a, b, t); }
+		public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
+		public static Vector3 Max(Vector3 a, Vector3 b) { return new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)); }
+		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDelta)
+		{
+			Vector3 d = target - current;
+			float m = d.magnitude;
+			if (m <= maxDelta || m < 1E-05f) return target;
+			return current + d / m * maxDelta;
+		}
+		public static Vector3 Project(Vector3 v, Vector3 n) { float s = Dot(n, n); return s < 1E-15f ? zero : n * (Dot(v, n) / s); }
+		public static Vector3 ClampMagnitude(Vector3 v, float max) { return v.sqrMagnitude > max * max ? v.normalized * max : v; }
+		public static float Angle(Vector3 from, Vector3 to)
+		{
+			float d = (float)Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
+			if (d < 1E-15f) return 0f;
+			return (float)Math.Acos(Mathf.Clamp(Dot(from, to) / d, -1f, 1f)) * Mathf.Rad2Deg;
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
+		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
+		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
+		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+		public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
+		public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 9.99999944E-11f; }
+		public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
+
+		public override bool Equals(object o) { return o is Vector3 && this == (Vector3)o; }
+		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
+		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
+	}
+
+	public struct Vector4
+	{
+		public float x;
+		public float y;
+		public float z;
+		public float w;
+
+		public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+
+		public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
+		public static Vector4 one { get { return new Vector4(1f, 1f, 1f, 1f); } }
+
+		public static Vector4 Lerp(Vector4 a, Vector4 b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			return new Vector4(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t);
+		}
+
+		public static Vector4 operator +(Vector4 a, Vector4 b) { return new Vector4(a.x + b.x, a.y + b.y, a.z + b.z, a.w + b.w); }
+		public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
+		public static Vector4 operator *(Vector4 a, float d) { return new Vector4(a.x * d, a.y * d, a.z * d, a.w * d); }
+		public static Vector4 operator /(Vector4 a, float d) { return new Vector4(a.x / d, a.y / d, a.z / d, a.w / d); }
+		public static bool operator ==(Vector4 a, Vector4 b) { return a.x == b.x && a.y == b.y && a.z == b.z && a.w == b.w; }
+		public static bool operator !=(Vector4 a, Vector4 b) { return !(a == b); }
+		public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0f); }
+		public static implicit operator Vector3(Vector4 v) { return new Vector3(v.x, v.y, v.z); }
+
+		public override bool Equals(object o) { return o is Vector4 && this == (Vector4)o; }
+		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
+		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+	}
+
+	public struct Quaternion
+	{
+		public float x;
+		public float y;
+		public float z;
+		public float w;
+
+		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+
+		public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
+
+		// Unity's order: z, then x, then y (in degrees).
+		public static Quaternion Euler(float x, float y, float z)
+		{
+			float d = Mathf.Deg2Rad * 0.5f;
+			Quaternion qx = new Quaternion((float)Math.Sin(x * d), 0f, 0f, (float)Math.Cos(x * d));
+			Quaternion qy = new Quaternion(0f, (float)Math.Sin(y * d), 0f, (float)Math.Cos(y * d));
+			Quaternion qz = new Quaternion(0f, 0f, (float)Math.Sin(z * d), (float)Math.Cos(z * d));
+			return qy * qx * qz;
+		}
+		public static Quaternion Euler(Vector3 e) { return Euler(e.x, e.y, e.z); }
+
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				// Inverse of Euler above (R = Ry * Rx * Rz).
+				float sx = 2f * (w * x - y * z);
+				float ex = Math.Abs(sx) >= 1f ? (float)(Math.Sign(sx) * Math.PI / 2) : (float)Math.Asin(sx);
+				float ey = (float)Math.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y));
+				float ez = (float)Math.Atan2(2f * (x * y + w * z), 1f - 2f * (x * x + z * z));
+				return new Vector3(Wrap(ex * Mathf.Rad2Deg), Wrap(ey * Mathf.Rad2Deg), Wrap(ez * Mathf.Rad2Deg));
+			}
+			set { this = Euler(value); }
+		}
+
+		private static float Wrap(float a)
+		{
+			a %= 360f;
+			return a < 0f ? a + 360f : a;
+		}
+
+		public static Quaternion AngleAxis(float angle, Vector3 axis)
+		{
+			axis = axis.normalized;
+			float h = angle * Mathf.Deg2Rad * 0.5f;
+			float s = (float)Math.Sin(h);
+			return new Quaternion(axis.x * s, axis.y * s, axis.z * s, (float)Math.Cos(h));
+		}
+
+		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
+		public static Quaternion LookRotation(Vector3 forward, Vector3 up)
+		{
+			forward = forward.normalized;
+			if (forward.sqrMagnitude < 1E-10f) return identity;
+			Vector3 right = Vector3.Cross(up, forward).normalized;
+			if (right.sqrMagnitude < 1E-10f) right = Vector3.Cross(Vector3.forward, forward).normalized;
+			up = Vector3.Cross(forward, right);
+			float m00 = right.x, m01 = up.x, m02 = forward.x;
+			float m10 = right.y, m11 = up.y, m12 = forward.y;
+			float m20 = right.z, m21 = up.z, m22 = forward.z;
+			float tr = m00 + m11 + m22;
+			Quaternion q;
+			if (tr > 0f)
+			{
+				float s = (float)Math.Sqrt(tr + 1f) * 2f;
+				q = new Quaternion((m21 - m12) / s, (m02 - m20) / s, (m10 - m01) / s, 0.25f * s);
+			}
+			else if (m00 > m11 && m00 > m22)
+			{
+				float s = (float)Math.Sqrt(1f + m00 - m11 - m22) * 2f;
+				q = new Quaternion(0.25f * s, (m01 + m10) / s, (m02 + m20) / s, (m21 - m12) / s);
+			}
+			else if (m11 > m22)
+			{
+				float s = (float)Math.Sqrt(1f + m11 - m00 - m22) * 2f;
+				q = new Quaternion((m01 + m10) / s, 0.25f * s, (m12 + m21) / s, (m02 - m20) / s);
+			}
+			else
+			{
+				float s = (float)Math.Sqrt(1f + m22 - m00 - m11) * 2f;
+				q = new Quaternion((m02 + m20) / s, (m12 + m21) / s, 0.25f * s, (m10 - m01) / s);
+			}
+			return q;
+		}
+
+		public static float Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
+		public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
+		public static float Angle(Quaternion a, Quaternion b) { float d = Math.Min(Math.Abs(Dot(a, b)), 1f); return d > 0.999999f ? 0f : (float)Math.Acos(d) * 2f * Mathf.Rad2Deg; }
+
+		public static Quaternion Lerp(Quaternion a, Quaternion b, float t) { return LerpUnclamped(a, b, Mathf.Clamp01(t)); }
+		private static Quaternion LerpUnclamped(Quaternion a, Quaternion b, float t)
+		{
+			if (Dot(a, b) < 0f) b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
+			return Normalize(new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t));
+		}
+		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			float d = Dot(a, b);
+			if (d < 0f) { b = new Quaternion(-b.x, -b.y, -b.z, -b.w); d = -d; }
+			if (d > 0.9995f) return LerpUnclamped(a, b, t);
+			float th = (float)Math.Acos(d);
+			float s = (float)Math.Sin(th);
+			float wa = (float)Math.Sin((1f - t) * th) / s, wb = (float)Math.Sin(t * th) / s;
+			return new Quaternion(a.x * wa + b.x * wb, a.y * wa + b.y * wb, a.z * wa + b.z * wb, a.w * wa + b.w * wb);
+		}
+		public static Quaternion RotateTowards(Quaternion from, Quaternion to, float maxDegrees)
+		{
+			float a = Angle(from, to);
+			return a == 0f ? to : Slerp(from, to, Math.Min(1f, maxDegrees / a));
+		}
+
+		private static Quaternion Normalize(Quaternion q)
+		{
+			float m = (float)Math.Sqrt(Dot(q, q));
+			return m < 1E-10f ? identity : new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
+		}
+
+		public static Quaternion operator *(Quaternion a, Quaternion b)
+		{
+			return new Quaternion(
+				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+				a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
+				a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
+				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+		}
+
+		public static Vector3 operator *(Quaternion q, Vector3 v)
+		{
+			float x2 = q.x * 2f, y2 = q.y * 2f, z2 = q.z * 2f;
+			float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2, xy = q.x * y2, xz = q.x * z2, yz = q.y * z2;
+			float wx = q.w * x2, wy = q.w * y2, wz = q.w * z2;
+			return new Vector3(
+				(1f - (yy + zz)) * v.x + (xy - wz) * v.y + (xz + wy) * v.z,
+				(xy + wz) * v.x + (1f - (xx + zz)) * v.y + (yz - wx) * v.z,
+				(xz - wy) * v.x + (yz + wx) * v.y + (1f - (xx + yy)) * v.z);
+		}
+
+		public static bool operator ==(Quaternion a, Quaternion b) { return Dot(a, b) > 0.999999f; }
+		public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
+
+		public override bool Equals(object o) { return o is Quaternion && this == (Quaternion)o; }
+		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
+		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
+	}
+
+	public struct Matrix4x4
+	{
+		// Column-major like Unity: mRC is row R, column C.
+		public float m00, m10, m20, m30, m01, m11, m21, m31, m02, m12, m22, m32, m03, m13, m23, m33;
+
+		public static Matrix4x4 identity { get { Matrix4x4 m = new Matrix4x4(); m.m00 = m.m11 = m.m22 = m.m33 = 1f; return m; } }
+
+		public float this[int row, int column]
+		{
+			get
+			{
+				switch (row + column * 4)
+				{
+					case 0: return m00; case 1: return m10; case 2: return m20; case 3: return m30;
+					case 4: return m01; case 5: return m11; case 6: return m21; case 7: return m31;
+					case 8: return m02; case 9: return m12; case 10: return m22; case 11: return m32;
+					case 12: return m03; case 13: return m13; case 14: return m23; default: return m33;
+				}
+			}
+			set
+			{
+				switch (row + column * 4)
+				{
+					case 0: m00 = value; break; case 1: m10 = value; break; case 2: m20 = value; break; case 3: m30 = value; break;
+					case 4: m01 = value; break; case 5: m11 = value; break; case 6: m21 = value; break; case 7: m31 = value; break;
+					case 8: m02 = value; break; case 9: m12 = value; break; case 10: m22 = value; break; case 11: m32 = value; break;
+					case 12: m03 = value; break; case 13: m13 = value; break; case 14: m23 = value; break; default: m33 = value; break;
+				}
+			}
+		}
+
+		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
+		{
+			Matrix4x4 m = identity;
+			Vector3 cx = q * new Vector3(s.x, 0f, 0f), cy = q * new Vector3(0f, s.y, 0f), cz = q * new Vector3(0f, 0f, s.z);
+			m.m00 = cx.x; m.m10 = cx.y; m.m20 = cx.z;
+			m.m01 = cy.x; m.m11 = cy.y; m.m21 = cy.z;
+			m.m02 = cz.x; m.m12 = cz.y; m.m22 = cz.z;
+			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z;
+			return m;
+		}
+
+		public Vector3 MultiplyPoint(Vector3 v) { return MultiplyPoint3x4(v); }
+		public Vector3 MultiplyPoint3x4(Vector3 v)
+		{
+			return new Vector3(m00 * v.x + m01 * v.y + m02 * v.z + m03, m10 * v.x + m11 * v.y + m12 * v.z + m13, m20 * v.x + m21 * v.y + m22 * v.z + m23);
+		}
+		public Vector3 MultiplyVector(Vector3 v)
+		{
+			return new Vector3(m00 * v.x + m01 * v.y + m02 * v.z, m10 * v.x + m11 * v.y + m12 * v.z, m20 * v.x + m21 * v.y + m22 * v.z);
+		}
+
+		public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
+		{
+			Matrix4x4 r = new Matrix4x4();
+			for (int i = 0; i < 4; i++)
+				for (int j = 0; j < 4; j++)
+				{
+					float s = 0f;
+					for (int k = 0; k < 4; k++) s += a[i, k] * b[k, j];
+					r[i, j] = s;
+				}
+			return r;
+		}
+	}
+
+	public struct Color
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+		public Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; this.a = 1f; }
+
+		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
+		public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
+		public static Color red { get { return new Color(1f, 0f, 0f, 1f); } }
+		public static Color green { get { return new Color(0f, 1f, 0f, 1f); } }
+		public static Color blue { get { return new Color(0f, 0f, 1f, 1f); } }
+		public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f, 1f); } }
+		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
+		public static Color grey { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
+		public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
+
+		public static Color Lerp(Color a, Color b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
+		}
+
+		public static Color operator +(Color a, Color b) { return new Color(a.r + b.r, a.g + b.g, a.b + b.b, a.a + b.a); }
+		public static Color operator -(Color a, Color b) { return new Color(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a); }
+		public static Color operator *(Color a, Color b) { return new Color(a.r * b.r, a.g * b.g, a.b * b.b, a.a * b.a); }
+		public static Color operator *(Color a, float d) { return new Color(a.r * d, a.g * d, a.b * d, a.a * d); }
+		public static Color operator *(float d, Color a) { return new Color(a.r * d, a.g * d, a.b * d, a.a * d); }
+		public static Color operator /(Color a, float d) { return new Color(a.r / d, a.g / d, a.b / d, a.a / d); }
+		public static bool operator ==(Color a, Color b) { return a.r == b.r && a.g == b.g && a.b == b.b && a.a == b.a; }
+		public static bool operator !=(Color a, Color b) { return !(a == b); }
+		public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
+		public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }
+
+		public override bool Equals(object o) { return o is Color && this == (Color)o; }
+		public override int GetHashCode() { return r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ (a.GetHashCode() >> 1); }
+		public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
+	}
+
+	public struct Color32
+	{
+		public byte r;
+		public byte g;
+		public byte b;
+		public byte a;
+
+		public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+
+		public static implicit operator Color32(Color c)
+		{
+			return new Color32((byte)Math.Round(Mathf.Clamp01(c.r) * 255f), (byte)Math.Round(Mathf.Clamp01(c.g) * 255f), (byte)Math.Round(Mathf.Clamp01(c.b) * 255f), (byte)Math.Round(Mathf.Clamp01(c.a) * 255f));
+		}
+		public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
+		public override string ToString() { return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a); }
+	}
+
+	public static class Mathf
+	{
+		public const float PI = 3.14159274f;
+		public const float Deg2Rad = 0.0174532924f;
+		public const float Rad2Deg = 57.29578f;
+		public const float Epsilon = 1.401298E-45f;
+		public const float Infinity = float.PositiveInfinity;
+		public const float NegativeInfinity = float.NegativeInfinity;
+
+		public static float Abs(float f) { return Math.Abs(f); }
+		public static int Abs(int i) { return Math.Abs(i); }
+		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
+		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
+		public static float Exp(float p) { return (float)Math.Exp(p); }
+		public static float Log(float f) { return (float)Math.Log(f); }
+		public static float Log(float f, float p) { return (float)Math.Log(f, p); }
+		public static float Log10(float f) { return (float)Math.Log10(f); }
+		public static float Sin(float f) { return (float)Math.Sin(f); }
+		public static float Cos(float f) { return (float)Math.Cos(f); }
+		public static float Tan(float f) { return (float)Math.Tan(f); }
+		public static float Asin(float f) { return (float)Math.Asin(f); }
+		public static float Acos(float f) { return (float)Math.Acos(f); }
+		public static float Atan(float f) { return (float)Math.Atan(f); }
+		public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
+		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
+		public static float Floor(float f) { return (float)Math.Floor(f); }
+		public static float Ceil(float f) { return (float)Math.Ceiling(f); }
+		public static float Round(float f) { return (float)Math.Round(f); }
+		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
+		public static int RoundToInt(float f) { return (int)Math.Round(f); }
+		public static float Min(float a, float b) { return a < b ? a : b; }
+		public static int Min(int a, int b) { return a < b ? a : b; }
+		public static float Min(params float[] values) { float m = values.Length > 0 ? values[0] : 0f; foreach (float v in values) if (v < m) m = v; return m; }
+		public static float Max(float a, float b) { return a > b ? a : b; }
+		public static int Max(int a, int b) { return a > b ? a : b; }
+		public static float Max(params float[] values) { float m = values.Length > 0 ? values[0] : 0f; foreach (float v in values) if (v > m) m = v; return m; }
+		public static float Clamp(float v, float min, float max) { return v < min ? min : (v > max ? max : v); }
+		public static int Clamp(int v, int min, int max) { return v < min ? min : (v > max ? max : v); }
+		public static float Clamp01(float v) { return v < 0f ? 0f : (v > 1f ? 1f : v); }
+		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+		public static float LerpUnclamped(float a, float b, float t) { return a + (b - a) * t; }
+		public static float InverseLerp(float a, float b, float v) { return a != b ? Clamp01((v - a) / (b - a)) : 0f; }
+		public static float MoveTowards(float current, float target, float maxDelta) { return Math.Abs(target - current) <= maxDelta ? target : current + Sign(target - current) * maxDelta; }
+		public static float Repeat(float t, float length) { return Clamp(t - Floor(t / length) * length, 0f, length); }
+		public static float PingPong(float t, float length) { t = Repeat(t, length * 2f); return length - Math.Abs(t - length); }
+		public static bool Approximately(float a, float b) { return Math.Abs(b - a) < Math.Max(1E-06f * Math.Max(Math.Abs(a), Math.Abs(b)), 1.121039E-44f); }
+		public static float SmoothStep(float from, float to, float t) { t = Clamp01(t); t = -2f * t * t * t + 3f * t * t; return to * t + from * (1f - t); }
+		public static int NextPowerOfTwo(int v) { int p = 1; while (p < v) p <<= 1; return p; }
+		public static bool IsPowerOfTwo(int v) { return v > 0 && (v & (v - 1)) == 0; }
+	}
+
+	public struct Rect
+	{
+		public float x;
+		public float y;
+		public float width;
+		public float height;
+
+		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+
+		public float xMin { get { return x; } set { width += x - value; x = value; } }
+		public float yMin { get { return y; } set { height += y - value; y = value; } }
+		public float xMax { get { return x + width; } set { width = value - x; } }
+		public float yMax { get { return y + height; } set { height = value - y; } }
+		public float left { get { return x; } }
+		public float right { get { return x + width; } }
+		public float top { get { return y; } }
+		public float bottom { get { return y + height; } }
+		public Vector2 position { get { return new Vector2(x, y); } set { x = value.x; y = value.y; } }
+		public Vector2 size { get { return new Vector2(width, height); } set { width = value.x; height = value.y; } }
+		public Vector2 center { get { return new Vector2(x + width / 2f, y + height / 2f); } set { x = value.x - width / 2f; y = value.y - height / 2f; } }
+
+		public bool Contains(Vector2 p) { return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax; }
+		public bool Contains(Vector3 p) { return Contains((Vector2)p); }
+		public bool Overlaps(Rect o) { return o.xMax > xMin && o.xMin < xMax && o.yMax > yMin && o.yMin < yMax; }
+
+		public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
+		public static bool operator !=(Rect a, Rect b) { return !(a == b); }
+		public override bool Equals(object o) { return o is Rect && this == (Rect)o; }
+		public override int GetHashCode() { return x.GetHashCode() ^ (width.GetHashCode() << 2) ^ (y.GetHashCode() >> 2) ^ (height.GetHashCode() >> 1); }
+		public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
+	}
+
+	public struct Bounds
+	{
+		private Vector3 m_Center;
+		private Vector3 m_Extents;
+
+		public Bounds(Vector3 center, Vector3 size) { m_Center = center; m_Extents = size * 0.5f; }
+
+		public Vector3 center { get { return m_Center; } set { m_Center = value; } }
+		public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
+		public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
+		public Vector3 min { get { return m_Center - m_Extents; } set { SetMinMax(value, max); } }
+		public Vector3 max { get { return m_Center + m_Extents; } set { SetMinMax(min, value); } }
+
+		public void SetMinMax(Vector3 min, Vector3 max) { m_Extents = (max - min) * 0.5f; m_Center = min + m_Extents; }
+		public void Encapsulate(Vector3 p) { SetMinMax(Vector3.Min(min, p), Vector3.Max(max, p)); }
+		public void Encapsulate(Bounds b) { Encapsulate(b.min); Encapsulate(b.max); }
+		public void Expand(float amount) { m_Extents += new Vector3(amount, amount, amount) * 0.5f; }
+		public bool Contains(Vector3 p) { Vector3 a = min, b = max; return p.x >= a.x && p.y >= a.y && p.z >= a.z && p.x <= b.x && p.y <= b.y && p.z <= b.z; }
+		public bool Intersects(Bounds o) { return min.x <= o.max.x && max.x >= o.min.x && min.y <= o.max.y && max.y >= o.min.y && min.z <= o.max.z && max.z >= o.min.z; }
+	}
+
+	public struct Ray
+	{
+		public Vector3 origin;
+		public Vector3 direction;
+
+		public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+
+		public Vector3 GetPoint(float distance) { return origin + direction * distance; }
+	}
+
+	public static class Random
+	{
+		private static System.Random rng = new System.Random();
+
+		public static int seed { set { rng = new System.Random(value); } }
+		public static float value { get { return (float)rng.NextDouble(); } }
+		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
+		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
+		public static Vector3 insideUnitSphere
+		{
+			get { Vector3 v; do { v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); } while (v.sqrMagnitude > 1f); return v; }
+		}
+		public static Vector2 insideUnitCircle
+		{
+			get { Vector2 v; do { v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); } while (v.sqrMagnitude > 1f); return v; }
+		}
+	}
+}

@@ -1,0 +1,176 @@
+// Stand-in for the Unity engine: the frame loop that the start program and the tests drive, and Time.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+	public static class PlayerLoop
+	{
+		internal class InvokeEntry
+		{
+			public MonoBehaviour owner;
+			public string method;
+			public float due;
+			public float rate;
+		}
+
+		private class PendingDestroy
+		{
+			public Object target;
+			public float due;
+		}
+
+		private class PendingScene
+		{
+			public string name;
+			public bool additive;
+			public AsyncOperation operation;
+		}
+
+		internal static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
+		internal static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
+		internal static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
+		private static readonly List<PendingDestroy> s_Destroys = new List<PendingDestroy>();
+		private static readonly List<PendingScene> s_Scenes = new List<PendingScene>();
+		private static readonly Dictionary<string, Action> s_SceneLoaders = new Dictionary<string, Action>();
+
+		// The folder that holds the data files the project ships (resource paths mirror below it).
+		public static string DataRoot = Path.Combine(Directory.GetCurrentDirectory(), "Data");
+
+		// Set by Application.Quit.
+		public static bool QuitRequested;
+
+		public static void RegisterScene(string name, Action load) { s_SceneLoaders[name] = load; }
+
+		internal static void QueueScene(string name, bool additive, AsyncOperation operation)
+		{
+			s_Scenes.Add(new PendingScene { name = name, additive = additive, operation = operation });
+		}
+
+		internal static void QueueDestroy(Object target, float delay)
+		{
+			s_Destroys.Add(new PendingDestroy { target = target, due = Time.time + delay });
+		}
+
+		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method)
+		{
+			Coroutine c = new Coroutine { m_Owner = owner, m_Root = routine, m_Method = method };
+			if (routine == null) { c.m_Done = true; return c; }
+			c.m_Stack.Push(routine);
+			s_Coroutines.Add(c);
+			c.Step();
+			return c;
+		}
+
+		internal static void StopCoroutines(MonoBehaviour owner, Predicate<Coroutine> match)
+		{
+			foreach (Coroutine c in s_Coroutines.ToArray())
+				if (c.m_Owner == (object)owner && (match == null || match(c)))
+				{
+					c.m_Done = true;
+					s_Coroutines.Remove(c);
+				}
+		}
+
+		public static void Frame(float deltaTime)
+		{
+			Time.Advance(deltaTime);
+			MonoBehaviour[] all = s_Behaviours.ToArray();
+			foreach (MonoBehaviour b in all)
+				if (b.m_Running && !b.m_Started && !b.m_Destroyed)
+				{
+					b.m_Started = true;
+					b.Send("Start");
+				}
+			Run(all, "FixedUpdate");
+			Run(all, "Update");
+			RunInvokes();
+			RunCoroutines(false);
+			Run(all, "LateUpdate");
+			RunCoroutines(true);
+			RunDestroys();
+			RunScenes();
+		}
+
+		private static void Run(MonoBehaviour[] all, string message)
+		{
+			foreach (MonoBehaviour b in all)
+				if (b.m_Running && b.m_Started && !b.m_Destroyed) b.Send(message);
+		}
+
+		private static void RunInvokes()
+		{
+			foreach (InvokeEntry i in s_Invokes.ToArray())
+			{
+				if (i.due > Time.time || !s_Invokes.Contains(i)) continue;
+				if (i.rate > 0f) i.due += i.rate; else s_Invokes.Remove(i);
+				if (i.owner == null) { s_Invokes.Remove(i); continue; }
+				i.owner.CallByName(i.method, null);
+			}
+		}
+
+		private static void RunCoroutines(bool endOfFrame)
+		{
+			foreach (Coroutine c in s_Coroutines.ToArray())
+			{
+				if (c.m_Owner == null) { c.m_Done = true; s_Coroutines.Remove(c); continue; }
+				if (c.Due(endOfFrame)) c.Step();
+			}
+		}
+
+		private static void RunDestroys()
+		{
+			foreach (PendingDestroy d in s_Destroys.ToArray())
+				if (d.due <= Time.time)
+				{
+					s_Destroys.Remove(d);
+					if (d.target != null) d.target.DestroyNow();
+				}
+		}
+
+		private static void RunScenes()
+		{
+			foreach (PendingScene s in s_Scenes.ToArray())
+			{
+				s_Scenes.Remove(s);
+				if (!s.additive)
+				{
+					foreach (GameObject go in GameObject.s_All.ToArray())
+						if (go.transform.parent == null && !go.m_DontDestroyOnLoad) go.DestroyNow();
+					Time.timeSinceLevelLoad = 0f;
+				}
+				SceneManagement.SceneManager.s_Active = s.name;
+				Action load;
+				if (s_SceneLoaders.TryGetValue(s.name, out load)) load();
+				else Debug.LogWarning("Scene '" + s.name + "' has nothing registered for it.");
+				if (s.operation != null) s.operation.Finish();
+			}
+		}
+	}
+
+	public static class Time
+	{
+		public static float time { get; private set; }
+		public static float deltaTime { get; private set; }
+		public static float unscaledTime { get; private set; }
+		public static float unscaledDeltaTime { get; private set; }
+		public static float realtimeSinceStartup { get; private set; }
+		public static float timeSinceLevelLoad { get; internal set; }
+		public static int frameCount { get; private set; }
+		public static float timeScale = 1f;
+		public static float fixedDeltaTime = 0.02f;
+
+		internal static void Advance(float dt)
+		{
+			unscaledDeltaTime = dt;
+			deltaTime = dt * timeScale;
+			time += deltaTime;
+			timeSinceLevelLoad += deltaTime;
+			unscaledTime += dt;
+			realtimeSinceStartup += dt;
+			frameCount++;
+		}
+	}
+}
