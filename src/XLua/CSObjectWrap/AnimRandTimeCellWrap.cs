@@ -3,6 +3,7 @@ using UnityEngine;
 using XLua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Exposes AnimRandTimeCell to Lua: a two- or three-argument constructor, readable animname and
     /// time, and a setter for animname only.
@@ -35,7 +36,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(typeof(AnimRandTimeCell), L, translator);
 		}
 		
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -72,7 +73,7 @@ namespace XLua.CSObjectWrap
 		
 		
         
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _g_get_animname(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -87,7 +88,7 @@ namespace XLua.CSObjectWrap
             return 1;
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _g_get_time(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -100,7 +101,7 @@ namespace XLua.CSObjectWrap
             return 1;
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _s_set_animname(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);

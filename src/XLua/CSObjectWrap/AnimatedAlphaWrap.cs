@@ -3,6 +3,7 @@ using UnityEngine;
 using XLua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Exposes AnimatedAlpha to Lua with a no-argument constructor and a readable, writable alpha.
     /// </summary>
@@ -31,7 +32,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(typeof(AnimatedAlpha), L, translator);
 		}
 		
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -54,7 +55,7 @@ namespace XLua.CSObjectWrap
 		
 		
         
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _g_get_alpha(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -67,7 +68,7 @@ namespace XLua.CSObjectWrap
             return 1;
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _s_set_alpha(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);

@@ -3,6 +3,7 @@ using UnityEngine;
 using XLua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Exposes AnimatedColor to Lua with a no-argument constructor and a readable, writable color.
     /// </summary>
@@ -30,7 +31,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(typeof(AnimatedColor), L, translator);
 		}
 		
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -53,7 +54,7 @@ namespace XLua.CSObjectWrap
 		
 		
         
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _g_get_color(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -68,7 +69,7 @@ namespace XLua.CSObjectWrap
             return 1;
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _s_set_color(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);

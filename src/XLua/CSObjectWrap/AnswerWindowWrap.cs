@@ -3,6 +3,7 @@ using UnityEngine;
 using XLua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Exposes AnswerWindow: a constructor taking a GameObject, the SetData method and a readable,
     /// writable integer pingJiaID.
@@ -32,7 +33,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(typeof(AnswerWindow), L, translator);
 		}
 		
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -54,7 +55,7 @@ namespace XLua.CSObjectWrap
             return LuaDLL.luaL_error(L, "invalid arguments to AnswerWindow constructor!");
         }
 		
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_SetData(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -78,7 +79,7 @@ namespace XLua.CSObjectWrap
         }
         
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _g_get_pingJiaID(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -92,7 +93,7 @@ namespace XLua.CSObjectWrap
             return 1;
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _s_set_pingJiaID(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);

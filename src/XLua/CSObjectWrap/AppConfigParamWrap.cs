@@ -3,6 +3,7 @@ using UnityEngine;
 using XLua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Exposes AppConfigParam: a no-argument constructor and the static setParam. Instances expose
     /// no members.
@@ -32,7 +33,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(typeof(AppConfigParam), L, translator);
 		}
 		
-		[MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+		[MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(IntPtr L)
         {
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -60,7 +61,7 @@ namespace XLua.CSObjectWrap
         
         
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_setParam_xlua_st_(IntPtr L)
         {
 			try {

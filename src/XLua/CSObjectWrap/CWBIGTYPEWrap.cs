@@ -1,4 +1,6 @@
 using XLua;
+using RealStatePtr = System.IntPtr;
+using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua.CSObjectWrap
 {

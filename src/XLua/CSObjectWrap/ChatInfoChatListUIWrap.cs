@@ -1,8 +1,8 @@
 using System;
 using XLua;
 using System.Collections.Generic;
-
-
+using RealStatePtr = System.IntPtr;
+using LuaAPI = XLua.LuaDLL.Lua;
 namespace XLua.CSObjectWrap
 {
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using XLua;
-
-
+using RealStatePtr = System.IntPtr;
+using LuaAPI = XLua.LuaDLL.Lua;
 namespace XLua.CSObjectWrap
 {
     /// <summary>

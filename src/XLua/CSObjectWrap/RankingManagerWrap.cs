@@ -1,9 +1,10 @@
 using System;
 using XLua;
-
-
+using RealStatePtr = System.IntPtr;
+using LuaAPI = XLua.LuaDLL.Lua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Lua binding for RankingManager. It exposes two instance methods and a static Instance
     /// getter, and gives Lua no way to construct one.
@@ -39,7 +40,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(type, L, translator);
         }
 
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(RealStatePtr L)
         {
 			
@@ -49,7 +50,7 @@ namespace XLua.CSObjectWrap
         }
         
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_GetRankList(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -72,7 +73,7 @@ namespace XLua.CSObjectWrap
 			}
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_GetRankRewardId(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -103,7 +104,7 @@ namespace XLua.CSObjectWrap
         
         
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _g_get_Instance(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);

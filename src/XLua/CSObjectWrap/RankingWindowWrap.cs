@@ -1,9 +1,10 @@
 using System;
 using XLua;
-
-
+using RealStatePtr = System.IntPtr;
+using LuaAPI = XLua.LuaDLL.Lua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Lua binding for RankingWindow: a parameterless constructor plus two request methods that
     /// each take a rank id.
@@ -33,7 +34,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(type, L, translator);
         }
 
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -57,7 +58,7 @@ namespace XLua.CSObjectWrap
         }
         
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_SendUserInfoReq(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -83,7 +84,7 @@ namespace XLua.CSObjectWrap
 			}
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_SendCoupleInfoReq(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);

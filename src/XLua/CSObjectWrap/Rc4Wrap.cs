@@ -1,9 +1,10 @@
 using System;
 using XLua;
-
-
+using RealStatePtr = System.IntPtr;
+using LuaAPI = XLua.LuaDLL.Lua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Lua binding for Rc4. Only static members are exposed (rc4_go, StringToUnicode and the key
     /// field), so instances carry no methods.
@@ -38,7 +39,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(type, L, translator);
         }
 
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -62,7 +63,7 @@ namespace XLua.CSObjectWrap
         /// <summary>
         /// Static functions have no receiver, so their arguments start at index 1.
         /// </summary>
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_rc4_go_xlua_st_(RealStatePtr L)
         {
             
@@ -95,7 +96,7 @@ namespace XLua.CSObjectWrap
             }
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_StringToUnicode_xlua_st_(RealStatePtr L)
         {
             
@@ -119,7 +120,7 @@ namespace XLua.CSObjectWrap
         
         
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _g_get_key(RealStatePtr L)
         {
             try {
@@ -134,7 +135,7 @@ namespace XLua.CSObjectWrap
         
 		
 		
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _s_set_key(RealStatePtr L)
         {
             try {

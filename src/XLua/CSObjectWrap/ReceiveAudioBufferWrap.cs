@@ -1,9 +1,10 @@
 using System;
 using XLua;
-
-
+using RealStatePtr = System.IntPtr;
+using LuaAPI = XLua.LuaDLL.Lua;
 namespace XLua.CSObjectWrap
 {
+    using LuaDLL = XLua.LuaDLL.Lua;
     /// <summary>
     /// Lua binding for ReceiveAudioBuffer: parameterless construction plus ReceiveData,
     /// StartReceive and StopReceive.
@@ -34,7 +35,7 @@ namespace XLua.CSObjectWrap
 			Utils.EndClassRegister(type, L, translator);
         }
 
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int __CreateInstance(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -59,7 +60,7 @@ namespace XLua.CSObjectWrap
         /// MonoPInvokeCallback lets AOT builds such as IL2CPP hand this static method to native Lua
         /// as a function pointer.
         /// </summary>
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_ReceiveData(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -89,7 +90,7 @@ namespace XLua.CSObjectWrap
 			}
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_StartReceive(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
@@ -115,7 +116,7 @@ namespace XLua.CSObjectWrap
 			}
         }
         
-        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         static int _m_StopReceive(RealStatePtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
