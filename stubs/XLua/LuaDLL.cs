@@ -30,6 +30,7 @@ namespace XLua.LuaDLL
 		public static void xlua_pushuint(IntPtr L, uint value) { }
 		public static void lua_pushuint64(IntPtr L, ulong value) { }
 		public static void lua_pushstring(IntPtr L, string str) { }
+		public static void lua_pushstring(IntPtr L, byte[] str) { }
 		public static void lua_getref(IntPtr L, int reference) { }
 		public static int load_error_func(IntPtr L, int reference) { return lua_gettop(L); }
 		public static int lua_pcall(IntPtr L, int nArgs, int nResults, int errfunc) { return 0; }
