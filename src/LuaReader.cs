@@ -1,0 +1,19 @@
+/// <summary>
+/// Reads the game's Lua scripts for the Lua loader, by path such as "Lua/Main.lua", through
+/// ResourceManager (the asset bundles when they are in use, else Resources).
+/// </summary>
+public class LuaReader : Singleton<LuaReader>
+{
+    /// <summary>
+    /// Null when there is no such file; an empty file counts as none.
+    /// </summary>
+    public byte[] GetLuaFile(string path)
+    {
+        byte[] buffer = Common.ResourceManager.LoadBuffer(path);
+        if (buffer == null || buffer.Length == 0)
+        {
+            return null;
+        }
+        return buffer;
+    }
+}
