@@ -189,6 +189,135 @@ namespace UnityEngine
 
 		internal void Finish() { m_Done = true; }
 	}
+
+	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum KeyCode { None = 0, Escape = 27 }
+	public enum DeviceType { Unknown, Handheld, Console, Desktop }
+	public enum NPOTSupport { None, Restricted, Full }
+	public enum LocationServiceStatus { Stopped, Initializing, Running, Failed }
+
+	public struct Touch
+	{
+		public int fingerId { get; set; }
+		public Vector2 position { get; set; }
+		public TouchPhase phase { get; set; }
+	}
+
+	// No screen, keyboard or touch: nothing is ever pressed.
+	public static class Input
+	{
+		private static readonly LocationService s_Location = new LocationService();
+
+		public static int touchCount { get { return 0; } }
+		public static Touch[] touches { get { return new Touch[0]; } }
+		public static Touch GetTouch(int index) { throw new IndexOutOfRangeException("Index out of bounds."); }
+		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		public static bool GetMouseButtonDown(int button) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return false; }
+		public static bool GetButtonDown(string buttonName) { return false; }
+		public static LocationService location { get { return s_Location; } }
+	}
+
+	public struct LocationInfo
+	{
+		public float latitude { get; set; }
+		public float longitude { get; set; }
+		public double timestamp { get; set; }
+	}
+
+	// The device has no location service that the user enabled.
+	public class LocationService
+	{
+		public bool isEnabledByUser { get { return false; } }
+		public LocationServiceStatus status { get; private set; }
+		public LocationInfo lastData { get { return new LocationInfo(); } }
+		public void Start(float desiredAccuracyInMeters, float updateDistanceInMeters) { status = LocationServiceStatus.Failed; }
+		public void Stop() { status = LocationServiceStatus.Stopped; }
+	}
+
+	public static class Handheld
+	{
+		public static void Vibrate() { }
+	}
+
+	public static class SystemInfo
+	{
+		public static string deviceModel { get { return "PC"; } }
+		public static string deviceName { get { return Environment.MachineName; } }
+		public static string deviceUniqueIdentifier { get { return Environment.MachineName.GetHashCode().ToString("x8") + "0000000000000000"; } }
+		public static DeviceType deviceType { get { return DeviceType.Desktop; } }
+		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
+		public static int processorCount { get { return Environment.ProcessorCount; } }
+		public static int processorFrequency { get { return 2000; } }
+		public static string processorType { get { return "x86_64"; } }
+		public static int systemMemorySize { get { return 8192; } }
+		public static int graphicsDeviceID { get { return 0; } }
+		public static string graphicsDeviceName { get { return "Null Device"; } }
+		public static Rendering.GraphicsDeviceType graphicsDeviceType { get { return Rendering.GraphicsDeviceType.Null; } }
+		public static string graphicsDeviceVendor { get { return ""; } }
+		public static int graphicsDeviceVendorID { get { return 0; } }
+		public static string graphicsDeviceVersion { get { return "NULL 1.0"; } }
+		public static int graphicsMemorySize { get { return 0; } }
+		public static bool graphicsMultiThreaded { get { return false; } }
+		public static int graphicsShaderLevel { get { return 0; } }
+		public static int maxTextureSize { get { return 4096; } }
+		public static NPOTSupport npotSupport { get { return NPOTSupport.Full; } }
+		public static int supportedRenderTargetCount { get { return 1; } }
+		public static bool supports3DTextures { get { return false; } }
+		public static bool supportsAccelerometer { get { return false; } }
+		public static bool supportsComputeShaders { get { return false; } }
+		public static bool supportsGyroscope { get { return false; } }
+		public static bool supportsImageEffects { get { return false; } }
+		public static bool supportsInstancing { get { return false; } }
+		public static bool supportsLocationService { get { return false; } }
+		public static bool supportsRawShadowDepthSampling { get { return false; } }
+		public static bool supportsRenderTextures { get { return false; } }
+		public static bool supportsRenderToCubemap { get { return false; } }
+		public static bool supportsShadows { get { return false; } }
+		public static bool supportsSparseTextures { get { return false; } }
+		public static bool supportsStencil { get { return false; } }
+		public static bool supportsVibration { get { return false; } }
+	}
+
+	// Java is not here: calls do nothing and answer the default.
+	public class AndroidJavaObject : IDisposable
+	{
+		public AndroidJavaObject(string className, params object[] args) { }
+		public void Call(string methodName, params object[] args) { }
+		public T Call<T>(string methodName, params object[] args) { return default(T); }
+		public void CallStatic(string methodName, params object[] args) { }
+		public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
+		public T GetStatic<T>(string fieldName) { return default(T); }
+		public void Dispose() { }
+	}
+
+	public class AndroidJavaClass : AndroidJavaObject
+	{
+		public AndroidJavaClass(string className) : base(className) { }
+	}
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class RequireComponent : Attribute
+	{
+		internal readonly Type m_Type;
+		public RequireComponent(Type requiredComponent) { m_Type = requiredComponent; }
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class ExecuteInEditMode : Attribute
+	{
+	}
+
+	public class UnityException : Exception
+	{
+		public UnityException() { }
+		public UnityException(string message) : base(message) { }
+	}
+}
+
+namespace UnityEngine.Rendering
+{
+	public enum GraphicsDeviceType { Null = 4 }
 }
 
 namespace UnityEngine.SceneManagement

@@ -169,6 +169,8 @@ namespace UnityEngine
 		internal bool m_DontDestroyOnLoad;
 		// A blank object from a resource load: it answers a missing child path or component by adding it empty.
 		internal bool m_Placeholder;
+		// A loaded asset (a prefab): it lives outside the scene, so nothing on it runs.
+		internal bool m_Asset;
 		private string m_Name;
 		public string tag = "Untagged";
 		public int layer;
@@ -186,6 +188,13 @@ namespace UnityEngine
 			if (withTransform) m_Transform = (Transform)CreateComponent(typeof(Transform));
 		}
 
+		internal static GameObject Placeholder(string name)
+		{
+			GameObject go = new GameObject(name);
+			go.m_Placeholder = go.m_Asset = true;
+			return go;
+		}
+
 		internal override string GetName() { return m_Name; }
 		internal override void SetName(string value) { m_Name = value; }
 
@@ -197,7 +206,7 @@ namespace UnityEngine
 			get
 			{
 				for (Transform t = m_Transform; t != null; t = t.m_Parent)
-					if (!t.m_GameObject.m_ActiveSelf) return false;
+					if (!t.m_GameObject.m_ActiveSelf || t.m_GameObject.m_Asset) return false;
 				return !m_Destroyed;
 			}
 		}
@@ -238,6 +247,8 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			if (type == typeof(Transform) && m_Transform != null) return m_Transform;
+			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+				if (GetComponent(r.m_Type) == null) AddComponent(r.m_Type);
 			Component c = CreateComponent(type);
 			if (c is Behaviour) ((Behaviour)c).SyncActive();
 			return c;

@@ -138,7 +138,7 @@ namespace UnityEngine
 				if (!s.additive)
 				{
 					foreach (GameObject go in GameObject.s_All.ToArray())
-						if (go.transform.parent == null && !go.m_DontDestroyOnLoad) go.DestroyNow();
+						if (go.transform.parent == null && !go.m_DontDestroyOnLoad && !go.m_Asset) go.DestroyNow();
 					Time.timeSinceLevelLoad = 0f;
 				}
 				SceneManagement.SceneManager.s_Active = s.name;
