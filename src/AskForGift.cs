@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.IO;
 using BELROREN;
-using CW.Common;
 using System.Linq;
 
 /// <summary>

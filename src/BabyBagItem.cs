@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using BELROREN;
-using CW.Common;
 
 /// <summary>
 /// Bag slot for a baby outfit or item: icon, quality, gender marks, stars, remaining time and

@@ -1,5 +1,4 @@
 using BELROREN;
-using CW.Common;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using XLuaFramework;
 
 public class BlendManager
 {

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.IO;
 using ProtoBuf;
-using CW.Common;
 using BELROREN;
 
 /// <summary>

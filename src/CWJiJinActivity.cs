@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using BELROREN.PacketProcess;
+using BELROREN;
 
 public class CWJiJinActivity : Activity
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELROREN;
-using NetLib;
 
 public class ChatInviteUserInfo : UserInfo
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELROREN;
-using CW.ClientChatLog;
 
 /// <summary>
 /// One chat line shown on the client, whether it came from the server, from a saved log, or was

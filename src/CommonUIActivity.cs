@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using BELROREN.PacketProcess;
 
 public class CommonUIActivity : Activity
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System;
 using Common;
-using GameData;
 using BELROREN;
 using Object = UnityEngine.Object;
 

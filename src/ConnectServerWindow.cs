@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using ProtoBuf;
 using BELROREN;
-using CW.Common;
 using System.IO;
 using XLua;
 /// <summary>

@@ -4,7 +4,6 @@ using Common;
 using BELROREN;
 using XLua.Cast;
 using XLua;
-using BELROREN.Common;
 
 public class ConstellationShopItemInfo : LuaBehaviour
 {

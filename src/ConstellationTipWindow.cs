@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELROREN;
-using CW.Common;
 using System;
 using XLua;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using BELROREN;
-using CW.Common;
-using clientshopinfo;
 using TableView;
 using ProtoBuf;
 using System;

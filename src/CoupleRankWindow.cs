@@ -1,4 +1,3 @@
-using BELROREN.Common;
 using BELROREN;
 using System;
 using TableView;

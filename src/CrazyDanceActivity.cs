@@ -1,5 +1,5 @@
 using UnityEngine;
-using BELROREN.PacketProcess;
+using BELROREN;
 
 public class CrazyDanceActivity : Activity
 {

@@ -1,5 +1,4 @@
 using BELROREN;
-using interop.CSCoreLib.System;
 using System;
 using System.Collections;
 using System.Collections.Generic;

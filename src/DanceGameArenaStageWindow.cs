@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using BELROREN;
-using CW.Common;
 using ProtoBuf;
 using UnityEngine;
 using XLua;

@@ -1,8 +1,7 @@
 using System;
 using UnityEngine;
-using DG.Tweening;
 using Common;
-using CW = CartoonWorld;
+using CW = BELROREN;
 
 public class DanceSongItem : ChildWindow
 {
@@ -84,7 +83,7 @@ public class DanceSongItem : ChildWindow
                 data.Type == CW.ClassicConst.SongType.Default ? "00" : "01", (50000 - data.Sort).ToString("00000"));
             //Star
             m_StarRoot.SetActive(!isRandMode && Room.CurrentRoom!=null && Room.CurrentRoom.RoomInfo.teammode==0);
-            int star = CW.MusicManager.Instance.GetSongStar(mode, (int)data.ID, diff);
+            int star = MusicManager.Instance.GetSongStar(mode, (int)data.ID, diff);
             for (int i = 0; i < 3; i++)
             {
                 m_Stars[i].SetActive(i < star);

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BELROREN;
 using UnityEngine;
 using XLua;
-using ActivityCfg = CFG.Activity;
 
 /// <summary>
 /// Festival panel listing reward tasks with progress and claim or go-to buttons; finish counts are

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using BELROREN;
-using SOLRITIA;
 
 /// <summary>
 /// Quick-match window: the select view picks a play mode and team mode, then the wait view re-sends

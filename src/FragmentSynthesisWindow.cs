@@ -1,5 +1,5 @@
 using UnityEngine;
-using CW.Common;
+using BELROREN;
 using Cross;
 
 public class FragmentSynthesisWindow : UIWindow

@@ -4,7 +4,6 @@ using UnityEngine;
 using Common;
 using BELROREN;
 using XLua;
-using hg.react;
 
 [Hotfix]
 public class FriendShipRank

@@ -1,8 +1,6 @@
 using UnityEngine;
 using BELROREN;
-using TABLE;
 using System.Collections.Generic;
-using DG.Tweening;
 using System.IO;
 using XLua;
 

@@ -1,5 +1,3 @@
-using BestHTTP.JSON;
-using Foundation;
 using System.Threading;
 using UnityEngine;
 using XLua;

@@ -1,4 +1,3 @@
-using BestHTTP.JSON;
 using DiskData;
 using UnityEngine;
 using UnityEngine.UI;

@@ -5,7 +5,6 @@ using UnityEngine;
 using BELROREN;
 using ProtoBuf;
 using XLua;
-using CW.Common;
 
 
 public class GuildBattleMgr : Singleton<GuildBattleMgr> {

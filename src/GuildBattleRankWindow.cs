@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using ProtoBuf;
 using System.IO;
-using TableTool;
 using System;
 using TableView;
 using BELROREN;

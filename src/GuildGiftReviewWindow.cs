@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections.Generic;
 
 using ProtoBuf;
-using CW.Common;
 using BELROREN;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Analytics;
 using BELROREN;
-using EZGUI;
 
 /// <summary>
 /// One cell in the badge grid, holding the badge it shows together with its in-use and locked

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using ProtoBuf;
-using CW.Common;
 using BELROREN;
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Analytics;
 using BELROREN;
 using System.IO;
 using ProtoBuf;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Common;
-using GameData;
 using BELROREN;
 
 /// <summary>

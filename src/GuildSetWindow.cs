@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Common;
-using CW.Common;
 using BELROREN;
 
 public class GuildSetWindow : UIWindow

@@ -7,7 +7,6 @@ using UnityEngine;
 using ProtoBuf;
 
 using BELROREN;
-using BELROREN.Common;
 
 public class HallWindow : UIWindow
 {

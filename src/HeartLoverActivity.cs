@@ -1,7 +1,6 @@
 using BELROREN;
 using UnityEngine;
 using XLua;
-using ActivityCfg = CFG.Activity;
 
 [Hotfix]
 public class HeartLoverActivity : Activity

@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELROREN;
-using NetLib;
 
 /// <summary>
 /// Pending guild-application row whose buttons accept or refuse the player.

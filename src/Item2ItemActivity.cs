@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using XLua;
 using BELROREN;
-using ActivityCfg = CFG.Activity;
 
 /// <summary>
 /// 节日活动物品兑换

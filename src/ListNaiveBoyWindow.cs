@@ -1,6 +1,5 @@
 using BELROREN;
 using UnityEngine;
-using Client;
 using System.Collections.Generic;
 using System.IO;
 using TableView;

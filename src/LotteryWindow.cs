@@ -1,6 +1,5 @@
 using Common;
 using BELROREN;
-using LitJson;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;

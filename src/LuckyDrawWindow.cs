@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using CW.Common;
+using BELROREN;
 
 using DoorEvent;
 
@@ -287,7 +287,7 @@ public class LuckyDrawWindow : UIWindow
         // The icon and its alpha mask are loaded from matching ShopPreview and ShopPreviewAlpha
         // paths using the item's Avatar name.
         icon.mainTexture =
-            BELROREN.Common.ResourceManager.Load<Texture>(
+            ResourceManager.Load<Texture>(
                 PathManager.Instance.GetUIPrefabPath("ShopPreview/" + item.Avatar) +
                 ".png");
         icon.MakePixelPerfect();
@@ -296,7 +296,7 @@ public class LuckyDrawWindow : UIWindow
         {
             alphaComp = icon.gameObject.AddComponent<UITextureAlpha>();
         }
-        alphaComp.SetAlphaTexture(BELROREN.Common.ResourceManager.Load<Texture>(
+        alphaComp.SetAlphaTexture(ResourceManager.Load<Texture>(
                 PathManager.Instance.GetUIPrefabPath("ShopPreviewAlpha/" + item.Avatar + ".png")));
         icon.transform.localScale = new Vector3(0.8f,0.8f,1);
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using BELROREN;
-using CW.Common;
 
 /// <summary>
 /// Gift window. The target is either passed in when opened (a RoleData, or an int serial plus a

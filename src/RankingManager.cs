@@ -4,9 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using ProtoBuf;
 
-using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 
 using BELROREN;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.IO;
 using ProtoBuf;
-using DG.Tweening;
 
 using BELROREN;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Client;
 using System.IO;
 using ProtoBuf;
 using BELROREN;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using CW.Common;
 using UnityEngine;
 using BELROREN;
 using ProtoBuf;

@@ -1,6 +1,4 @@
-using CW.Common;
 using UnityEngine;
-using clientshopinfo;
 using XLua;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using BELROREN.Common;
 
 /// <summary>
 /// A step of a scripted route; m_nType holds one of the constants below and m_data its argument.

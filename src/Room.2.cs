@@ -6,7 +6,6 @@ using System.Security;
 using protocol;
 using XLua;
 using Player;
-using DigitalRuby.RainMaker;
 
 public partial class Room
 {

@@ -1,4 +1,3 @@
-using CW.Message;
 using UnityEngine;
 using XLua;
 

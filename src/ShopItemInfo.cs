@@ -3,7 +3,6 @@ using System;
 using XLua;
 using BELROREN;
 using Common;
-using CW.Message;
 using EventType = CW.Message.EventType;
 
 /// <summary>

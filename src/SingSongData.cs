@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BELROREN;
 using Common;
-using SimpleJSON;
 using UnityEngine;
 using XLua;
 

@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Threading;
 using Common;
 using BELROREN;
-using DG.Tweening;
 using UnityEngine.EventSystems;
-using CW.Common;
 using UnityEngine.Assertions;
 
 /// <summary>

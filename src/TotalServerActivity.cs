@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using ProtoBuf;
 using BELROREN;
-using CW.Common;
 
 /// <summary>
 /// Window for the server-wide event group 8001: shared progress, claimable reward tiers, and a

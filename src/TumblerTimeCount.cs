@@ -1,4 +1,4 @@
-using CW.Common;
+using BELROREN;
 using UnityEngine;
 
 public class TumblerTimeCount : LuaBehaviour

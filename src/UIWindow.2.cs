@@ -1,6 +1,5 @@
 using UnityEngine;
 using XLua;
-using CW.Common;
 
 /// <summary>
 /// Base for UI windows. Every virtual here is a no-op, and Open, Close and Update return false

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CW.Common;
 
 public class UnopenBuilding : UIButtonBase
 {
@@ -10,7 +9,7 @@ public class UnopenBuilding : UIButtonBase
     /// </summary>
     public void _OnClick()
     {
-        if (BELROREN.Common.CUnityUtil.IsNullOrEmply(this.budingName))
+        if (CUnityUtil.IsNullOrEmply(this.budingName))
         {
             Debug.LogError("建筑物名字为空");
             return ;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections; using XLua;
-using CW.Common;
 
 /// <summary>
 /// Update screen driven by calls for resource decompression, with a single static instance set in

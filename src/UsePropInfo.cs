@@ -1,6 +1,4 @@
 using BELROREN;
-using CW.Common;
-using DG.Tweening;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using BELROREN;
-using CW.ClientChatLog;
 
 /// <summary>
 /// Plain copy of a sender's profile kept by ChatManager; CreateByMsg and FillData convert it to and

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BELROREN;
-using CW.Common;
 using ProtoBuf;
 using UnityEngine;
 

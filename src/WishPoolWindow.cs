@@ -1,5 +1,4 @@
 using UnityEngine;
-using CW.Common;
 using BELROREN;
 using ProtoBuf;
 using System.Collections.Generic;

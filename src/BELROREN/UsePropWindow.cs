@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using System.IO;
 using XLua;
-using CW.Common;
 
 namespace BELROREN
 {

@@ -2,7 +2,6 @@
 
 using System.Collections;
 using System.Collections.Generic;
-using Pomelo.DotNetClient;
 using UnityEngine;
 using XLua;
 

@@ -2,7 +2,6 @@ namespace BELROREN.UI
 {
 	using UnityEngine;
 	using XLua;
-	using CW.Common;
 
 	/// <summary>
 	/// Shows upload progress by moving the progress object from its starting position toward the

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using belnora.utility;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
