@@ -74,9 +74,7 @@ public class GameRecordManager : Singleton<GameRecordManager>
             return;
         }
 
-        // A KTV record carries the song sung, so it is read by the sing recorder.
-        GameRecorder recorder = roomInfo.roominfo.roomkind == ROOMKIND.ROOMKIND_KTV ? new SingGameRecorder() : new GameRecorder();
-        recorder = LoadRecorder(file, recorder);
+        GameRecorder recorder = LoadRecorder(file, NewRecorder(roomInfo.roominfo));
         if (recorder == null)
         {
             return;
@@ -87,6 +85,30 @@ public class GameRecordManager : Singleton<GameRecordManager>
         _curFile = file;
         _room = new Room(roomInfo.roominfo, roomInfo.players);
         _room.StartGame(true);
+    }
+
+    /// <summary>
+    /// The recorder kind of the room's game: a KTV room's song, else the dance of its mode (the
+    /// mode id taken % 100, as GuildBattleMgr does).
+    /// </summary>
+    private GameRecorder NewRecorder(PacketRoomInfo roominfo)
+    {
+        if (roominfo.roomkind == ROOMKIND.ROOMKIND_KTV)
+        {
+            return new SingGameRecorder();
+        }
+        switch ((int)roominfo.gamemode % 100)
+        {
+            case (int)GameMode.Classic:
+                return new ClassicsDanceRecoder();
+            case (int)GameMode.Music:
+                return new MusicDanceRecorder();
+            case (int)GameMode.DanceShow:
+                return new TaiguDanceRecorder();
+            case (int)GameMode.Elimination:
+                return new BubbleDanceRecorder();
+        }
+        return new GameRecorder();
     }
 
     private GameRecorder LoadRecorder(string file, GameRecorder recorder)

@@ -117,6 +117,30 @@ namespace CWUtils
             m_keyName2 = keyName2;
         }
 
+        /// <summary>
+        /// The row of both keys, or null.
+        /// </summary>
+        public MetaT GetUnit(object key1, object key2)
+        {
+            MetaT unit = default(MetaT);
+            Dictionary<object, MetaT> units = GetUnits(key1);
+            if (units != null)
+            {
+                units.TryGetValue(key2, out unit);
+            }
+            return unit;
+        }
+
+        /// <summary>
+        /// The rows of the first key, by the second; null when there are none.
+        /// </summary>
+        public Dictionary<object, MetaT> GetUnits(object key1)
+        {
+            Dictionary<object, MetaT> units = null;
+            m_units.TryGetValue(key1, out units);
+            return units;
+        }
+
         protected override bool OnGetUnit(MetaT metaUnit)
         {
             object key1 = DataHash<MetaT>.GetKey(metaUnit, m_keyName1);
