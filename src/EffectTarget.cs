@@ -8,31 +8,31 @@ using UnityEngine;
 /// </summary>
 public class EffectTarget : MonoBehaviour
 {
-    public int m_EffectId;
+    public int effectId;
     public bool m_AwakeShow = true;
     public Vector3 m_AdjustPos;
-    private GameObject m_Effect;
+    public GameObject effect;
 
     void Awake()
     {
-        if (m_EffectId > 0)
+        if (effectId > 0)
         {
-            setEffectId(m_EffectId);
+            setEffectId(effectId);
         }
     }
 
     public void setEffectId(int id)
     {
-        if (m_Effect != null)
+        if (effect != null)
         {
-            Destroy(m_Effect);
+            Destroy(effect);
         }
-        m_EffectId = id;
-        m_Effect = Helper.LoadEffect(id, transform);
-        if (m_Effect != null)
+        effectId = id;
+        effect = Helper.LoadEffect(id, transform);
+        if (effect != null)
         {
-            m_Effect.transform.localPosition = m_AdjustPos;
-            m_Effect.SetActive(m_AwakeShow);
+            effect.transform.localPosition = m_AdjustPos;
+            effect.SetActive(m_AwakeShow);
         }
     }
 
@@ -42,12 +42,12 @@ public class EffectTarget : MonoBehaviour
     public void ShowEffect(float time = 0f)
     {
         StopAllCoroutines();
-        if (m_Effect == null)
+        if (effect == null)
         {
             return;
         }
-        m_Effect.transform.localPosition = m_AdjustPos;
-        m_Effect.SetActive(true);
+        effect.transform.localPosition = m_AdjustPos;
+        effect.SetActive(true);
         if (time > 0)
         {
             StartCoroutine(HideAfter(time));
@@ -63,9 +63,9 @@ public class EffectTarget : MonoBehaviour
     public void HideEffect()
     {
         StopAllCoroutines();
-        if (m_Effect != null)
+        if (effect != null)
         {
-            m_Effect.SetActive(false);
+            effect.SetActive(false);
         }
     }
 

@@ -5,15 +5,10 @@
 public class LuaReader : Singleton<LuaReader>
 {
     /// <summary>
-    /// Null when there is no such file; an empty file counts as none.
+    /// Null when there is no such file.
     /// </summary>
     public byte[] GetLuaFile(string path)
     {
-        byte[] buffer = Common.ResourceManager.LoadBuffer(path);
-        if (buffer == null || buffer.Length == 0)
-        {
-            return null;
-        }
-        return buffer;
+        return Common.ResourceManager.LoadBuffer(path);
     }
 }
