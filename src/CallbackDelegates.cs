@@ -29,7 +29,3 @@ public delegate void TimerFinish(params object[] pars);
 public delegate void ClinetMessage(params object[] pars);
 
 public delegate void AudioClipLoadCallback(AudioClip clip);
-
-public delegate void LoadCallback1(Object obj);
-
-public delegate void LoadCallback2(Object obj, object param);
