@@ -56,7 +56,9 @@ public class EffectWindow : UIWindow
                 PlayNext();
             }
         }
-        return base.OnUpdate(time);
+        // The effects play over the other windows and never keep them from updating.
+        base.OnUpdate(time);
+        return false;
     }
 
     protected override void OnClose()

@@ -178,7 +178,8 @@ namespace BELROREN
 
         /// <summary>
         /// A window asks for this (UIWindow.StartUpdate); it is then updated every frame while it
-        /// is open, until it is destroyed.
+        /// is open, until it is destroyed. The last window asking is updated first, and one whose
+        /// update returns true keeps the frame's update from the windows before it.
         /// </summary>
         public static void AddUpdateWindow(UIWindow window)
         {
@@ -190,11 +191,12 @@ namespace BELROREN
 
         public static void Update(float deltaTime)
         {
-            foreach (UIWindow window in _updateWindows.ToArray())
+            UIWindow[] windows = _updateWindows.ToArray();
+            for (int i = windows.Length - 1; i >= 0; --i)
             {
-                if (window.IsOpen())
+                if (windows[i].IsOpen() && windows[i].Update(deltaTime))
                 {
-                    window.Update(deltaTime);
+                    break;
                 }
             }
         }
