@@ -901,11 +901,6 @@ namespace BELROREN
 		ACTIVITY_VIP = 34,
 	}
 
-	[ProtoContract(Name=@"Activity_Process")]
-	public enum Activity_Process
-	{
-	}
-
 	[ProtoContract(Name=@"BIGTYPE")]
 	public enum BIGTYPE
 	{
