@@ -1,7 +1,6 @@
 namespace BELROREN
 {
     using System;
-    using PT_BASE;
 
     /// <summary>
     /// Request to hand the room owner role to whoever occupies the given slot.

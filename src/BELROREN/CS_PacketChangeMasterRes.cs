@@ -2,7 +2,6 @@ namespace BELROREN
 {
     using System;
     using System.ComponentModel;
-    using PT_BASE;
 
     /// <summary>
     /// Reply to the owner hand-over. res is mandatory and slot is an optional echo of the new

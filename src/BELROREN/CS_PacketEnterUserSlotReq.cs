@@ -1,7 +1,6 @@
 namespace BELROREN
 {
     using System;
-    using PT_BASE;
 
     /// <summary>
     /// Request to move into a user slot. No target is sent, so the server chooses the destination

@@ -2,7 +2,6 @@ namespace BELROREN
 {
     using System;
     using System.ComponentModel;
-    using PT_BASE;
 
     /// <summary>
     /// Reply to a slot move, reporting the result plus the slot entered and the slot left.

@@ -1,7 +1,6 @@
 namespace BELROREN
 {
     using System;
-    using PT_BASE;
 
     /// <summary>
     /// Request to apply an operation to one slot in the room. Both slot and operate are required

@@ -2,7 +2,6 @@ namespace BELROREN
 {
     using System;
     using System.ComponentModel;
-    using PT_BASE;
 
     /// <summary>
     /// Server reply to a slot operation. The required res carries the outcome. slot and operate are

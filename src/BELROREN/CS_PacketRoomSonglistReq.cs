@@ -1,7 +1,6 @@
 namespace BELROREN
 {
     using System;
-    using PT_BASE;
 
     /// <summary>
     /// Request for a room's song list. Only the two packet identifiers are sent, so the room is

@@ -2,7 +2,6 @@ namespace BELROREN
 {
     using System;
     using System.Collections.Generic;
-    using PT_BASE;
 
     /// <summary>
     /// Response carrying the room's songs as two parallel lists, usersn and musicid, paired by

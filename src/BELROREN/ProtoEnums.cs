@@ -1384,4 +1384,11 @@ namespace BELROREN
 	public enum UPDATE_CONFIG
 	{
 	}
+
+	[ProtoContract(Name=@"ChatContent")]
+	public enum ChatContent
+	{
+		[ProtoEnum(Name=@"ChatContentAudio", Value=1)]
+		ChatContentAudio = 1,
+	}
 }
