@@ -1,19 +1,20 @@
 using ProtoBuf;
 
+// Protocol messages and records that no other file holds; each CS_Packet message carries its ids in fields 1 and 2.
 namespace BELROREN
 {
 	[global::System.Serializable, ProtoContract(Name=@"Activity_Process")]
 	public partial class Activity_Process : IExtensible
 	{
 		private int _gotmask;
-		[ProtoMember(1, IsRequired=true, Name=@"gotmask", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"gotmask", DataFormat=DataFormat.TwosComplement)]
 		public int gotmask
 		{
 			get { return this._gotmask; }
 			set { this._gotmask = value; }
 		}
 		private bool _isopen;
-		[ProtoMember(2, IsRequired=true, Name=@"isopen", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"isopen", DataFormat=DataFormat.TwosComplement)]
 		public bool isopen
 		{
 			get { return this._isopen; }
@@ -37,14 +38,14 @@ namespace BELROREN
 	public partial class AnchorInfo : IExtensible
 	{
 		private int _curuser;
-		[ProtoMember(1, IsRequired=true, Name=@"curuser", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"curuser", DataFormat=DataFormat.TwosComplement)]
 		public int curuser
 		{
 			get { return this._curuser; }
 			set { this._curuser = value; }
 		}
-		private string _head_md5;
-		[ProtoMember(2, IsRequired=true, Name=@"head_md5", DataFormat=DataFormat.Default)]
+		private string _head_md5 = "";
+		[ProtoMember(2, IsRequired=false, Name=@"head_md5", DataFormat=DataFormat.Default)]
 		public string head_md5
 		{
 			get { return this._head_md5; }
@@ -131,14 +132,14 @@ namespace BELROREN
 	public partial class AnchorSong : IExtensible
 	{
 		private int _mcash;
-		[ProtoMember(1, IsRequired=true, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
 		public int mcash
 		{
 			get { return this._mcash; }
 			set { this._mcash = value; }
 		}
 		private int _musicid;
-		[ProtoMember(2, IsRequired=true, Name=@"musicid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"musicid", DataFormat=DataFormat.TwosComplement)]
 		public int musicid
 		{
 			get { return this._musicid; }
@@ -169,14 +170,14 @@ namespace BELROREN
 	public partial class BabyAvatar : IExtensible
 	{
 		private int _babyid;
-		[ProtoMember(1, IsRequired=true, Name=@"babyid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"babyid", DataFormat=DataFormat.TwosComplement)]
 		public int babyid
 		{
 			get { return this._babyid; }
 			set { this._babyid = value; }
 		}
 		private int _itemcode;
-		[ProtoMember(2, IsRequired=true, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
 		public int itemcode
 		{
 			get { return this._itemcode; }
@@ -199,74 +200,74 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"BabyInfo")]
 	public partial class BabyInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _activity;
-		[ProtoMember(1, IsRequired=true, Name=@"activity", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"activity", DataFormat=DataFormat.TwosComplement)]
 		public int activity
 		{
 			get { return this._activity; }
 			set { this._activity = value; }
 		}
 		private int _avatarid;
-		[ProtoMember(2, IsRequired=true, Name=@"avatarid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"avatarid", DataFormat=DataFormat.TwosComplement)]
 		public int avatarid
 		{
 			get { return this._avatarid; }
 			set { this._avatarid = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _defaultavatar = new global::System.Collections.Generic.List<int>();
-		[ProtoMember(3, Name=@"defaultavatar", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, Name=@"defaultavatar", DataFormat=DataFormat.TwosComplement)]
 		public global::System.Collections.Generic.List<int> defaultavatar
 		{
 			get { return this._defaultavatar; }
 		}
 		private int _evol;
-		[ProtoMember(4, IsRequired=false, Name=@"evol", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"evol", DataFormat=DataFormat.TwosComplement)]
 		public int evol
 		{
 			get { return this._evol; }
 			set { this._evol = value; }
 		}
 		private int _exp;
-		[ProtoMember(5, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
 		public int exp
 		{
 			get { return this._exp; }
 			set { this._exp = value; }
 		}
 		private int _feed;
-		[ProtoMember(6, IsRequired=false, Name=@"feed", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"feed", DataFormat=DataFormat.TwosComplement)]
 		public int feed
 		{
 			get { return this._feed; }
 			set { this._feed = value; }
 		}
 		private bool _firstname;
-		[ProtoMember(7, IsRequired=false, Name=@"firstname", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"firstname", DataFormat=DataFormat.TwosComplement)]
 		public bool firstname
 		{
 			get { return this._firstname; }
 			set { this._firstname = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(8, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _happy;
-		[ProtoMember(9, IsRequired=false, Name=@"happy", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(10, IsRequired=false, Name=@"happy", DataFormat=DataFormat.TwosComplement)]
 		public int happy
 		{
 			get { return this._happy; }
 			set { this._happy = value; }
-		}
-		private int _id;
-		[ProtoMember(10, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private int _level;
 		[ProtoMember(11, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
@@ -384,14 +385,14 @@ namespace BELROREN
 	public partial class BabyTaskInfo : IExtensible
 	{
 		private int _activity;
-		[ProtoMember(1, IsRequired=true, Name=@"activity", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"activity", DataFormat=DataFormat.TwosComplement)]
 		public int activity
 		{
 			get { return this._activity; }
 			set { this._activity = value; }
 		}
 		private int _exp;
-		[ProtoMember(2, IsRequired=true, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
 		public int exp
 		{
 			get { return this._exp; }
@@ -485,14 +486,14 @@ namespace BELROREN
 	public partial class BabyTaskObj : IExtensible
 	{
 		private int _babyid;
-		[ProtoMember(1, IsRequired=true, Name=@"babyid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"babyid", DataFormat=DataFormat.TwosComplement)]
 		public int babyid
 		{
 			get { return this._babyid; }
 			set { this._babyid = value; }
 		}
 		private int _sec;
-		[ProtoMember(2, IsRequired=true, Name=@"sec", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"sec", DataFormat=DataFormat.TwosComplement)]
 		public int sec
 		{
 			get { return this._sec; }
@@ -523,14 +524,14 @@ namespace BELROREN
 	public partial class BabylevelInfo : IExtensible
 	{
 		private int _activity;
-		[ProtoMember(1, IsRequired=true, Name=@"activity", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"activity", DataFormat=DataFormat.TwosComplement)]
 		public int activity
 		{
 			get { return this._activity; }
 			set { this._activity = value; }
 		}
 		private int _exp;
-		[ProtoMember(2, IsRequired=true, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
 		public int exp
 		{
 			get { return this._exp; }
@@ -561,14 +562,14 @@ namespace BELROREN
 	public partial class BadgeInfo : IExtensible
 	{
 		private int _badgeid;
-		[ProtoMember(1, IsRequired=true, Name=@"badgeid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"badgeid", DataFormat=DataFormat.TwosComplement)]
 		public int badgeid
 		{
 			get { return this._badgeid; }
 			set { this._badgeid = value; }
 		}
-		private string _name;
-		[ProtoMember(2, IsRequired=true, Name=@"name", DataFormat=DataFormat.Default)]
+		private string _name = "";
+		[ProtoMember(2, IsRequired=false, Name=@"name", DataFormat=DataFormat.Default)]
 		public string name
 		{
 			get { return this._name; }
@@ -612,15 +613,15 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"BannerInfo")]
 	public partial class BannerInfo : IExtensible
 	{
-		private string _color;
-		[ProtoMember(1, IsRequired=true, Name=@"color", DataFormat=DataFormat.Default)]
+		private string _color = "";
+		[ProtoMember(1, IsRequired=false, Name=@"color", DataFormat=DataFormat.Default)]
 		public string color
 		{
 			get { return this._color; }
 			set { this._color = value; }
 		}
-		private string _outline;
-		[ProtoMember(2, IsRequired=true, Name=@"outline", DataFormat=DataFormat.Default)]
+		private string _outline = "";
+		[ProtoMember(2, IsRequired=false, Name=@"outline", DataFormat=DataFormat.Default)]
 		public string outline
 		{
 			get { return this._outline; }
@@ -644,14 +645,14 @@ namespace BELROREN
 	public partial class BuyMoneyInfo : IExtensible
 	{
 		private int _gcash;
-		[ProtoMember(1, IsRequired=true, Name=@"gcash", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"gcash", DataFormat=DataFormat.TwosComplement)]
 		public int gcash
 		{
 			get { return this._gcash; }
 			set { this._gcash = value; }
 		}
 		private int _mcash;
-		[ProtoMember(2, IsRequired=true, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
 		public int mcash
 		{
 			get { return this._mcash; }
@@ -668,14 +669,14 @@ namespace BELROREN
 	public partial class BuyTiliInfo : IExtensible
 	{
 		private int _mcash;
-		[ProtoMember(1, IsRequired=true, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
 		public int mcash
 		{
 			get { return this._mcash; }
 			set { this._mcash = value; }
 		}
 		private int _tili;
-		[ProtoMember(2, IsRequired=true, Name=@"tili", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"tili", DataFormat=DataFormat.TwosComplement)]
 		public int tili
 		{
 			get { return this._tili; }
@@ -736,19 +737,19 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _mcash;
-		[ProtoMember(3, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
-		public int mcash
-		{
-			get { return this._mcash; }
-			set { this._mcash = value; }
-		}
 		private ret_error_code _res;
-		[ProtoMember(4, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
 		public ret_error_code res
 		{
 			get { return this._res; }
 			set { this._res = value; }
+		}
+		private int _mcash;
+		[ProtoMember(4, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
+		public int mcash
+		{
+			get { return this._mcash; }
+			set { this._mcash = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -812,19 +813,19 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _getid;
-		[ProtoMember(3, IsRequired=false, Name=@"getid", DataFormat=DataFormat.TwosComplement)]
-		public int getid
-		{
-			get { return this._getid; }
-			set { this._getid = value; }
-		}
 		private int _id;
-		[ProtoMember(4, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
 		public int id
 		{
 			get { return this._id; }
 			set { this._id = value; }
+		}
+		private int _getid;
+		[ProtoMember(4, IsRequired=false, Name=@"getid", DataFormat=DataFormat.TwosComplement)]
+		public int getid
+		{
+			get { return this._getid; }
+			set { this._getid = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -850,40 +851,40 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private int _id;
+		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
+		private ret_error_code _res;
+		[ProtoMember(4, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _getid;
-		[ProtoMember(3, IsRequired=false, Name=@"getid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"getid", DataFormat=DataFormat.TwosComplement)]
 		public int getid
 		{
 			get { return this._getid; }
 			set { this._getid = value; }
 		}
 		private int _gotmask;
-		[ProtoMember(4, IsRequired=false, Name=@"gotmask", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gotmask", DataFormat=DataFormat.TwosComplement)]
 		public int gotmask
 		{
 			get { return this._gotmask; }
 			set { this._gotmask = value; }
 		}
-		private int _id;
-		[ProtoMember(5, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
-		}
 		private int _process;
-		[ProtoMember(6, IsRequired=false, Name=@"process", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"process", DataFormat=DataFormat.TwosComplement)]
 		public int process
 		{
 			get { return this._process; }
 			set { this._process = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(7, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -1153,26 +1154,26 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _babyid;
-		[ProtoMember(3, IsRequired=false, Name=@"babyid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"babyid", DataFormat=DataFormat.TwosComplement)]
 		public int babyid
 		{
 			get { return this._babyid; }
 			set { this._babyid = value; }
 		}
 		private int _newevol;
-		[ProtoMember(4, IsRequired=false, Name=@"newevol", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"newevol", DataFormat=DataFormat.TwosComplement)]
 		public int newevol
 		{
 			get { return this._newevol; }
 			set { this._newevol = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(5, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private int _usersn;
 		[ProtoMember(6, IsRequired=false, Name=@"usersn", DataFormat=DataFormat.TwosComplement)]
@@ -1278,54 +1279,54 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _bgcode;
-		[ProtoMember(3, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
 		public int bgcode
 		{
 			get { return this._bgcode; }
 			set { this._bgcode = value; }
 		}
 		private string _content = "";
-		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _icon;
-		[ProtoMember(6, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
 		private int _level;
-		[ProtoMember(7, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		private int _pencode;
-		[ProtoMember(8, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
 		public int pencode
 		{
 			get { return this._pencode; }
 			set { this._pencode = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(9, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(10, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -1393,19 +1394,19 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _babyexp;
-		[ProtoMember(3, IsRequired=false, Name=@"babyexp", DataFormat=DataFormat.TwosComplement)]
-		public int babyexp
-		{
-			get { return this._babyexp; }
-			set { this._babyexp = value; }
-		}
 		private ret_error_code _res;
-		[ProtoMember(4, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
 		public ret_error_code res
 		{
 			get { return this._res; }
 			set { this._res = value; }
+		}
+		private int _babyexp;
+		[ProtoMember(4, IsRequired=false, Name=@"babyexp", DataFormat=DataFormat.TwosComplement)]
+		public int babyexp
+		{
+			get { return this._babyexp; }
+			set { this._babyexp = value; }
 		}
 		private ShopUnzippedInfo _unzippedinfo;
 		[ProtoMember(5, IsRequired=false, Name=@"unzippedinfo", DataFormat=DataFormat.Default)]
@@ -1731,54 +1732,54 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _bgcode;
-		[ProtoMember(3, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
 		public int bgcode
 		{
 			get { return this._bgcode; }
 			set { this._bgcode = value; }
 		}
 		private string _content = "";
-		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _icon;
-		[ProtoMember(6, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
 		private int _level;
-		[ProtoMember(7, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		private int _pencode;
-		[ProtoMember(8, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
 		public int pencode
 		{
 			get { return this._pencode; }
 			set { this._pencode = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(9, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(10, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -1846,54 +1847,54 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _bgcode;
-		[ProtoMember(3, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
 		public int bgcode
 		{
 			get { return this._bgcode; }
 			set { this._bgcode = value; }
 		}
 		private string _content = "";
-		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _icon;
-		[ProtoMember(6, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
 		private int _level;
-		[ProtoMember(7, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		private int _pencode;
-		[ProtoMember(8, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
 		public int pencode
 		{
 			get { return this._pencode; }
 			set { this._pencode = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(9, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(10, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -1961,54 +1962,54 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _bgcode;
-		[ProtoMember(3, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
 		public int bgcode
 		{
 			get { return this._bgcode; }
 			set { this._bgcode = value; }
 		}
 		private string _content = "";
-		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _icon;
-		[ProtoMember(6, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
 		private int _level;
-		[ProtoMember(7, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		private int _pencode;
-		[ProtoMember(8, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
 		public int pencode
 		{
 			get { return this._pencode; }
 			set { this._pencode = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(9, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(10, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -2076,54 +2077,54 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _bgcode;
-		[ProtoMember(3, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
 		public int bgcode
 		{
 			get { return this._bgcode; }
 			set { this._bgcode = value; }
 		}
 		private string _content = "";
-		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _icon;
-		[ProtoMember(6, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
 		private int _level;
-		[ProtoMember(7, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		private int _pencode;
-		[ProtoMember(8, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
 		public int pencode
 		{
 			get { return this._pencode; }
 			set { this._pencode = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(9, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(10, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -2191,54 +2192,54 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _bgcode;
-		[ProtoMember(3, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
 		public int bgcode
 		{
 			get { return this._bgcode; }
 			set { this._bgcode = value; }
 		}
 		private string _content = "";
-		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _icon;
-		[ProtoMember(6, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
 		private int _level;
-		[ProtoMember(7, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		private int _pencode;
-		[ProtoMember(8, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
 		public int pencode
 		{
 			get { return this._pencode; }
 			set { this._pencode = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(9, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(10, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -2306,54 +2307,54 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _bgcode;
-		[ProtoMember(3, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"bgcode", DataFormat=DataFormat.TwosComplement)]
 		public int bgcode
 		{
 			get { return this._bgcode; }
 			set { this._bgcode = value; }
 		}
 		private string _content = "";
-		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private int _icon;
-		[ProtoMember(6, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
 		private int _level;
-		[ProtoMember(7, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(8, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		private int _pencode;
-		[ProtoMember(8, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(9, IsRequired=false, Name=@"pencode", DataFormat=DataFormat.TwosComplement)]
 		public int pencode
 		{
 			get { return this._pencode; }
 			set { this._pencode = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(9, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(10, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -2644,19 +2645,19 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private string _content = "";
-		[ProtoMember(3, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
-		public string content
-		{
-			get { return this._content; }
-			set { this._content = value; }
-		}
 		private ret_error_code _res;
-		[ProtoMember(4, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
 		public ret_error_code res
 		{
 			get { return this._res; }
 			set { this._res = value; }
+		}
+		private string _content = "";
+		[ProtoMember(4, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		public string content
+		{
+			get { return this._content; }
+			set { this._content = value; }
 		}
 		private string _sourcenick = "";
 		[ProtoMember(5, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
@@ -2703,26 +2704,26 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private bool _allpeople;
-		[ProtoMember(3, IsRequired=false, Name=@"allpeople", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"allpeople", DataFormat=DataFormat.TwosComplement)]
 		public bool allpeople
 		{
 			get { return this._allpeople; }
 			set { this._allpeople = value; }
 		}
 		private int _mcash;
-		[ProtoMember(4, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
 		public int mcash
 		{
 			get { return this._mcash; }
 			set { this._mcash = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(5, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private int _sourcesn;
 		[ProtoMember(6, IsRequired=false, Name=@"sourcesn", DataFormat=DataFormat.TwosComplement)]
@@ -3096,33 +3097,33 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private GAMEMODE _gamemode;
-		[ProtoMember(3, IsRequired=false, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
 		public GAMEMODE gamemode
 		{
 			get { return this._gamemode; }
 			set { this._gamemode = value; }
 		}
 		private int _randnotes;
-		[ProtoMember(4, IsRequired=false, Name=@"randnotes", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"randnotes", DataFormat=DataFormat.TwosComplement)]
 		public int randnotes
 		{
 			get { return this._randnotes; }
 			set { this._randnotes = value; }
 		}
 		private int _randseed;
-		[ProtoMember(5, IsRequired=false, Name=@"randseed", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"randseed", DataFormat=DataFormat.TwosComplement)]
 		public int randseed
 		{
 			get { return this._randseed; }
 			set { this._randseed = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(6, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -3303,26 +3304,26 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private string _drivernick = "";
-		[ProtoMember(3, IsRequired=false, Name=@"drivernick", DataFormat=DataFormat.Default)]
+		[ProtoMember(4, IsRequired=false, Name=@"drivernick", DataFormat=DataFormat.Default)]
 		public string drivernick
 		{
 			get { return this._drivernick; }
 			set { this._drivernick = value; }
 		}
 		private int _driversn;
-		[ProtoMember(4, IsRequired=false, Name=@"driversn", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"driversn", DataFormat=DataFormat.TwosComplement)]
 		public int driversn
 		{
 			get { return this._driversn; }
 			set { this._driversn = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(5, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private int _walkersn;
 		[ProtoMember(6, IsRequired=false, Name=@"walkersn", DataFormat=DataFormat.TwosComplement)]
@@ -3848,25 +3849,25 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private int _freelottery;
-		[ProtoMember(3, IsRequired=false, Name=@"freelottery", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"freelottery", DataFormat=DataFormat.TwosComplement)]
 		public int freelottery
 		{
 			get { return this._freelottery; }
 			set { this._freelottery = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _lotteryid = new global::System.Collections.Generic.List<int>();
-		[ProtoMember(4, Name=@"lotteryid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, Name=@"lotteryid", DataFormat=DataFormat.TwosComplement)]
 		public global::System.Collections.Generic.List<int> lotteryid
 		{
 			get { return this._lotteryid; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(5, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -3968,25 +3969,25 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private readonly global::System.Collections.Generic.List<MediaComment> _info = new global::System.Collections.Generic.List<MediaComment>();
-		[ProtoMember(3, Name=@"info", DataFormat=DataFormat.Default)]
+		[ProtoMember(4, Name=@"info", DataFormat=DataFormat.Default)]
 		public global::System.Collections.Generic.List<MediaComment> info
 		{
 			get { return this._info; }
 		}
 		private int _pageno;
-		[ProtoMember(4, IsRequired=false, Name=@"pageno", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"pageno", DataFormat=DataFormat.TwosComplement)]
 		public int pageno
 		{
 			get { return this._pageno; }
 			set { this._pageno = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(5, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private MEDIA_RECORD_TYPE _type;
 		[ProtoMember(6, IsRequired=false, Name=@"type", DataFormat=DataFormat.TwosComplement)]
@@ -4378,68 +4379,68 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
 		private float _dirx;
-		[ProtoMember(3, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
+		[ProtoMember(4, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
 		public float dirx
 		{
 			get { return this._dirx; }
 			set { this._dirx = value; }
 		}
 		private float _diry;
-		[ProtoMember(4, IsRequired=false, Name=@"diry", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"diry", DataFormat=DataFormat.Default)]
 		public float diry
 		{
 			get { return this._diry; }
 			set { this._diry = value; }
 		}
 		private float _dirz;
-		[ProtoMember(5, IsRequired=false, Name=@"dirz", DataFormat=DataFormat.Default)]
+		[ProtoMember(6, IsRequired=false, Name=@"dirz", DataFormat=DataFormat.Default)]
 		public float dirz
 		{
 			get { return this._dirz; }
 			set { this._dirz = value; }
 		}
 		private int _point;
-		[ProtoMember(6, IsRequired=false, Name=@"point", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(7, IsRequired=false, Name=@"point", DataFormat=DataFormat.TwosComplement)]
 		public int point
 		{
 			get { return this._point; }
 			set { this._point = value; }
 		}
 		private SOCIAL_ROOM_POS _pos;
-		[ProtoMember(7, IsRequired=false, Name=@"pos", DataFormat=DataFormat.Default)]
+		[ProtoMember(8, IsRequired=false, Name=@"pos", DataFormat=DataFormat.Default)]
 		public SOCIAL_ROOM_POS pos
 		{
 			get { return this._pos; }
 			set { this._pos = value; }
 		}
 		private float _posx;
-		[ProtoMember(8, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
+		[ProtoMember(9, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
 		public float posx
 		{
 			get { return this._posx; }
 			set { this._posx = value; }
 		}
 		private float _posy;
-		[ProtoMember(9, IsRequired=false, Name=@"posy", DataFormat=DataFormat.Default)]
+		[ProtoMember(10, IsRequired=false, Name=@"posy", DataFormat=DataFormat.Default)]
 		public float posy
 		{
 			get { return this._posy; }
 			set { this._posy = value; }
 		}
 		private float _posz;
-		[ProtoMember(10, IsRequired=false, Name=@"posz", DataFormat=DataFormat.Default)]
+		[ProtoMember(11, IsRequired=false, Name=@"posz", DataFormat=DataFormat.Default)]
 		public float posz
 		{
 			get { return this._posz; }
 			set { this._posz = value; }
-		}
-		private ret_error_code _res;
-		[ProtoMember(11, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
-		public ret_error_code res
-		{
-			get { return this._res; }
-			set { this._res = value; }
 		}
 		private int _usersn;
 		[ProtoMember(12, IsRequired=false, Name=@"usersn", DataFormat=DataFormat.TwosComplement)]
@@ -4731,19 +4732,19 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private bool _ready;
-		[ProtoMember(3, IsRequired=false, Name=@"ready", DataFormat=DataFormat.TwosComplement)]
-		public bool ready
-		{
-			get { return this._ready; }
-			set { this._ready = value; }
-		}
 		private ret_error_code _res;
-		[ProtoMember(4, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
 		public ret_error_code res
 		{
 			get { return this._res; }
 			set { this._res = value; }
+		}
+		private bool _ready;
+		[ProtoMember(4, IsRequired=false, Name=@"ready", DataFormat=DataFormat.TwosComplement)]
+		public bool ready
+		{
+			get { return this._ready; }
+			set { this._ready = value; }
 		}
 		private int _slot;
 		[ProtoMember(5, IsRequired=false, Name=@"slot", DataFormat=DataFormat.TwosComplement)]
@@ -5525,40 +5526,40 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"ChatSettingInfo")]
 	public partial class ChatSettingInfo : IExtensible
 	{
-		private string _color;
-		[ProtoMember(1, IsRequired=true, Name=@"color", DataFormat=DataFormat.Default)]
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
+		private string _color = "";
+		[ProtoMember(2, IsRequired=false, Name=@"color", DataFormat=DataFormat.Default)]
 		public string color
 		{
 			get { return this._color; }
 			set { this._color = value; }
 		}
 		private int _day;
-		[ProtoMember(2, IsRequired=true, Name=@"day", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"day", DataFormat=DataFormat.TwosComplement)]
 		public int day
 		{
 			get { return this._day; }
 			set { this._day = value; }
 		}
 		private bool _def;
-		[ProtoMember(3, IsRequired=false, Name=@"def", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"def", DataFormat=DataFormat.TwosComplement)]
 		public bool def
 		{
 			get { return this._def; }
 			set { this._def = value; }
 		}
 		private int _icon;
-		[ProtoMember(4, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
-		}
-		private int _id;
-		[ProtoMember(5, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private MONEYTYPE _moneytype;
 		[ProtoMember(6, IsRequired=false, Name=@"moneytype", DataFormat=DataFormat.TwosComplement)]
@@ -5606,14 +5607,14 @@ namespace BELROREN
 	public partial class ClawBuyCoin : IExtensible
 	{
 		private int _coin;
-		[ProtoMember(1, IsRequired=true, Name=@"coin", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"coin", DataFormat=DataFormat.TwosComplement)]
 		public int coin
 		{
 			get { return this._coin; }
 			set { this._coin = value; }
 		}
 		private int _price;
-		[ProtoMember(2, IsRequired=true, Name=@"price", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"price", DataFormat=DataFormat.TwosComplement)]
 		public int price
 		{
 			get { return this._price; }
@@ -5669,47 +5670,47 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"DanceSongInfo")]
 	public partial class DanceSongInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private float _bpm;
-		[ProtoMember(1, IsRequired=true, Name=@"bpm", DataFormat=DataFormat.Default)]
+		[ProtoMember(2, IsRequired=false, Name=@"bpm", DataFormat=DataFormat.Default)]
 		public float bpm
 		{
 			get { return this._bpm; }
 			set { this._bpm = value; }
 		}
-		private string _bq;
-		[ProtoMember(2, IsRequired=true, Name=@"bq", DataFormat=DataFormat.Default)]
+		private string _bq = "";
+		[ProtoMember(3, IsRequired=false, Name=@"bq", DataFormat=DataFormat.Default)]
 		public string bq
 		{
 			get { return this._bq; }
 			set { this._bq = value; }
 		}
 		private string _desc = "";
-		[ProtoMember(3, IsRequired=false, Name=@"desc", DataFormat=DataFormat.Default)]
+		[ProtoMember(4, IsRequired=false, Name=@"desc", DataFormat=DataFormat.Default)]
 		public string desc
 		{
 			get { return this._desc; }
 			set { this._desc = value; }
 		}
 		private string _duration = "";
-		[ProtoMember(4, IsRequired=false, Name=@"duration", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"duration", DataFormat=DataFormat.Default)]
 		public string duration
 		{
 			get { return this._duration; }
 			set { this._duration = value; }
 		}
 		private int _end;
-		[ProtoMember(5, IsRequired=false, Name=@"end", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"end", DataFormat=DataFormat.TwosComplement)]
 		public int end
 		{
 			get { return this._end; }
 			set { this._end = value; }
-		}
-		private int _id;
-		[ProtoMember(6, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private bool _isopen;
 		[ProtoMember(7, IsRequired=false, Name=@"isopen", DataFormat=DataFormat.TwosComplement)]
@@ -5858,14 +5859,14 @@ namespace BELROREN
 	public partial class ExchangeShopInfo : IExtensible
 	{
 		private int _cid;
-		[ProtoMember(1, IsRequired=true, Name=@"cid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"cid", DataFormat=DataFormat.TwosComplement)]
 		public int cid
 		{
 			get { return this._cid; }
 			set { this._cid = value; }
 		}
 		private int _fragcnt;
-		[ProtoMember(2, IsRequired=true, Name=@"fragcnt", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"fragcnt", DataFormat=DataFormat.TwosComplement)]
 		public int fragcnt
 		{
 			get { return this._fragcnt; }
@@ -5895,15 +5896,15 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"FragInfo")]
 	public partial class FragInfo : IExtensible
 	{
-		private string _name;
-		[ProtoMember(1, IsRequired=true, Name=@"name", DataFormat=DataFormat.Default)]
+		private string _name = "";
+		[ProtoMember(1, IsRequired=false, Name=@"name", DataFormat=DataFormat.Default)]
 		public string name
 		{
 			get { return this._name; }
 			set { this._name = value; }
 		}
 		private int _number;
-		[ProtoMember(2, IsRequired=true, Name=@"number", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"number", DataFormat=DataFormat.TwosComplement)]
 		public int number
 		{
 			get { return this._number; }
@@ -5933,26 +5934,26 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"FriendGift")]
 	public partial class FriendGift : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _femalerewardid;
-		[ProtoMember(1, IsRequired=true, Name=@"femalerewardid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"femalerewardid", DataFormat=DataFormat.TwosComplement)]
 		public int femalerewardid
 		{
 			get { return this._femalerewardid; }
 			set { this._femalerewardid = value; }
 		}
 		private int _friendpoint;
-		[ProtoMember(2, IsRequired=true, Name=@"friendpoint", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"friendpoint", DataFormat=DataFormat.TwosComplement)]
 		public int friendpoint
 		{
 			get { return this._friendpoint; }
 			set { this._friendpoint = value; }
-		}
-		private int _id;
-		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private int _malerewardid;
 		[ProtoMember(4, IsRequired=false, Name=@"malerewardid", DataFormat=DataFormat.TwosComplement)]
@@ -5972,14 +5973,14 @@ namespace BELROREN
 	public partial class FriendPointInfo : IExtensible
 	{
 		private GENDER _gender;
-		[ProtoMember(1, IsRequired=true, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
-		private string _head_md5;
-		[ProtoMember(2, IsRequired=true, Name=@"head_md5", DataFormat=DataFormat.Default)]
+		private string _head_md5 = "";
+		[ProtoMember(2, IsRequired=false, Name=@"head_md5", DataFormat=DataFormat.Default)]
 		public string head_md5
 		{
 			get { return this._head_md5; }
@@ -6044,33 +6045,33 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"FriendTask")]
 	public partial class FriendTask : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _condition1;
-		[ProtoMember(1, IsRequired=true, Name=@"condition1", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"condition1", DataFormat=DataFormat.TwosComplement)]
 		public int condition1
 		{
 			get { return this._condition1; }
 			set { this._condition1 = value; }
 		}
-		private string _content;
-		[ProtoMember(2, IsRequired=true, Name=@"content", DataFormat=DataFormat.Default)]
+		private string _content = "";
+		[ProtoMember(3, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private int _friendpoint;
-		[ProtoMember(3, IsRequired=false, Name=@"friendpoint", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"friendpoint", DataFormat=DataFormat.TwosComplement)]
 		public int friendpoint
 		{
 			get { return this._friendpoint; }
 			set { this._friendpoint = value; }
-		}
-		private int _id;
-		[ProtoMember(4, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -6092,40 +6093,40 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GrowTaskInfo")]
 	public partial class GrowTaskInfo : IExtensible
 	{
-		private string _content;
-		[ProtoMember(1, IsRequired=true, Name=@"content", DataFormat=DataFormat.Default)]
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
+		private string _content = "";
+		[ProtoMember(2, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private int _femaleid;
-		[ProtoMember(2, IsRequired=true, Name=@"femaleid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"femaleid", DataFormat=DataFormat.TwosComplement)]
 		public int femaleid
 		{
 			get { return this._femaleid; }
 			set { this._femaleid = value; }
 		}
 		private int _femaleid2;
-		[ProtoMember(3, IsRequired=false, Name=@"femaleid2", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"femaleid2", DataFormat=DataFormat.TwosComplement)]
 		public int femaleid2
 		{
 			get { return this._femaleid2; }
 			set { this._femaleid2 = value; }
 		}
 		private int _goal;
-		[ProtoMember(4, IsRequired=false, Name=@"goal", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"goal", DataFormat=DataFormat.TwosComplement)]
 		public int goal
 		{
 			get { return this._goal; }
 			set { this._goal = value; }
-		}
-		private int _id;
-		[ProtoMember(5, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private int _itemcnt;
 		[ProtoMember(6, IsRequired=false, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
@@ -6207,26 +6208,26 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GuildBadge")]
 	public partial class GuildBadge : IExtensible
 	{
-		private string _condition;
-		[ProtoMember(1, IsRequired=true, Name=@"condition", DataFormat=DataFormat.Default)]
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
+		private string _condition = "";
+		[ProtoMember(2, IsRequired=false, Name=@"condition", DataFormat=DataFormat.Default)]
 		public string condition
 		{
 			get { return this._condition; }
 			set { this._condition = value; }
 		}
 		private int _cost;
-		[ProtoMember(2, IsRequired=true, Name=@"cost", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"cost", DataFormat=DataFormat.TwosComplement)]
 		public int cost
 		{
 			get { return this._cost; }
 			set { this._cost = value; }
-		}
-		private int _id;
-		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private string _info = "";
 		[ProtoMember(4, IsRequired=false, Name=@"info", DataFormat=DataFormat.Default)]
@@ -6267,14 +6268,14 @@ namespace BELROREN
 	public partial class GuildBattleSignedGuild : IExtensible
 	{
 		private int _curmember;
-		[ProtoMember(1, IsRequired=true, Name=@"curmember", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"curmember", DataFormat=DataFormat.TwosComplement)]
 		public int curmember
 		{
 			get { return this._curmember; }
 			set { this._curmember = value; }
 		}
 		private int _guildid;
-		[ProtoMember(2, IsRequired=true, Name=@"guildid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"guildid", DataFormat=DataFormat.TwosComplement)]
 		public int guildid
 		{
 			get { return this._guildid; }
@@ -6325,15 +6326,15 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GuildBattleSignedUser")]
 	public partial class GuildBattleSignedUser : IExtensible
 	{
-		private string _head_md5;
-		[ProtoMember(1, IsRequired=true, Name=@"head_md5", DataFormat=DataFormat.Default)]
+		private string _head_md5 = "";
+		[ProtoMember(1, IsRequired=false, Name=@"head_md5", DataFormat=DataFormat.Default)]
 		public string head_md5
 		{
 			get { return this._head_md5; }
 			set { this._head_md5 = value; }
 		}
-		private string _head_url;
-		[ProtoMember(2, IsRequired=true, Name=@"head_url", DataFormat=DataFormat.Default)]
+		private string _head_url = "";
+		[ProtoMember(2, IsRequired=false, Name=@"head_url", DataFormat=DataFormat.Default)]
 		public string head_url
 		{
 			get { return this._head_url; }
@@ -6391,26 +6392,26 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GuildBattleSongInfo")]
 	public partial class GuildBattleSongInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _diff;
-		[ProtoMember(1, IsRequired=true, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
 		public int diff
 		{
 			get { return this._diff; }
 			set { this._diff = value; }
 		}
 		private int _gamemode;
-		[ProtoMember(2, IsRequired=true, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
 		public int gamemode
 		{
 			get { return this._gamemode; }
 			set { this._gamemode = value; }
-		}
-		private int _id;
-		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private int _musicid;
 		[ProtoMember(4, IsRequired=false, Name=@"musicid", DataFormat=DataFormat.TwosComplement)]
@@ -6429,40 +6430,40 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GuildBattleUserSongInfo")]
 	public partial class GuildBattleUserSongInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _guildid;
-		[ProtoMember(1, IsRequired=true, Name=@"guildid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"guildid", DataFormat=DataFormat.TwosComplement)]
 		public int guildid
 		{
 			get { return this._guildid; }
 			set { this._guildid = value; }
 		}
-		private string _head_md5;
-		[ProtoMember(2, IsRequired=true, Name=@"head_md5", DataFormat=DataFormat.Default)]
+		private string _head_md5 = "";
+		[ProtoMember(3, IsRequired=false, Name=@"head_md5", DataFormat=DataFormat.Default)]
 		public string head_md5
 		{
 			get { return this._head_md5; }
 			set { this._head_md5 = value; }
 		}
 		private string _head_url = "";
-		[ProtoMember(3, IsRequired=false, Name=@"head_url", DataFormat=DataFormat.Default)]
+		[ProtoMember(4, IsRequired=false, Name=@"head_url", DataFormat=DataFormat.Default)]
 		public string head_url
 		{
 			get { return this._head_url; }
 			set { this._head_url = value; }
 		}
 		private int _icon;
-		[ProtoMember(4, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
 		public int icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
-		}
-		private int _id;
-		[ProtoMember(5, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private bool _iscomplete;
 		[ProtoMember(6, IsRequired=false, Name=@"iscomplete", DataFormat=DataFormat.TwosComplement)]
@@ -6524,14 +6525,14 @@ namespace BELROREN
 	public partial class GuildGift : IExtensible
 	{
 		private int _dataid;
-		[ProtoMember(1, IsRequired=true, Name=@"dataid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"dataid", DataFormat=DataFormat.TwosComplement)]
 		public int dataid
 		{
 			get { return this._dataid; }
 			set { this._dataid = value; }
 		}
-		private string _icon;
-		[ProtoMember(2, IsRequired=true, Name=@"icon", DataFormat=DataFormat.Default)]
+		private string _icon = "";
+		[ProtoMember(2, IsRequired=false, Name=@"icon", DataFormat=DataFormat.Default)]
 		public string icon
 		{
 			get { return this._icon; }
@@ -6555,14 +6556,14 @@ namespace BELROREN
 	public partial class GuildGiftOpen : IExtensible
 	{
 		private int _gift_level;
-		[ProtoMember(1, IsRequired=true, Name=@"gift_level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"gift_level", DataFormat=DataFormat.TwosComplement)]
 		public int gift_level
 		{
 			get { return this._gift_level; }
 			set { this._gift_level = value; }
 		}
 		private int _guild_level;
-		[ProtoMember(2, IsRequired=true, Name=@"guild_level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"guild_level", DataFormat=DataFormat.TwosComplement)]
 		public int guild_level
 		{
 			get { return this._guild_level; }
@@ -6586,7 +6587,7 @@ namespace BELROREN
 	public partial class GuildLevellist : IExtensible
 	{
 		private int _maxuser;
-		[ProtoMember(1, IsRequired=true, Name=@"maxuser", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"maxuser", DataFormat=DataFormat.TwosComplement)]
 		public int maxuser
 		{
 			get { return this._maxuser; }
@@ -6613,14 +6614,14 @@ namespace BELROREN
 	public partial class GuildRight : IExtensible
 	{
 		private bool _Demotion;
-		[ProtoMember(1, IsRequired=true, Name=@"Demotion", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"Demotion", DataFormat=DataFormat.TwosComplement)]
 		public bool Demotion
 		{
 			get { return this._Demotion; }
 			set { this._Demotion = value; }
 		}
 		private bool _Expel;
-		[ProtoMember(2, IsRequired=true, Name=@"Expel", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"Expel", DataFormat=DataFormat.TwosComplement)]
 		public bool Expel
 		{
 			get { return this._Expel; }
@@ -6746,47 +6747,47 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"KSongInfo")]
 	public partial class KSongInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private float _bpm;
-		[ProtoMember(1, IsRequired=true, Name=@"bpm", DataFormat=DataFormat.Default)]
+		[ProtoMember(2, IsRequired=false, Name=@"bpm", DataFormat=DataFormat.Default)]
 		public float bpm
 		{
 			get { return this._bpm; }
 			set { this._bpm = value; }
 		}
-		private string _desc;
-		[ProtoMember(2, IsRequired=true, Name=@"desc", DataFormat=DataFormat.Default)]
+		private string _desc = "";
+		[ProtoMember(3, IsRequired=false, Name=@"desc", DataFormat=DataFormat.Default)]
 		public string desc
 		{
 			get { return this._desc; }
 			set { this._desc = value; }
 		}
 		private string _duration = "";
-		[ProtoMember(3, IsRequired=false, Name=@"duration", DataFormat=DataFormat.Default)]
+		[ProtoMember(4, IsRequired=false, Name=@"duration", DataFormat=DataFormat.Default)]
 		public string duration
 		{
 			get { return this._duration; }
 			set { this._duration = value; }
 		}
 		private int _end;
-		[ProtoMember(4, IsRequired=false, Name=@"end", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"end", DataFormat=DataFormat.TwosComplement)]
 		public int end
 		{
 			get { return this._end; }
 			set { this._end = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(5, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
-		}
-		private int _id;
-		[ProtoMember(6, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private bool _isopen;
 		[ProtoMember(7, IsRequired=false, Name=@"isopen", DataFormat=DataFormat.TwosComplement)]
@@ -6840,15 +6841,15 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"LadderInfo")]
 	public partial class LadderInfo : IExtensible
 	{
-		private string _head_md5;
-		[ProtoMember(1, IsRequired=true, Name=@"head_md5", DataFormat=DataFormat.Default)]
+		private string _head_md5 = "";
+		[ProtoMember(1, IsRequired=false, Name=@"head_md5", DataFormat=DataFormat.Default)]
 		public string head_md5
 		{
 			get { return this._head_md5; }
 			set { this._head_md5 = value; }
 		}
-		private string _head_url;
-		[ProtoMember(2, IsRequired=true, Name=@"head_url", DataFormat=DataFormat.Default)]
+		private string _head_url = "";
+		[ProtoMember(2, IsRequired=false, Name=@"head_url", DataFormat=DataFormat.Default)]
 		public string head_url
 		{
 			get { return this._head_url; }
@@ -6907,14 +6908,14 @@ namespace BELROREN
 	public partial class LadderLevellist : IExtensible
 	{
 		private int _level;
-		[ProtoMember(1, IsRequired=true, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
-		private string _name;
-		[ProtoMember(2, IsRequired=true, Name=@"name", DataFormat=DataFormat.Default)]
+		private string _name = "";
+		[ProtoMember(2, IsRequired=false, Name=@"name", DataFormat=DataFormat.Default)]
 		public string name
 		{
 			get { return this._name; }
@@ -6947,15 +6948,15 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"LadderRewardlist")]
 	public partial class LadderRewardlist : IExtensible
 	{
-		private string _desc;
-		[ProtoMember(1, IsRequired=true, Name=@"desc", DataFormat=DataFormat.Default)]
+		private string _desc = "";
+		[ProtoMember(1, IsRequired=false, Name=@"desc", DataFormat=DataFormat.Default)]
 		public string desc
 		{
 			get { return this._desc; }
 			set { this._desc = value; }
 		}
 		private int _femalerewardid;
-		[ProtoMember(2, IsRequired=true, Name=@"femalerewardid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"femalerewardid", DataFormat=DataFormat.TwosComplement)]
 		public int femalerewardid
 		{
 			get { return this._femalerewardid; }
@@ -6999,19 +7000,19 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"LotteryInfo")]
 	public partial class LotteryInfo : IExtensible
 	{
-		private byte _gender;
-		[ProtoMember(1, IsRequired=true, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
-		public byte gender
-		{
-			get { return this._gender; }
-			set { this._gender = value; }
-		}
 		private int _id;
-		[ProtoMember(2, IsRequired=true, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
 		public int id
 		{
 			get { return this._id; }
 			set { this._id = value; }
+		}
+		private byte _gender;
+		[ProtoMember(2, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		public byte gender
+		{
+			get { return this._gender; }
+			set { this._gender = value; }
 		}
 		private int _itemcnt;
 		[ProtoMember(3, IsRequired=false, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
@@ -7059,14 +7060,14 @@ namespace BELROREN
 	public partial class LotteryLog : IExtensible
 	{
 		private int _itemcode;
-		[ProtoMember(1, IsRequired=true, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
 		public int itemcode
 		{
 			get { return this._itemcode; }
 			set { this._itemcode = value; }
 		}
-		private string _nick;
-		[ProtoMember(2, IsRequired=true, Name=@"nick", DataFormat=DataFormat.Default)]
+		private string _nick = "";
+		[ProtoMember(2, IsRequired=false, Name=@"nick", DataFormat=DataFormat.Default)]
 		public string nick
 		{
 			get { return this._nick; }
@@ -7090,14 +7091,14 @@ namespace BELROREN
 	public partial class LotteryShopInfo : IExtensible
 	{
 		private int _cost;
-		[ProtoMember(1, IsRequired=true, Name=@"cost", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"cost", DataFormat=DataFormat.TwosComplement)]
 		public int cost
 		{
 			get { return this._cost; }
 			set { this._cost = value; }
 		}
 		private int _itemcnt;
-		[ProtoMember(2, IsRequired=true, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
 		public int itemcnt
 		{
 			get { return this._itemcnt; }
@@ -7120,26 +7121,26 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"MediaComment")]
 	public partial class MediaComment : IExtensible
 	{
-		private string _content;
-		[ProtoMember(1, IsRequired=true, Name=@"content", DataFormat=DataFormat.Default)]
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
+		private string _content = "";
+		[ProtoMember(2, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private int _date;
-		[ProtoMember(2, IsRequired=true, Name=@"date", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"date", DataFormat=DataFormat.TwosComplement)]
 		public int date
 		{
 			get { return this._date; }
 			set { this._date = value; }
-		}
-		private int _id;
-		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private string _name = "";
 		[ProtoMember(4, IsRequired=false, Name=@"name", DataFormat=DataFormat.Default)]
@@ -7196,7 +7197,7 @@ namespace BELROREN
 			get { return this._defaultavatar; }
 		}
 		private GENDER _gender;
-		[ProtoMember(2, IsRequired=true, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
@@ -7241,14 +7242,14 @@ namespace BELROREN
 	public partial class PacketWeddingRoomInfo : IExtensible
 	{
 		private int _channelno;
-		[ProtoMember(1, IsRequired=true, Name=@"channelno", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"channelno", DataFormat=DataFormat.TwosComplement)]
 		public int channelno
 		{
 			get { return this._channelno; }
 			set { this._channelno = value; }
 		}
 		private int _coupleicon;
-		[ProtoMember(2, IsRequired=true, Name=@"coupleicon", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"coupleicon", DataFormat=DataFormat.TwosComplement)]
 		public int coupleicon
 		{
 			get { return this._coupleicon; }
@@ -7377,14 +7378,14 @@ namespace BELROREN
 	public partial class PetDetail : IExtensible
 	{
 		private int _maxlevel;
-		[ProtoMember(1, IsRequired=true, Name=@"maxlevel", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"maxlevel", DataFormat=DataFormat.TwosComplement)]
 		public int maxlevel
 		{
 			get { return this._maxlevel; }
 			set { this._maxlevel = value; }
 		}
-		private string _model;
-		[ProtoMember(2, IsRequired=true, Name=@"model", DataFormat=DataFormat.Default)]
+		private string _model = "";
+		[ProtoMember(2, IsRequired=false, Name=@"model", DataFormat=DataFormat.Default)]
 		public string model
 		{
 			get { return this._model; }
@@ -7442,40 +7443,40 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"PetInfo")]
 	public partial class PetInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _curevol;
-		[ProtoMember(1, IsRequired=true, Name=@"curevol", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"curevol", DataFormat=DataFormat.TwosComplement)]
 		public int curevol
 		{
 			get { return this._curevol; }
 			set { this._curevol = value; }
 		}
 		private bool _equiped;
-		[ProtoMember(2, IsRequired=true, Name=@"equiped", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"equiped", DataFormat=DataFormat.TwosComplement)]
 		public bool equiped
 		{
 			get { return this._equiped; }
 			set { this._equiped = value; }
 		}
 		private int _exp;
-		[ProtoMember(3, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
 		public int exp
 		{
 			get { return this._exp; }
 			set { this._exp = value; }
 		}
 		private int _feed;
-		[ProtoMember(4, IsRequired=false, Name=@"feed", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(5, IsRequired=false, Name=@"feed", DataFormat=DataFormat.TwosComplement)]
 		public int feed
 		{
 			get { return this._feed; }
 			set { this._feed = value; }
-		}
-		private int _id;
-		[ProtoMember(5, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private int _itemcode;
 		[ProtoMember(6, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
@@ -7516,14 +7517,14 @@ namespace BELROREN
 	public partial class PetStarUp : IExtensible
 	{
 		private int _gcash;
-		[ProtoMember(1, IsRequired=true, Name=@"gcash", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"gcash", DataFormat=DataFormat.TwosComplement)]
 		public int gcash
 		{
 			get { return this._gcash; }
 			set { this._gcash = value; }
 		}
 		private int _itemcnt1;
-		[ProtoMember(2, IsRequired=true, Name=@"itemcnt1", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"itemcnt1", DataFormat=DataFormat.TwosComplement)]
 		public int itemcnt1
 		{
 			get { return this._itemcnt1; }
@@ -7568,14 +7569,14 @@ namespace BELROREN
 	public partial class PlayerLevelInfo : IExtensible
 	{
 		private int _exp;
-		[ProtoMember(1, IsRequired=true, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
 		public int exp
 		{
 			get { return this._exp; }
 			set { this._exp = value; }
 		}
 		private int _gcash;
-		[ProtoMember(2, IsRequired=true, Name=@"gcash", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"gcash", DataFormat=DataFormat.TwosComplement)]
 		public int gcash
 		{
 			get { return this._gcash; }
@@ -7613,14 +7614,14 @@ namespace BELROREN
 	public partial class PositionInfo : IExtensible
 	{
 		private float _x;
-		[ProtoMember(1, IsRequired=true, Name=@"x", DataFormat=DataFormat.Default)]
+		[ProtoMember(1, IsRequired=false, Name=@"x", DataFormat=DataFormat.Default)]
 		public float x
 		{
 			get { return this._x; }
 			set { this._x = value; }
 		}
 		private float _y;
-		[ProtoMember(2, IsRequired=true, Name=@"y", DataFormat=DataFormat.Default)]
+		[ProtoMember(2, IsRequired=false, Name=@"y", DataFormat=DataFormat.Default)]
 		public float y
 		{
 			get { return this._y; }
@@ -7643,33 +7644,33 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"QuestInfo")]
 	public partial class QuestInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _badgeid;
-		[ProtoMember(1, IsRequired=true, Name=@"badgeid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"badgeid", DataFormat=DataFormat.TwosComplement)]
 		public int badgeid
 		{
 			get { return this._badgeid; }
 			set { this._badgeid = value; }
 		}
-		private string _content;
-		[ProtoMember(2, IsRequired=true, Name=@"content", DataFormat=DataFormat.Default)]
+		private string _content = "";
+		[ProtoMember(3, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
 		public string content
 		{
 			get { return this._content; }
 			set { this._content = value; }
 		}
 		private int _femalecode;
-		[ProtoMember(3, IsRequired=false, Name=@"femalecode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"femalecode", DataFormat=DataFormat.TwosComplement)]
 		public int femalecode
 		{
 			get { return this._femalecode; }
 			set { this._femalecode = value; }
-		}
-		private int _id;
-		[ProtoMember(4, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private bool _isdaily;
 		[ProtoMember(5, IsRequired=false, Name=@"isdaily", DataFormat=DataFormat.TwosComplement)]
@@ -7731,14 +7732,14 @@ namespace BELROREN
 	public partial class RankInfo : IExtensible
 	{
 		private int _rank1;
-		[ProtoMember(1, IsRequired=true, Name=@"rank1", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"rank1", DataFormat=DataFormat.TwosComplement)]
 		public int rank1
 		{
 			get { return this._rank1; }
 			set { this._rank1 = value; }
 		}
 		private int _rank2;
-		[ProtoMember(2, IsRequired=true, Name=@"rank2", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"rank2", DataFormat=DataFormat.TwosComplement)]
 		public int rank2
 		{
 			get { return this._rank2; }
@@ -7754,15 +7755,15 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"RechargeInfo")]
 	public partial class RechargeInfo : IExtensible
 	{
-		private string _desc;
-		[ProtoMember(1, IsRequired=true, Name=@"desc", DataFormat=DataFormat.Default)]
+		private string _desc = "";
+		[ProtoMember(1, IsRequired=false, Name=@"desc", DataFormat=DataFormat.Default)]
 		public string desc
 		{
 			get { return this._desc; }
 			set { this._desc = value; }
 		}
-		private string _desc2;
-		[ProtoMember(2, IsRequired=true, Name=@"desc2", DataFormat=DataFormat.Default)]
+		private string _desc2 = "";
+		[ProtoMember(2, IsRequired=false, Name=@"desc2", DataFormat=DataFormat.Default)]
 		public string desc2
 		{
 			get { return this._desc2; }
@@ -7834,40 +7835,40 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"RewardDetail")]
 	public partial class RewardDetail : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private bool _active_open;
-		[ProtoMember(1, IsRequired=true, Name=@"active_open", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"active_open", DataFormat=DataFormat.TwosComplement)]
 		public bool active_open
 		{
 			get { return this._active_open; }
 			set { this._active_open = value; }
 		}
 		private bool _delete;
-		[ProtoMember(2, IsRequired=true, Name=@"delete", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"delete", DataFormat=DataFormat.TwosComplement)]
 		public bool delete
 		{
 			get { return this._delete; }
 			set { this._delete = value; }
 		}
 		private GENDER _gender;
-		[ProtoMember(3, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(4, IsRequired=false, Name=@"gender", DataFormat=DataFormat.TwosComplement)]
 		public GENDER gender
 		{
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
 		private string _icon = "";
-		[ProtoMember(4, IsRequired=false, Name=@"icon", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"icon", DataFormat=DataFormat.Default)]
 		public string icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
-		}
-		private int _id;
-		[ProtoMember(5, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _itemcnt = new global::System.Collections.Generic.List<int>();
 		[ProtoMember(6, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
@@ -7920,14 +7921,14 @@ namespace BELROREN
 	public partial class SceneInfo : IExtensible
 	{
 		private int _id;
-		[ProtoMember(1, IsRequired=true, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
 		public int id
 		{
 			get { return this._id; }
 			set { this._id = value; }
 		}
 		private int _jurisdiction;
-		[ProtoMember(2, IsRequired=true, Name=@"jurisdiction", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"jurisdiction", DataFormat=DataFormat.TwosComplement)]
 		public int jurisdiction
 		{
 			get { return this._jurisdiction; }
@@ -7950,15 +7951,15 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"SevenDays")]
 	public partial class SevenDays : IExtensible
 	{
-		private string _explain;
-		[ProtoMember(1, IsRequired=true, Name=@"explain", DataFormat=DataFormat.Default)]
+		private string _explain = "";
+		[ProtoMember(1, IsRequired=false, Name=@"explain", DataFormat=DataFormat.Default)]
 		public string explain
 		{
 			get { return this._explain; }
 			set { this._explain = value; }
 		}
 		private int _femaleitemcode1;
-		[ProtoMember(2, IsRequired=true, Name=@"femaleitemcode1", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"femaleitemcode1", DataFormat=DataFormat.TwosComplement)]
 		public int femaleitemcode1
 		{
 			get { return this._femaleitemcode1; }
@@ -8073,14 +8074,14 @@ namespace BELROREN
 	public partial class ShenmiShopDetail : IExtensible
 	{
 		private int _itemcnt;
-		[ProtoMember(1, IsRequired=true, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
 		public int itemcnt
 		{
 			get { return this._itemcnt; }
 			set { this._itemcnt = value; }
 		}
 		private int _itemcode;
-		[ProtoMember(2, IsRequired=true, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
 		public int itemcode
 		{
 			get { return this._itemcode; }
@@ -8127,26 +8128,26 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"SignInfo")]
 	public partial class SignInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _cnt;
-		[ProtoMember(1, IsRequired=true, Name=@"cnt", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"cnt", DataFormat=DataFormat.TwosComplement)]
 		public int cnt
 		{
 			get { return this._cnt; }
 			set { this._cnt = value; }
 		}
 		private int _female_rewardid;
-		[ProtoMember(2, IsRequired=true, Name=@"female_rewardid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"female_rewardid", DataFormat=DataFormat.TwosComplement)]
 		public int female_rewardid
 		{
 			get { return this._female_rewardid; }
 			set { this._female_rewardid = value; }
-		}
-		private int _id;
-		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private int _male_rewardid;
 		[ProtoMember(4, IsRequired=false, Name=@"male_rewardid", DataFormat=DataFormat.TwosComplement)]
@@ -8172,47 +8173,47 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"StarEvaluate")]
 	public partial class StarEvaluate : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _diff;
-		[ProtoMember(1, IsRequired=true, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
 		public int diff
 		{
 			get { return this._diff; }
 			set { this._diff = value; }
 		}
-		private string _explain1;
-		[ProtoMember(2, IsRequired=true, Name=@"explain1", DataFormat=DataFormat.Default)]
+		private string _explain1 = "";
+		[ProtoMember(3, IsRequired=false, Name=@"explain1", DataFormat=DataFormat.Default)]
 		public string explain1
 		{
 			get { return this._explain1; }
 			set { this._explain1 = value; }
 		}
 		private string _explain2 = "";
-		[ProtoMember(3, IsRequired=false, Name=@"explain2", DataFormat=DataFormat.Default)]
+		[ProtoMember(4, IsRequired=false, Name=@"explain2", DataFormat=DataFormat.Default)]
 		public string explain2
 		{
 			get { return this._explain2; }
 			set { this._explain2 = value; }
 		}
 		private string _explain3 = "";
-		[ProtoMember(4, IsRequired=false, Name=@"explain3", DataFormat=DataFormat.Default)]
+		[ProtoMember(5, IsRequired=false, Name=@"explain3", DataFormat=DataFormat.Default)]
 		public string explain3
 		{
 			get { return this._explain3; }
 			set { this._explain3 = value; }
 		}
 		private GAMEMODE _gamemode;
-		[ProtoMember(5, IsRequired=false, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(6, IsRequired=false, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
 		public GAMEMODE gamemode
 		{
 			get { return this._gamemode; }
 			set { this._gamemode = value; }
-		}
-		private int _id;
-		[ProtoMember(6, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -8225,14 +8226,14 @@ namespace BELROREN
 	public partial class StarInfo : IExtensible
 	{
 		private int _diff;
-		[ProtoMember(1, IsRequired=true, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
 		public int diff
 		{
 			get { return this._diff; }
 			set { this._diff = value; }
 		}
 		private GAMEMODE _gamemode;
-		[ProtoMember(2, IsRequired=true, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
 		public GAMEMODE gamemode
 		{
 			get { return this._gamemode; }
@@ -8262,26 +8263,26 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"StarReward")]
 	public partial class StarReward : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private int _femaleid;
-		[ProtoMember(1, IsRequired=true, Name=@"femaleid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"femaleid", DataFormat=DataFormat.TwosComplement)]
 		public int femaleid
 		{
 			get { return this._femaleid; }
 			set { this._femaleid = value; }
 		}
 		private GAMEMODE _gamemode;
-		[ProtoMember(2, IsRequired=true, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"gamemode", DataFormat=DataFormat.TwosComplement)]
 		public GAMEMODE gamemode
 		{
 			get { return this._gamemode; }
 			set { this._gamemode = value; }
-		}
-		private int _id;
-		[ProtoMember(3, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
-		{
-			get { return this._id; }
-			set { this._id = value; }
 		}
 		private int _maleid;
 		[ProtoMember(4, IsRequired=false, Name=@"maleid", DataFormat=DataFormat.TwosComplement)]
@@ -8315,14 +8316,14 @@ namespace BELROREN
 	public partial class VipLevelInfo : IExtensible
 	{
 		private int _buymoney;
-		[ProtoMember(1, IsRequired=true, Name=@"buymoney", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"buymoney", DataFormat=DataFormat.TwosComplement)]
 		public int buymoney
 		{
 			get { return this._buymoney; }
 			set { this._buymoney = value; }
 		}
 		private int _buytili;
-		[ProtoMember(2, IsRequired=true, Name=@"buytili", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"buytili", DataFormat=DataFormat.TwosComplement)]
 		public int buytili
 		{
 			get { return this._buytili; }
@@ -8423,14 +8424,14 @@ namespace BELROREN
 	public partial class WawaRewardInfo : IExtensible
 	{
 		private int _femalerewardid;
-		[ProtoMember(1, IsRequired=true, Name=@"femalerewardid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"femalerewardid", DataFormat=DataFormat.TwosComplement)]
 		public int femalerewardid
 		{
 			get { return this._femalerewardid; }
 			set { this._femalerewardid = value; }
 		}
 		private int _malerewardid;
-		[ProtoMember(2, IsRequired=true, Name=@"malerewardid", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(2, IsRequired=false, Name=@"malerewardid", DataFormat=DataFormat.TwosComplement)]
 		public int malerewardid
 		{
 			get { return this._malerewardid; }
@@ -8453,19 +8454,19 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"WishInfo")]
 	public partial class WishInfo : IExtensible
 	{
-		private int _icon;
-		[ProtoMember(1, IsRequired=true, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
-		public int icon
-		{
-			get { return this._icon; }
-			set { this._icon = value; }
-		}
 		private int _id;
-		[ProtoMember(2, IsRequired=true, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
 		public int id
 		{
 			get { return this._id; }
 			set { this._id = value; }
+		}
+		private int _icon;
+		[ProtoMember(2, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
+		public int icon
+		{
+			get { return this._icon; }
+			set { this._icon = value; }
 		}
 		private int _lastsec;
 		[ProtoMember(3, IsRequired=false, Name=@"lastsec", DataFormat=DataFormat.TwosComplement)]
@@ -8562,7 +8563,7 @@ namespace BELROREN
 	public partial class ZhekouShopItem : IExtensible
 	{
 		private ZHEKOU_SHOPTYPE _type;
-		[ProtoMember(1, IsRequired=true, Name=@"type", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"type", DataFormat=DataFormat.TwosComplement)]
 		public ZHEKOU_SHOPTYPE type
 		{
 			get { return this._type; }
@@ -8579,14 +8580,14 @@ namespace BELROREN
 	public partial class sPosSpeed : IExtensible
 	{
 		private int _point;
-		[ProtoMember(1, IsRequired=true, Name=@"point", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(1, IsRequired=false, Name=@"point", DataFormat=DataFormat.TwosComplement)]
 		public int point
 		{
 			get { return this._point; }
 			set { this._point = value; }
 		}
 		private SOCIAL_ROOM_POS _pos;
-		[ProtoMember(2, IsRequired=true, Name=@"pos", DataFormat=DataFormat.Default)]
+		[ProtoMember(2, IsRequired=false, Name=@"pos", DataFormat=DataFormat.Default)]
 		public SOCIAL_ROOM_POS pos
 		{
 			get { return this._pos; }

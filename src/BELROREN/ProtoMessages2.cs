@@ -1,5 +1,6 @@
 using ProtoBuf;
 
+// Protocol messages and records that no other file holds; each CS_Packet message carries its ids in fields 1 and 2. These name types of group 2.
 namespace BELROREN
 {
 	[global::System.Serializable, ProtoContract(Name=@"CS_PacketBabyInRoomRes")]
@@ -124,19 +125,19 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private PacketGuildInfo _guildinfo;
-		[ProtoMember(3, IsRequired=false, Name=@"guildinfo", DataFormat=DataFormat.Default)]
-		public PacketGuildInfo guildinfo
-		{
-			get { return this._guildinfo; }
-			set { this._guildinfo = value; }
-		}
 		private ret_error_code _res;
-		[ProtoMember(4, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
 		public ret_error_code res
 		{
 			get { return this._res; }
 			set { this._res = value; }
+		}
+		private PacketGuildInfo _guildinfo;
+		[ProtoMember(4, IsRequired=false, Name=@"guildinfo", DataFormat=DataFormat.Default)]
+		public PacketGuildInfo guildinfo
+		{
+			get { return this._guildinfo; }
+			set { this._guildinfo = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
