@@ -901,11 +901,6 @@ namespace BELROREN
 		ACTIVITY_VIP = 34,
 	}
 
-	[ProtoContract(Name=@"Activity_Process")]
-	public enum Activity_Process
-	{
-	}
-
 	[ProtoContract(Name=@"BIGTYPE")]
 	public enum BIGTYPE
 	{
@@ -1388,5 +1383,12 @@ namespace BELROREN
 	[ProtoContract(Name=@"UPDATE_CONFIG")]
 	public enum UPDATE_CONFIG
 	{
+	}
+
+	[ProtoContract(Name=@"ChatContent")]
+	public enum ChatContent
+	{
+		[ProtoEnum(Name=@"ChatContentAudio", Value=1)]
+		ChatContentAudio = 1,
 	}
 }
