@@ -221,6 +221,11 @@ namespace UnityEngine
 
 	public class RuntimeAnimatorController : Object
 	{
+		public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
+	}
+
+	public class AnimationCurve
+	{
 	}
 
 	public class AnimationClip : Object
