@@ -58,7 +58,6 @@ namespace UnityEngine
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
 		public bool mute { get; set; }
-		public bool playOnAwake { get; set; } = true;
 		public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
 
 		private float Elapsed { get { return m_Offset + (m_Playing ? (Time.unscaledTime - m_StartedAt) * pitch : 0f); } }
@@ -103,19 +102,11 @@ namespace UnityEngine
 			m_Offset = Elapsed;
 			m_Playing = false;
 		}
-		public void UnPause()
-		{
-			if (m_Playing) return;
-			m_Playing = true;
-			m_StartedAt = Time.unscaledTime;
-		}
 		public void Stop()
 		{
 			m_Playing = false;
 			m_Offset = 0f;
 		}
-		public void PlayOneShot(AudioClip clip) { }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
 
 	public class AudioListener : Behaviour
@@ -174,7 +165,6 @@ namespace UnityEngine.Audio
 {
 	public class AudioMixerGroup : Object
 	{
-		public AudioMixer audioMixer { get; internal set; }
 	}
 
 	public class AudioMixer : Object
@@ -186,7 +176,7 @@ namespace UnityEngine.Audio
 
 		public AudioMixerGroup[] FindMatchingGroups(string subPath)
 		{
-			AudioMixerGroup g = new AudioMixerGroup { audioMixer = this };
+			AudioMixerGroup g = new AudioMixerGroup();
 			g.name = subPath;
 			return new AudioMixerGroup[] { g };
 		}

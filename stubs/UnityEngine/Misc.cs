@@ -17,10 +17,8 @@ namespace UnityEngine
 		public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args)); }
 		public static void LogWarning(object message) { Write(LogType.Warning, message); }
 		public static void LogWarning(object message, Object context) { Write(LogType.Warning, message); }
-		public static void LogWarningFormat(string format, params object[] args) { Write(LogType.Warning, string.Format(format, args)); }
 		public static void LogError(object message) { Write(LogType.Error, message); }
 		public static void LogError(object message, Object context) { Write(LogType.Error, message); }
-		public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args)); }
 		public static void LogException(Exception exception) { Write(LogType.Exception, exception); }
 		public static void LogException(Exception exception, Object context) { Write(LogType.Exception, exception); }
 
@@ -62,9 +60,7 @@ namespace UnityEngine
 		public static bool isMobilePlatform { get { return false; } }
 		public static bool isPlaying { get { return true; } }
 		public static string version { get { return "1.0"; } }
-		public static string unityVersion { get { return "5.6.0f3"; } }
 		public static int targetFrameRate { get; set; }
-		public static bool runInBackground { get; set; }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 
 		public static void Quit()
@@ -148,8 +144,6 @@ namespace UnityEngine
 		public static string GetString(string key) { return Get(key, ""); }
 		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); Save(); }
-		public static void DeleteAll() { Values.Clear(); Save(); }
 
 		public static void Save()
 		{
@@ -168,7 +162,6 @@ namespace UnityEngine
 	{
 		public static int width { get { return 1280; } }
 		public static int height { get { return 720; } }
-		public static float dpi { get { return 96f; } }
 		public static int sleepTimeout { get; set; }
 	}
 
@@ -184,7 +177,6 @@ namespace UnityEngine
 
 		public bool isDone { get { return m_Done; } }
 		public float progress { get { return m_Done ? 1f : 0f; } }
-		public bool allowSceneActivation { get; set; }
 		public int priority { get; set; }
 
 		internal void Finish() { m_Done = true; }
@@ -324,24 +316,14 @@ namespace UnityEngine.SceneManagement
 {
 	public enum LoadSceneMode { Single, Additive }
 
-	public struct Scene
-	{
-		internal string m_Name;
-		public string name { get { return m_Name; } }
-		public bool isLoaded { get { return m_Name != null; } }
-	}
-
 	public static class SceneManager
 	{
-		internal static string s_Active;
-
-		public static Scene GetActiveScene() { return new Scene { m_Name = s_Active }; }
 		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
 		public static void LoadScene(string sceneName, LoadSceneMode mode) { PlayerLoop.QueueScene(sceneName, mode == LoadSceneMode.Additive, null); }
 		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
 		{
-			AsyncOperation op = new AsyncOperation { allowSceneActivation = true };
+			AsyncOperation op = new AsyncOperation();
 			PlayerLoop.QueueScene(sceneName, mode == LoadSceneMode.Additive, op);
 			return op;
 		}

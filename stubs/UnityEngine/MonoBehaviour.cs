@@ -14,10 +14,6 @@ namespace UnityEngine
 		internal bool m_Started;
 		internal bool m_Running;
 
-		public bool useGUILayout { get; set; }
-
-		public static void print(object message) { Debug.Log(message); }
-
 		internal void ResetState()
 		{
 			m_Awoken = m_Started = m_Running = false;
@@ -148,7 +144,6 @@ namespace UnityEngine
 		internal bool m_Done;
 		internal int m_ResumeFrame;
 		internal float m_ResumeTime = float.MinValue;
-		internal bool m_Realtime;
 		internal bool m_EndOfFrame;
 		internal Func<bool> m_Until;
 
@@ -179,7 +174,6 @@ namespace UnityEngine
 				}
 				object y = top.Current;
 				if (y is WaitForSeconds) m_ResumeTime = Time.time + ((WaitForSeconds)y).m_Seconds;
-				else if (y is WaitForSecondsRealtime) { m_Realtime = true; m_ResumeTime = Time.realtimeSinceStartup + ((WaitForSecondsRealtime)y).waitTime; }
 				else if (y is WaitForEndOfFrame) { m_EndOfFrame = true; m_ResumeFrame = Time.frameCount; }
 				else if (y is Coroutine) { Coroutine c = (Coroutine)y; m_Until = () => c.m_Done; }
 				else if (y is AsyncOperation) { AsyncOperation op = (AsyncOperation)y; m_Until = () => op.isDone; }
@@ -193,7 +187,7 @@ namespace UnityEngine
 		{
 			if (m_Done || m_EndOfFrame != endOfFrame || Time.frameCount < m_ResumeFrame) return false;
 			if (m_Until != null) return m_Until();
-			return (m_Realtime ? Time.realtimeSinceStartup : Time.time) >= m_ResumeTime;
+			return Time.time >= m_ResumeTime;
 		}
 	}
 
@@ -203,18 +197,7 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { m_Seconds = seconds; }
 	}
 
-	public class WaitForSecondsRealtime : CustomYieldInstruction
-	{
-		public float waitTime { get; set; }
-		public WaitForSecondsRealtime(float time) { waitTime = time; }
-		public override bool keepWaiting { get { return false; } }
-	}
-
 	public sealed class WaitForEndOfFrame : YieldInstruction
-	{
-	}
-
-	public sealed class WaitForFixedUpdate : YieldInstruction
 	{
 	}
 

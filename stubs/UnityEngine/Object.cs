@@ -71,8 +71,7 @@ namespace UnityEngine
 			Object[] found = FindObjectsOfType(type);
 			return found.Length > 0 ? found[0] : null;
 		}
-		public static T[] FindObjectsOfType<T>() where T : Object { return Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o); }
-		public static Object[] FindObjectsOfType(Type type)
+		private static Object[] FindObjectsOfType(Type type)
 		{
 			List<Object> found = new List<Object>();
 			foreach (GameObject go in GameObject.s_All.ToArray())
@@ -115,8 +114,6 @@ namespace UnityEngine
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return m_GameObject.GetComponentsInChildren(type, includeInactive); }
 		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
 		public Component GetComponentInParent(Type type) { return m_GameObject.GetComponentInParent(type); }
-		public T[] GetComponentsInParent<T>() { return m_GameObject.GetComponentsInParent<T>(); }
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return m_GameObject.GetComponentsInParent<T>(includeInactive); }
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
@@ -211,7 +208,6 @@ namespace UnityEngine
 			}
 		}
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-		public bool isStatic { get; set; }
 
 		public void SetActive(bool value)
 		{
@@ -270,7 +266,7 @@ namespace UnityEngine
 			return null;
 		}
 		public Component[] GetComponents(Type type) { return m_Components.FindAll(c => type.IsInstanceOfType(c)).ToArray(); }
-		public T[] GetComponents<T>() { return Collect<T>(false, true, false); }
+		public T[] GetComponents<T>() { return Collect<T>(false, true); }
 
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 		public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
@@ -282,8 +278,8 @@ namespace UnityEngine
 			if (found.Count > 0) return found[0];
 			return m_Placeholder ? GetComponent(type) : null;
 		}
-		public T[] GetComponentsInChildren<T>() { return Collect<T>(false, false, false); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Collect<T>(includeInactive, false, false); }
+		public T[] GetComponentsInChildren<T>() { return Collect<T>(false, false); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Collect<T>(includeInactive, false); }
 		public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive)
 		{
@@ -299,19 +295,11 @@ namespace UnityEngine
 					if (type.IsInstanceOfType(c)) return c;
 			return null;
 		}
-		public T[] GetComponentsInParent<T>() { return Collect<T>(false, false, true); }
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return Collect<T>(includeInactive, false, true); }
 
-		private T[] Collect<T>(bool includeInactive, bool selfOnly, bool upwards)
+		private T[] Collect<T>(bool includeInactive, bool selfOnly)
 		{
 			List<Component> found = new List<Component>();
 			if (selfOnly) found.AddRange(m_Components.FindAll(c => c is T));
-			else if (upwards)
-			{
-				for (Transform t = m_Transform; t != null; t = t.m_Parent)
-					if (includeInactive || t.m_GameObject.activeInHierarchy)
-						found.AddRange(t.m_GameObject.m_Components.FindAll(c => c is T));
-			}
 			else CollectDown(typeof(T), includeInactive, found, false);
 			return found.ConvertAll(c => (T)(object)c).ToArray();
 		}
@@ -386,14 +374,12 @@ namespace UnityEngine
 				if (go.m_Name == name && go.activeInHierarchy) return go;
 			return null;
 		}
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
 			foreach (GameObject go in s_All)
 				if (go.tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
-		public static GameObject[] FindGameObjectsWithTag(string tag) { return s_All.FindAll(go => go.tag == tag && go.activeInHierarchy).ToArray(); }
 
 		internal override void DestroyNow()
 		{
@@ -419,8 +405,6 @@ namespace UnityEngine
 		internal Quaternion m_LocalRotation = Quaternion.identity;
 		internal Vector3 m_LocalScale = Vector3.one;
 
-		public bool hasChanged { get; set; }
-
 		public Transform parent { get { return m_Parent; } set { SetParent(value, true); } }
 		public Transform root { get { Transform t = this; while (t.m_Parent != null) t = t.m_Parent; return t; } }
 		public int childCount { get { return m_Children.Count; } }
@@ -442,7 +426,6 @@ namespace UnityEngine
 				Vector3 ps = parent == null ? Vector3.one : parent.lossyScale;
 				m_LocalScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
 			}
-			hasChanged = true;
 			m_GameObject.SyncActiveTree();
 		}
 
@@ -479,25 +462,15 @@ namespace UnityEngine
 		}
 		public void SetAsFirstSibling() { SetSiblingIndex(0); }
 		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-		public bool IsChildOf(Transform parent)
-		{
-			for (Transform t = this; t != null; t = t.m_Parent)
-				if (t == parent) return true;
-			return false;
-		}
-		public void DetachChildren()
-		{
-			foreach (Transform c in m_Children.ToArray()) c.SetParent(null, true);
-		}
 
 		public IEnumerator GetEnumerator()
 		{
 			for (int i = 0; i < m_Children.Count; i++) yield return m_Children[i];
 		}
 
-		public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; hasChanged = true; } }
-		public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; hasChanged = true; } }
-		public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; hasChanged = true; } }
+		public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
+		public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
+		public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
 		public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
 		public Vector3 position
@@ -511,56 +484,24 @@ namespace UnityEngine
 			set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 lossyScale { get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); } }
+		internal Vector3 lossyScale { get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); } }
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
-
-		public Matrix4x4 localToWorldMatrix
-		{
-			get
-			{
-				Matrix4x4 m = Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale);
-				return m_Parent == null ? m : m_Parent.localToWorldMatrix * m;
-			}
-		}
 
 		public Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 v = m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
 			return m_Parent == null ? v : m_Parent.TransformPoint(v);
 		}
-		public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
 			Vector3 v = m_Parent == null ? p : m_Parent.InverseTransformPoint(p);
 			v = Quaternion.Inverse(m_LocalRotation) * (v - m_LocalPosition);
 			return new Vector3(Div(v.x, m_LocalScale.x), Div(v.y, m_LocalScale.y), Div(v.z, m_LocalScale.z));
 		}
-		public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public Vector3 TransformVector(Vector3 v) { return TransformPoint(v) - TransformPoint(Vector3.zero); }
-		public Vector3 InverseTransformVector(Vector3 v) { return InverseTransformPoint(v) - InverseTransformPoint(Vector3.zero); }
-
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position += relativeTo == Space.World ? translation : TransformDirection(translation);
-		}
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
-		public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
-		public void Rotate(Vector3 eulers, Space relativeTo)
-		{
-			Quaternion q = Quaternion.Euler(eulers);
-			if (relativeTo == Space.Self) localRotation = m_LocalRotation * q;
-			else rotation = q * rotation;
-		}
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
-		public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
+		public void Rotate(float xAngle, float yAngle, float zAngle) { localRotation = m_LocalRotation * Quaternion.Euler(xAngle, yAngle, zAngle); }
 		public void Rotate(Vector3 axis, float angle, Space relativeTo)
 		{
 			Quaternion q = Quaternion.AngleAxis(angle, axis);
@@ -574,7 +515,6 @@ namespace UnityEngine
 			rotation = q * rotation;
 		}
 		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
-		public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
 		{

@@ -139,9 +139,7 @@ namespace UnityEngine
 				{
 					foreach (GameObject go in GameObject.s_All.ToArray())
 						if (go.transform.parent == null && !go.m_DontDestroyOnLoad && !go.m_Asset) go.DestroyNow();
-					Time.timeSinceLevelLoad = 0f;
 				}
-				SceneManagement.SceneManager.s_Active = s.name;
 				Action load;
 				if (s_SceneLoaders.TryGetValue(s.name, out load)) load();
 				else Debug.LogWarning("Scene '" + s.name + "' has nothing registered for it.");
@@ -154,20 +152,17 @@ namespace UnityEngine
 	{
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static float unscaledTime { get; private set; }
+		internal static float unscaledTime { get; private set; }
 		public static float unscaledDeltaTime { get; private set; }
 		public static float realtimeSinceStartup { get; private set; }
-		public static float timeSinceLevelLoad { get; internal set; }
 		public static int frameCount { get; private set; }
-		public static float timeScale = 1f;
-		public static float fixedDeltaTime = 0.02f;
+		public static float timeScale { get; set; } = 1f;
 
 		internal static void Advance(float dt)
 		{
 			unscaledDeltaTime = dt;
 			deltaTime = dt * timeScale;
 			time += deltaTime;
-			timeSinceLevelLoad += deltaTime;
 			unscaledTime += dt;
 			realtimeSinceStartup += dt;
 			frameCount++;

@@ -6,7 +6,6 @@ namespace UnityEngine
 {
 	public enum TextureFormat { Alpha8 = 1, ARGB32 = 5, RGB24 = 3, RGBA32 = 4 }
 	public enum TextureWrapMode { Repeat, Clamp }
-	public enum FilterMode { Point, Bilinear, Trilinear }
 	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
 	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 
@@ -18,7 +17,6 @@ namespace UnityEngine
 		public virtual int width { get { return m_Width; } set { m_Width = value; } }
 		public virtual int height { get { return m_Height; } set { m_Height = value; } }
 		public TextureWrapMode wrapMode { get; set; }
-		public FilterMode filterMode { get; set; }
 	}
 
 	public class Texture2D : Texture
@@ -93,7 +91,6 @@ namespace UnityEngine
 			return false;
 		}
 		public byte[] EncodeToJPG() { return m_Image ?? new byte[0]; }
-		public byte[] EncodeToPNG() { return m_Image ?? new byte[0]; }
 	}
 
 	public class Shader : Object
@@ -121,8 +118,6 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) { m_Values[name] = value; }
 		public float GetFloat(string name) { object v; return m_Values.TryGetValue(name, out v) ? (float)v : 0f; }
 		public void SetColor(string name, Color value) { m_Values[name] = value; }
-		public void SetTexture(string name, Texture value) { m_Values[name] = value; }
-		public bool HasProperty(string name) { return m_Values.ContainsKey(name); }
 	}
 
 	public class Sprite : Object
@@ -152,8 +147,6 @@ namespace UnityEngine
 		}
 
 		public float fieldOfView = 60f;
-		public bool orthographic;
-		public float orthographicSize = 5f;
 		public float nearClipPlane = 0.3f;
 		public float farClipPlane = 1000f;
 		public float depth;
@@ -165,13 +158,13 @@ namespace UnityEngine
 		public Vector3 WorldToViewportPoint(Vector3 position)
 		{
 			Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-			float h = orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * p.z;
+			float h = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * p.z;
 			if (h == 0f) return new Vector3(0.5f, 0.5f, p.z);
 			return new Vector3(p.x / (2f * h * aspect) + 0.5f, p.y / (2f * h) + 0.5f, p.z);
 		}
 		public Vector3 ViewportToWorldPoint(Vector3 position)
 		{
-			float h = orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * position.z;
+			float h = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * position.z;
 			Vector3 p = new Vector3((position.x - 0.5f) * 2f * h * aspect, (position.y - 0.5f) * 2f * h, position.z);
 			return transform.position + transform.rotation * p;
 		}
@@ -183,7 +176,7 @@ namespace UnityEngine
 		{
 			Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
 			Vector3 far = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane + 1f));
-			return new Ray(near, orthographic ? transform.forward : far - near);
+			return new Ray(near, far - near);
 		}
 	}
 
@@ -199,9 +192,6 @@ namespace UnityEngine
 		public bool enabled { get; set; } = true;
 		public Material material { get { return m_Materials.Length > 0 ? m_Materials[0] : null; } set { m_Materials = new Material[] { value }; } }
 		public Material[] materials { get { return m_Materials; } set { m_Materials = value ?? new Material[0]; } }
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
-		public int sortingOrder { get; set; }
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
@@ -340,7 +330,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
 		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
@@ -406,7 +395,6 @@ namespace UnityEngine
 			s_Names.Add(layerName);
 			return s_Names.Count - 1;
 		}
-		public static string LayerToName(int layer) { return layer >= 0 && layer < s_Names.Count ? s_Names[layer] : ""; }
 		public static int GetMask(params string[] layerNames)
 		{
 			int mask = 0;
