@@ -57,8 +57,6 @@ namespace UnityEngine
 
 		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
 		public static bool isEditor { get { return false; } }
-		public static bool isMobilePlatform { get { return false; } }
-		public static bool isPlaying { get { return true; } }
 		public static string version { get { return "1.0"; } }
 		public static int targetFrameRate { get; set; }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
@@ -83,7 +81,7 @@ namespace UnityEngine
 
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13
+		WindowsPlayer = 2, IPhonePlayer = 8, Android = 11
 	}
 
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
@@ -176,8 +174,6 @@ namespace UnityEngine
 		private bool m_Done;
 
 		public bool isDone { get { return m_Done; } }
-		public float progress { get { return m_Done ? 1f : 0f; } }
-		public int priority { get; set; }
 
 		internal void Finish() { m_Done = true; }
 	}

@@ -79,11 +79,12 @@ namespace UnityEngine
 		{
 			MethodInfo m = FindMethod(GetType(), name);
 			if (m == null) return null;
+			ParameterInfo[] ps = m.GetParameters();
+			if (ps.Length > args.Length) return null;
 			object result = null;
 			try
 			{
-				ParameterInfo[] ps = m.GetParameters();
-				object[] a = ps.Length == 0 ? null : new object[] { args.Length > 0 ? args[0] : (ps[0].ParameterType.IsValueType ? Activator.CreateInstance(ps[0].ParameterType) : null) };
+				object[] a = ps.Length == 0 ? null : new object[] { args[0] };
 				result = m.Invoke(this, a);
 			}
 			catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
