@@ -113,8 +113,8 @@ public static class NGUIMath
 		{
 			Vector3 c = relativeTo.InverseTransformPoint(w.transform.position);
 			Vector3 half = new Vector3(w.width * 0.5f, w.height * 0.5f, 0f);
-			min = Vector3.Min(min, c - half);
-			max = Vector3.Max(max, c + half);
+			min = new Vector3(Mathf.Min(min.x, c.x - half.x), Mathf.Min(min.y, c.y - half.y), Mathf.Min(min.z, c.z));
+			max = new Vector3(Mathf.Max(max.x, c.x + half.x), Mathf.Max(max.y, c.y + half.y), Mathf.Max(max.z, c.z));
 		}
 		return new Bounds((min + max) * 0.5f, max - min);
 	}
@@ -128,7 +128,7 @@ public static class NGUIMath
 		}
 		float factor = 1f - strength * 0.001f;
 		float total = Mathf.Pow(factor, Mathf.RoundToInt(deltaTime * 1000f));
-		Vector3 moved = velocity * ((total - 1f) / Mathf.Log(factor));
+		Vector3 moved = velocity * ((total - 1f) / (float)Math.Log(factor));
 		velocity = velocity * total;
 		return moved * 0.06f;
 	}

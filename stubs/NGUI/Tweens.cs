@@ -174,7 +174,7 @@ public class AnimatedColor : MonoBehaviour { public Color color = Color.white; }
 
 public class RealTime : MonoBehaviour
 {
-	public static float deltaTime { get { return Time.unscaledDeltaTime; } }
+	public static float deltaTime { get { return Time.deltaTime; } }
 }
 
 public class UISpriteAnimation : MonoBehaviour

@@ -1,6 +1,4 @@
 // Stand-in for the VS.UIToolkit upload plug-in: the progress-bar interface that UpFileProgress implements and the message line it writes to.
-using UnityEngine;
-
 namespace VS.UIToolkit
 {
 	public class UpLoadFileAsyncState { }
@@ -20,9 +18,11 @@ namespace VS.UIToolkit
 
 		public static ToolkitUI GetInstance { get { return instance; } }
 
+		public string message;
+
 		public void ShowMessage(string message)
 		{
-			Debug.Log(message);
+			this.message = message;
 		}
 	}
 }

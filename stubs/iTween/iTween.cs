@@ -180,7 +180,7 @@ public class iTween : MonoBehaviour
 		}
 		else if (this.kind == "scaleBy")
 		{
-			v = Vector3.Scale(this.start, v);
+			v = new Vector3(this.start.x * v.x, this.start.y * v.y, this.start.z * v.z);
 		}
 		else if (this.kind.Contains("By") || this.kind.Contains("Add"))
 		{
@@ -235,7 +235,7 @@ public class iTween : MonoBehaviour
 			UIWidget widget = this.GetComponent<UIWidget>();
 			if (widget != null)
 			{
-				widget.color = Color.Lerp(this.startColor, this.endColor, t);
+				widget.color = new Color(Mathf.Lerp(this.startColor.r, this.endColor.r, t), Mathf.Lerp(this.startColor.g, this.endColor.g, t), Mathf.Lerp(this.startColor.b, this.endColor.b, t), Mathf.Lerp(this.startColor.a, this.endColor.a, t));
 			}
 		}
 		else if (!this.kind.StartsWith("audio") && this.kind != "stab")
