@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// No member here assigns or uses these particle systems.
 /// </summary>
-public class DanceControllerWindow
+public partial class DanceControllerWindow
 {
     protected UnityEngine.ParticleSystem mLightSystem1;
     protected UnityEngine.ParticleSystem mLightSystem2;

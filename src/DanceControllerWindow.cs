@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class DanceControllerWindow : UIWindow
+public partial class DanceControllerWindow : UIWindow
 {
     /// <summary>
     /// Base OnOpen is not called; the window only hides the top UI.

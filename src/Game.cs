@@ -8,7 +8,7 @@ using XLua;
 /// <summary>
 /// 放在unity场景中，整个代码的主入口
 /// </summary>
-public class Game : MonoBehaviour
+public partial class Game : MonoBehaviour
 {
     public static LuaEnv luaenv;
     public bool hasOpenCharge = false;

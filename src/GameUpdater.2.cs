@@ -12,7 +12,7 @@ public enum PatchType
   Unchangeable,
   Debug,
 }
-public partial class GameUpdater : MonoBehaviour
+public partial class GameUpdater
 {
   public class goVersionInfo
   {
@@ -87,20 +87,13 @@ public partial class GameUpdater : MonoBehaviour
     public List<string> includes;
     public List<string> excludes;
   }
-  public static List<string> _show;
   private GameUpdater.goCheckingType _goCheckSize = GameUpdater.goCheckingType.CheckingAllPackageContent;
   private LuaFunction updaterDoneStep;
   private Thread thread;
   private byte[] _fileWriteBuffer;
-  public static GameUpdater Instance;
   private void AddEvent()
   {
     // Runs on this MonoBehaviour and stops if its GameObject is disabled or destroyed.
     base.StartCoroutine(this.DonloadChargeAd());
-  }
-  public void YieldAndCallback(object obj, Action callback)
-  {
-    // obj must hold a boxed int; a boxed long or double throws InvalidCastException.
-    base.StartCoroutine(this._cYieldAndCallback((int)obj, callback));
   }
 }

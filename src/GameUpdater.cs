@@ -10,7 +10,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.IO;
 
 
-public class GameUpdater : LuaBehaviour
+public partial class GameUpdater : LuaBehaviour
 {
     private float _lastTime = 0;
     private float _deltaTime = 0;

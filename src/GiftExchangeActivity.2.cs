@@ -1,4 +1,3 @@
-using BestHTTP.JSON;
 using DiskData;
 using UnityEngine;
 using UnityEngine.UI;
@@ -9,15 +8,4 @@ public partial class GiftExchangeActivity
   private int type;
   private DiskData<GiftData> data;
   private DiskData<GiftPageData> pageData;
-  public void Dispose()
-  {
-    XLuaBehaviour component = this.mySameTypeActivity.GetComponent<XLuaBehaviour>();
-    // OnClose and the destroy are both skipped unless the Lua instance exists. OnClose runs first,
-    // while the panel is still alive.
-    if (!(component == null) && component.luaInstance != null)
-    {
-      component.CallLuaFunction("OnClose", new object[0]);
-      ResourceManager.DestroyUiGameObject(this.mySameTypeActivity, false);
-    }
-  }
 }

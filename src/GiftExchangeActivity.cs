@@ -7,7 +7,7 @@ using XLua;
 /// 礼包兑换
 /// </summary>
 [Hotfix]
-public class GiftExchangeActivity : Activity
+public partial class GiftExchangeActivity : Activity
 {
     /// <summary>
     /// 礼包兑换码

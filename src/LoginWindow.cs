@@ -2,9 +2,7 @@ using UnityEngine;
 using BELROREN;
 using System.IO;
 using System;
-using Client;
 using ProtoBuf;
-using Store;
 
 public class LoginWindow : UIWindow
 {

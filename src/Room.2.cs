@@ -3,10 +3,7 @@ using UnityEngine.SceneManagement;
 using BELROREN;
 using System.Security.Cryptography.X509Certificates;
 using System.Security;
-using protocol;
 using XLua;
-using Player;
-using DigitalRuby.RainMaker;
 
 public partial class Room
 {

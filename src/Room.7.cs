@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.IO;
-using lua;
 using BELROREN;
 
 public partial class Room
