@@ -1,6 +1,6 @@
 using BELROREN;
 
-public class DanceRecorder
+public class DanceRecorder : GameRecorder
 {
     public DanceGameBaseRecord baseInfo;
 
