@@ -10,7 +10,7 @@ using UnityEngine;
 /// best men and bridesmaids), red packets caught at a wedding, and the camera kept while the
 /// wedding scene plays. Windows listen to MH_LoversTree / MA_CoupleChange with a UITag.
 /// </summary>
-public class LoversTreeMgr
+public class LoversTreeMgr : Singleton<LoversTreeMgr>
 {
     public enum UITag
     {
