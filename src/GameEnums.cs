@@ -57,3 +57,174 @@ public enum IndependentPart
     Hat,
     PartEnd,
 }
+
+/// <summary>
+/// Steps of the voice chat: playing a message, recording one, saving and sending it.
+/// </summary>
+public enum ChatSoundEventType
+{
+    BeginPlayHost,
+    FinishPlayHost,
+    CancelPlayHost,
+    PlayEdge,
+    BeginRecord,
+    FinishRecord,
+    CancelRecord,
+    Record2File,
+    RecordEdge,
+    CloseWindow,
+    Terminate,
+    WindowEdge,
+    File2WWW,
+    PushFileEdge,
+}
+
+/// <summary>
+/// Where a chat decoration is drawn.
+/// </summary>
+public enum ChatPropType
+{
+    Foreground,
+    Background,
+}
+
+/// <summary>
+/// Kinds of gifts.
+/// </summary>
+public enum GiftType
+{
+    Normal,
+    Special,
+}
+
+/// <summary>
+/// Voice effects of the singing mix.
+/// </summary>
+public enum BlendMode
+{
+    Origin,
+    Studio,
+    Concert,
+    Karaoke,
+}
+
+/// <summary>
+/// Steps of a couple: lovers, then a married couple.
+/// </summary>
+public enum CoupleType
+{
+    eCT_Lover,
+    eCT_Coule,
+}
+
+/// <summary>
+/// Directions a list is dragged in.
+/// </summary>
+public enum DragDirection
+{
+    Vertical,
+    Horizontal,
+}
+
+/// <summary>
+/// Tabs of the mail window.
+/// </summary>
+public enum EmailTabType
+{
+    InBox,
+    OutBox,
+}
+
+/// <summary>
+/// Items the code names: cards, banners and horns.
+/// </summary>
+public enum ItemID
+{
+    ExpressingLoveCard,
+    WeddingCard,
+    CoupleDivorceCard,
+    BagExpansionCard,
+    ChangeNameCard,
+    GuildNameCard,
+    NormalBanner,
+    SuperBanner,
+    ConfessionBanner,
+    BirthBanner,
+    HolidayBanner,
+    ChristmasBanner,
+    LoverBanner,
+    LargeHorn,
+    SmallHorn,
+}
+
+/// <summary>
+/// Tabs of the bag; BC_Num is their count.
+/// </summary>
+public enum BagClassification
+{
+    BC_All,
+    BC_Dress_All,
+    BC_Hair,
+    BC_Coat,
+    BC_Pant,
+    BC_Suit,
+    BC_Shoes,
+    BC_Decoration_All,
+    BC_Wing,
+    BC_Mount,
+    BC_Baozuo,
+    BC_Body,
+    BC_Face,
+    BC_Ring,
+    BC_Item_All,
+    BC_Package,
+    BC_Function,
+    BC_Gift,
+    BC_SKINCOLOR,
+    BC_Wawa,
+    BC_Num,
+}
+
+/// <summary>
+/// What starts a guide step; a step of trigger type 0 starts at once.
+/// </summary>
+public enum GuideTriggerType
+{
+    GTT_OpenWindow = 1,
+    GTT_CloseWindow,
+    GTT_GetServerMsg,
+}
+
+/// <summary>
+/// How a guide step shows itself, as the guide table's type gives it.
+/// </summary>
+public enum GuideType
+{
+    GT_Choose,
+    GT_Dialog,
+    GT_Finger,
+    GT_Arrow,
+    GT_Empty,
+}
+
+/// <summary>
+/// State of a guide; GFT_Num is their count.
+/// </summary>
+public enum GuideFinishType
+{
+    GFT_None,
+    GFT_Active,
+    GFT_Done,
+    GFT_Num,
+}
+
+/// <summary>
+/// Kinds of recorded dance games, as the room's game mode gives them (mode % 100).
+/// </summary>
+public enum GameMode
+{
+    Classic = 1,
+    Music,
+    DanceShow,
+    Elimination,
+}
