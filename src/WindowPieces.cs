@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The 1v1 dance arena window; other windows borrow its countdown ticks.
+/// </summary>
+public class DanceGame1v1Window : UIWindow
+{
+    /// <summary>
+    /// Calls fun every time seconds (real time), num counting the calls, until it has been
+    /// called count times. The owner calls update every frame.
+    /// </summary>
+    public class Tick
+    {
+        public Action fun;
+        public int num;
+        private float _time;
+        private int _count;
+        private float _next;
+
+        public Tick(float time, Action fun, int count = 1)
+        {
+            this._time = time;
+            this.fun = fun;
+            this._count = count;
+            this._next = Time.realtimeSinceStartup + time;
+        }
+
+        public void update()
+        {
+            while (num < _count && Time.realtimeSinceStartup >= _next)
+            {
+                _next += _time;
+                if (fun != null)
+                {
+                    fun();
+                }
+                num++;
+            }
+        }
+    }
+}
+
+/// <summary>
+/// The ladder badge of a player: the badge of the ladder level and its stars.
+/// </summary>
+public class GameBadgeCell : MonoBehaviour
+{
+    private int _level;
+    private int _star;
+
+    /// <summary>
+    /// The badge of the level that the ladder points reach.
+    /// </summary>
+    public void SetExp(int exp)
+    {
+        BELROREN.LadderLevellist info = Singleton<BELROREN.LadderMgr>.Instance.GetLadderLevelInfoByExp(exp);
+        if (info != null)
+        {
+            SetData(info.level, info.star);
+        }
+    }
+
+    /// <summary>
+    /// A star count below 0 shows the badge without stars.
+    /// </summary>
+    public void SetData(int level, int star)
+    {
+        _level = level;
+        _star = star;
+        UISprite badge = GetComponent<UISprite>();
+        if (badge != null)
+        {
+            badge.spriteName = "huizhang_" + level;
+        }
+    }
+}
+
+/// <summary>
+/// The log of comments and praises of the player's media; other lists of comments use its rows,
+/// its row heights and its time texts.
+/// </summary>
+public class CommentAndPraiseLogWindow : UIWindow
+{
+    /// <summary>
+    /// How old a comment is, from its time in seconds since 1970.
+    /// </summary>
+    public static string GetTimeText(long date)
+    {
+        long gap = (long)Singleton<Client>.Instance.ServerTime - date;
+        return Helper.GetTimeGapString((int)Math.Max(gap, 0));
+    }
+
+    /// <summary>
+    /// Measures the height a row takes for a text, with the row element's label.
+    /// </summary>
+    public class CalcHeight
+    {
+        private UIWidget _element;
+        private UILabel _label;
+
+        public CalcHeight(UIWidget element)
+        {
+            _element = element;
+            _label = element.GetComponentInChildren<UILabel>(true);
+        }
+
+        public int getHeight(string text)
+        {
+            if (_label == null)
+                return _element.height;
+            int margin = _element.height - _label.height;
+            _label.text = text;
+            return _label.height + margin;
+        }
+    }
+
+    /// <summary>
+    /// A row of the log: who, what and when.
+    /// </summary>
+    public class PraiseRecord : TableView.ElementBase
+    {
+        public UILabel _name;
+        public UILabel _time;
+        public UILabel _content;
+
+        public override void setObject(GameObject _o)
+        {
+            base.setObject(_o);
+            _name = Helper.GetElement<UILabel>(root, "name");
+            _time = Helper.GetElement<UILabel>(root, "time");
+            _content = Helper.GetElement<UILabel>(root, "content");
+        }
+
+        public override void reset()
+        {
+            base.reset();
+            _name.text = string.Empty;
+            _time.text = string.Empty;
+            _content.text = string.Empty;
+        }
+    }
+}
+
+/// <summary>
+/// The dance movie overlay of a game.
+/// </summary>
+public class DanceMovieWindow : UIWindow
+{
+    /// <summary>
+    /// Lets taps through to the window below: the overlay's colliders are turned off.
+    /// </summary>
+    public void AutoHideCollider()
+    {
+        if (Root == null)
+            return;
+        foreach (Collider c in Root.GetComponentsInChildren<Collider>(true))
+        {
+            c.enabled = false;
+        }
+    }
+}
+
+/// <summary>
+/// Feeding a baby in the couple house.
+/// </summary>
+public class BabyFeedWindow : UIWindow
+{
+    public bool isShow
+    {
+        get { return IsOpen(); }
+    }
+
+    public void showWin()
+    {
+        if (Root != null)
+            Root.SetActive(true);
+    }
+}
+
+/// <summary>
+/// Playing with a baby in the couple house.
+/// </summary>
+public class BabyPlayWindow : UIWindow
+{
+    public void showWin()
+    {
+        if (Root != null)
+            Root.SetActive(true);
+    }
+}
+
+/// <summary>
+/// One row of a team's ranking in a dance game: name, score and place.
+/// </summary>
+public class DanceRankInfoTeam : MonoBehaviour
+{
+    public UILabel m_RoleName;
+    public UILabel m_DanceScore;
+    public UILabel m_Rank;
+
+    public void SetData(RoleData roleData, int score, int rank)
+    {
+        m_RoleName.text = roleData.roleName;
+        m_DanceScore.text = score.ToString();
+        m_Rank.text = rank.ToString();
+    }
+}
