@@ -189,6 +189,12 @@ public class BabyPlayWindow : UIWindow
         if (Root != null)
             Root.SetActive(true);
     }
+
+    public void closeWin()
+    {
+        if (Root != null)
+            Root.SetActive(false);
+    }
 }
 
 /// <summary>
