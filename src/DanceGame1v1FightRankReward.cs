@@ -46,7 +46,7 @@ public class DanceGame1v1FightRankReward : UIWindow{
         _tableview.setData(1 + Singleton<DataManager>.Instance._ladderRewardlistDatas.Count,new System.Action<TableView.ElementBase>(setData));
 
 
-        _rewardLab.text = Singleton<LadderMgr>.Instance._lastladderinfo.title;
+        _rewardLab.text = Singleton<BELROREN.LadderMgr>.Instance._lastladderinfo.title;
 
     }
 

@@ -10,7 +10,7 @@ using ProtoBuf;
 using BELROREN;
 using BELROREN.Lua;
 
-public class GameNetHandler : Singleton<GameNetHandler>
+public partial class GameNetHandler : Singleton<GameNetHandler>
 {
     
     private bool _createRole = false;

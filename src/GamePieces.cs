@@ -48,3 +48,15 @@ public class GiftData
 public class GiftPageData
 {
 }
+
+public partial class GameNetHandler
+{
+    /// <summary>
+    /// What ReloginWindow does once it has signed in again: 0 registers, 1 logs in (the values
+    /// the login windows pass), EnterGame enters the game server.
+    /// </summary>
+    public enum ReLoginSucessCallback
+    {
+        EnterGame = 2,
+    }
+}

@@ -144,7 +144,8 @@ public class GuildBattleMgr : Singleton<GuildBattleMgr> {
         Signup,
         Sleep,
         Battle,
-        BattleReview
+        BattleReview,
+        None
     };
 
 
