@@ -17,9 +17,9 @@ public class GuildManager
 
 
     #region 数据
-    public List<GuildMemberInfo> candidates = new List<GuildMemberInfo>();
+    public List<BELROREN.GuildMemberInfo> candidates = new List<BELROREN.GuildMemberInfo>();
 
-    public List<GuildMemberInfo> members = new List<GuildMemberInfo>();
+    public List<BELROREN.GuildMemberInfo> members = new List<BELROREN.GuildMemberInfo>();
 
     public List<GuildContributeInfo> contributionLogs = new List<GuildContributeInfo>();
 
@@ -328,7 +328,7 @@ public class GuildManager
 	public void removeCandidate(int usersn)
 	{
 		// If no candidate matches, Find returns null and Remove does nothing.
-		var info = candidates.Find((GuildMemberInfo member) => { return member.usersn == usersn; });
+		var info = candidates.Find((BELROREN.GuildMemberInfo member) => { return member.usersn == usersn; });
 		candidates.Remove(info);
 	}
 

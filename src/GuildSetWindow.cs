@@ -38,7 +38,7 @@ public class GuildSetWindow : UIWindow
     public GameObject memberGO;
     private Dictionary<UIButton, GuildSetMemberInfo> membersDict = new Dictionary<UIButton, GuildSetMemberInfo>();
     private List<GuildSetMemberInfo> membersList = new List<GuildSetMemberInfo>();
-    private List<GuildMemberInfo> members = new List<GuildMemberInfo>();
+    private List<BELROREN.GuildMemberInfo> members = new List<BELROREN.GuildMemberInfo>();
     /*********入会申请**********/
     GameObject applicateItemGO;
     UIGrid applicateItemGrid;
@@ -563,7 +563,7 @@ public class GuildSetWindow : UIWindow
         int loop1 = 0;
         while (loop1 < len1)
         {
-            GuildMemberInfo info = members[loop1];
+            BELROREN.GuildMemberInfo info = members[loop1];
             if (loop1 < membersList.Count)
             {
                 membersList[loop1].gameObject.SetActive(true);
@@ -669,9 +669,9 @@ public class GuildSetWindow : UIWindow
         CS_PacketGuildAppointMentRes response = Serializer.Deserialize<CS_PacketGuildAppointMentRes>(ms);
         if (Helper.CheckServerErrorCode(response.res))
         {
-            GuildMemberInfo targetInfo = members.Find((GuildMemberInfo info) => { return info.usersn == response.targetsn; });
+            BELROREN.GuildMemberInfo targetInfo = members.Find((BELROREN.GuildMemberInfo info) => { return info.usersn == response.targetsn; });
             targetInfo.duty = response.targetduty;
-            GuildMemberInfo myInfo = members.Find(info => info.usersn == RoleManager.Instance.UID);
+            BELROREN.GuildMemberInfo myInfo = members.Find(info => info.usersn == RoleManager.Instance.UID);
             // The player's own duty can change in the same appointment, for example when the
             // leader role is handed over.
             GuildManager.Instance.Duty = response.myduty;
@@ -709,7 +709,7 @@ public class GuildSetWindow : UIWindow
     /// </summary>
     void setInvitationUserInfoCell(TableView.ElementBase cell)
     {
-        GuildMemberInfo info = GuildManager.Instance.candidates[cell.slot];
+        BELROREN.GuildMemberInfo info = GuildManager.Instance.candidates[cell.slot];
         InvitationUserInfo invitationInfo = new InvitationUserInfo(cell.root);
         UIEventListener.Get(invitationInfo.btn.gameObject).onClick = (b) => { OnBtnGuildApplicationInfoClicked(b,invitationInfo); };
         invitationInfo.SetData(info);
@@ -754,7 +754,7 @@ public class GuildSetWindow : UIWindow
     /// Order is duty descending, then contribution descending, then usersn ascending; identical
     /// members compare equal.
     /// </summary>
-    static int memberSort(GuildMemberInfo info1, GuildMemberInfo info2)
+    static int memberSort(BELROREN.GuildMemberInfo info1, BELROREN.GuildMemberInfo info2)
     {
         if (info1.duty != info2.duty)
         {

@@ -14,7 +14,7 @@ public class InvitationUserInfo : ChildWindow
     public UILabel nameLab;
     public UILabel levelLab;
     public UITexture iconTex;
-    private GuildMemberInfo _data;
+    private BELROREN.GuildMemberInfo _data;
     private OnBoolUintChange mOnStateChange;
 
     public event OnBoolUintChange onStateChange
@@ -50,7 +50,7 @@ public class InvitationUserInfo : ChildWindow
 
 
 
-    public void SetData(GuildMemberInfo data)
+    public void SetData(BELROREN.GuildMemberInfo data)
     {
         _data = data;
         nameLab.text = data.nick;
@@ -58,7 +58,7 @@ public class InvitationUserInfo : ChildWindow
         levelLab.text = "Lv." + data.level;
     }
 
-    public GuildMemberInfo Data
+    public BELROREN.GuildMemberInfo Data
     {
         get
         {
