@@ -143,7 +143,8 @@ public class GuildBattleMgr : Singleton<GuildBattleMgr> {
         Signup,
         Sleep,
         Battle,
-        BattleReview
+        BattleReview,
+        None
     };
 
 

@@ -13,7 +13,7 @@ public class InvitationUserInfo : ChildWindow
     public UILabel nameLab;
     public UILabel levelLab;
     public UITexture iconTex;
-    private GuildMemberInfo _data;
+    private BELROREN.GuildMemberInfo _data;
     private OnBoolUintChange mOnStateChange;
 
     public event OnBoolUintChange onStateChange
@@ -49,7 +49,7 @@ public class InvitationUserInfo : ChildWindow
 
 
 
-    public void SetData(GuildMemberInfo data)
+    public void SetData(BELROREN.GuildMemberInfo data)
     {
         _data = data;
         nameLab.text = data.nick;
@@ -57,7 +57,7 @@ public class InvitationUserInfo : ChildWindow
         levelLab.text = "Lv." + data.level;
     }
 
-    public GuildMemberInfo Data
+    public BELROREN.GuildMemberInfo Data
     {
         get
         {
