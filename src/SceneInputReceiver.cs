@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// An object of the 3D scene the player can click (a building's name, a seat of a singing
+/// room): the UI camera's click on its collider reaches _OnClick.
+/// </summary>
+public class SceneInputReceiver : LuaBehaviour
+{
+	private void OnClick()
+	{
+		_OnClick();
+	}
+
+	public virtual void _OnClick()
+	{
+	}
+}
+
+/// <summary>Plays its sound effect (an id of the sound table) when its button is clicked.</summary>
+public class SoundEffect : MonoBehaviour
+{
+	public uint soundID;
+
+	private void OnClick()
+	{
+		SoundController.Instance.PlaySoundEffect(soundID);
+	}
+}
