@@ -361,7 +361,7 @@ public class PersonalVideo : ChildWindow
                 {
                     if (Singleton<DataManager>.Instance._singSongDatas.ContainsKey(musicid))
                     {
-                        SingSongInfo songinfo = Singleton<DataManager>.Instance._singSongDatas.GetUnit(musicid);
+                        KSongInfo songinfo = Singleton<DataManager>.Instance._singSongDatas.GetUnit(musicid);
                         name = songinfo.name;
                     }
 

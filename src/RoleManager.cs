@@ -214,7 +214,7 @@ public class RoleManager
                 // throws.
                 foreach (int num2 in pair.Value[0].Models)
                 {
-                    RoleItem item = ItemDataManager.Instance.GetItem(num2);
+                    Item item = ItemDataManager.Instance.GetItem(num2);
                     int site = item.Site;
                     numArray[site] = num2;
                 }

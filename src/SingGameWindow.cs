@@ -303,7 +303,7 @@ public class SingGameWindow : UIWindow
         }
 
         _roomName.text = _room.RoomInfo.roomname;
-        SceneUnit scene = Singleton<DataManager>.Instance._sceneDatas.GetUnit(_room.RoomInfo.stageid, true);
+        SceneInfo scene = Singleton<DataManager>.Instance._sceneDatas.GetUnit(_room.RoomInfo.stageid, true);
         _sceneName.text = scene.name;
         // Songs[0] is the song being played now. Both this line and the download paths below need
         // at least one queued song.

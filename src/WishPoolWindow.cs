@@ -3,7 +3,6 @@ using BELROREN;
 using ProtoBuf;
 using System.Collections.Generic;
 using System.IO;
-using Module.Log;
 
 /// <summary>
 /// Window for the shared wish pool: all wishes, friends' wishes and the player's own. Server
