@@ -28,6 +28,7 @@ public class PersonalDetail : ChildWindow
 			switch (i)
 			{
 			case 0: mPages[i] = new PersonalBase(page); break;
+			case 1: mPages[i] = new PersonalPhoto(page, new PersonnalWindowDownPhoto()); break;
 			case 2: mPages[i] = new PersonalVideo(page); break;
 			case 3: mPages[i] = new PersonalGift(page); break;
 			case 4: mPages[i] = new PersonalCouple(page); break;
@@ -84,6 +85,7 @@ public class PersonalDetail : ChildWindow
 	private static void SetData(ChildWindow page, RoleData data)
 	{
 		if (page is PersonalBase) ((PersonalBase)page).SetData(data);
+		else if (page is PersonalPhoto) ((PersonalPhoto)page).SetData(data);
 		else if (page is PersonalVideo) ((PersonalVideo)page).SetData(data);
 		else if (page is PersonalGift) ((PersonalGift)page).SetData(data);
 		else if (page is PersonalCouple) ((PersonalCouple)page).SetData(data);

@@ -26,3 +26,22 @@ public class SoundEffect : MonoBehaviour
 		SoundController.Instance.PlaySoundEffect(soundID);
 	}
 }
+
+/// <summary>A light ring of the wedding scene the player clicks to take that place; the click reaches the handler with the ring's object.</summary>
+public class WeddingLightRingPos : SceneInputReceiver
+{
+	private MethodCallback2 mHandle;
+
+	public void setHandle(MethodCallback2 handle)
+	{
+		mHandle = handle;
+	}
+
+	public override void _OnClick()
+	{
+		if (mHandle != null)
+		{
+			mHandle(gameObject);
+		}
+	}
+}
