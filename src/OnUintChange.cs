@@ -6,3 +6,9 @@ public delegate void OnBoolUintChange(bool value, uint id);
 
 /// <summary>Raised with the bytes a request received.</summary>
 public delegate void OnByteArrayChange(byte[] data);
+
+/// <summary>Gets each transcoded block of AudioTranscodeThread: the buffer, its length, the position and the sample range.</summary>
+public delegate void TranscodeCallBack(byte[] buff, int length, int pos, int beginTime, int endTime);
+
+/// <summary>Raised when AudioTranscodeThread has transcoded all it was given.</summary>
+public delegate void TranscodeFinishCallBack();

@@ -1,5 +1,4 @@
 using UnityEngine;
-using MHJY;
 
 /// <summary>
 /// Shop cell that shows its select mark only when its item ID equals the ID carried by the select

@@ -6,7 +6,6 @@ using XLua;
 using UnityEngine;
 using BELROREN;
 using Common;
-using Message;
 
 public class SingSongItem : ChildWindow
 {

@@ -1,0 +1,73 @@
+using UnityEngine;
+
+/// <summary>
+/// The common message box. pars: [text], [title, text], or [text, OnBoolChange]: with a callback
+/// it asks, OK answering true and Cancel false; otherwise it only tells, and OK closes it.
+/// </summary>
+public class MessageBoxWindow : UIWindow
+{
+    private UILabel _title;
+    private UILabel _text;
+    private UIButton _ok;
+    private UIButton _cancel;
+    private OnBoolChange _callback;
+
+    protected override void OnInit()
+    {
+        _title = GetChildComponent<UILabel>("Mask/Background/Title");
+        _text = GetChildComponent<UILabel>("Mask/Background/Label");
+        _ok = GetChildComponent<UIButton>("Mask/Background/OK");
+        _cancel = GetChildComponent<UIButton>("Mask/Background/Cancel");
+        EventDelegate.Add(_ok.onClick, OnOKClick);
+        EventDelegate.Add(_cancel.onClick, OnCancelClick);
+    }
+
+    protected override void OnOpen(params object[] pars)
+    {
+        _callback = null;
+        string title = string.Empty;
+        string text = pars.Length > 0 ? pars[0] as string : string.Empty;
+        if (pars.Length > 1)
+        {
+            if (pars[1] is OnBoolChange)
+            {
+                _callback = (OnBoolChange)pars[1];
+            }
+            else if (pars[1] is string)
+            {
+                title = text;
+                text = (string)pars[1];
+            }
+        }
+        _title.text = title;
+        _text.text = text;
+        _text.alignment = NGUIText.Alignment.Center;
+        _cancel.gameObject.SetActive(_callback != null);
+    }
+
+    public void setShowTextAlign(NGUIText.Alignment alignment)
+    {
+        _text.alignment = alignment;
+    }
+
+    void OnOKClick()
+    {
+        Answer(true);
+    }
+
+    void OnCancelClick()
+    {
+        Answer(false);
+    }
+
+    void Answer(bool confirm)
+    {
+        OnBoolChange callback = _callback;
+        _callback = null;
+        UIManager.CloseWindow(_configData.winName);
+        if (callback != null)
+        {
+            callback(confirm);
+        }
+    }
+}
