@@ -14,6 +14,7 @@ public class MessageBoxWindow : UIWindow
 
     protected override void OnInit()
     {
+        base.OnInit();
         _title = GetChildComponent<UILabel>("Mask/Background/Title");
         _text = GetChildComponent<UILabel>("Mask/Background/Label");
         _ok = GetChildComponent<UIButton>("Mask/Background/OK");
@@ -24,6 +25,7 @@ public class MessageBoxWindow : UIWindow
 
     protected override void OnOpen(params object[] pars)
     {
+        base.OnOpen(pars);
         _callback = null;
         string title = string.Empty;
         string text = pars.Length > 0 ? pars[0] as string : string.Empty;

@@ -8,6 +8,7 @@ public class MountWindow : UIWindow
 {
 	protected override void OnOpen(params object[] pars)
 	{
+		base.OnOpen(pars);
 		UIButton closeBtn = GetChildComponent<UIButton>("Mask/Board/Background/btn_close");
 		if (closeBtn != null)
 		{

@@ -97,6 +97,7 @@ public class PhotoViewWindow : UIWindow
 
     protected override void OnOpen(params object[] pars)
     {
+        base.OnOpen(pars);
         mPhoto = GetChildComponent<UITexture>("Mask/Board/Texture");
         mName = GetChildComponent<UILabel>("Mask/Board/LabName");
         mPraise = GetChildComponent<UILabel>("Mask/Board/LabPraise");

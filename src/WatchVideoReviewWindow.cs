@@ -55,6 +55,7 @@ public class WatchVideoReviewWindow : UIWindow, ChatInfo.ChatWindowUpdate
 
     protected override void OnOpen(params object[] pars)
     {
+        base.OnOpen(pars);
         updateHelp = new ChatInfo.UpdateHelp();
         StartUpdate();
     }
