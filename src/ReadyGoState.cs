@@ -20,15 +20,6 @@ public enum SpecialShowTime
 	FailShowtime,               // 失败
 }
 
-/// <summary>The difficulty channels of a sing BMS chart.</summary>
-public enum SingBmsChannel
-{
-	Level1 = 1,
-	Level2,
-	Level3,
-	Level4,
-}
-
 /// <summary>The direction a progress bar fills to.</summary>
 public enum ProgressDirection
 {

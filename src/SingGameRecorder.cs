@@ -1,4 +1,6 @@
+using System.IO;
 using BELROREN;
+using ProtoBuf;
 
 /// <summary>
 /// The recorder of a KTV song: besides the room it keeps a KTVGameRecord (the song, the mixer
@@ -31,14 +33,38 @@ public class SingGameRecorder : GameRecorder
 		_ktvGameRecord.audioRecords.RemoveAt(0);
 		return record;
 	}
+
+	protected override void SaveGame(BinaryWriter _writer)
+	{
+		WriteBlock(_writer, Proto(_ktvGameRecord));
+	}
+
+	protected override void LoadGame(BinaryReader _reader)
+	{
+		_ktvGameRecord = Serializer.Deserialize<KTVGameRecord>(new MemoryStream(ReadBlock(_reader)));
+	}
 }
 
-/// <summary>The recorder of a VOS (music) dance: what every dance records.</summary>
+/// <summary>The recorder of a VOS (music) dance: the records every dance keeps.</summary>
 public class MusicDanceRecorder : DanceRecorder
 {
+	public MusicDanceRecorder()
+	{
+		baseInfo = new DanceGameBaseRecord();
+	}
+
+	protected override void SaveGame(BinaryWriter _writer)
+	{
+		WriteBlock(_writer, Proto(baseInfo));
+	}
+
+	protected override void LoadGame(BinaryReader _reader)
+	{
+		baseInfo = Serializer.Deserialize<DanceGameBaseRecord>(new MemoryStream(ReadBlock(_reader)));
+	}
 }
 
-/// <summary>The recorder of a taiko dance: what every dance records, its hit keys included.</summary>
-public class TaiguDanceRecorder : DanceRecorder
+/// <summary>The recorder of a taiko dance: the records every dance keeps, its hit keys among them.</summary>
+public class TaiguDanceRecorder : MusicDanceRecorder
 {
 }

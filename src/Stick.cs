@@ -77,7 +77,7 @@ public class Stick : MonoBehaviour
 		{
 			forward = Camera.main.transform.forward;
 			forward.y = 0f;
-			forward.Normalize();
+			forward = forward.normalized;
 			right = new Vector3(forward.z, 0f, -forward.x);
 		}
 		Vector3 direction = (forward * mOffset.y + right * mOffset.x).normalized;

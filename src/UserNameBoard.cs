@@ -162,7 +162,7 @@ public class UserNameBoard : LuaBehaviour
 		}
 		else if (team == TEAMIDX.TEAM_BLUE)
 		{
-			nameLabel.color = Color.blue;
+			nameLabel.color = new Color(0f, 0f, 1f);
 		}
 		else
 		{

@@ -29,15 +29,3 @@ public static class UIAtlasHelper
 		sprite.spriteName = spriteName;
 	}
 }
-
-/// <summary>
-/// The settings the Unity build writes into the package (e.g. "UnityResourceVersion"). A build
-/// that wrote none, as this one, answers each key with the default.
-/// </summary>
-public static class UnitySettingManager
-{
-	public static string GetStringFromKey(string key, string defaultValue)
-	{
-		return defaultValue;
-	}
-}
