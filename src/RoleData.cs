@@ -1224,6 +1224,14 @@ public class RoleData
         get { return mNick; }
     }
 
+    // The name and score the running dance's ranking shows.
+    public string roleName
+    {
+        get { return mNick; }
+    }
+
+    public int runningResult;
+
     public string Sign
     {
         set { mSign = value; }

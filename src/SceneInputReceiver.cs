@@ -16,14 +16,18 @@ public class SceneInputReceiver : LuaBehaviour
 	}
 }
 
-/// <summary>Plays its sound effect (an id of the sound table) when its button is clicked.</summary>
+/// <summary>Plays its sound effect (an id of the sound table) when its button is clicked, unless turned off.</summary>
 public class SoundEffect : MonoBehaviour
 {
 	public uint soundID;
+	public bool playSound = true;
 
 	private void OnClick()
 	{
-		SoundController.Instance.PlaySoundEffect(soundID);
+		if (playSound)
+		{
+			SoundController.Instance.PlaySoundEffect(soundID);
+		}
 	}
 }
 
