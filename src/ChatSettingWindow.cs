@@ -385,7 +385,7 @@ public class ChatSettingWindow : UIWindow
 		_ms.Position = 0;
 		
 		CS_PacketBuyPenRes response = Serializer.Deserialize<CS_PacketBuyPenRes>(_ms);
-		if (response.res == ServerErrorCode.OK)
+		if (response.res == ret_error_code.SUCCESS)
 		{
 			int itemid = response.itemcode;
 

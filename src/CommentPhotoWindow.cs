@@ -199,7 +199,7 @@ public class CommentPhotoWindow : UIWindow, ChatInfo.ChatWindowUpdate
     void OnSendCommentRes(System.IO.MemoryStream res)
     {
         var result = Serializer.Deserialize<BELROREN.CS_PacketEvaluateMediaRes>(res);
-        if(result.res == NormalResult.Success)
+        if(result.res == ret_error_code.SUCCESS)
         {
             TopUI.Instance.ShowTip(Helper.GetLanguage(2315), 0.5f);
             var _res = new MediaComment();

@@ -459,7 +459,7 @@ public class SocialSystemMgr
                 }
                 _ms1.Position = 0;
                 CS_PacketGetUserStatusRes _res1 = ProtoBuf.Serializer.Deserialize<CS_PacketGetUserStatusRes>(_ms1);
-                if (_res1.res == PacketResultCode.RESULT_SUCC)
+                if (_res1.res == ret_error_code.SUCCESS)
                 {
                     if (_res1.info == null)
                     {
@@ -701,7 +701,7 @@ public class SocialSystemMgr
     {
         ms.Position = 0;
         CS_PacketFriendAddRes _res = ProtoBuf.Serializer.Deserialize<CS_PacketFriendAddRes>(ms);
-        if (_res.res == PacketResultCode.RESULT_SUCC)
+        if (_res.res == ret_error_code.SUCCESS)
         {
             // Adds the entry only if it is not already present. This avoids duplicates when the
             // friend list was refreshed before the reply arrived.
@@ -729,7 +729,7 @@ public class SocialSystemMgr
     {
         ms.Position = 0;
         CS_PacketBlackListAddRes _res = ProtoBuf.Serializer.Deserialize<CS_PacketBlackListAddRes>(ms);
-        if (_res.res == PacketResultCode.RESULT_SUCC)
+        if (_res.res == ret_error_code.SUCCESS)
         {
             // Blocking a user also removes them from the friend list locally.
             DelUserInfoInList(friendList, _res.usersn);
@@ -742,7 +742,7 @@ public class SocialSystemMgr
     {
         ms.Position = 0;
         CS_PacketBlackListDelRes _res = ProtoBuf.Serializer.Deserialize<CS_PacketBlackListDelRes>(ms);
-        if (_res.res == PacketResultCode.RESULT_SUCC)
+        if (_res.res == ret_error_code.SUCCESS)
         {
             DelUserInfoInList(blackList, _res.usersn);
         }
@@ -756,7 +756,7 @@ public class SocialSystemMgr
         // Cleared before the result check, so a failed search leaves the list empty rather than
         // showing the previous result.
         searchList.Clear();
-        if (_res.res == PacketResultCode.RESULT_SUCC)
+        if (_res.res == ret_error_code.SUCCESS)
         {
             searchList.Add(_res.info);
         }
@@ -766,7 +766,7 @@ public class SocialSystemMgr
     {
         ms.Position = 0;
         CS_PacketFriendDelRes _res = ProtoBuf.Serializer.Deserialize<CS_PacketFriendDelRes>(ms);
-        if (_res.res == PacketResultCode.RESULT_SUCC)
+        if (_res.res == ret_error_code.SUCCESS)
         {
             DelUserInfoInList(friendList, _res.usersn);
             // 成功
@@ -789,7 +789,7 @@ public class SocialSystemMgr
     {
         ms.Position = 0;
         CS_PacketGetUserStatusRes _res = ProtoBuf.Serializer.Deserialize<CS_PacketGetUserStatusRes>(ms);
-        if (_res.res == PacketResultCode.RESULT_SUCC)
+        if (_res.res == ret_error_code.SUCCESS)
         {
             foreach (UserStatusInfo _info in _res.info)
             {
