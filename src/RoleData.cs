@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using UnityEngine;
 using BELROREN;
-using MyBaseData;
 
 public class RoleData
 {
@@ -1224,6 +1223,14 @@ public class RoleData
         set { mNick = value; }
         get { return mNick; }
     }
+
+    // The name and score the running dance's ranking shows.
+    public string roleName
+    {
+        get { return mNick; }
+    }
+
+    public int runningResult;
 
     public string Sign
     {
