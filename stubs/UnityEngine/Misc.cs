@@ -174,6 +174,7 @@ namespace UnityEngine
 		private bool m_Done;
 
 		public bool isDone { get { return m_Done; } }
+		public float progress { get { return m_Done ? 1f : 0f; } }
 
 		internal void Finish() { m_Done = true; }
 	}
@@ -231,11 +232,11 @@ namespace UnityEngine
 	public static class SystemInfo
 	{
 		public static string deviceModel { get { return "PC"; } }
-		public static string deviceName { get { return Environment.MachineName; } }
-		public static string deviceUniqueIdentifier { get { return Environment.MachineName.GetHashCode().ToString("x8") + "0000000000000000"; } }
+		public static string deviceName { get { return "PC"; } }
+		public static string deviceUniqueIdentifier { get { return "00000000000000000000000000000001"; } }
 		public static DeviceType deviceType { get { return DeviceType.Desktop; } }
-		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
-		public static int processorCount { get { return Environment.ProcessorCount; } }
+		public static string operatingSystem { get { return "Windows 10 (10.0.0) 64bit"; } }
+		public static int processorCount { get { return 4; } }
 		public static int processorFrequency { get { return 2000; } }
 		public static string processorType { get { return "x86_64"; } }
 		public static int systemMemorySize { get { return 8192; } }
