@@ -166,7 +166,6 @@ namespace UnityEngine
 	public static class SleepTimeout
 	{
 		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
 	}
 
 	public class AsyncOperation : YieldInstruction
@@ -179,7 +178,7 @@ namespace UnityEngine
 		internal void Finish() { m_Done = true; }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended = 3, Canceled }
 	public enum KeyCode { None = 0, Escape = 27 }
 	public enum DeviceType { Unknown, Handheld, Console, Desktop }
 	public enum NPOTSupport { None, Restricted, Full }

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum TextureFormat { Alpha8 = 1, ARGB32 = 5, RGB24 = 3, RGBA32 = 4 }
+	public enum TextureFormat { RGB24 = 3, RGBA32 = 4 }
 	public enum TextureWrapMode { Repeat, Clamp }
-	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum CameraClearFlags { Skybox = 1, SolidColor = 2 }
 	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
 
 	public class Texture : Object
