@@ -272,6 +272,51 @@ namespace UnityEngine
 
 	public struct Matrix4x4
 	{
+		// Row-major here: m[row * 4 + column].
+		private float[] m;
+
+		private float this[int r, int c] { get { return m == null ? 0f : m[r * 4 + c]; } }
+
+		internal static Matrix4x4 From(float[] values) { return new Matrix4x4 { m = values }; }
+
+		// The inverse of translate-rotate-scale: scale by 1/s, rotate back, translate by -p.
+		internal static Matrix4x4 InverseTRS(Vector3 p, Quaternion q, Vector3 s)
+		{
+			Quaternion inv = Quaternion.Inverse(q);
+			Vector3 cx = inv * Vector3.right, cy = inv * Vector3.up, cz = inv * Vector3.forward;
+			float sx = s.x == 0f ? 0f : 1f / s.x, sy = s.y == 0f ? 0f : 1f / s.y, sz = s.z == 0f ? 0f : 1f / s.z;
+			float[] r = new float[]
+			{
+				cx.x * sx, cy.x * sx, cz.x * sx, 0f,
+				cx.y * sy, cy.y * sy, cz.y * sy, 0f,
+				cx.z * sz, cy.z * sz, cz.z * sz, 0f,
+				0f, 0f, 0f, 1f
+			};
+			Vector3 t = inv * -p;
+			r[3] = t.x * sx;
+			r[7] = t.y * sy;
+			r[11] = t.z * sz;
+			return From(r);
+		}
+
+		public static Matrix4x4 operator *(Matrix4x4 a, Matrix4x4 b)
+		{
+			float[] r = new float[16];
+			for (int i = 0; i < 4; i++)
+				for (int j = 0; j < 4; j++)
+					for (int k = 0; k < 4; k++) r[i * 4 + j] += a[i, k] * b[k, j];
+			return From(r);
+		}
+
+		public Vector3 MultiplyPoint(Vector3 v)
+		{
+			float w = this[3, 0] * v.x + this[3, 1] * v.y + this[3, 2] * v.z + this[3, 3];
+			Vector3 p = new Vector3(
+				this[0, 0] * v.x + this[0, 1] * v.y + this[0, 2] * v.z + this[0, 3],
+				this[1, 0] * v.x + this[1, 1] * v.y + this[1, 2] * v.z + this[1, 3],
+				this[2, 0] * v.x + this[2, 1] * v.y + this[2, 2] * v.z + this[2, 3]);
+			return w == 0f ? p : p / w;
+		}
 	}
 
 	public struct Color

@@ -481,6 +481,15 @@ namespace UnityEngine
 		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
 
+		public Matrix4x4 worldToLocalMatrix
+		{
+			get
+			{
+				Matrix4x4 m = Matrix4x4.InverseTRS(m_LocalPosition, m_LocalRotation, m_LocalScale);
+				return m_Parent == null ? m : m * m_Parent.worldToLocalMatrix;
+			}
+		}
+
 		public Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 v = m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, p);
