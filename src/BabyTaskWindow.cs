@@ -5,7 +5,6 @@ using System.Linq;
 using System.Collections.Generic;
 using BELROREN;
 using ProtoBuf;
-using CM.DB.Define;
 
 /// <summary>
 /// 保姆

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using CCBase;
 using XLua;
 
 public class GMGetUnreadData : GMDataBase

@@ -5,7 +5,6 @@ using System.IO;
 using BELROREN;
 using ProtoBuf;
 using System;
-using Assets.Script.Foundation.Utility;
 
 public class CarnivalWindow : DanceWaitingWindow
 {

@@ -1,4 +1,3 @@
-using Battle;
 public class ChallengeDaceMgr
 {
     static ChallengeDaceMgr ins;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Common;
 using BELROREN;
-using XLua.Cast;
 using XLua;
 
 public class ConstellationShopItemInfo : LuaBehaviour

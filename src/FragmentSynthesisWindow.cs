@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELROREN;
-using Cross;
 
 public class FragmentSynthesisWindow : UIWindow
 {

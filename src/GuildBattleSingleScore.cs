@@ -1,5 +1,4 @@
 using BELROREN;
-using LuaInterface;
 using ProtoBuf;
 using System;
 using System.Collections.Generic;

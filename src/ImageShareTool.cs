@@ -1,5 +1,3 @@
-using Kernel.GameEngine.File;
-using Kernel.GameEngine.PhotoSelect;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

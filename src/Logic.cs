@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using BELROREN;
-using NL;
 using Common;
 using XLua;
 

@@ -6,7 +6,6 @@ using System.Text;
 using System.IO;
 using ProtoBuf;
 using System.Collections.Generic;
-using Logic;
 
 public class MysteryShopWindow : UIWindow
 {

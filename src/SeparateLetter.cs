@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELROREN;
-using UnityEngine.Analytics;
 
 public class SeparateLetter : UIWindow {
 	private UIInput _input;

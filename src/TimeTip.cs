@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Threading;
 using Common;
 using BELROREN;
-using UnityEngine.EventSystems;
-using UnityEngine.Assertions;
 
 /// <summary>
 /// 小喇叭提示

@@ -3,7 +3,6 @@ using RealStatePtr = System.IntPtr;
 using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
 using System;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using XLua;
 
 namespace XLua.CSObjectWrap

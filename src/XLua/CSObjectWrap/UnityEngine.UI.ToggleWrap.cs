@@ -2,8 +2,6 @@ using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
 using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
 using System;
-using UnityEngine.EventSystems;
-using UnityEngine.Events;
 using XLua;
 
 namespace XLua.CSObjectWrap

@@ -1,7 +1,6 @@
 using System;
 using XLua;
 using UnityEngine;
-using UnityEngine.UI;
 
 
 

@@ -1,7 +1,6 @@
 using RealStatePtr = System.IntPtr;
 using System;
 using XLua;
-using UnityEngine.UI;
 
 
 namespace XLua.CSObjectWrap
