@@ -1,0 +1,200 @@
+// Stand-in for the game's server: the in-memory state (accounts, their roles, servers) and the answer to each request.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public class Account
+	{
+		public string Password;
+		public int Usersn;
+		public string Nick;
+		public int LastServer;
+		public List<int> Servers = new List<int>();
+	}
+
+	public class State
+	{
+		public Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
+		public int NextUsersn = 10001;
+		// The server list of GsListRes in the JSON that ClientConfigs.SetServerList reads; status 1 as in
+		// GameNetHandler's own fallback list.
+		public string ServerList = "{\"servercnt\":1,\"list\":[{\"serverid\":1,\"servername\":\"Loopback\",\"serverstatus\":1,\"isnew\":true,\"tips\":\"\"}]}";
+		public int[] OpenServers = { 1 };
+	}
+
+	public class Session
+	{
+		// ret_error_code names no failed login or register; this is its one wrong-password code.
+		private const ret_error_code Refused = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
+		private static readonly Assembly Game = typeof(TCPClient).Assembly;
+		private static readonly Random Rng = new Random();
+		private State _state;
+		private Account _account;
+
+		public Session(State state)
+		{
+			this._state = state;
+		}
+
+		private static dynamic New(string name)
+		{
+			Type t = Game.GetType("BELROREN." + name);
+			if (t == null)
+			{
+				throw new TypeLoadException("BELROREN." + name + " is not in the game assembly");
+			}
+			return Activator.CreateInstance(t);
+		}
+
+		private static dynamic Read(string name, byte[] body)
+		{
+			return Serializer.NonGeneric.Deserialize(New(name).GetType(), new MemoryStream(body));
+		}
+
+		/// <summary>
+		/// The responses to one request, each carrying the request's ids; none for a request the client
+		/// expects no answer to.
+		/// </summary>
+		public List<object> Answer(int id1, int id2, byte[] body)
+		{
+			string name = Enum.GetName(typeof(PacketID), id1) + "/" + Enum.GetName(typeof(PacketID2), id2);
+			List<object> answers = new List<object>();
+			dynamic res;
+			try
+			{
+				lock (this._state)
+				{
+					res = this.Build((PacketID2)id2, body);
+				}
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("no answer for " + name + ": " + e.Message);
+				return answers;
+			}
+			if (res == null)
+			{
+				Console.WriteLine("no answer for " + name);
+			}
+			else if (!(res is bool))
+			{
+				res.id1 = (PacketID)id1;
+				res.id2 = (PacketID2)id2;
+				answers.Add(res);
+				Console.WriteLine("answered " + name);
+			}
+			return answers;
+		}
+
+		/// <summary>
+		/// The response message for a request; true when the request takes no answer; null when unknown.
+		/// </summary>
+		private dynamic Build(PacketID2 id2, byte[] body)
+		{
+			dynamic req, res;
+			Account acc;
+			switch (id2)
+			{
+				case PacketID2.LOGIN_PING:
+				case PacketID2.GAME_SETINLOBBY:
+					return true;
+				case PacketID2.LOGIN_KEY:
+					res = New("CS_PacketLoginKeyRes");
+					for (int i = 0; i < 256; i++)
+					{
+						res.key.Add(Rng.Next(256));
+					}
+					return res;
+				case PacketID2.LOGIN_REGISTER:
+					req = Read("CS_PacketLoginRegisterReq", body);
+					res = New("CS_PacketLoginRegisterRes");
+					res.username = req.username;
+					res.passwd = req.passwd;
+					res.res = Refused;
+					if (!string.IsNullOrEmpty(req.username) && !this._state.Accounts.ContainsKey(req.username))
+					{
+						// The account's one role is made with it: the client has no role creation window.
+						acc = new Account();
+						acc.Password = req.passwd;
+						acc.Usersn = this._state.NextUsersn++;
+						acc.Nick = req.username;
+						this._state.Accounts[req.username] = acc;
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				case PacketID2.LOGIN_LOGIN:
+					req = Read("CS_PacketLoginLoginReq", body);
+					res = New("CS_PacketLoginLoginRes");
+					res.username = req.username;
+					res.res = Refused;
+					if (this._state.Accounts.TryGetValue((string)req.username, out acc) && acc.Password == req.passwd)
+					{
+						this._account = acc;
+						res.res = ret_error_code.SUCCESS;
+						res.lastgsid = acc.LastServer;
+						res.gslist.AddRange(acc.Servers);
+						res.time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+						res.ontime = -1;
+					}
+					return res;
+				case PacketID2.LOGIN_GS_LIST:
+					res = New("CS_PacketGsListRes");
+					res.gsid.AddRange(this._state.OpenServers);
+					res.serverlist = System.Text.Encoding.UTF8.GetBytes(this._state.ServerList);
+					return res;
+				case PacketID2.LOGIN_ENTER_GAME:
+					req = Read("CS_PacketEnterGameReq", body);
+					res = New("CS_PacketEnterGameRes");
+					res.gsid = req.gsid;
+					res.res = Refused;
+					if (this._account != null && Array.IndexOf(this._state.OpenServers, (int)req.gsid) >= 0)
+					{
+						this._account.LastServer = req.gsid;
+						if (!this._account.Servers.Contains(req.gsid))
+						{
+							this._account.Servers.Add(req.gsid);
+						}
+						res.res = ret_error_code.SUCCESS;
+					}
+					return res;
+				case PacketID2.GAME_BINFILE_VER:
+					// No server config file to update: the lists stay empty.
+					return New("CS_PacketBinFileVerRes");
+				case PacketID2.GAME_USERINFO_SELF:
+					if (this._account == null)
+					{
+						return null;
+					}
+					res = New("CS_PacketUserinfoSelfRes");
+					res.userinfo = New("PacketUserInfo");
+					res.userinfo.baseinfo = New("PacketBaseInfo");
+					res.userinfo.baseinfo.usersn = this._account.Usersn;
+					res.userinfo.baseinfo.username = this._account.Nick;
+					res.userinfo.baseinfo.nick = this._account.Nick;
+					res.userinfo.baseinfo.level = 1;
+					res.userinfo.baseinfo.headmd5 = "";
+					res.userinfo.guildinfo = New("PacketGuildInfo");
+					return res;
+				case PacketID2.SOCIAL_INVITE_MASK:
+					return New("CS_PacketInviteMaskRes");
+				case PacketID2.ROOM_ROOMKIND_INFO:
+					return New("CS_PacketRoomKindInfoRes");
+				case PacketID2.GAME_AMI_ZHUBO:
+					return New("CS_PacketAmIZhuboRes");
+				case PacketID2.GAME_SYSTEM_NOTICE:
+					return New("CS_PacketSystemNoticeRes");
+				case PacketID2.GAME_ROOM_LIST:
+					// No request on the path opens a room: the hall's list is empty.
+					return New("CS_PacketRoomlistRes");
+				case PacketID2.ROOM_ANCHOR_INFO:
+					return New("CS_PacketAchorInfoRes");
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,99 @@
+// Stand-in for the game's server: listens on 127.0.0.1:<port> and speaks TCPClient's framing
+// (4-byte big-endian length, then one protobuf body whose fields 1 and 2 are PacketID and PacketID2).
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using ProtoBuf;
+
+namespace GameServer
+{
+	[ProtoContract]
+	public class Head
+	{
+		[ProtoMember(1)]
+		public int id1;
+
+		[ProtoMember(2)]
+		public int id2;
+	}
+
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			int port;
+			if (args.Length != 1 || !int.TryParse(args[0], out port))
+			{
+				Console.Error.WriteLine("usage: GameServer <port>");
+				return 2;
+			}
+			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+			listener.Start();
+			Console.WriteLine("GameServer listening on 127.0.0.1:" + port);
+			State state = new State();
+			while (true)
+			{
+				TcpClient client = listener.AcceptTcpClient();
+				Thread t = new Thread(() => Serve(client, new Session(state)));
+				t.IsBackground = true;
+				t.Start();
+			}
+		}
+
+		private static void Serve(TcpClient client, Session session)
+		{
+			Console.WriteLine("client connected");
+			using (client)
+			{
+				NetworkStream stream = client.GetStream();
+				byte[] head = new byte[4];
+				try
+				{
+					while (ReadFull(stream, head))
+					{
+						byte[] body = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
+						if (!ReadFull(stream, body))
+						{
+							break;
+						}
+						Head ids = Serializer.Deserialize<Head>(new MemoryStream(body));
+						foreach (object res in session.Answer(ids.id1, ids.id2, body))
+						{
+							MemoryStream ms = new MemoryStream();
+							ms.Position = 4;
+							Serializer.NonGeneric.Serialize(ms, res);
+							byte[] frame = ms.ToArray();
+							int len = frame.Length - 4;
+							frame[0] = (byte)(len >> 24);
+							frame[1] = (byte)(len >> 16);
+							frame[2] = (byte)(len >> 8);
+							frame[3] = (byte)len;
+							stream.Write(frame, 0, frame.Length);
+						}
+					}
+				}
+				catch (IOException)
+				{
+				}
+			}
+			Console.WriteLine("client disconnected");
+		}
+
+		private static bool ReadFull(NetworkStream stream, byte[] buf)
+		{
+			int got = 0;
+			while (got < buf.Length)
+			{
+				int n = stream.Read(buf, got, buf.Length - got);
+				if (n <= 0)
+				{
+					return false;
+				}
+				got += n;
+			}
+			return true;
+		}
+	}
+}
