@@ -15,6 +15,7 @@ namespace GameServer
 		public string Nick;
 		public int LastServer;
 		public List<int> Servers = new List<int>();
+		public List<int> Intros = new List<int>();
 	}
 
 	public class State
@@ -102,6 +103,7 @@ namespace GameServer
 			{
 				case PacketID2.LOGIN_PING:
 				case PacketID2.GAME_SETINLOBBY:
+				case PacketID2.CHAT_POSITION:
 					return true;
 				case PacketID2.LOGIN_KEY:
 					res = New("CS_PacketLoginKeyRes");
@@ -180,6 +182,44 @@ namespace GameServer
 					res.userinfo.baseinfo.headmd5 = "";
 					res.userinfo.guildinfo = New("PacketGuildInfo");
 					return res;
+				case PacketID2.GAME_INTRO_INFO:
+					if (this._account == null)
+					{
+						return null;
+					}
+					res = New("CS_PacketIntroInfoRes");
+					res.introlist.AddRange(this._account.Intros);
+					return res;
+				case PacketID2.GAME_INTRO_UPDATE:
+					req = Read("CS_PacketIntroUpdateReq", body);
+					res = New("CS_PacketIntroUpdateRes");
+					res.res = Refused;
+					if (this._account != null)
+					{
+						this._account.Intros.Add(req.intro);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				case PacketID2.GAME_RED_POINT:
+					req = Read("CS_PacketRedPointReq", body);
+					res = New("CS_PacketRedPointRes");
+					res.point = req.point;
+					return res;
+				// The role has no pet, quest progress, friends or song stars yet: these lists stay empty.
+				case PacketID2.ITEM_PET_INFO:
+					return New("CS_PacketPetInfoRes");
+				case PacketID2.QUEST_INFO:
+					return New("CS_PacketQuestInfoRes");
+				case PacketID2.GAME_GROWTASK_INFO:
+					return New("CS_PacketGrowTaskInfoRes");
+				case PacketID2.QUEST_ACH_INFO:
+					return New("CS_PacketAchInfoRes");
+				case PacketID2.SOCIAL_FRIEND_LIST:
+					return New("CS_PacketFriendListRes");
+				case PacketID2.SOCIAL_BLACK_LIST:
+					return New("CS_PacketBlackListRes");
+				case PacketID2.ROOM_STARINFO:
+					return New("CS_PacketStarInfoRes");
 				case PacketID2.SOCIAL_INVITE_MASK:
 					return New("CS_PacketInviteMaskRes");
 				case PacketID2.ROOM_ROOMKIND_INFO:
