@@ -42,6 +42,8 @@ namespace GameServer
 			this._state = state;
 		}
 
+		// Messages are made by name from the game assembly, so one whose class is not yet in the build
+		// leaves only its own request unanswered.
 		private static dynamic New(string name)
 		{
 			Type t = Game.GetType("BELROREN." + name);
@@ -63,31 +65,30 @@ namespace GameServer
 		/// </summary>
 		public List<object> Answer(int id1, int id2, byte[] body)
 		{
-			string name = Enum.GetName(typeof(PacketID), id1) + "/" + Enum.GetName(typeof(PacketID2), id2);
+			string name = (Enum.GetName(typeof(PacketID), id1) ?? id1.ToString()) + "/" + (Enum.GetName(typeof(PacketID2), id2) ?? id2.ToString());
 			List<object> answers = new List<object>();
-			dynamic res;
 			try
 			{
+				dynamic res;
 				lock (this._state)
 				{
 					res = this.Build((PacketID2)id2, body);
+				}
+				if (res == null)
+				{
+					Console.WriteLine("no answer for " + name);
+				}
+				else if (!(res is bool))
+				{
+					res.id1 = (PacketID)id1;
+					res.id2 = (PacketID2)id2;
+					answers.Add(res);
+					Console.WriteLine("answered " + name);
 				}
 			}
 			catch (Exception e)
 			{
 				Console.WriteLine("no answer for " + name + ": " + e.Message);
-				return answers;
-			}
-			if (res == null)
-			{
-				Console.WriteLine("no answer for " + name);
-			}
-			else if (!(res is bool))
-			{
-				res.id1 = (PacketID)id1;
-				res.id2 = (PacketID2)id2;
-				answers.Add(res);
-				Console.WriteLine("answered " + name);
 			}
 			return answers;
 		}

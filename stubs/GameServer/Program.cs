@@ -74,8 +74,9 @@ namespace GameServer
 						}
 					}
 				}
-				catch (IOException)
+				catch (Exception e)
 				{
+					Console.WriteLine("connection dropped: " + e.Message);
 				}
 			}
 			Console.WriteLine("client disconnected");
