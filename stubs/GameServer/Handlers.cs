@@ -60,13 +60,11 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The responses to one request, each carrying the request's ids; none for a request the client
-		/// expects no answer to.
+		/// The response to one request, carrying the request's ids; null when there is none to send.
 		/// </summary>
-		public List<object> Answer(int id1, int id2, byte[] body)
+		public object Answer(int id1, int id2, byte[] body)
 		{
 			string name = (Enum.GetName(typeof(PacketID), id1) ?? id1.ToString()) + "/" + (Enum.GetName(typeof(PacketID2), id2) ?? id2.ToString());
-			List<object> answers = new List<object>();
 			try
 			{
 				dynamic res;
@@ -82,15 +80,15 @@ namespace GameServer
 				{
 					res.id1 = (PacketID)id1;
 					res.id2 = (PacketID2)id2;
-					answers.Add(res);
 					Console.WriteLine("answered " + name);
+					return res;
 				}
 			}
 			catch (Exception e)
 			{
 				Console.WriteLine("no answer for " + name + ": " + e.Message);
 			}
-			return answers;
+			return null;
 		}
 
 		/// <summary>

@@ -59,7 +59,8 @@ namespace GameServer
 							break;
 						}
 						Head ids = Serializer.Deserialize<Head>(new MemoryStream(body));
-						foreach (object res in session.Answer(ids.id1, ids.id2, body))
+						object res = session.Answer(ids.id1, ids.id2, body);
+						if (res != null)
 						{
 							MemoryStream ms = new MemoryStream();
 							ms.Position = 4;
