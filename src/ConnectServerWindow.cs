@@ -51,8 +51,8 @@ public class ConnectServerWindow : UIWindow
         int index = UnityEngine.Random.Range(0, Singleton<ClientConfigs>.Instance.server_ips.Count);
         Singleton<ClientConfigs>.Instance.server_ip = Singleton<ClientConfigs>.Instance.server_ips[index];
         Singleton<ClientConfigs>.Instance.server_port = Singleton<ClientConfigs>.Instance.server_ports[index];
-        // No socket is opened here. ConnectServer only logs the target and calls LoginKeyRes(null)
-        // directly to move on to the login screen.
+        // ConnectServer opens the socket and asks for the login key; its answer opens the login
+        // screen.
         ConnectServer();
         // These GameNetHandler resets run after the login window has already been opened by
         // ConnectServer.
@@ -68,7 +68,8 @@ public class ConnectServerWindow : UIWindow
             string ip = Singleton<ClientConfigs>.Instance.server_ip;
             int port = Singleton<ClientConfigs>.Instance.server_port;
             Debugger.Log("Connect server IP: " + ip + " Port: " + port);
-            LoginKeyRes(null);
+            Singleton<Client>.Instance._tcpClient.Connect(ip, port);
+            Singleton<GameNetHandler>.Instance.LoginKeyReq();
         }
         catch(Exception ex)
         {

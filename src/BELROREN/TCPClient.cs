@@ -173,42 +173,22 @@ namespace BELROREN
 		}
 
 		/// <summary>
-		/// Connects to the given server (closing any earlier connection) and starts reading; false on failure.
+		/// Connects to the given server (closing any earlier connection) and starts reading; a failure throws.
 		/// </summary>
-		public bool Connect(string host, int port)
+		public void Connect(string host, int port)
 		{
 			this.Close();
 			this._host = host;
 			this._port = port;
-			try
-			{
-				TcpClient socket = new TcpClient();
-				socket.NoDelay = true;
-				socket.Connect(host, port);
-				this._socket = socket;
-				this._stream = socket.GetStream();
-			}
-			catch (Exception)
-			{
-				return false;
-			}
+			TcpClient socket = new TcpClient();
+			socket.NoDelay = true;
+			socket.Connect(host, port);
+			this._socket = socket;
+			this._stream = socket.GetStream();
 			this._connected = true;
 			this._reader = new Thread(new ParameterizedThreadStart(this.ReadLoop));
 			this._reader.IsBackground = true;
 			this._reader.Start(this._stream);
-			return true;
-		}
-
-		/// <summary>
-		/// Connects again to the last host and port.
-		/// </summary>
-		public bool Reconnect()
-		{
-			if (this._host == null)
-			{
-				return false;
-			}
-			return this.Connect(this._host, this._port);
 		}
 
 		/// <summary>

@@ -28,7 +28,7 @@ public class TCPClientTests
         CS_PacketAchorAddsongReq got = null;
         client.Dispatcher.Register(PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ANCHOR_ADD_SONG,
             ms => got = Serializer.Deserialize<CS_PacketAchorAddsongReq>(ms));
-        Assert.True(client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+        client.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
         using (var server = listener.AcceptTcpClient())
         {
             var frame = Frame(new CS_PacketAchorAddsongReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ANCHOR_ADD_SONG, musicid = 4321 });
