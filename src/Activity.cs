@@ -92,7 +92,7 @@ public class Activity
         string avatar = _item.Avatar;
         if (_item.Type == 12)
         {
-            FragInfo info = DataManager.Instance._fragmentDatas.GetUnit(_item.ID, true);
+            FragInfo info = Singleton<DataManager>.Instance._fragmentDatas.GetUnit(_item.ID, true);
             avatar = ItemDataManager.Instance.GetItem(info.targetid).Avatar;
         }
         _iconTexture.mainTexture = Common.ResourceManager.Load<Texture>(PathManager.Instance.GetUIPrefabPath("ShopPreview/" + avatar + ".png"));

@@ -208,7 +208,7 @@ public class DanceRankInfoTeam : MonoBehaviour
 
     public void SetData(RoleData roleData, int score, int rank)
     {
-        m_RoleName.text = roleData.roleName;
+        m_RoleName.text = roleData.Name;
         m_DanceScore.text = score.ToString();
         m_Rank.text = rank.ToString();
     }
