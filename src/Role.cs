@@ -1165,7 +1165,7 @@ public class Role : LuaBehaviour
 			}
 		}
 		// The baby and pet are kept out of match rooms while a game is running.
-		if (!Room.IsGaming() || (Room.CurrentRoom != null && Room.CurrentRoom.RoomInfo.roomkind != RoomKind.RK_MATCH)) {
+		if (!Room.IsGaming() || (Room.CurrentRoom != null && Room.CurrentRoom.RoomInfo.roomkind != ROOMKIND.ROOMKIND_LADDER)) {
 			ChangeBaby (mRoleData.BabyInfo);
 			ChangePet2 (mRoleData.PetInfo);
 		}
