@@ -228,3 +228,13 @@ public enum GameMode
     DanceShow,
     Elimination,
 }
+
+/// <summary>
+/// Steps of a classic dance game: waiting for the players, the ready-go count, playing.
+/// </summary>
+public enum GameState
+{
+    STATE_WAITING,
+    STATE_READYGO,
+    STATE_PLAYING,
+}

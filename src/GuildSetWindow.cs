@@ -35,8 +35,8 @@ public class GuildSetWindow : UIWindow
     public UIScrollView memberView;
     public UIGrid memberGrid;
     public GameObject memberGO;
-    private Dictionary<UIButton, GuildSetMemberInfo> membersDict = new Dictionary<UIButton, GuildSetMemberInfo>();
-    private List<GuildSetMemberInfo> membersList = new List<GuildSetMemberInfo>();
+    private Dictionary<UIButton, GuildMemberInfo> membersDict = new Dictionary<UIButton, GuildMemberInfo>();
+    private List<GuildMemberInfo> membersList = new List<GuildMemberInfo>();
     private List<BELROREN.GuildMemberInfo> members = new List<BELROREN.GuildMemberInfo>();
     /*********入会申请**********/
     GameObject applicateItemGO;
@@ -572,7 +572,7 @@ public class GuildSetWindow : UIWindow
                 GameObject go = PrefabManager.Instantiate(memberGO, memberGrid.transform);
                 go.name = "member_" + loop1;
                 go.SetActive(true);
-                GuildSetMemberInfo item = new GuildSetMemberInfo(go);
+                GuildMemberInfo item = new GuildMemberInfo(go);
                 membersList.Add(item);
                 EventDelegate.Add(item.btn.onClick, OnBtnGuildMemberInfoClicked);
             }
@@ -594,7 +594,7 @@ public class GuildSetWindow : UIWindow
 
     public void OnBtnGuildMemberInfoClicked()
     {
-        GuildSetMemberInfo info;
+        GuildMemberInfo info;
         // UIButton.current is the row button that raised the click; membersDict maps it back to
         // its row.
         membersDict.TryGetValue(UIButton.current, out info);

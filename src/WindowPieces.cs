@@ -213,3 +213,14 @@ public class DanceRankInfoTeam : MonoBehaviour
         m_Rank.text = rank.ToString();
     }
 }
+
+/// <summary>
+/// Marks of the guild battle sofa scene: the camera the roles are put under, and the seats of
+/// the boys (_pos) and the girls (_pos2).
+/// </summary>
+public class GuildSofaPosition : MonoBehaviour
+{
+    public Camera _maincam;
+    public Transform[] _pos;
+    public Transform[] _pos2;
+}
