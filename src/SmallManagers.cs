@@ -205,3 +205,14 @@ public class HongBaoMgr : Singleton<HongBaoMgr>
         _hongbaostep = 0;
     }
 }
+
+/// <summary>
+/// The system clipboard.
+/// </summary>
+public static class ClipBoardOp
+{
+    public static void CopyTo(string text)
+    {
+        GUIUtility.systemCopyBuffer = text;
+    }
+}
