@@ -238,3 +238,27 @@ public enum GameState
     STATE_READYGO,
     STATE_PLAYING,
 }
+
+/// <summary>
+/// Functions that the global switches turn on.
+/// </summary>
+public enum EFuctionType
+{
+    FT_LOGIN,
+}
+
+/// <summary>
+/// Sites of the background music table.
+/// </summary>
+public enum EBackgroundSoundID
+{
+    MainMenu = 1,
+}
+
+/// <summary>
+/// Sound effect ids of buttons.
+/// </summary>
+public enum EButtonSoundID
+{
+    OnclickItemButton = 2001,
+}

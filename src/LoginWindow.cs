@@ -22,11 +22,11 @@ public class LoginWindow : UIWindow
 
     protected override void OnOpen(params object[] pars)
     {
-        Singleton<ClientConfigs>.Instance.globalSwitch.Add((uint)EFuctionType.FT_LOGIN);
+        Singleton<ClientConfigs>.Instance.globalSwitch.Add((int)EFuctionType.FT_LOGIN);
 
         if (!SoundController.Instance.BgAudio.isPlaying)
         {
-            SoundController.Instance.PlayBackground(EBackgroundSoundID.MainMenu);
+            SoundController.Instance.PlayBackground((int)EBackgroundSoundID.MainMenu, true);
         }
 
         mLogin = GetChildComponent<UIButton>("Mask/Board/Bottom/Login_Button");
