@@ -1,6 +1,5 @@
 using DiskData;
 using UnityEngine;
-using UnityEngine.UI;
 using XLua;
 public partial class GiftExchangeActivity
 {
