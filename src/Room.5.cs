@@ -505,8 +505,8 @@ public partial class Room {
         ms.Position = 0L;
         BELROREN.CS_PacketCoupleHongBaoRes res = ProtoBuf.Serializer.Deserialize<BELROREN.CS_PacketCoupleHongBaoRes>(ms);
         if (Helper.CheckServerErrorCode(res.res)) {
-            System.Func<int, string> getNick = GetRedPacketUserNick;
-            System.Func<string, string> formatNick = FormatRedPacketUserNick;
+            System.Func<int, string> getNick = getLuaNickName;
+            System.Func<string, string> formatNick = nickHandler;
             // Slot 0 is taken as the groom and slot 1 as the bride when choosing the announcement
             // text.
             int groomId = CurrentRoom.SlotID(0);
@@ -561,7 +561,7 @@ public partial class Room {
                 Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
                 Singleton<LoversTreeMgr>.Instance.SendCoupleInfoReq();
             }
-            System.Func<BELROREN.WEDDING_STAFF, RoleData> getStaffData = GetWeddingStaffRoleData;
+            System.Func<BELROREN.WEDDING_STAFF, RoleData> getStaffData = getServant;
             Singleton<LoversTreeMgr>.Instance.CachePastorData(getStaffData(BELROREN.WEDDING_STAFF.STAFF_MC));
             Singleton<LoversTreeMgr>.Instance.CacheBestMan1Data(getStaffData(BELROREN.WEDDING_STAFF.STAFF_BESTMAN));
             Singleton<LoversTreeMgr>.Instance.CacheBestMan2Data(getStaffData(BELROREN.WEDDING_STAFF.STAFF_BESTMAN2));
