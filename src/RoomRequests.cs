@@ -280,7 +280,7 @@ public partial class Room
         }
         ms.Position = 0;
         CS_PacketChangeGamemodeRes res = ProtoBuf.Serializer.Deserialize<CS_PacketChangeGamemodeRes>(ms);
-        _roomInfo.gamemode = res.gamemode;
+        _roomInfo.gamemode = (GAMEMODE)res.gamemode;
         _roomInfo.randmode = res.randgamemode;
         Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Room, MsgAction.MA_Refresh);
     }
