@@ -103,7 +103,7 @@ public class CommentAndPraiseLogWindow : UIWindow
         public CalcHeight(UIWidget element)
         {
             _element = element;
-            _label = element.GetComponentInChildren<UILabel>(true);
+            _label = element.GetComponentInChildren<UILabel>();
         }
 
         public int getHeight(string text)
