@@ -262,3 +262,49 @@ public enum EButtonSoundID
 {
     OnclickItemButton = 2001,
 }
+
+/// <summary>
+/// Tags of the recorded controls of a classic dance (GameRecorder replays them).
+/// </summary>
+public static class CWType
+{
+    public enum classicsDanceUICtrl
+    {
+        Round,
+        showNotes,
+    }
+}
+
+/// <summary>
+/// Tabs of the baby's bag, in the order of its tab buttons.
+/// </summary>
+public enum BabyBagClassification
+{
+    BC_Body,
+    BC_Decoration,
+    BC_Item,
+}
+
+/// <summary>
+/// What the cart window is opened for; 1 is the baby shop.
+/// </summary>
+public enum CartType
+{
+    Buy = 0,
+}
+
+/// <summary>
+/// Panels of the lovers' tree that MA_Show opens; 0 to 2 are the couple panels.
+/// </summary>
+public enum LoversUiType
+{
+    WEDDING_ROOM_LIST = 3,
+}
+
+/// <summary>
+/// Item types of the item table: 12 is a fragment.
+/// </summary>
+public enum ItemType2
+{
+    ItemType2_Frag = 12,
+}
