@@ -308,3 +308,14 @@ public enum ItemType2
 {
     ItemType2_Frag = 12,
 }
+
+/// <summary>
+/// Emote settings; ActionType numbers a player's pose in a room (its photo animation id).
+/// </summary>
+public static class EmojConfig
+{
+    public static class ActionType
+    {
+        public const int STAND = 0;
+    }
+}
