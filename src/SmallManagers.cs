@@ -216,3 +216,15 @@ public static class ClipBoardOp
         GUIUtility.systemCopyBuffer = text;
     }
 }
+
+/// <summary>
+/// The Google Play expansion file (OBB) the resources may come in; only an Android install from
+/// Google Play has one, and none is shipped here.
+/// </summary>
+public static class GoogleObbPath
+{
+    public static string GetMainObbPath()
+    {
+        return null;
+    }
+}
