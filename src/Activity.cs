@@ -25,7 +25,7 @@ public class Activity
     public Activity(GameObject _root, int _gid)
     {
         this._root = _root;
-        this.CurGrpId = _gid;
+        ResetCurGrpId(_gid);
     }
 
     public GameObject Root
@@ -38,15 +38,26 @@ public class Activity
         get { return RoleManager.Instance.SelfData.Gender == Gender.Boy; }
     }
 
+    /// <summary>
+    /// Points the board at a group: shows it with the group's rows and progress.
+    /// </summary>
     public void ResetCurGrpId(int _gid)
     {
         CurGrpId = _gid;
+        CurActivityInfo = null;
+        UpdateData();
     }
 
     /// <summary>
-    /// Shows the board and reloads the group's rows and progress.
+    /// Shows the board and reloads the group's rows and progress; the boards that draw without
+    /// calling this keep what the last ResetCurGrpId loaded.
     /// </summary>
     public virtual void UpdateUI(bool _repos = true)
+    {
+        UpdateData();
+    }
+
+    void UpdateData()
     {
         if (_root != null)
         {
