@@ -103,7 +103,7 @@ public class CommentAndPraiseLogWindow : UIWindow
         public CalcHeight(UIWidget element)
         {
             _element = element;
-            _label = element.GetComponentInChildren<UILabel>(true);
+            _label = element.GetComponentInChildren<UILabel>();
         }
 
         public int getHeight(string text)
@@ -208,8 +208,19 @@ public class DanceRankInfoTeam : MonoBehaviour
 
     public void SetData(RoleData roleData, int score, int rank)
     {
-        m_RoleName.text = roleData.roleName;
+        m_RoleName.text = roleData.Name;
         m_DanceScore.text = score.ToString();
         m_Rank.text = rank.ToString();
     }
+}
+
+/// <summary>
+/// Marks of the guild battle sofa scene: the camera the roles are put under, and the seats of
+/// the boys (_pos) and the girls (_pos2).
+/// </summary>
+public class GuildSofaPosition : MonoBehaviour
+{
+    public Camera _maincam;
+    public Transform[] _pos;
+    public Transform[] _pos2;
 }
