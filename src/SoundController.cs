@@ -1,7 +1,6 @@
 #if UNITY_EDITOR || HOTFIX_ENABLE
 using Common;
 using BELROREN;
-using FairyGUI;
 using System;
 using System.Collections;
 using System.Collections.Generic;
