@@ -972,7 +972,7 @@ public class Role : LuaBehaviour
                         AddPart(IndependentPart.Ring.ToString(), go);
                     }
                 }
-                else if (mRoleData.mTeamIdx == TEAMIDX.TEAM_NULL)
+                else if (mRoleData.mTeamIdx == TEAMIDX.TEAM_SINGLE)
                 {
                     ChangePart(IndependentPart.Ring, mRoleData.GetAvatar(IndependentPart.Ring));
                 }

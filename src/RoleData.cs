@@ -78,7 +78,7 @@ public class RoleData
     /// </summary>
     private int mLotteryJiFen;
 
-    public TEAMIDX mTeamIdx = TEAMIDX.IDX_NA;
+    public TEAMIDX mTeamIdx = TEAMIDX.TEAM_SINGLE;
     public FLY_STATE mFlyState = FLY_STATE.STATE_WALK;
 
     public int mRoomTopCode;
