@@ -30,7 +30,7 @@ sealed partial class DataManager
     /// <summary>
     /// 音效配置数据
     /// </summary>
-    public DataHash<SoundEffect> _soundEffectDatas = new DataHash<SoundEffect>(null, DataLoaderBase.EmptyId);
+    public DataHash<BELROREN.SoundEffect> _soundEffectDatas = new DataHash<BELROREN.SoundEffect>(null, DataLoaderBase.EmptyId);
     /// <summary>
     /// 背景音乐配置数据
     /// </summary>

@@ -39,7 +39,7 @@ public class DataManager : Singleton<DataManager>
     /// <summary>
     /// 音效配置 / sound effect config data
     /// </summary>
-    public DataHash<SoundEffect> _soundEffectDatas;
+    public DataHash<BELROREN.SoundEffect> _soundEffectDatas;
 
     /// <summary>
     /// 背景音乐配置 / background music config data
@@ -499,7 +499,7 @@ public class DataManager : Singleton<DataManager>
         // Window configs are keyed by window name rather than a numeric id.
         _windowConfigDatas = new DataHash<WindowConfig>("winName");
         _laguageDatas = new DataHash<Language>("id");
-        _soundEffectDatas = new DataHash<SoundEffect>("id");
+        _soundEffectDatas = new DataHash<BELROREN.SoundEffect>("id");
         _backgroundMusicDatas = new DataHash<BackgroundMusic>("id");
         _loadingTipDatas = new DataHash<LoadingTips>("id");
         _roleInitialDatas = new DataHash<RoleInitial>("id");

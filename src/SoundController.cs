@@ -357,7 +357,7 @@ public class SoundController : LuaBehaviour
             mSoundAudio.Play(mSoundEffects[id]);
         else if (Singleton<DataManager>.Instance._soundEffectDatas.ContainsKey((int)id))
         {
-            SoundEffect soundEff = Singleton<DataManager>.Instance._soundEffectDatas.GetUnit((int)id, true);
+            BELROREN.SoundEffect soundEff = Singleton<DataManager>.Instance._soundEffectDatas.GetUnit((int)id, true);
             AudioClip res = ResourceManager.Load<AudioClip>("Sound/" + soundEff.id + ".mp3");
             if (res != null)
             {
