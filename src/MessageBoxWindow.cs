@@ -73,3 +73,49 @@ public class MessageBoxWindow : UIWindow
         }
     }
 }
+
+/// <summary>
+/// The message box with one button. pars: text or title and text, then optionally a
+/// MethodCallback1 that the button calls instead of closing the box (the callback closes it
+/// when it is done with it).
+/// </summary>
+public class MessageBoxWindow2 : UIWindow
+{
+    private UILabel _title;
+    private UILabel _text;
+    private MethodCallback1 _callback;
+
+    protected override void OnInit()
+    {
+        base.OnInit();
+        _title = GetChildComponent<UILabel>("Mask/Background/Title");
+        _text = GetChildComponent<UILabel>("Mask/Background/Label");
+        EventDelegate.Add(GetChildComponent<UIButton>("Mask/Background/OK").onClick, OnOKClick);
+    }
+
+    protected override void OnOpen(params object[] pars)
+    {
+        base.OnOpen(pars);
+        _callback = null;
+        int count = pars.Length;
+        if (count > 0 && pars[count - 1] is MethodCallback1)
+        {
+            _callback = (MethodCallback1)pars[count - 1];
+            count--;
+        }
+        _title.text = count > 1 ? pars[0] as string : string.Empty;
+        _text.text = count > 1 ? pars[1] as string : (count > 0 ? pars[0] as string : string.Empty);
+    }
+
+    void OnOKClick()
+    {
+        if (_callback != null)
+        {
+            _callback();
+        }
+        else
+        {
+            UIManager.CloseWindow(_configData.winName);
+        }
+    }
+}

@@ -18,11 +18,11 @@ public class MountWindow : UIWindow
 
 	public void showWin()
 	{
-		Root.SetActive(true);
+		_root.SetActive(true);
 	}
 
 	void onBtnCloseClicked()
 	{
-		Root.SetActive(false);
+		_root.SetActive(false);
 	}
 }

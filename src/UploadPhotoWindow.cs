@@ -43,13 +43,13 @@ public class UploadPhotoWindow : UIWindow
         Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Person, MsgAction.MA_PersonPhoto, PersonalPhoto.PhotoOpType.ResAdd, _b);
         if (_b)
         {
-            UIManager.CloseWindow(ConfigData.winName);
+            UIManager.CloseWindow(_configData.winName);
         }
     }
 
     void OnCloseClick(GameObject go)
     {
         _cache.CleanAllImage();
-        UIManager.CloseWindow(ConfigData.winName);
+        UIManager.CloseWindow(_configData.winName);
     }
 }
