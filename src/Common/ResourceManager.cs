@@ -790,6 +790,12 @@ namespace Common
             return Resources.Load<T>(newFile);
         }
 
+        // 同步加载，不指定类型
+        public static UnityEngine.Object Load(string file)
+        {
+            return Load<UnityEngine.Object>(file);
+        }
+
         public static object Load(string file, Type type)
         {
             if (file.Contains("Optional"))
