@@ -203,7 +203,7 @@ public class FirstWindow : UIWindow
         CS_PacketEnterGameRes res = Serializer.Deserialize<CS_PacketEnterGameRes>(ms);
         // NONE, NO_CHAR and ALREADY all count as success: the server id is saved and the loading
         // screen shown; any other code re-enables the start button.
-        if (res.res != ret_error_code.NONE && res.res != ret_error_code.ERROR_ENTERGAME_NO_CHAR && res.res != ret_error_code.ERROR_ENTERGAME_ALREADY)
+        if (res.res != ret_error_code.SUCCESS && res.res != ret_error_code.ERROR_ENTERGAME_NO_CHAR && res.res != ret_error_code.ERROR_ENTERGAME_ALREADY)
         {
             mStartButton.enabled = true;
             mStartButton.GetComponent<SoundEffect>().playSound = true;
