@@ -32,7 +32,15 @@ public static class Player
 	/// <summary>The first scene (the GameStart object and its splash) and the scenes the game loads by name.</summary>
 	public static void Start()
 	{
-		PlayerLoop.RegisterScene("Game", () => { SceneRoots(); new GameObject("Game").AddComponent<Game>(); });
+		PlayerLoop.RegisterScene("Game", () =>
+		{
+			SceneRoots();
+			// Game keeps its object across scenes; SoundController finds the background music source by its tag.
+			GameObject game = new GameObject("Game");
+			game.tag = "Managers";
+			game.AddComponent<AudioSource>();
+			game.AddComponent<Game>();
+		});
 		PlayerLoop.RegisterScene("LoadTemp", SceneRoots);
 		PlayerLoop.RegisterScene("Community", SceneRoots);
 
