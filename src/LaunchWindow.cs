@@ -669,7 +669,7 @@ public class LaunchWindow : UIWindow
             Game.Instance.gameObject.AddComponent<SoundController>();
             UnityEngine.Object.DontDestroyOnLoad(PrefabManager.Load<GameObject>(PathManager.Instance.GetUIPrefabPath("TopEffect")));
             UnityEngine.Object.DontDestroyOnLoad(PrefabManager.Load<GameObject>(PathManager.Instance.GetUIPrefabPath("RoleCamera")));
-            UnityEngine.Object.DontDestroyOnLoad(PrefabManager.Load<GameObject>(PathManager.Instance.GetUIPrefabPath("TopUI")).GetComponent<TopUI>());
+            UnityEngine.Object.DontDestroyOnLoad(PrefabManager.Load<GameObject>(PathManager.Instance.GetUIPrefabPath("TopUI")));
             UnityEngine.Object.DontDestroyOnLoad(PrefabManager.Load<GameObject>(PathManager.Instance.GetUIPrefabPath("3DUI")));
             UnityEngine.Object.DontDestroyOnLoad(PrefabManager.Load<GameObject>(PathManager.Instance.GetUIPrefabPath("MiddleUI")));
             UnityEngine.Object.DontDestroyOnLoad(PrefabManager.Load<GameObject>(PathManager.Instance.GetUIPrefabPath("BottomUI")));
