@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public delegate void MethodCallback1();
 
+public delegate void VoidCallBack();
+
 public delegate void MethodCallback2(object obj);
 
 public delegate void MethodCallback3(params object[] pars);
@@ -13,10 +15,12 @@ public delegate void OnBoolChange(bool value);
 
 public delegate void OnIntChange(int value);
 
+public delegate void OnFloatChange(float value);
+
 /// <summary>
-/// Runs when a role reaches the end of its move.
+/// Runs when a role reaches the end of its move; gives the seconds to wait before the next route node.
 /// </summary>
-public delegate void ActionCallBack();
+public delegate float ActionCallBack();
 
 /// <summary>
 /// TimerManager's callback, given the arguments the timer was added with.

@@ -2406,7 +2406,7 @@ public class DanceGame : LuaBehaviour
             {
                 UIManager.ReturnOpenWindow();
             }, 1);
-            SoundController.Instance.PlayBackground((uint)1);
+            SoundController.Instance.PlayBackground(1);
             DanceMovieMgr.Instance.IsPlaying = false;
             DanceMovieMgr.Instance.IsGuide = false;
         }
@@ -2496,7 +2496,7 @@ public class DanceGame : LuaBehaviour
                 Room.LeaveRoomReq();
             }
             Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
-            SoundController.Instance.PlayBackground((uint)1);
+            SoundController.Instance.PlayBackground(1);
         }
     }
 

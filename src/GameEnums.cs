@@ -319,3 +319,65 @@ public static class EmojConfig
         public const int STAND = 0;
     }
 }
+
+/// <summary>
+/// A note's judgement state; Unjudged (0) until the judge line reaches it, Over once it has left.
+/// </summary>
+public enum NOTESTATE
+{
+    NOTESTATE_UNJUDGED,
+    NOTESTATE_JUDGED,
+    NOTESTATE_INJUDGE,
+    NOTESTATE_MISSED,
+    NOTESTATE_OVER,
+    NOTESTATE_WAIT_JUDGE,
+}
+
+/// <summary>
+/// The dance guide bubbles, by the ID of their DanceGuide row.
+/// </summary>
+public enum GUIDE_INDEX
+{
+    Bubble_Guide_Start = 1,
+    Bubble_Guide_Good_1,
+    Bubble_Guide_Good_2,
+    Bubble_Guide_Bad_1,
+    Bubble_Guide_Bad_2,
+    Bubble_Normal_Guide_1,
+    Bubble_Hold_Guide_1,
+    Bubble_Long_Guide_1,
+    Bubble_Guide_Finish,
+    Classic_Guide_Start,
+    Classic_Guide_single,
+    Classic_Guide_Beat,
+    Classic_Guide_Fanjian,
+    Classic_Guide_Multy,
+    Classic_Guide_ShowTime,
+    Classic_Guide_Finish,
+    Vos_Guide_Start,
+    Vos_Guide_Short,
+    Vos_Guide_Move,
+    Vos_Guide_Long,
+    Vos_Guide_Finish,
+    Taigu_Guide_Start,
+    Taigu_Guide_Short,
+    Taigu_Guide_Long,
+    Taigu_Guide_Madly,
+    Taigu_Guide_Finish,
+}
+
+/// <summary>
+/// The kind of scene SceneManager is in; Max (the start) is none yet.
+/// </summary>
+public enum Scene
+{
+    Community,
+    SingHall,
+    DanceHall,
+    SingRoom,
+    DanceWait,
+    DanceGame,
+    WeddingRoom,
+    None,
+    Max,
+}

@@ -176,7 +176,7 @@ public partial class Room{
         }	
 		CS_PacketChangeTeamRes s = ProtoBuf.Serializer.Deserialize<CS_PacketChangeTeamRes> (ms);
 		// The server sends 1 for team A and 2 for team B. teamidx stores 0 and 1.
-		_playerInfos[(int)s.slot].teamidx = ((int)s.team - 1); // 1=A 2=B
+		_playerInfos[(int)s.slot].teamidx = (TEAMIDX)((int)s.team - 1); // 1=A 2=B
 		UpdateRoles();
 		if (!AllPlayerExistAndReady())
 		{

@@ -628,7 +628,7 @@ public partial class Room
             Role new_npc_role = obj.AddComponent<Role>();
             new_npc_role.SetData(data, false);
             WaitingRoomChatBubble.ShowBubble(new_npc_role);
-            new_npc_role.ShowName();
+            new_npc_role.ShowName(true);
             _roles[index] = new_npc_role; 
             return true;
         } 

@@ -172,7 +172,7 @@ public partial class Room
                 Vector3 vdir = Vector3.zero;
                 // A normal position carries free coordinates to stand up at, while object spots
                 // use the point index, and swimming also takes coordinates.
-                if (posnew == BELROREN.SOCIAL_ROOM_POS.POS_NORMAL)
+                if (posnew == BELROREN.SOCIAL_ROOM_POS.POS_NONE)
                 {
                     vpos.x = res.posx;
                     vpos.y = res.posy;

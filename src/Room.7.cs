@@ -500,7 +500,7 @@ public partial class Room
 			return false;
 		}
 		// A role seated in any social room position cannot ride or drive.
-		if (dri && dri.player != null && dri.player.pos != SOCIAL_ROOM_POS.SRPOS_NONE) {
+		if (dri && dri.player != null && dri.player.pos != SOCIAL_ROOM_POS.POS_NONE) {
 			TopUI.Instance.ShowTip ((int)StringTable.STRING_ID.STR_FRIEND_IN_STATE, 0.5f);
 			return false;
 		}
@@ -509,7 +509,7 @@ public partial class Room
 			TopUI.Instance.ShowTip ((int)StringTable.STRING_ID.STR_MY_MOUNTS_FROZEN_STATE, 0.5f);
 			return false;
 		}
-		if (myrole && myrole.player != null && myrole.player.pos != SOCIAL_ROOM_POS.SRPOS_NONE) {
+		if (myrole && myrole.player != null && myrole.player.pos != SOCIAL_ROOM_POS.POS_NONE) {
 			TopUI.Instance.ShowTip ((int)StringTable.STRING_ID.STR_MY_FRIEND_IN_STATE, 0.5f);
 			return false;
 		}

@@ -314,6 +314,15 @@ public partial class Room
     }
 
     /// <summary>
+    /// Two frames after an anchor's song ends, with the waiting window open: the turn passes on.
+    /// The room info, song list and slots asked just before bring the next anchor, so nothing is
+    /// left to do here.
+    /// </summary>
+    private void TimeExchange(object[] pars)
+    {
+    }
+
+    /// <summary>
     /// The sing game lost its UDP link: ask the address again.
     /// </summary>
     public void RegetUdpAddr()

@@ -177,7 +177,7 @@ public class SoundController : LuaBehaviour
         _startBgMusic = StartCoroutine(StartBgMusic(delay));
     }
 
-    public void PlayBackground(int site, bool ignorePause, float delay = 0f)
+    public void PlayBackground(int site, bool ignorePause = false, float delay = 0f)
     {
         bool _switch = false;
         Singleton<GlobalSwitchManager>.Instance.ExecuteAction("taiguo", 0, () =>

@@ -1439,12 +1439,11 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _dir;
-		[ProtoMember(3, IsRequired=false, Name=@"dir", DataFormat=DataFormat.TwosComplement)]
-		public int dir
+		private readonly global::System.Collections.Generic.List<PositionInfo> _dir = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(3, Name=@"dir", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> dir
 		{
 			get { return this._dir; }
-			set { this._dir = value; }
 		}
 		private float _dirx;
 		[ProtoMember(4, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
@@ -1474,12 +1473,11 @@ namespace BELROREN
 			get { return this._finalstep; }
 			set { this._finalstep = value; }
 		}
-		private int _pos;
-		[ProtoMember(8, IsRequired=false, Name=@"pos", DataFormat=DataFormat.TwosComplement)]
-		public int pos
+		private readonly global::System.Collections.Generic.List<PositionInfo> _pos = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(8, Name=@"pos", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> pos
 		{
 			get { return this._pos; }
-			set { this._pos = value; }
 		}
 		private float _posx;
 		[ProtoMember(9, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
@@ -1533,12 +1531,11 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _dir;
-		[ProtoMember(3, IsRequired=false, Name=@"dir", DataFormat=DataFormat.TwosComplement)]
-		public int dir
+		private readonly global::System.Collections.Generic.List<PositionInfo> _dir = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(3, Name=@"dir", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> dir
 		{
 			get { return this._dir; }
-			set { this._dir = value; }
 		}
 		private float _dirx;
 		[ProtoMember(4, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
@@ -1568,12 +1565,11 @@ namespace BELROREN
 			get { return this._finalstep; }
 			set { this._finalstep = value; }
 		}
-		private int _pos;
-		[ProtoMember(8, IsRequired=false, Name=@"pos", DataFormat=DataFormat.TwosComplement)]
-		public int pos
+		private readonly global::System.Collections.Generic.List<PositionInfo> _pos = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(8, Name=@"pos", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> pos
 		{
 			get { return this._pos; }
-			set { this._pos = value; }
 		}
 		private float _posx;
 		[ProtoMember(9, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
@@ -1669,6 +1665,117 @@ namespace BELROREN
 		public global::System.Collections.Generic.List<bool> inuse
 		{
 			get { return this._inuse; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+
+	[global::System.Serializable, ProtoContract(Name=@"CS_PacketChangeMusicReq")]
+	public partial class CS_PacketChangeMusicReq : IExtensible
+	{
+		private PacketID _id1;
+		[ProtoMember(1, IsRequired=true, Name=@"id1", DataFormat=DataFormat.TwosComplement)]
+		public PacketID id1
+		{
+			get { return this._id1; }
+			set { this._id1 = value; }
+		}
+		private PacketID2 _id2;
+		[ProtoMember(2, IsRequired=true, Name=@"id2", DataFormat=DataFormat.TwosComplement)]
+		public PacketID2 id2
+		{
+			get { return this._id2; }
+			set { this._id2 = value; }
+		}
+		private int _musicid;
+		[ProtoMember(3, IsRequired=false, Name=@"musicid", DataFormat=DataFormat.TwosComplement)]
+		public int musicid
+		{
+			get { return this._musicid; }
+			set { this._musicid = value; }
+		}
+		private int _diff;
+		[ProtoMember(4, IsRequired=false, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
+		public int diff
+		{
+			get { return this._diff; }
+			set { this._diff = value; }
+		}
+		private int _speed;
+		[ProtoMember(5, IsRequired=false, Name=@"speed", DataFormat=DataFormat.TwosComplement)]
+		public int speed
+		{
+			get { return this._speed; }
+			set { this._speed = value; }
+		}
+		private bool _randmusic;
+		[ProtoMember(6, IsRequired=false, Name=@"randmusic", DataFormat=DataFormat.TwosComplement)]
+		public bool randmusic
+		{
+			get { return this._randmusic; }
+			set { this._randmusic = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+
+	[global::System.Serializable, ProtoContract(Name=@"CS_PacketChangeMusicRes")]
+	public partial class CS_PacketChangeMusicRes : IExtensible
+	{
+		private PacketID _id1;
+		[ProtoMember(1, IsRequired=true, Name=@"id1", DataFormat=DataFormat.TwosComplement)]
+		public PacketID id1
+		{
+			get { return this._id1; }
+			set { this._id1 = value; }
+		}
+		private PacketID2 _id2;
+		[ProtoMember(2, IsRequired=true, Name=@"id2", DataFormat=DataFormat.TwosComplement)]
+		public PacketID2 id2
+		{
+			get { return this._id2; }
+			set { this._id2 = value; }
+		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
+		private int _musicid;
+		[ProtoMember(4, IsRequired=false, Name=@"musicid", DataFormat=DataFormat.TwosComplement)]
+		public int musicid
+		{
+			get { return this._musicid; }
+			set { this._musicid = value; }
+		}
+		private int _diff;
+		[ProtoMember(5, IsRequired=false, Name=@"diff", DataFormat=DataFormat.TwosComplement)]
+		public int diff
+		{
+			get { return this._diff; }
+			set { this._diff = value; }
+		}
+		private int _speed;
+		[ProtoMember(6, IsRequired=false, Name=@"speed", DataFormat=DataFormat.TwosComplement)]
+		public int speed
+		{
+			get { return this._speed; }
+			set { this._speed = value; }
+		}
+		private bool _randmusic;
+		[ProtoMember(7, IsRequired=false, Name=@"randmusic", DataFormat=DataFormat.TwosComplement)]
+		public bool randmusic
+		{
+			get { return this._randmusic; }
+			set { this._randmusic = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -2718,12 +2825,11 @@ namespace BELROREN
 			get { return this._allpeople; }
 			set { this._allpeople = value; }
 		}
-		private int _mcash;
-		[ProtoMember(5, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
-		public int mcash
+		private readonly global::System.Collections.Generic.List<int> _mcash = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(5, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> mcash
 		{
 			get { return this._mcash; }
-			set { this._mcash = value; }
 		}
 		private int _sourcesn;
 		[ProtoMember(6, IsRequired=false, Name=@"sourcesn", DataFormat=DataFormat.TwosComplement)]
@@ -2732,12 +2838,11 @@ namespace BELROREN
 			get { return this._sourcesn; }
 			set { this._sourcesn = value; }
 		}
-		private int _usersn;
-		[ProtoMember(7, IsRequired=false, Name=@"usersn", DataFormat=DataFormat.TwosComplement)]
-		public int usersn
+		private readonly global::System.Collections.Generic.List<int> _usersn = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(7, Name=@"usersn", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> usersn
 		{
 			get { return this._usersn; }
-			set { this._usersn = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -3059,9 +3164,9 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _echo;
-		[ProtoMember(3, IsRequired=false, Name=@"echo", DataFormat=DataFormat.TwosComplement)]
-		public int echo
+		private PacketInGameEcho _echo;
+		[ProtoMember(3, IsRequired=false, Name=@"echo", DataFormat=DataFormat.Default)]
+		public PacketInGameEcho echo
 		{
 			get { return this._echo; }
 			set { this._echo = value; }
@@ -4117,19 +4222,17 @@ namespace BELROREN
 			get { return this._anchorinfo; }
 			set { this._anchorinfo = value; }
 		}
-		private int _cnt;
-		[ProtoMember(5, IsRequired=false, Name=@"cnt", DataFormat=DataFormat.TwosComplement)]
-		public int cnt
+		private readonly global::System.Collections.Generic.List<int> _cnt = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(5, Name=@"cnt", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> cnt
 		{
 			get { return this._cnt; }
-			set { this._cnt = value; }
 		}
-		private int _musicid;
-		[ProtoMember(6, IsRequired=false, Name=@"musicid", DataFormat=DataFormat.TwosComplement)]
-		public int musicid
+		private readonly global::System.Collections.Generic.List<int> _musicid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(6, Name=@"musicid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> musicid
 		{
 			get { return this._musicid; }
-			set { this._musicid = value; }
 		}
 		private readonly global::System.Collections.Generic.List<string> _photo_md5 = new global::System.Collections.Generic.List<string>();
 		[ProtoMember(7, Name=@"photo_md5", DataFormat=DataFormat.Default)]
@@ -4608,6 +4711,61 @@ namespace BELROREN
 		}
 	}
 
+	[global::System.Serializable, ProtoContract(Name=@"CS_PacketRoomLeaveReq")]
+	public partial class CS_PacketRoomLeaveReq : IExtensible
+	{
+		private PacketID _id1;
+		[ProtoMember(1, IsRequired=true, Name=@"id1", DataFormat=DataFormat.TwosComplement)]
+		public PacketID id1
+		{
+			get { return this._id1; }
+			set { this._id1 = value; }
+		}
+		private PacketID2 _id2;
+		[ProtoMember(2, IsRequired=true, Name=@"id2", DataFormat=DataFormat.TwosComplement)]
+		public PacketID2 id2
+		{
+			get { return this._id2; }
+			set { this._id2 = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+
+	[global::System.Serializable, ProtoContract(Name=@"CS_PacketRoomLeaveRes")]
+	public partial class CS_PacketRoomLeaveRes : IExtensible
+	{
+		private PacketID _id1;
+		[ProtoMember(1, IsRequired=true, Name=@"id1", DataFormat=DataFormat.TwosComplement)]
+		public PacketID id1
+		{
+			get { return this._id1; }
+			set { this._id1 = value; }
+		}
+		private PacketID2 _id2;
+		[ProtoMember(2, IsRequired=true, Name=@"id2", DataFormat=DataFormat.TwosComplement)]
+		public PacketID2 id2
+		{
+			get { return this._id2; }
+			set { this._id2 = value; }
+		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+
 	[global::System.Serializable, ProtoContract(Name=@"CS_PacketRoomModifyReq")]
 	public partial class CS_PacketRoomModifyReq : IExtensible
 	{
@@ -4760,6 +4918,30 @@ namespace BELROREN
 		}
 	}
 
+	[global::System.Serializable, ProtoContract(Name=@"CS_PacketRoomSlotlistReq")]
+	public partial class CS_PacketRoomSlotlistReq : IExtensible
+	{
+		private PacketID _id1;
+		[ProtoMember(1, IsRequired=true, Name=@"id1", DataFormat=DataFormat.TwosComplement)]
+		public PacketID id1
+		{
+			get { return this._id1; }
+			set { this._id1 = value; }
+		}
+		private PacketID2 _id2;
+		[ProtoMember(2, IsRequired=true, Name=@"id2", DataFormat=DataFormat.TwosComplement)]
+		public PacketID2 id2
+		{
+			get { return this._id2; }
+			set { this._id2 = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+
 	[global::System.Serializable, ProtoContract(Name=@"CS_PacketRoomSnsActionReq")]
 	public partial class CS_PacketRoomSnsActionReq : IExtensible
 	{
@@ -4846,12 +5028,11 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _dir;
-		[ProtoMember(3, IsRequired=false, Name=@"dir", DataFormat=DataFormat.TwosComplement)]
-		public int dir
+		private readonly global::System.Collections.Generic.List<PositionInfo> _dir = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(3, Name=@"dir", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> dir
 		{
 			get { return this._dir; }
-			set { this._dir = value; }
 		}
 		private float _dirx;
 		[ProtoMember(4, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
@@ -4881,12 +5062,11 @@ namespace BELROREN
 			get { return this._finalstep; }
 			set { this._finalstep = value; }
 		}
-		private int _pos;
-		[ProtoMember(8, IsRequired=false, Name=@"pos", DataFormat=DataFormat.TwosComplement)]
-		public int pos
+		private readonly global::System.Collections.Generic.List<PositionInfo> _pos = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(8, Name=@"pos", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> pos
 		{
 			get { return this._pos; }
-			set { this._pos = value; }
 		}
 		private float _posx;
 		[ProtoMember(9, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
@@ -4940,12 +5120,11 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _dir;
-		[ProtoMember(3, IsRequired=false, Name=@"dir", DataFormat=DataFormat.TwosComplement)]
-		public int dir
+		private readonly global::System.Collections.Generic.List<PositionInfo> _dir = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(3, Name=@"dir", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> dir
 		{
 			get { return this._dir; }
-			set { this._dir = value; }
 		}
 		private float _dirx;
 		[ProtoMember(4, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
@@ -4975,12 +5154,11 @@ namespace BELROREN
 			get { return this._finalstep; }
 			set { this._finalstep = value; }
 		}
-		private int _pos;
-		[ProtoMember(8, IsRequired=false, Name=@"pos", DataFormat=DataFormat.TwosComplement)]
-		public int pos
+		private readonly global::System.Collections.Generic.List<PositionInfo> _pos = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(8, Name=@"pos", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> pos
 		{
 			get { return this._pos; }
-			set { this._pos = value; }
 		}
 		private float _posx;
 		[ProtoMember(9, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
@@ -5684,9 +5862,9 @@ namespace BELROREN
 			get { return this._bpm; }
 			set { this._bpm = value; }
 		}
-		private string _bq = "";
-		[ProtoMember(3, IsRequired=false, Name=@"bq", DataFormat=DataFormat.Default)]
-		public string bq
+		private int _bq;
+		[ProtoMember(3, IsRequired=false, Name=@"bq", DataFormat=DataFormat.TwosComplement)]
+		public int bq
 		{
 			get { return this._bq; }
 			set { this._bq = value; }
@@ -5698,9 +5876,9 @@ namespace BELROREN
 			get { return this._desc; }
 			set { this._desc = value; }
 		}
-		private string _duration = "";
-		[ProtoMember(5, IsRequired=false, Name=@"duration", DataFormat=DataFormat.Default)]
-		public string duration
+		private int _duration;
+		[ProtoMember(5, IsRequired=false, Name=@"duration", DataFormat=DataFormat.TwosComplement)]
+		public int duration
 		{
 			get { return this._duration; }
 			set { this._duration = value; }
@@ -5761,9 +5939,9 @@ namespace BELROREN
 			get { return this._jinyue_n_level; }
 			set { this._jinyue_n_level = value; }
 		}
-		private string _meter = "";
-		[ProtoMember(14, IsRequired=false, Name=@"meter", DataFormat=DataFormat.Default)]
-		public string meter
+		private int _meter;
+		[ProtoMember(14, IsRequired=false, Name=@"meter", DataFormat=DataFormat.TwosComplement)]
+		public int meter
 		{
 			get { return this._meter; }
 			set { this._meter = value; }
@@ -5837,6 +6015,13 @@ namespace BELROREN
 		{
 			get { return this._taigu_n_level; }
 			set { this._taigu_n_level = value; }
+		}
+		private int _bgm;
+		[ProtoMember(25, IsRequired=false, Name=@"bgm", DataFormat=DataFormat.TwosComplement)]
+		public int bgm
+		{
+			get { return this._bgm; }
+			set { this._bgm = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -6768,9 +6953,9 @@ namespace BELROREN
 			get { return this._desc; }
 			set { this._desc = value; }
 		}
-		private string _duration = "";
-		[ProtoMember(4, IsRequired=false, Name=@"duration", DataFormat=DataFormat.Default)]
-		public string duration
+		private int _duration;
+		[ProtoMember(4, IsRequired=false, Name=@"duration", DataFormat=DataFormat.TwosComplement)]
+		public int duration
 		{
 			get { return this._duration; }
 			set { this._duration = value; }
@@ -6803,9 +6988,9 @@ namespace BELROREN
 			get { return this._name; }
 			set { this._name = value; }
 		}
-		private bool _new;
+		private int _new;
 		[ProtoMember(9, IsRequired=false, Name=@"new", DataFormat=DataFormat.TwosComplement)]
-		public bool @new
+		public int @new
 		{
 			get { return this._new; }
 			set { this._new = value; }
@@ -7203,12 +7388,11 @@ namespace BELROREN
 			get { return this._gender; }
 			set { this._gender = value; }
 		}
-		private int _itemcode;
-		[ProtoMember(3, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
-		public int itemcode
+		private readonly global::System.Collections.Generic.List<int> _itemcode = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(3, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> itemcode
 		{
 			get { return this._itemcode; }
-			set { this._itemcode = value; }
 		}
 		private int _level;
 		[ProtoMember(4, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
@@ -7940,6 +8124,13 @@ namespace BELROREN
 		{
 			get { return this._model; }
 			set { this._model = value; }
+		}
+		private string _name = "";
+		[ProtoMember(4, IsRequired=false, Name=@"name", DataFormat=DataFormat.Default)]
+		public string name
+		{
+			get { return this._name; }
+			set { this._name = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -8,7 +8,7 @@ namespace BELROREN
 	/// </summary>
 	[System.Serializable]
 	[ProtoContract]
-	public class DanceIntRecords : IExtensible
+	public partial class DanceIntRecords : IExtensible
 	{
 		/// <summary>
 		/// FixedSize stores the float in exactly four bytes, which is the normal float encoding, so

@@ -37,6 +37,14 @@ namespace XLua
 	{
 	}
 
+	public class NoToLuaAttribute : Attribute
+	{
+	}
+
+	public class LuaByValueAttribute : Attribute
+	{
+	}
+
 	public class MonoPInvokeCallbackAttribute : Attribute
 	{
 		public MonoPInvokeCallbackAttribute(Type type)

@@ -245,6 +245,7 @@ public class iTween : MonoBehaviour
 	}
 
 	public static void rotateTo(GameObject target, float? time, float? delay, Vector3 rotation) { Launch("rotateTo", target, time, delay, rotation); }
+	public static void rotateTo(GameObject target, float? time, float? delay, Vector3 rotation, EasingType? easing) { Launch("rotateTo", target, time, delay, rotation, easing); }
 
 	public static void stop(GameObject target)
 	{
