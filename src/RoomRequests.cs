@@ -20,7 +20,7 @@ public partial class Room
     /// <summary>
     /// Asked by LeaveRoomReq, run once the room is left.
     /// </summary>
-    private static Common.VoidCallBack sLeaveCallback;
+    private static MethodCallback1 sLeaveCallback;
     /// <summary>
     /// Whether the next slot list also places the roles again.
     /// </summary>
@@ -374,7 +374,7 @@ public partial class Room
         CurrentRoom = null;
     }
 
-    public static void LeaveRoomReq(Common.VoidCallBack callback = null)
+    public static void LeaveRoomReq(MethodCallback1 callback = null)
     {
         if (__Hitfix0_LeaveRoomReq != null)
         {
@@ -410,7 +410,7 @@ public partial class Room
         sLastRoomOwner = _roomInfo.mastersn == RoleManager.Instance.UID;
         CurrentRoom = null;
         SceneManager.Instance.ChangeScene("Community", LeaveRoomeSceneFinish);
-        Common.VoidCallBack callback = sLeaveCallback;
+        MethodCallback1 callback = sLeaveCallback;
         sLeaveCallback = null;
         if (callback != null)
         {
