@@ -20,7 +20,7 @@ public partial class Room
     /// <summary>
     /// Asked by LeaveRoomReq, run once the room is left.
     /// </summary>
-    private static Common.VoidCallBack sLeaveCallback;
+    private static MethodCallback1 sLeaveCallback;
     /// <summary>
     /// Whether the next slot list also places the roles again.
     /// </summary>
@@ -314,6 +314,15 @@ public partial class Room
     }
 
     /// <summary>
+    /// Two frames after an anchor's song ends, with the waiting window open: the turn passes on.
+    /// The room info, song list and slots asked just before bring the next anchor, so nothing is
+    /// left to do here.
+    /// </summary>
+    private void TimeExchange(object[] pars)
+    {
+    }
+
+    /// <summary>
     /// The sing game lost its UDP link: ask the address again.
     /// </summary>
     public void RegetUdpAddr()
@@ -365,7 +374,7 @@ public partial class Room
         CurrentRoom = null;
     }
 
-    public static void LeaveRoomReq(Common.VoidCallBack callback = null)
+    public static void LeaveRoomReq(MethodCallback1 callback = null)
     {
         if (__Hitfix0_LeaveRoomReq != null)
         {
@@ -401,7 +410,7 @@ public partial class Room
         sLastRoomOwner = _roomInfo.mastersn == RoleManager.Instance.UID;
         CurrentRoom = null;
         SceneManager.Instance.ChangeScene("Community", LeaveRoomeSceneFinish);
-        Common.VoidCallBack callback = sLeaveCallback;
+        MethodCallback1 callback = sLeaveCallback;
         sLeaveCallback = null;
         if (callback != null)
         {
