@@ -14,9 +14,14 @@ public delegate void OnBoolChange(bool value);
 public delegate void OnIntChange(int value);
 
 /// <summary>
-/// Runs when a role reaches the end of its move.
+/// Runs when a role reaches the end of its move; a route node waits the seconds it returns.
 /// </summary>
-public delegate void ActionCallBack();
+public delegate float ActionCallBack();
+
+/// <summary>
+/// A callback without arguments that windows are opened with, run when their job is done.
+/// </summary>
+public delegate void VoidCallBack();
 
 /// <summary>
 /// TimerManager's callback, given the arguments the timer was added with.

@@ -337,7 +337,7 @@ public class CarnivalWindow : DanceWaitingWindow
         // this window.
         for (int i = tumblerGoLst.Count - 1; i >= 0; i--)
         {
-            DestroyImmediate(tumblerGoLst[i]);
+            GameObject.DestroyImmediate(tumblerGoLst[i]);
         }
         tumblerGoLst.Clear();
         // The static flag stops room refresh messages from touching this closed window.
@@ -1222,15 +1222,15 @@ public class CarnivalWindow : DanceWaitingWindow
         // Anything under a minute still reads as 1 minute, so the tip never shows zero. The units
         // are floored: 7199 s shows 1 hour, and a year counts as 365 days.
         if (sec < 60)
-            return string.Format(BELROREN.Helper.GetLanguage(4343), 1);
+            return string.Format(Helper.GetLanguage(4343), 1);
         else if (sec < 3600)
-            return string.Format(BELROREN.Helper.GetLanguage(4343), sec / 60);
+            return string.Format(Helper.GetLanguage(4343), sec / 60);
         else if (sec < 86400)
-            return string.Format(BELROREN.Helper.GetLanguage(4344), sec / 3600);
+            return string.Format(Helper.GetLanguage(4344), sec / 3600);
         else if (sec < 31536000)
-            return string.Format(BELROREN.Helper.GetLanguage(4345), sec / 3600 / 24);
+            return string.Format(Helper.GetLanguage(4345), sec / 3600 / 24);
         else//年
-            return string.Format(BELROREN.Helper.GetLanguage(4346), sec / 3600 / 24 / 365);
+            return string.Format(Helper.GetLanguage(4346), sec / 3600 / 24 / 365);
     }
     void onItemHolidayRewardRes(MemoryStream ms)
     {
@@ -1368,7 +1368,7 @@ public class CarnivalWindow : DanceWaitingWindow
         //销毁上次的布
         for (int i = tumblerGoLst.Count - 1; i >= 0; i--)
         {
-            DestroyImmediate(tumblerGoLst[i]);
+            GameObject.DestroyImmediate(tumblerGoLst[i]);
         }
         tumblerGoLst.Clear();
         int tgcnt = 0;
@@ -1896,7 +1896,7 @@ public class CarnivalWindow : DanceWaitingWindow
             Transform fireworkgo = yanhuo[idx].transform.GetChild(0);
             if (fireworkgo != null)
             {
-                Destroy(fireworkgo.gameObject);
+                GameObject.Destroy(fireworkgo.gameObject);
             }
             Helper.ShowReard(rewards);
         }

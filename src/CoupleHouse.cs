@@ -300,7 +300,7 @@ public class CoupleHouse
                 {
                     GameObject go = PrefabManager.Load<GameObject>(d.Name, "Avatar/Role", RoleManager.Instance.RoleRoot.transform);
                     Role role = go.AddComponent<Role>();
-                    role.SetData(d);
+                    role.SetData(d, false);
                     WaitingRoomChatBubble.ShowBubble(role);
                     role.ShowName(true);
 

@@ -319,3 +319,34 @@ public static class EmojConfig
         public const int STAND = 0;
     }
 }
+
+/// <summary>
+/// What a baby is busy with, as its name board shows it by an expression; 0 is none.
+/// </summary>
+public enum BABY_ACTION_TYPE
+{
+    SICK = 1,
+    SLEEP,
+    STUDY,
+    TASK,
+}
+
+/// <summary>
+/// Codes of the item table's columns; eSubType.BABYPROP is the small type of the baby's props
+/// (after the baby's dress types 801 to 806), which go to the baby's own bag.
+/// </summary>
+public static class ItemTable
+{
+    public static class eSubType
+    {
+        public const int BABYPROP = 807;
+    }
+}
+
+/// <summary>
+/// Small types of the item table; 336 is a personal show board (RoleData wears it by that number).
+/// </summary>
+public enum ITEM_SUBTYPE
+{
+    IST_PERSONALBOARD = 336,
+}

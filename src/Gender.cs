@@ -6,4 +6,6 @@ public enum Gender
 {
     Girl,
     Boy,
+    Both,
+    Unknow,
 }

@@ -697,7 +697,7 @@ public class GuildBattleMgr : Singleton<GuildBattleMgr> {
     [Hotfix]
     private void onBattleUpLoadFileRes(MemoryStream ms) {
         CS_PacketBattleUploadFileRes packet = Serializer.Deserialize<CS_PacketBattleUploadFileRes>(ms);
-        if (packet.res == CS_PacketBattleUploadFileRes.RESULT.SUCCEED) {
+        if (packet.res == ret_error_code.SUCCEED) {
             UpRecordFinish = true;
         }
         else {
@@ -709,7 +709,7 @@ public class GuildBattleMgr : Singleton<GuildBattleMgr> {
     [Hotfix]
     void onBattleFileDownRes(MemoryStream ms) {
         CS_PacketBattleReplayRes packet = Serializer.Deserialize<CS_PacketBattleReplayRes>(ms);
-        if (packet.res == CS_PacketBattleReplayRes.RESULT.SUCCEED) {
+        if (packet.res == ret_error_code.SUCCEED) {
             // The file is named <playersn>_<id>.replay, so a newer download for the same player
             // and song replaces the older file.
             string museumpath = Singleton<DirContainer>.Instance.museum + "/" + packet.playersn + "_" + packet.id + ".replay";

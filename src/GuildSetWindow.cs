@@ -4,6 +4,7 @@ using System.IO;
 using UnityEngine;
 using Common;
 using BELROREN;
+using ProtoBuf;
 
 public class GuildSetWindow : UIWindow
 {

@@ -667,6 +667,18 @@ namespace BELROREN
 		error_succeed = 26,
 	}
 
+	// The result names some handlers compare res with, under the table class or ERROR_TYPE.
+	public partial class ErrorCode
+	{
+		public const ret_error_code ERR_SUCCESS = ret_error_code.ERROR_SUCCESS;
+		public const ret_error_code ERR_SUCCEED = ret_error_code.ERROR_SUCCEED;
+	}
+
+	public static class ERROR_TYPE
+	{
+		public const ret_error_code ERROR_SUCCESS = ret_error_code.ERROR_SUCCESS;
+	}
+
 	[ProtoContract(Name=@"GAMEMODE")]
 	public enum GAMEMODE
 	{

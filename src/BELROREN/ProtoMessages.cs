@@ -214,12 +214,11 @@ namespace BELROREN
 			get { return this._activity; }
 			set { this._activity = value; }
 		}
-		private int _avatarid;
-		[ProtoMember(3, IsRequired=false, Name=@"avatarid", DataFormat=DataFormat.TwosComplement)]
-		public int avatarid
+		private readonly global::System.Collections.Generic.List<int> _avatarid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(3, Name=@"avatarid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> avatarid
 		{
 			get { return this._avatarid; }
-			set { this._avatarid = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _defaultavatar = new global::System.Collections.Generic.List<int>();
 		[ProtoMember(4, Name=@"defaultavatar", DataFormat=DataFormat.TwosComplement)]
@@ -1439,12 +1438,11 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _dir;
-		[ProtoMember(3, IsRequired=false, Name=@"dir", DataFormat=DataFormat.TwosComplement)]
-		public int dir
+		private readonly global::System.Collections.Generic.List<PositionInfo> _dir = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(3, Name=@"dir", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> dir
 		{
 			get { return this._dir; }
-			set { this._dir = value; }
 		}
 		private float _dirx;
 		[ProtoMember(4, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
@@ -1474,12 +1472,11 @@ namespace BELROREN
 			get { return this._finalstep; }
 			set { this._finalstep = value; }
 		}
-		private int _pos;
-		[ProtoMember(8, IsRequired=false, Name=@"pos", DataFormat=DataFormat.TwosComplement)]
-		public int pos
+		private readonly global::System.Collections.Generic.List<PositionInfo> _pos = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(8, Name=@"pos", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> pos
 		{
 			get { return this._pos; }
-			set { this._pos = value; }
 		}
 		private float _posx;
 		[ProtoMember(9, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
@@ -1533,12 +1530,11 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _dir;
-		[ProtoMember(3, IsRequired=false, Name=@"dir", DataFormat=DataFormat.TwosComplement)]
-		public int dir
+		private readonly global::System.Collections.Generic.List<PositionInfo> _dir = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(3, Name=@"dir", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> dir
 		{
 			get { return this._dir; }
-			set { this._dir = value; }
 		}
 		private float _dirx;
 		[ProtoMember(4, IsRequired=false, Name=@"dirx", DataFormat=DataFormat.Default)]
@@ -1568,12 +1564,11 @@ namespace BELROREN
 			get { return this._finalstep; }
 			set { this._finalstep = value; }
 		}
-		private int _pos;
-		[ProtoMember(8, IsRequired=false, Name=@"pos", DataFormat=DataFormat.TwosComplement)]
-		public int pos
+		private readonly global::System.Collections.Generic.List<PositionInfo> _pos = new global::System.Collections.Generic.List<PositionInfo>();
+		[ProtoMember(8, Name=@"pos", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<PositionInfo> pos
 		{
 			get { return this._pos; }
-			set { this._pos = value; }
 		}
 		private float _posx;
 		[ProtoMember(9, IsRequired=false, Name=@"posx", DataFormat=DataFormat.Default)]
@@ -3217,6 +3212,13 @@ namespace BELROREN
 		{
 			get { return this._guildid; }
 			set { this._guildid = value; }
+		}
+		private bool _invited;
+		[ProtoMember(4, IsRequired=false, Name=@"invited", DataFormat=DataFormat.TwosComplement)]
+		public bool invited
+		{
+			get { return this._invited; }
+			set { this._invited = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -6593,6 +6595,13 @@ namespace BELROREN
 			get { return this._maxuser; }
 			set { this._maxuser = value; }
 		}
+		private int _exp;
+		[ProtoMember(2, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		public int exp
+		{
+			get { return this._exp; }
+			set { this._exp = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -6696,6 +6705,13 @@ namespace BELROREN
 		{
 			get { return this._rename; }
 			set { this._rename = value; }
+		}
+		private int _duty;
+		[ProtoMember(13, IsRequired=false, Name=@"duty", DataFormat=DataFormat.TwosComplement)]
+		public int duty
+		{
+			get { return this._duty; }
+			set { this._duty = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -7398,9 +7414,9 @@ namespace BELROREN
 			get { return this._name; }
 			set { this._name = value; }
 		}
-		private string _skill = "";
-		[ProtoMember(4, IsRequired=false, Name=@"skill", DataFormat=DataFormat.Default)]
-		public string skill
+		private int _skill;
+		[ProtoMember(4, IsRequired=false, Name=@"skill", DataFormat=DataFormat.TwosComplement)]
+		public int skill
 		{
 			get { return this._skill; }
 			set { this._skill = value; }

@@ -368,7 +368,7 @@ namespace UnityEngine
 	// There is no physics scene: no ray hits anything.
 	public static class Physics
 	{
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = -5)
 		{
 			hitInfo = new RaycastHit();
 			return false;
