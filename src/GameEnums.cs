@@ -350,3 +350,20 @@ public enum ITEM_SUBTYPE
 {
     IST_PERSONALBOARD = 336,
 }
+
+/// <summary>
+/// The scene the player is in, as SceneManager keeps it (in the order xLua registers them); Max
+/// marks no scene set yet.
+/// </summary>
+public enum Scene
+{
+    Community,
+    SingHall,
+    DanceHall,
+    SingRoom,
+    DanceWait,
+    DanceGame,
+    WeddingRoom,
+    None,
+    Max,
+}
