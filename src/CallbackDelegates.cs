@@ -1,3 +1,5 @@
+// The callers outside namespace Common name its VoidCallBack plainly.
+global using VoidCallBack = Common.VoidCallBack;
 using UnityEngine;
 
 /// <summary>
@@ -17,11 +19,6 @@ public delegate void OnIntChange(int value);
 /// Runs when a role reaches the end of its move; a route node waits the seconds it returns.
 /// </summary>
 public delegate float ActionCallBack();
-
-/// <summary>
-/// A callback without arguments that windows are opened with, run when their job is done.
-/// </summary>
-public delegate void VoidCallBack();
 
 /// <summary>
 /// TimerManager's callback, given the arguments the timer was added with.

@@ -1,11 +1,12 @@
 /// <summary>
-/// Girl is 0 and Boy is 1 by declaration order, so reordering these changes the number behind each
-/// name for callers that pass a number.
+/// A role's or an item's gender, numbered as the protocol's GENDER (items and roles cast one to
+/// the other); xLua registers None, Boy, Girl and Both. Unknow is None.
 /// </summary>
 public enum Gender
 {
-    Girl,
+    None,
     Boy,
+    Girl,
     Both,
-    Unknow,
+    Unknow = None,
 }
