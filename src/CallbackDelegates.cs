@@ -1,11 +1,11 @@
+// The callers outside namespace Common name its VoidCallBack plainly.
+global using VoidCallBack = Common.VoidCallBack;
 using UnityEngine;
 
 /// <summary>
 /// Callback types the windows and managers pass to each other.
 /// </summary>
 public delegate void MethodCallback1();
-
-public delegate void VoidCallBack();
 
 public delegate void MethodCallback2(object obj);
 
@@ -18,7 +18,7 @@ public delegate void OnIntChange(int value);
 public delegate void OnFloatChange(float value);
 
 /// <summary>
-/// Runs when a role reaches the end of its move; gives the seconds to wait before the next route node.
+/// Runs when a role reaches the end of its move; a route node waits the seconds it returns.
 /// </summary>
 public delegate float ActionCallBack();
 

@@ -214,12 +214,11 @@ namespace BELROREN
 			get { return this._activity; }
 			set { this._activity = value; }
 		}
-		private int _avatarid;
-		[ProtoMember(3, IsRequired=false, Name=@"avatarid", DataFormat=DataFormat.TwosComplement)]
-		public int avatarid
+		private readonly global::System.Collections.Generic.List<int> _avatarid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(3, Name=@"avatarid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> avatarid
 		{
 			get { return this._avatarid; }
-			set { this._avatarid = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _defaultavatar = new global::System.Collections.Generic.List<int>();
 		[ProtoMember(4, Name=@"defaultavatar", DataFormat=DataFormat.TwosComplement)]
@@ -3322,6 +3321,13 @@ namespace BELROREN
 		{
 			get { return this._guildid; }
 			set { this._guildid = value; }
+		}
+		private bool _invited;
+		[ProtoMember(4, IsRequired=false, Name=@"invited", DataFormat=DataFormat.TwosComplement)]
+		public bool invited
+		{
+			get { return this._invited; }
+			set { this._invited = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -6778,6 +6784,13 @@ namespace BELROREN
 			get { return this._maxuser; }
 			set { this._maxuser = value; }
 		}
+		private int _exp;
+		[ProtoMember(2, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		public int exp
+		{
+			get { return this._exp; }
+			set { this._exp = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -6881,6 +6894,13 @@ namespace BELROREN
 		{
 			get { return this._rename; }
 			set { this._rename = value; }
+		}
+		private int _duty;
+		[ProtoMember(13, IsRequired=false, Name=@"duty", DataFormat=DataFormat.TwosComplement)]
+		public int duty
+		{
+			get { return this._duty; }
+			set { this._duty = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -7582,9 +7602,9 @@ namespace BELROREN
 			get { return this._name; }
 			set { this._name = value; }
 		}
-		private string _skill = "";
-		[ProtoMember(4, IsRequired=false, Name=@"skill", DataFormat=DataFormat.Default)]
-		public string skill
+		private int _skill;
+		[ProtoMember(4, IsRequired=false, Name=@"skill", DataFormat=DataFormat.TwosComplement)]
+		public int skill
 		{
 			get { return this._skill; }
 			set { this._skill = value; }
