@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public delegate void MethodCallback1();
 
+public delegate void VoidCallBack();
+
 public delegate void MethodCallback2(object obj);
 
 public delegate void MethodCallback3(params object[] pars);

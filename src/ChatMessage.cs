@@ -359,7 +359,7 @@ public class ChatMessage
     /// Rebuilds a message from a saved log. It keeps the saved idx and does not advance g_idx, so
     /// new messages made afterwards can reuse the same index values.
     /// </summary>
-    public static ChatMessage CreateByMsg(ChatInfo _msg)
+    public static ChatMessage CreateByMsg(BELROREN.ClientChatLog.ChatInfo _msg)
     {
         if (RoleManager.Instance.SelfData == null)
         {
@@ -601,9 +601,9 @@ public class ChatMessage
     /// Inverse of CreateByMsg(ChatInfo). Only World, Area, Guild, Room and Private are mapped; for
     /// Sys and Channel, _msg.channel keeps the ChatInfo default.
     /// </summary>
-    public void FillData(out ChatInfo _msg)
+    public void FillData(out BELROREN.ClientChatLog.ChatInfo _msg)
     {
-        _msg = new ChatInfo();
+        _msg = new BELROREN.ClientChatLog.ChatInfo();
 
         if (channel == ChatChannel.World)
         {

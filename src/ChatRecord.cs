@@ -462,7 +462,7 @@ public class ChatRecord : Singleton<ChatRecord>
 		for(int i = 0; i < num; ++i)
 		{
 			short s = BitConverter.ToInt16(pcmArr, i * 2);
-			singleArr[i] = s * PlayAudioData.mX;
+			singleArr[i] = (float)(s * PlayAudioData.mX);
 		}
 		// Mono samples are duplicated into interleaved left and right, so the output is always two
 		// channels. This matches the channel count of 2 set in encode.

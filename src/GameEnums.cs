@@ -1,4 +1,16 @@
 /// <summary>
+/// Names of the Lua enum tables that GetGameEnumName looks a value up in.
+/// </summary>
+public static class GameEnum
+{
+    public static class GameEnumType
+    {
+        public const string MsgHandle = "MsgHandle";
+        public const string MsgAction = "MsgAction";
+    }
+}
+
+/// <summary>
 /// Chat channels; World (0, the default) is the server-wide horn.
 /// </summary>
 public enum ChatChannel
@@ -307,6 +319,27 @@ public enum LoversUiType
 public enum ItemType2
 {
     ItemType2_Frag = 12,
+}
+
+/// <summary>
+/// Item table categories (Item.Type) that the dressing window puts on: outfits are 0 (the item's
+/// Gender tells whose), 13 is the seat a role rides.
+/// </summary>
+public enum ITEM_TYPE
+{
+    WEAR_MALE = 0,
+    WEAR_FEMALE = 1,
+    MOUNT = 13,
+    TITLE = 14,
+}
+
+/// <summary>
+/// Item table bags (Item.BagType): 1 keeps a count, 2 a time limit (-1 for ever).
+/// </summary>
+public enum ITEM_BAG_TYPE
+{
+    MONEY_BAG = 1,
+    TIME_BAG = 2,
 }
 
 /// <summary>

@@ -209,7 +209,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
         CS_PacketLoginLoginRes res = Serializer.Deserialize<CS_PacketLoginLoginRes>(ms);
         if ((int)res.res == 0 || res.res == ret_error_code.ERROR_LOGIN_ALREADY_LOGIN)
         {
-            Singleton<Client>.Instance.ServerTime = (int)res.time;
+            Singleton<Client>.Instance.ServerTime = (uint)res.time;
             Singleton<Client>.Instance.setLoginedServers(res.gslist);
             if (res.gslist.Count == 0)
             {
@@ -281,7 +281,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
                         }
                     }
 
-                    if (Singleton<BELROREN.GameRecordManager>.Instance.IsReplay)
+                    if (Singleton<GameRecordManager>.Instance.IsReplay)
                     {
                         return;
                     }
@@ -417,7 +417,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
 
         //新增 解决窗口对象关闭导致监听事件丢失问题
         DynamicActivityMgr.Instance.StartMsgRefresh();
-        BELROREN.UIManager.OpenWindow(BELROREN.UINames.EffectWindow);
+        BELROREN.UIManager.OpenWindow(UINames.EffectWindow);
         effWindow = BELROREN.UIManager.GetWindow(UINames.EffectWindow) as EffectWindow;
     }
 
@@ -492,7 +492,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
     void GetSelfUserInfoRes(MemoryStream ms)
     {
         CS_PacketUserinfoSelfRes res = Serializer.Deserialize<CS_PacketUserinfoSelfRes>(ms);
-        RoleManager.Instance.SetSelf((int)res.userinfo.baseinfo.usersn);
+        RoleManager.Instance.SetSelf((int)res.userinfo.baseinfo.usersn, null);
         RoleData oldSelfData = RoleData.Create(RoleManager.Instance.SelfData);
 
         RoleManager.Instance.CheckRoleData(res.userinfo);
@@ -617,7 +617,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
         req.id1 = PacketID.GAME_PROTOCOL;
         req.id2 = PacketID2.GAME_SYSTEM_NOTICE;
         Singleton<Client>.Instance._tcpClient.Channel.Send(req);
-        BELROREN.UIManager.OpenWindow(BELROREN.UINames.CommunityWindow);
+        BELROREN.UIManager.OpenWindow(UINames.CommunityWindow);
     }
 
     void GetSystemNoticeRes(MemoryStream ms)
@@ -670,7 +670,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
     {
         if (Room.IsGaming()) return;
 
-        if(!string.IsNullOrEmpty(Singleton<LoversTreeMgr>.Instance.couplename)) BELROREN.UIManager.OpenWindow(BELROREN.UINames.CoupleOnlineTip);
+        if(!string.IsNullOrEmpty(Singleton<LoversTreeMgr>.Instance.couplename)) BELROREN.UIManager.OpenWindow(UINames.CoupleOnlineTip);
     }
     #endregion
 
@@ -1155,7 +1155,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
 
         if (res.res == ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR && UIManager.GetWindow("GoToFriendRoomWindow") != null)
         {
-            BELROREN.TopUI.Instance.ShowTip(Helper.GetLanguage(4138));
+            TopUI.Instance.ShowTip(Helper.GetLanguage(4138));
             return;
         }
         if (Helper.CheckServerErrorCode(res.res))
@@ -1293,7 +1293,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
 
         if (!refuseInvite)
         {
-            if (Room.CurrentRoom == null && Singleton<BELROREN.GameRecordManager>.Instance.Room == null && !Singleton<GuideManager>.Instance.IsForceGuiding && Singleton<LoversTreeMgr>.Instance.UserIsFree())
+            if (Room.CurrentRoom == null && Singleton<GameRecordManager>.Instance.Room == null && !Singleton<GuideManager>.Instance.IsForceGuiding && Singleton<LoversTreeMgr>.Instance.UserIsFree())
             {
                 UIManager.OpenWindow(UINames.RoomAcceptInviteWindow, res.channelno, res.roominfo);
             }
@@ -1392,7 +1392,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
         }
         else if (cmd["res"] == "1")
         {
-            BELROREN.TopUI.Instance.ShowTip(Helper.GetLanguage(489));
+            TopUI.Instance.ShowTip(Helper.GetLanguage(489));
         }
     }
 
@@ -1400,7 +1400,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
     {
         RoleManager.Instance.isBindPhoneNumber = true;
 
-        BELROREN.TopUI.Instance.ShowTip(Helper.GetLanguage(488));
+        TopUI.Instance.ShowTip(Helper.GetLanguage(488));
 
         //设置绑定手机号界面不用再显示
         Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_BindPhone, MsgAction.MA_Hide);

@@ -49,7 +49,7 @@ public class SceneManager
 		}
 	}
 
-	public void ChangeScene(string sceneName, MethodCallback1 callBack, int loadingbg)
+	public void ChangeScene(string sceneName, MethodCallback1 callBack = null, int loadingbg = 1)
 	{
 		this.startLoad = true;
 		// Removing any pending hide from an earlier load keeps the loading screen from closing

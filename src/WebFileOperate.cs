@@ -189,7 +189,7 @@ class UpMediaFileToWWW : LuaBehaviour
         yield return www;
         if( www.error == null )
         {      
-            Hashtable res = LuaInterface.JSON.JsonDecode(www.text) as Hashtable; 
+            Hashtable res = MiniJSON.jsonDecode(www.text) as Hashtable; 
             Dictionary<string,string> response_headers = new Dictionary<string,string>();
             foreach( KeyValuePair<string,string> de in www.responseHeaders )
             {
@@ -285,7 +285,7 @@ class DelMediaFileFromWWW : LuaBehaviour
         yield return www;
         if( www.error == null )
         {      
-            Hashtable res = LuaInterface.JSON.JsonDecode(www.text) as Hashtable;  
+            Hashtable res = MiniJSON.jsonDecode(www.text) as Hashtable;  
             Dictionary<string,string> response_headers = new Dictionary<string,string>();
             foreach( KeyValuePair<string,string> de in www.responseHeaders )
             {

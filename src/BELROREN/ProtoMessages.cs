@@ -634,6 +634,20 @@ namespace BELROREN
 			get { return this._ui; }
 			set { this._ui = value; }
 		}
+		private int _itemcode;
+		[ProtoMember(4, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		public int itemcode
+		{
+			get { return this._itemcode; }
+			set { this._itemcode = value; }
+		}
+		private HENGFU_TYPE _type;
+		[ProtoMember(5, IsRequired=false, Name=@"type", DataFormat=DataFormat.TwosComplement)]
+		public HENGFU_TYPE type
+		{
+			get { return this._type; }
+			set { this._type = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -910,12 +924,11 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _activityprocess;
-		[ProtoMember(3, IsRequired=false, Name=@"activityprocess", DataFormat=DataFormat.TwosComplement)]
-		public int activityprocess
+		private readonly global::System.Collections.Generic.List<Activity_Process> _activityprocess = new global::System.Collections.Generic.List<Activity_Process>();
+		[ProtoMember(3, Name=@"activityprocess", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<Activity_Process> activityprocess
 		{
 			get { return this._activityprocess; }
-			set { this._activityprocess = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _buy_buycnt3 = new global::System.Collections.Generic.List<int>();
 		[ProtoMember(4, Name=@"buy_buycnt3", DataFormat=DataFormat.TwosComplement)]
@@ -3217,6 +3230,13 @@ namespace BELROREN
 		{
 			get { return this._guildid; }
 			set { this._guildid = value; }
+		}
+		private bool _invited;
+		[ProtoMember(4, IsRequired=false, Name=@"invited", DataFormat=DataFormat.TwosComplement)]
+		public bool invited
+		{
+			get { return this._invited; }
+			set { this._invited = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5620,6 +5640,13 @@ namespace BELROREN
 			get { return this._price; }
 			set { this._price = value; }
 		}
+		private MONEYTYPE _moneytype;
+		[ProtoMember(3, IsRequired=false, Name=@"moneytype", DataFormat=DataFormat.TwosComplement)]
+		public MONEYTYPE moneytype
+		{
+			get { return this._moneytype; }
+			set { this._moneytype = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -6197,6 +6224,13 @@ namespace BELROREN
 		{
 			get { return this._traceid; }
 			set { this._traceid = value; }
+		}
+		private int _preid;
+		[ProtoMember(16, IsRequired=false, Name=@"preid", DataFormat=DataFormat.TwosComplement)]
+		public int preid
+		{
+			get { return this._preid; }
+			set { this._preid = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -7672,9 +7706,9 @@ namespace BELROREN
 			get { return this._femalecode; }
 			set { this._femalecode = value; }
 		}
-		private bool _isdaily;
+		private int _isdaily;
 		[ProtoMember(5, IsRequired=false, Name=@"isdaily", DataFormat=DataFormat.TwosComplement)]
-		public bool isdaily
+		public int isdaily
 		{
 			get { return this._isdaily; }
 			set { this._isdaily = value; }
@@ -7720,6 +7754,13 @@ namespace BELROREN
 		{
 			get { return this._val1; }
 			set { this._val1 = value; }
+		}
+		private int _type;
+		[ProtoMember(12, IsRequired=false, Name=@"type", DataFormat=DataFormat.TwosComplement)]
+		public int type
+		{
+			get { return this._type; }
+			set { this._type = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)

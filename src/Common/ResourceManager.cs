@@ -459,7 +459,7 @@ namespace Common
                     if (mUpdateList.Count != 0)
                     {
                         Debugger.Log("CheckLocalResourceFiles Update resource size : " + totalSize);
-                        mCheckVersion(2, totalSize);
+                        mCheckVersion(new object[] { 2, totalSize });
                     }
                     else
                     {
@@ -585,7 +585,7 @@ namespace Common
                         if (mUpdateList.Count != 0)
                         {
                             Debugger.Log("CheckResourceFinish Update resource size : " + totalSize);
-                            mCheckVersion(2, totalSize);
+                            mCheckVersion(new object[] { 2, totalSize });
                         }
                         else
                         {
