@@ -325,12 +325,12 @@ public enum ItemType2
 /// Item table categories (Item.Type) that the dressing window puts on: outfits are 0 (the item's
 /// Gender tells whose), 13 is the seat a role rides.
 /// </summary>
-public enum ITEM_TYPE
+public static class ITEM_TYPE
 {
-    WEAR_MALE = 0,
-    WEAR_FEMALE = 1,
-    MOUNT = 13,
-    TITLE = 14,
+    public const int WEAR_MALE = 0;
+    public const int WEAR_FEMALE = 1;
+    public const int MOUNT = 13;
+    public const int TITLE = 14;
 }
 
 /// <summary>
