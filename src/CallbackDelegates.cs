@@ -1,11 +1,11 @@
+// The callers outside namespace Common name its VoidCallBack plainly.
+global using VoidCallBack = Common.VoidCallBack;
 using UnityEngine;
 
 /// <summary>
 /// Callback types the windows and managers pass to each other.
 /// </summary>
 public delegate void MethodCallback1();
-
-public delegate void VoidCallBack();
 
 public delegate void MethodCallback2(object obj);
 
