@@ -420,7 +420,7 @@ public partial class PersonalPhoto : ChildWindow
     {
         // Unlike OnMediaEvaluateRes, this handler does not rewind the stream before reading.
         var req = Serializer.Deserialize<CS_PacketEvaluateMediaRes>(res);
-        if (req.res == CS_PacketEvaluateMediaRes.ERROR_CODE.PETMERES_OK)
+        if (req.res == ret_error_code.SUCCESS)
         {
             foreach (PhotoItem item in photoItemList)
             {

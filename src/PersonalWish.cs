@@ -342,7 +342,7 @@ public class PersonalWish : ChildWindow
     {
         CS_PacketItemWishRes res = ProtoBuf.Serializer.Deserialize<CS_PacketItemWishRes>(ms);
         // Any successful wish or shop send forces a fresh list, bypassing the cached path.
-        if (res.res == UAPIERROR.ITEM_E_SUCCESS)
+        if (res.res == ret_error_code.SUCCESS)
         {
             sendMineGiftReq(true);
         }
@@ -351,7 +351,7 @@ public class PersonalWish : ChildWindow
     void onShopSendRes(System.IO.MemoryStream ms)
     {
         CS_PacketItemShopSendRes res = ProtoBuf.Serializer.Deserialize<CS_PacketItemShopSendRes>(ms);
-        if (res.res == UAPIERROR.ITEM_E_SUCCESS)
+        if (res.res == ret_error_code.SUCCESS)
         {
             sendMineGiftReq(true);
         }

@@ -207,17 +207,6 @@ public class HongBaoMgr : Singleton<HongBaoMgr>
 }
 
 /// <summary>
-/// The system clipboard.
-/// </summary>
-public static class ClipBoardOp
-{
-    public static void CopyTo(string text)
-    {
-        GUIUtility.systemCopyBuffer = text;
-    }
-}
-
-/// <summary>
 /// The Google Play expansion file (OBB) the resources may come in; only an Android install from
 /// Google Play has one, and none is shipped here.
 /// </summary>

@@ -26,6 +26,23 @@ internal partial class VersionUrlConfigs
 
 	private XLua.LuaTable __Hitfix_xluaStateTable;
 	private static XLua.__Gen_Hotfix_Delegate115 _c__Hitfix0_ctor;
+
+	/// <summary>
+	/// Reads the "channels" list of versionurl.txt, one {name, url} entry per channel.
+	/// </summary>
+	public VersionUrlConfigs(Hashtable ht)
+	{
+		if (VersionUrlConfigs._c__Hitfix0_ctor != null)
+		{
+			this.__Hitfix_xluaStateTable = VersionUrlConfigs._c__Hitfix0_ctor.Invoke(this, ht);
+		}
+		this.channels = new Dictionary<string, VersionUrlConfigs.IOSChannel>();
+		foreach (object entry in (ArrayList)ht["channels"])
+		{
+			VersionUrlConfigs.IOSChannel channel = new VersionUrlConfigs.IOSChannel((Hashtable)entry);
+			this.channels[channel.name] = channel;
+		}
+	}
 	
 	private class IOSChannel
 	{

@@ -476,6 +476,12 @@ namespace BELROREN
 		SOCIAL_SEARCH_USER = 554,
 		[ProtoEnum(Name=@"SOCIAL_USERSTATUS_GET", Value=555)]
 		SOCIAL_USERSTATUS_GET = 555,
+		[ProtoEnum(Name=@"SOCIAL_COUPLE_CONFESSION", Value=556)]
+		SOCIAL_COUPLE_CONFESSION = 556,
+		[ProtoEnum(Name=@"SOCIAL_COUPLE_HONGBAO_INFO", Value=557)]
+		SOCIAL_COUPLE_HONGBAO_INFO = 557,
+		[ProtoEnum(Name=@"SOCIAL_WEDDING_ROOMLIST", Value=558)]
+		SOCIAL_WEDDING_ROOMLIST = 558,
 		[ProtoEnum(Name=@"CHAT_BUYPEN", Value=601)]
 		CHAT_BUYPEN = 601,
 		[ProtoEnum(Name=@"CHAT_DALABA", Value=602)]
@@ -492,6 +498,16 @@ namespace BELROREN
 		CHAT_SETPAOPAO = 607,
 		[ProtoEnum(Name=@"CHAT_SETPEN", Value=608)]
 		CHAT_SETPEN = 608,
+		[ProtoEnum(Name=@"CHAT_PRIVATE", Value=609)]
+		CHAT_PRIVATE = 609,
+		[ProtoEnum(Name=@"CHAT_GUILD", Value=610)]
+		CHAT_GUILD = 610,
+		[ProtoEnum(Name=@"CHAT_LOBBY", Value=611)]
+		CHAT_LOBBY = 611,
+		[ProtoEnum(Name=@"CHAT_XIAOLABA", Value=612)]
+		CHAT_XIAOLABA = 612,
+		[ProtoEnum(Name=@"CHAT_LEAVEMSG", Value=613)]
+		CHAT_LEAVEMSG = 613,
 		[ProtoEnum(Name=@"GUILD_ACP", Value=701)]
 		GUILD_ACP = 701,
 		[ProtoEnum(Name=@"GUILD_APP", Value=702)]

@@ -27,6 +27,27 @@ namespace BELROREN
 			get { return this._process; }
 			set { this._process = value; }
 		}
+		private int _id;
+		[ProtoMember(4, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
+		private int _starttime;
+		[ProtoMember(5, IsRequired=false, Name=@"starttime", DataFormat=DataFormat.TwosComplement)]
+		public int starttime
+		{
+			get { return this._starttime; }
+			set { this._starttime = value; }
+		}
+		private int _endtime;
+		[ProtoMember(6, IsRequired=false, Name=@"endtime", DataFormat=DataFormat.TwosComplement)]
+		public int endtime
+		{
+			get { return this._endtime; }
+			set { this._endtime = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -3652,19 +3673,17 @@ namespace BELROREN
 			get { return this._id2; }
 			set { this._id2 = value; }
 		}
-		private int _itemcnt;
-		[ProtoMember(3, IsRequired=false, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
-		public int itemcnt
+		private readonly global::System.Collections.Generic.List<int> _itemcnt = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(3, Name=@"itemcnt", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> itemcnt
 		{
 			get { return this._itemcnt; }
-			set { this._itemcnt = value; }
 		}
-		private int _itemcode;
-		[ProtoMember(4, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
-		public int itemcode
+		private readonly global::System.Collections.Generic.List<int> _itemcode = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(4, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> itemcode
 		{
 			get { return this._itemcode; }
-			set { this._itemcode = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5841,6 +5860,88 @@ namespace BELROREN
 		}
 	}
 
+	[global::System.Serializable, ProtoContract(Name=@"CS_PacketCoupleConfessionReq")]
+	public partial class CS_PacketCoupleConfessionReq : IExtensible
+	{
+		private PacketID _id1;
+		[ProtoMember(1, IsRequired=false, Name=@"id1", DataFormat=DataFormat.TwosComplement)]
+		public PacketID id1
+		{
+			get { return this._id1; }
+			set { this._id1 = value; }
+		}
+		private PacketID2 _id2;
+		[ProtoMember(2, IsRequired=false, Name=@"id2", DataFormat=DataFormat.TwosComplement)]
+		public PacketID2 id2
+		{
+			get { return this._id2; }
+			set { this._id2 = value; }
+		}
+		private int _targetsn;
+		[ProtoMember(3, IsRequired=false, Name=@"targetsn", DataFormat=DataFormat.TwosComplement)]
+		public int targetsn
+		{
+			get { return this._targetsn; }
+			set { this._targetsn = value; }
+		}
+		private int _type;
+		[ProtoMember(4, IsRequired=false, Name=@"type", DataFormat=DataFormat.TwosComplement)]
+		public int type
+		{
+			get { return this._type; }
+			set { this._type = value; }
+		}
+		private string _content = "";
+		[ProtoMember(5, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		public string content
+		{
+			get { return this._content; }
+			set { this._content = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+
+	[global::System.Serializable, ProtoContract(Name=@"CS_PacketCoupleConfessListRes")]
+	public partial class CS_PacketCoupleConfessListRes : IExtensible
+	{
+		private PacketID _id1;
+		[ProtoMember(1, IsRequired=false, Name=@"id1", DataFormat=DataFormat.TwosComplement)]
+		public PacketID id1
+		{
+			get { return this._id1; }
+			set { this._id1 = value; }
+		}
+		private PacketID2 _id2;
+		[ProtoMember(2, IsRequired=false, Name=@"id2", DataFormat=DataFormat.TwosComplement)]
+		public PacketID2 id2
+		{
+			get { return this._id2; }
+			set { this._id2 = value; }
+		}
+		private ret_error_code _res;
+		[ProtoMember(3, IsRequired=false, Name=@"res", DataFormat=DataFormat.TwosComplement)]
+		public ret_error_code res
+		{
+			get { return this._res; }
+			set { this._res = value; }
+		}
+		private readonly global::System.Collections.Generic.List<ConfessInfo> _confessinfo = new global::System.Collections.Generic.List<ConfessInfo>();
+		[ProtoMember(4, Name=@"confessinfo", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<ConfessInfo> confessinfo
+		{
+			get { return this._confessinfo; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+
 	[global::System.Serializable, ProtoContract(Name=@"ConfessInfo")]
 	public partial class ConfessInfo : IExtensible
 	{
@@ -7159,6 +7260,13 @@ namespace BELROREN
 		{
 			get { return this._star; }
 			set { this._star = value; }
+		}
+		private int _exp;
+		[ProtoMember(4, IsRequired=false, Name=@"exp", DataFormat=DataFormat.TwosComplement)]
+		public int exp
+		{
+			get { return this._exp; }
+			set { this._exp = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -8813,6 +8921,13 @@ namespace BELROREN
 		{
 			get { return this._type; }
 			set { this._type = value; }
+		}
+		private int _id;
+		[ProtoMember(2, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)

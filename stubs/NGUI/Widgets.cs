@@ -109,6 +109,8 @@ public class UILabel : UIWidget
 	public Overflow overflowMethod;
 
 	public Vector2 printedSize { get { return NGUIText.CalculatePrintedSize(this.text, this); } }
+	// No font is measured here, so all of the text counts as fitting.
+	public string processedText { get { return this.text; } }
 
 	public void UpdateNGUIText() { }
 }
