@@ -15,7 +15,11 @@ public class ReconnectServerWindow : UIWindow
 
     void OnReconnectClick(GameObject go)
     {
-        if (!Singleton<Client>.Instance._tcpClient.Reconnect())
+        try
+        {
+            Singleton<Client>.Instance._tcpClient.Connect(Singleton<ClientConfigs>.Instance.server_ip, Singleton<ClientConfigs>.Instance.server_port);
+        }
+        catch (System.Exception)
         {
             TopUI.Instance.ShowTip(Helper.GetLanguage(419), 0.5f, null);
             return;

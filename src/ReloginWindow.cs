@@ -21,10 +21,13 @@ public class ReloginWindow : UIWindow
     void Connect()
     {
         ClientConfigs configs = Singleton<ClientConfigs>.Instance;
-        bool connected = Singleton<Client>.Instance._tcpClient.Connect(configs.server_ip, configs.server_port);
-        if (!connected)
+        try
         {
-            Debugger.LogError("Connect server fail : " + configs.server_ip + ":" + configs.server_port);
+            Singleton<Client>.Instance._tcpClient.Connect(configs.server_ip, configs.server_port);
+        }
+        catch (System.Exception e)
+        {
+            Debugger.LogError("Connect server fail : " + configs.server_ip + ":" + configs.server_port + " " + e.Message);
             UIManager.OpenWindow("MessageBoxWindow2", Helper.GetLanguage(419), new MethodCallback1(OnRetry));
             return;
         }

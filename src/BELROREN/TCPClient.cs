@@ -128,10 +128,6 @@ namespace BELROREN
 
 		private Thread _reader;
 
-		private string _host;
-
-		private int _port;
-
 		private volatile bool _connected;
 
 		private object _lock = new object();
@@ -162,24 +158,12 @@ namespace BELROREN
 			get { return this._connected; }
 		}
 
-		public string Host
-		{
-			get { return this._host; }
-		}
-
-		public int Port
-		{
-			get { return this._port; }
-		}
-
 		/// <summary>
 		/// Connects to the given server (closing any earlier connection) and starts reading; a failure throws.
 		/// </summary>
 		public void Connect(string host, int port)
 		{
 			this.Close();
-			this._host = host;
-			this._port = port;
 			TcpClient socket = new TcpClient();
 			socket.NoDelay = true;
 			socket.Connect(host, port);
