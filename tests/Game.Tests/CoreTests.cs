@@ -54,6 +54,10 @@ public class CoreTests
     public void UIManagerOpensWindowByNameFindsItOpenAndClosesIt()
     {
         NewDataRoot();
+        // Game.Awake gives the client its TCPClient before any window opens; no Lua script is here to
+        // define the extra-config loader that DataManager calls after its tables.
+        Singleton<Client>.Instance._tcpClient = new TCPClient();
+        BELROREN.Lua.CSharpCallLuaFunctions.LoadExtraLocalConfigs = () => null;
         GameObject normalUI = new GameObject("NormalUI");
         WindowConfig config = new WindowConfig();
         config.winName = "EffectWindow";
