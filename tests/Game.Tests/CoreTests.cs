@@ -9,6 +9,9 @@ using UnityEngine;
 using XLua;
 using Xunit;
 
+// The game's singletons and the frame loop are process-wide, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // The core's own classes as the game joins them: Game's Lua loader, UIManager, ClientMsgDispatcher.
 public class CoreTests
 {
