@@ -26,8 +26,7 @@ public class ClientConfigsTests
     [Fact]
     public void ServerAddressesPairByPositionAndSplitPortsOfOneAddress()
     {
-        // No Lua script is here to define the extra-config loader that DataManager calls after its tables.
-        BELROREN.Lua.CSharpCallLuaFunctions.LoadExtraLocalConfigs = () => null;
+        CoreTests.AsGameAwake();
         Singleton<DataManager>.Instance._clientConfigs = Table("versionTag", "1", "server_ip", "10.0.0.1#10.0.0.2#10.0.0.3",
             "server_port", "7001|7002#7003", "versionUrl", "", "resourceUrl", "", "singResourceUrl", "", "gamemsgurl", "",
             "chargeAdUrl", "", "updateInfoUrl", "", "shareUrl", "", "musicPlayerUrl", "", "globalSwitchUrl", "");

@@ -15,6 +15,14 @@ using Xunit;
 // The core's own classes as the game joins them: Game's Lua loader, UIManager, ClientMsgDispatcher.
 public class CoreTests
 {
+    // Game.Awake gives the client its TCPClient before the managers start; no Lua script is here to
+    // define the extra-config loader that DataManager calls after its tables.
+    internal static void AsGameAwake()
+    {
+        Singleton<Client>.Instance._tcpClient = new TCPClient();
+        BELROREN.Lua.CSharpCallLuaFunctions.LoadExtraLocalConfigs = () => null;
+    }
+
     private static string NewDataRoot()
     {
         string root = Path.Combine(Path.GetTempPath(), "core-tests-" + Guid.NewGuid().ToString("N"));
@@ -57,10 +65,7 @@ public class CoreTests
     public void UIManagerOpensWindowByNameFindsItOpenAndClosesIt()
     {
         NewDataRoot();
-        // Game.Awake gives the client its TCPClient before any window opens; no Lua script is here to
-        // define the extra-config loader that DataManager calls after its tables.
-        Singleton<Client>.Instance._tcpClient = new TCPClient();
-        BELROREN.Lua.CSharpCallLuaFunctions.LoadExtraLocalConfigs = () => null;
+        AsGameAwake();
         GameObject normalUI = new GameObject("NormalUI");
         WindowConfig config = new WindowConfig();
         config.winName = "EffectWindow";
