@@ -201,7 +201,7 @@ public class CartWindow : UIWindow
             Dictionary<int, string> askTip = new Dictionary<int, string>();
             // For disposable items the tip is keyed by the purchase count. Other items always use
             // count 1, and an item with unlimited Times gets an empty tip.
-            if (it.BagType == BagType.Disposable)
+            if (it.BagType == (uint)BagType.Disposable)
             {
 
                 int buynum = 1;
@@ -496,7 +496,7 @@ public class CartWindow : UIWindow
                 BagData bag = BagDataManager.Instance.GetBagItem(id);
                 // A bag Number of -1 on a permanent item is treated as already owned outright, so
                 // asking for it again is refused.
-                if (bag.ID != 0 && item.BagType == BagType.Permanent)
+                if (bag.ID != 0 && item.BagType == (uint)BagType.Permanent)
                 {
                     if (bag.Number == -1)
                     {
@@ -535,7 +535,7 @@ public class CartWindow : UIWindow
 
                 BagData bag = BagDataManager.Instance.GetBagItem(id);
                 Item item = ItemDataManager.Instance.GetItem(id);
-                if (bag.ID != 0 && item.BagType == BagType.Permanent)
+                if (bag.ID != 0 && item.BagType == (uint)BagType.Permanent)
                 {
                     // For permanent items, Number is compared as an expiry time against the server
                     // time. An item whose remaining time reaches this span counts as already
@@ -678,7 +678,7 @@ public class CartWindow : UIWindow
 
             Item item = ItemDataManager.Instance.GetItem(id);
             BagData bag = BagDataManager.Instance.GetBagItem(id);
-            if (bag.ID != 0 && item.BagType == BagType.Permanent)
+            if (bag.ID != 0 && item.BagType == (uint)BagType.Permanent)
             {
                 if (bag.Number - Singleton<Client>.Instance.ServerTime >= 157680000)
                 {

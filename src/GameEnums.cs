@@ -1,3 +1,13 @@
+global using ItemType2 = ItemType;
+global using ItemOrAssetType = ItemType;
+global using ITEM_SUBTYPE = ItemSubType;
+global using EquipCategory = ItemSubType;
+global using ITEM_BAG_TYPE = BagType;
+global using BagIndex = BagType;
+global using EBagType = BagType;
+global using ItemBagType = BagType;
+global using EShopCostType = CostType;
+
 /// <summary>
 /// Names of the Lua enum tables that GetGameEnumName looks a value up in.
 /// </summary>
@@ -314,14 +324,6 @@ public enum LoversUiType
 }
 
 /// <summary>
-/// Item types of the item table: 12 is a fragment.
-/// </summary>
-public enum ItemType2
-{
-    ItemType2_Frag = 12,
-}
-
-/// <summary>
 /// Item table categories (Item.Type) that the dressing window puts on: outfits are 0 (the item's
 /// Gender tells whose), 13 is the seat a role rides.
 /// </summary>
@@ -331,15 +333,6 @@ public static class ITEM_TYPE
     public const int WEAR_FEMALE = 1;
     public const int MOUNT = 13;
     public const int TITLE = 14;
-}
-
-/// <summary>
-/// Item table bags (Item.BagType): 1 keeps a count, 2 a time limit (-1 for ever).
-/// </summary>
-public enum ITEM_BAG_TYPE
-{
-    MONEY_BAG = 1,
-    TIME_BAG = 2,
 }
 
 /// <summary>
@@ -422,14 +415,6 @@ public static class ItemTable
 }
 
 /// <summary>
-/// Small types of the item table; 336 is a personal show board (RoleData wears it by that number).
-/// </summary>
-public enum ITEM_SUBTYPE
-{
-    IST_PERSONALBOARD = 336,
-}
-
-/// <summary>
 /// The scene the player is in, as SceneManager keeps it (in the order xLua registers them); Max
 /// marks no scene set yet.
 /// </summary>
@@ -444,4 +429,142 @@ public enum Scene
     WeddingRoom,
     None,
     Max,
+}
+
+/// <summary>
+/// Big types of the item table (Item.Type), under every name the code gives them. The numbers of
+/// GM to FLOWER do not show in the code: they stand apart (100 on) so that no table row matches them.
+/// </summary>
+public enum ItemType
+{
+    Clothing = 0,               // worn in RoleData's Avatar at the item's Site
+    COSTUME = Clothing,
+    EQUIP = Clothing,
+    RolePart = Clothing,
+    TimeItem = 1,               // props: banners (302), cut-off coupons (304), colours (330), boards (336) ...
+    HairColor = TimeItem,
+    Pet = 3,
+    PET = Pet,
+    Suit = 5,                   // a set whose SubItems are worn part by part
+    SUIT = Suit,
+    FRAG = 12,
+    Fragment = FRAG,
+    ItemType2_Frag = FRAG,
+    ExpendItem = 13,            // rides (502) and thrones (503)
+    Mount = ExpendItem,
+    MOUNT = ExpendItem,
+    CHARGINGITEM = ExpendItem,
+    BABY_AVATAR = 23,
+    ITEM_AVATAR_BABY = BABY_AVATAR,
+    ItemBagType_Package = (int)BagType.TIME,    // a bag type, as DanceGame1v1FightRankReward reads it
+    GM = 100,
+    Shader,
+    Gesture,
+    Manual,
+    BuyItem,
+    OTHER,
+    GRASS,
+    FLOWER,
+}
+
+/// <summary>
+/// Small types of the item table (Item.SubType). The numbers of SubType_Manual to EARTH_PAY_NOTICE
+/// do not show in the code: they stand apart (1000 on) so that no table row matches them.
+/// </summary>
+public enum ItemSubType
+{
+    SubType_Banner = 302,
+    SubType_Shy = 306,
+    SubType_Savage = 307,
+    SubType_BreakUp = 308,
+    SubType_Rich = 309,
+    SubType_Top = 310,
+    HairColor = 330,            // the role's colour, the item's Value
+    IST_PERSONALBOARD = 336,
+    SubType_Ride = 502,
+    MOUNT = SubType_Ride,
+    VEHICLE_SURFACE = SubType_Ride,
+    SubType_HotNew = SubType_Ride,  // a ride of Value above 1 wears the level badge
+    SubType_Baozuo = 503,
+    BABY_THRONE = SubType_Baozuo,
+    VEHICLE_SKY = SubType_Baozuo,
+    SubType_Manual = 1000,
+    SubType_Gift,
+    SubType_Glory,
+    SubType_End,
+    SubType_New,
+    EARTH_PAY_NOTICE,
+}
+
+/// <summary>
+/// Bags of the item table (Item.BagType): NUM (1) keeps a count, TIME (2) a time limit (-1 for ever).
+/// </summary>
+public enum BagType
+{
+    NUM = 1,
+    MONEY_BAG = NUM,
+    Bag_Index_Money = NUM,
+    Gem = NUM,
+    Disposable = NUM,
+    BagLimit = NUM,
+    Expend = NUM,
+    BagType_Item = NUM,
+    TIME = 2,
+    TIME_BAG = TIME,
+    BT_ResBag = TIME,
+    Suit = TIME,
+    Equipment = TIME,
+    Permanent = TIME,
+    BagTime = TIME,
+}
+
+/// <summary>
+/// Worn slots of a role: the length of RoleData's Avatar.
+/// </summary>
+public enum ItemParts
+{
+    Total = 18,
+}
+
+/// <summary>
+/// Small types of the jump group (ShopGroup.ShopGroup_Jump): 304 are the cut-off coupons.
+/// </summary>
+public enum JumpType
+{
+    JUMP_EQUIVALENCE = 304,
+}
+
+/// <summary>
+/// Item groups the shop asks ItemDataManager.GetItems for; Jewels is the jump group.
+/// </summary>
+public static class GoodsType
+{
+    public const int Jewels = (int)ShopGroup.ShopGroup_Jump;
+}
+
+namespace Lib
+{
+    /// <summary>
+    /// Big types of the item table as int constants, for comparing with Item.Type directly.
+    /// </summary>
+    public static class ItemType
+    {
+        public const int COSTUME = (int)global::ItemType.COSTUME;
+        public const int PET = (int)global::ItemType.PET;
+        public const int MOUNT = (int)global::ItemType.MOUNT;
+        public const int BABY_AVATAR = (int)global::ItemType.BABY_AVATAR;
+        public const int OTHER = (int)global::ItemType.OTHER;
+        public const int GRASS = (int)global::ItemType.GRASS;
+        public const int FLOWER = (int)global::ItemType.FLOWER;
+    }
+
+    /// <summary>
+    /// Small types of the item table as int constants, for comparing with Item.SubType directly.
+    /// </summary>
+    public static class ItemSubType
+    {
+        public const int MOUNT = (int)global::ItemSubType.MOUNT;
+        public const int BABY_THRONE = (int)global::ItemSubType.BABY_THRONE;
+        public const int EARTH_PAY_NOTICE = (int)global::ItemSubType.EARTH_PAY_NOTICE;
+    }
 }

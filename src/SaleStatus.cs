@@ -49,11 +49,11 @@ public enum ShopGroup
 	ShopGroup_Jump = 1,
 }
 
-/// <summary>The sub types of mount items.</summary>
-public enum MountType
+/// <summary>The sub types of mount items, as int constants for comparing with Item.SubType.</summary>
+public static class MountType
 {
-	RIDE = 1,   // 坐骑
-	FIGHT = 2,  // 战斗坐骑
+	public const int RIDE = (int)ItemSubType.SubType_Ride;      // 坐骑
+	public const int FIGHT = (int)ItemSubType.SubType_Baozuo;   // 宝座
 }
 
 /// <summary>Item quality, as the item table stores it.</summary>

@@ -3,7 +3,6 @@ using System;
 using XLua;
 using BELROREN;
 using Common;
-using EventType = CW.Message.EventType;
 
 /// <summary>
 /// One shop cell: fills labels, badge, preview and price from a ShopItem, reports clicks, and adds
@@ -270,7 +269,7 @@ public class ShopItemInfo : LuaBehaviour
         // rises and the copy flies.
         if (RoleManager.Instance.Cart.CartItems.Contains(_ItemData.ID))
         {
-            if (_ItemData.BagType != ItemBagType.Equipment)
+            if (_ItemData.BagType != (uint)ItemBagType.Equipment)
             {
                 if (UIButton.current != null)
                 {
