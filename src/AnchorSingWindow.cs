@@ -589,7 +589,7 @@ public class AnchorSingWindow : UIWindow {
 					SoundController.Instance.MusicAudioOrigin.clip = null;
 					SoundController.Instance.MusicAudioAccompany.clip = null;
 
-					Room.GameEndReq();
+					Room.GameEndReq(0);
 				}
 			}));
 	}

@@ -239,7 +239,7 @@ public class BabyGrowthWindow : UIWindow
 		}
 		CameraBaby = AvatarCameras.Instance.AddCamera(_root.GetComponentInParent<Camera>(), GetChild("Mask/BoardLeft/dizuo/AvatarShow/TopLeft").transform, GetChild("Mask/BoardLeft/dizuo/AvatarShow/BottomRight").transform);
 		UIEventListener.Get(GetChild("Mask/BoardLeft/dizuo/AvatarShow")).onDrag = OnDrag;
-		m_Baby = Baby.CreateBaby(CoupleHouse.CurrentHouse.GetBabyData(m_babyId), CameraBaby.transform, isShowText: true);
+		m_Baby = Baby.CreateBaby(CoupleHouse.CurrentHouse.GetBabyData(m_babyId), CameraBaby.transform, true);
 		Helper.SetLayer(m_Baby.gameObject, CameraBaby.gameObject.layer);
 		m_Baby.transform.localPosition = new Vector3(0f, -0.1f, 0.625f);
 		// The model is shrunk at higher growth stages: evol 3 uses 0.7 and evol 2 uses 0.85.
@@ -257,7 +257,7 @@ public class BabyGrowthWindow : UIWindow
 			m_Baby.transform.localScale = new Vector3(1f, 1f, 1f);
 		}
 		m_Baby.transform.localEulerAngles = new Vector3(0f, -180f, 0f);
-		m_Baby.ShowName(flag: true, isBaby: true);
+		m_Baby.ShowName(true, true);
 		RefreshBabyInfo();
 		m_scrollView = this.GetChildComponent<UIScrollView>("Mask/BoardRight/layerItems/DragablePanel");
 		m_panelRect = this.GetChildComponent<UIPanel>("Mask/BoardRight/layerItems/DragablePanel");
@@ -442,7 +442,7 @@ public class BabyGrowthWindow : UIWindow
 		{
 			UnityEngine.Object.Destroy(m_Baby.gameObject);
 		}
-		m_Baby = Baby.CreateBaby(new BabyData(BabyManager.Instance.GetBaby(m_babyId)), CameraBaby.transform, isShowText: true);
+		m_Baby = Baby.CreateBaby(new BabyData(BabyManager.Instance.GetBaby(m_babyId)), CameraBaby.transform, true);
 		Helper.SetLayer(m_Baby.gameObject, CameraBaby.gameObject.layer);
 		m_Baby.transform.localPosition = new Vector3(0f, -0.1f, 0.625f);
 		if (m_Baby.babyData.evol == 3)
@@ -458,7 +458,7 @@ public class BabyGrowthWindow : UIWindow
 			m_Baby.transform.localScale = new Vector3(1f, 1f, 1f);
 		}
 		m_Baby.transform.localEulerAngles = new Vector3(0f, -180f, 0f);
-		m_Baby.ShowName(flag: true, isBaby: true);
+		m_Baby.ShowName(true, true);
 		RefreshBabyInfo();
 		UpdateItems();
 	}
@@ -864,7 +864,7 @@ public class BabyGrowthWindow : UIWindow
 			if (response.babyid == m_babyId)
 			{
 				m_Baby.babyData.name = response.name;
-				m_Baby.ShowName(flag: true, isBaby: true);
+				m_Baby.ShowName(true, true);
 			}
 		}
 	}

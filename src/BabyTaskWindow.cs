@@ -419,7 +419,7 @@ public class BabyTaskWindow : UIWindow
         waitTaskInfo = false; //任务刷新表已返回
         ms.Position = 0;
         CS_PacketBabyTaskRefreshRes res = Serializer.Deserialize<CS_PacketBabyTaskRefreshRes>(ms);
-        if (res.res == MSG_RESULT.SUCCEED)
+        if (res.res == ret_error_code.SUCCESS)
         {
             RefreshBabyTask();
         }
@@ -468,7 +468,7 @@ public class BabyTaskWindow : UIWindow
     private void OnBabyTakeTaskRes(MemoryStream ms)
     {
         CS_PacketBabyTaskTakeRes res = Serializer.Deserialize<CS_PacketBabyTaskTakeRes>(ms);
-        if (res.res == MSG_RESULT.SUCCEED)
+        if (res.res == ret_error_code.SUCCESS)
         {
             TopUI.Instance.ShowTip(Helper.GetLanguage(8313), 0.5f);
             m_Baby.PlayAnimation("daiji_02");
@@ -481,7 +481,7 @@ public class BabyTaskWindow : UIWindow
     private void OnBabyTaskGetRewardRes(MemoryStream ms)
     {
         CS_PacketBabyTaskGetRes res = Serializer.Deserialize<CS_PacketBabyTaskGetRes>(ms);
-        if (res.res == MSG_RESULT.SUCCEED)
+        if (res.res == ret_error_code.SUCCESS)
         {
             List<int> itemcode = new List<int>();
             List<int> cnt = new List<int>();

@@ -153,7 +153,7 @@ class SelfBlessCell : TableView.ElementBase
     }
     public static string gethotContent(UserBlessInfo info)
     {
-        return string.Format(BELROREN.Helper.GetLanguage(9186), info.nick, info.content);
+        return string.Format(Helper.GetLanguage(9186), info.nick, info.content);
     }
     public override void update()
     {

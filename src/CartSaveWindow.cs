@@ -675,7 +675,7 @@ public class CartSaveWindow : UIWindow {
 
         ms.Position = 0;
         var res = ProtoBuf.Serializer.Deserialize<CS_PacketItemShopBuyRes>(ms);
-        if (res.res != ErrorCode.Success) {
+        if (res.res != ret_error_code.SUCCESS) {
             Helper.CheckServerErrorCode(res.res);
             return;
         }
@@ -777,7 +777,7 @@ public class CartSaveWindow : UIWindow {
 
         ms.Position = 0;
         var res = ProtoBuf.Serializer.Deserialize<CS_PacketBabyAvatarBuyRes>(ms);
-        if (res.res != ErrorCode.Success) {
+        if (res.res != ret_error_code.SUCCESS) {
             Helper.CheckServerErrorCode(res.res);
             return;
         }

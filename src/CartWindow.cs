@@ -780,7 +780,7 @@ public class CartWindow : UIWindow
         // The stream is rewound because the dispatcher may hand it over already read.
         ms.Position = 0;
         BELROREN.CS_PacketItemShopBuyRes resPacket = Serializer.Deserialize<BELROREN.CS_PacketItemShopBuyRes>(ms);
-        if (resPacket.res != BELROREN.ErrorCode.Success)
+        if (resPacket.res != BELROREN.ret_error_code.SUCCESS)
         {
             Helper.CheckServerErrorCode(resPacket.res);
             return;
@@ -822,7 +822,7 @@ public class CartWindow : UIWindow
         waiteMsg = false;
         ms.Position = 0;
         BELROREN.CS_PacketBabyAvatarBuyRes resPacket = Serializer.Deserialize<BELROREN.CS_PacketBabyAvatarBuyRes>(ms);
-        if (resPacket.res != BELROREN.ErrorCode.Success)
+        if (resPacket.res != BELROREN.ret_error_code.SUCCESS)
         {
             Helper.CheckServerErrorCode(resPacket.res);
             return;

@@ -32,15 +32,15 @@ public class CommentPhotoWindow : UIWindow, ChatInfo.ChatWindowUpdate
     {
         // Handlers are registered once per window instance and removed in OnDestroy; both must
         // stay paired or replies reach a destroyed window.
-        Singleton<BELROREN.Client>.Instance._tcpClient.Dispatcher.Register(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIA_EVALUATE, OnSendCommentRes);
-        Singleton<BELROREN.Client>.Instance._tcpClient.Dispatcher.Register(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIACOMMENT_GET, OnGotMediaLogRes);
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Register(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIA_EVALUATE, OnSendCommentRes);
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Register(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIACOMMENT_GET, OnGotMediaLogRes);
 
         base.OnInit();
     }
     protected override void OnDestroy()
     {
-        Singleton<BELROREN.Client>.Instance._tcpClient.Dispatcher.Unregister(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIA_EVALUATE, OnSendCommentRes);
-        Singleton<BELROREN.Client>.Instance._tcpClient.Dispatcher.Unregister(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIACOMMENT_GET, OnGotMediaLogRes);
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Unregister(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIA_EVALUATE, OnSendCommentRes);
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Unregister(BELROREN.PacketID.MEDIA_PROTOCOL, BELROREN.PacketID2.MEDIA_MEDIACOMMENT_GET, OnGotMediaLogRes);
 
         base.OnDestroy();
     }
@@ -136,7 +136,7 @@ public class CommentPhotoWindow : UIWindow, ChatInfo.ChatWindowUpdate
         // become negative.
         query.media_id = (Int64)mediaId;
         query.pageno = page;
-        Singleton<BELROREN.Client>.Instance._tcpClient.Channel.Send(query);
+        Singleton<Client>.Instance._tcpClient.Channel.Send(query);
     }
 
     void OnClickCloseUI(GameObject go)
@@ -178,7 +178,7 @@ public class CommentPhotoWindow : UIWindow, ChatInfo.ChatWindowUpdate
         }
         // Rewrites the input through the length check on every change; the empty case returns
         // early so the check never sees an empty label.
-        privateInput.value = BELROREN.ChatManager.Instance.CheckMessageLength(privateInput.label as MyUILabel);
+        privateInput.value = ChatManager.Instance.CheckMessageLength(privateInput.label as MyUILabel);
     }
 
     void InsertExpression(object _ob)

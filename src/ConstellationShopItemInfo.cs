@@ -41,8 +41,8 @@ public class ConstellationShopItemInfo : LuaBehaviour
         }
         {
             EventDelegate.Add(btnExchange.onClick, OnBuy);
-            MeiliGo = Common.Helper.GetGo(gameObject, "meiliSpr");
-            MeiliLab = Common.Helper.GetElement<UILabel>(MeiliGo, "Label");
+            MeiliGo = Helper.GetGo(gameObject, "meiliSpr");
+            MeiliLab = Helper.GetElement<UILabel>(MeiliGo, "Label");
 
             soundEffect = gameObject.GetComponent<SoundEffect>();
 

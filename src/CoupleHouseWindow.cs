@@ -757,7 +757,7 @@ public class CoupleHouseWindow : UIWindow
             bfw.showWin();
         }
 
-        CoupleHouse.CurrentHouse.CurrentBaby.Stop();
+        CoupleHouse.CurrentHouse.CurrentBaby.Stop(true);
         CameraControl.Instance.SetSpecialCamera(CoupleHouse.CurrentHouse.CurrentBaby.transform.position);
 
         // Feeding frames the current baby with a special camera and hides the other babies and all
@@ -765,13 +765,13 @@ public class CoupleHouseWindow : UIWindow
         foreach (var item in CoupleHouse.CurrentHouse.m_Babies)
         {
             if(item && item.babyData.id != CoupleHouse.CurrentHouse.m_CurrentBabyId)
-                item.Hide();
+                item.Hide(true);
         }
 
         foreach (var item in CoupleHouse.CurrentHouse.m_Roles)
         {
             if(item)
-                item.Hide();
+                item.Hide(true);
         }
     }
         

@@ -198,7 +198,7 @@ class CoupleRankWindow : MoveInterface
         CS_PacketBlessRes res = ProtoBuf.Serializer.Deserialize<CS_PacketBlessRes>(ms);
         // Only a successful reply changes local counts; on failure nothing is redrawn and the
         // "bless" entry is not popped.
-        if (res.res == BELROREN.PluginDefine.BUSINESS_SUCCESS)
+        if (res.res == BELROREN.ret_error_code.SUCCESS)
         {
             // The blessed couple can appear in both the bless list and the friend list, so each
             // list is searched and each match gets the configured BLESS_GOT amount added. For

@@ -346,7 +346,7 @@ public class DanceGame1v1MineRank : UIWindow{
         // The stream is rewound before deserializing; it may have been read already.
         ms.Position = 0;
         CS_PacketItemSendPresentRes tmpRes = ProtoBuf.Serializer.Deserialize<CS_PacketItemSendPresentRes>(ms);
-        if (tmpRes.res == (byte)RESPOND_CODE.SUCCESS)
+        if (tmpRes.res == ret_error_code.SUCCESS)
         {
             EffectWindow pw = (EffectWindow)(UIManager.GetWindow(UINames.EffectWindow.ToString()) as EffectWindow);
             ItemDataManager.Instance.showNormalPresentEff(tmpRes.itemcode, tmpRes.itemcnt, pw);

@@ -22,7 +22,7 @@ public class ShopDataManager : Singleton<ShopDataManager>
     /// <summary>
     /// The count picked in the cart, by shop id.
     /// </summary>
-    public Dictionary<int, int> SelectShopItemNums = new Dictionary<int, int>();
+    public Dictionary<int, uint> SelectShopItemNums = new Dictionary<int, uint>();
 
     private List<ShopItem> _items;
     private Dictionary<int, LuaTable> _tables;

@@ -488,9 +488,9 @@ namespace BELROREN
 			get { return this._tasktimesec; }
 			set { this._tasktimesec = value; }
 		}
-		private float _time;
+		private string _time = "";
 		[ProtoMember(13, IsRequired=false, Name=@"time", DataFormat=DataFormat.Default)]
-		public float time
+		public string time
 		{
 			get { return this._time; }
 			set { this._time = value; }
@@ -956,12 +956,11 @@ namespace BELROREN
 		{
 			get { return this._buy_buycnt3; }
 		}
-		private int _buy_buycnt4;
-		[ProtoMember(5, IsRequired=false, Name=@"buy_buycnt4", DataFormat=DataFormat.TwosComplement)]
-		public int buy_buycnt4
+		private readonly global::System.Collections.Generic.List<int> _buy_buycnt4 = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(5, Name=@"buy_buycnt4", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> buy_buycnt4
 		{
 			get { return this._buy_buycnt4; }
-			set { this._buy_buycnt4 = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _buy_getid3 = new global::System.Collections.Generic.List<int>();
 		[ProtoMember(6, Name=@"buy_getid3", DataFormat=DataFormat.TwosComplement)]
@@ -969,19 +968,17 @@ namespace BELROREN
 		{
 			get { return this._buy_getid3; }
 		}
-		private int _buy_getid4;
-		[ProtoMember(7, IsRequired=false, Name=@"buy_getid4", DataFormat=DataFormat.TwosComplement)]
-		public int buy_getid4
+		private readonly global::System.Collections.Generic.List<int> _buy_getid4 = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(7, Name=@"buy_getid4", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> buy_getid4
 		{
 			get { return this._buy_getid4; }
-			set { this._buy_getid4 = value; }
 		}
-		private int _buy_id4;
-		[ProtoMember(8, IsRequired=false, Name=@"buy_id4", DataFormat=DataFormat.TwosComplement)]
-		public int buy_id4
+		private readonly global::System.Collections.Generic.List<int> _buy_id4 = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(8, Name=@"buy_id4", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> buy_id4
 		{
 			get { return this._buy_id4; }
-			set { this._buy_id4 = value; }
 		}
 		private bool _buygrow;
 		[ProtoMember(9, IsRequired=false, Name=@"buygrow", DataFormat=DataFormat.TwosComplement)]
@@ -990,26 +987,23 @@ namespace BELROREN
 			get { return this._buygrow; }
 			set { this._buygrow = value; }
 		}
-		private int _double12_getcnt;
-		[ProtoMember(10, IsRequired=false, Name=@"double12_getcnt", DataFormat=DataFormat.TwosComplement)]
-		public int double12_getcnt
+		private readonly global::System.Collections.Generic.List<int> _double12_getcnt = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(10, Name=@"double12_getcnt", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> double12_getcnt
 		{
 			get { return this._double12_getcnt; }
-			set { this._double12_getcnt = value; }
 		}
-		private int _double12_getid;
-		[ProtoMember(11, IsRequired=false, Name=@"double12_getid", DataFormat=DataFormat.TwosComplement)]
-		public int double12_getid
+		private readonly global::System.Collections.Generic.List<int> _double12_getid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(11, Name=@"double12_getid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> double12_getid
 		{
 			get { return this._double12_getid; }
-			set { this._double12_getid = value; }
 		}
-		private int _double12_id;
-		[ProtoMember(12, IsRequired=false, Name=@"double12_id", DataFormat=DataFormat.TwosComplement)]
-		public int double12_id
+		private readonly global::System.Collections.Generic.List<int> _double12_id = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(12, Name=@"double12_id", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> double12_id
 		{
 			get { return this._double12_id; }
-			set { this._double12_id = value; }
 		}
 		private string _nick = "";
 		[ProtoMember(13, IsRequired=false, Name=@"nick", DataFormat=DataFormat.Default)]
@@ -1125,12 +1119,11 @@ namespace BELROREN
 			get { return this._babyid; }
 			set { this._babyid = value; }
 		}
-		private int _itemcode;
-		[ProtoMember(4, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
-		public int itemcode
+		private readonly global::System.Collections.Generic.List<int> _itemcode = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(4, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> itemcode
 		{
 			get { return this._itemcode; }
-			set { this._itemcode = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -7278,6 +7271,20 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"LadderRes")]
 	public partial class LadderRes : IExtensible
 	{
+		private int _mypoint;
+		[ProtoMember(1, IsRequired=false, Name=@"mypoint", DataFormat=DataFormat.TwosComplement)]
+		public int mypoint
+		{
+			get { return this._mypoint; }
+			set { this._mypoint = value; }
+		}
+		private string _title = "";
+		[ProtoMember(2, IsRequired=false, Name=@"title", DataFormat=DataFormat.Default)]
+		public string title
+		{
+			get { return this._title; }
+			set { this._title = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -7594,6 +7601,13 @@ namespace BELROREN
 			get { return this._coupleicon; }
 			set { this._coupleicon = value; }
 		}
+		private int _coupleid;
+		[ProtoMember(19, IsRequired=false, Name=@"coupleid", DataFormat=DataFormat.TwosComplement)]
+		public int coupleid
+		{
+			get { return this._coupleid; }
+			set { this._coupleid = value; }
+		}
 		private int _couplelevel;
 		[ProtoMember(3, IsRequired=false, Name=@"couplelevel", DataFormat=DataFormat.TwosComplement)]
 		public int couplelevel
@@ -7685,9 +7699,9 @@ namespace BELROREN
 			get { return this._nowaudience; }
 			set { this._nowaudience = value; }
 		}
-		private string _passwd = "";
-		[ProtoMember(16, IsRequired=false, Name=@"passwd", DataFormat=DataFormat.Default)]
-		public string passwd
+		private bool _passwd;
+		[ProtoMember(16, IsRequired=false, Name=@"passwd", DataFormat=DataFormat.TwosComplement)]
+		public bool passwd
 		{
 			get { return this._passwd; }
 			set { this._passwd = value; }
@@ -8293,6 +8307,13 @@ namespace BELROREN
 		{
 			get { return this._name; }
 			set { this._name = value; }
+		}
+		private string _thumbnail = "";
+		[ProtoMember(5, IsRequired=false, Name=@"thumbnail", DataFormat=DataFormat.Default)]
+		public string thumbnail
+		{
+			get { return this._thumbnail; }
+			set { this._thumbnail = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
