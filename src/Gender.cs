@@ -9,4 +9,7 @@ public enum Gender
     Girl,
     Both,
     Unknow = None,
+    Common = Both,
+    MALE = Boy,
+    FEMALE = Girl,
 }

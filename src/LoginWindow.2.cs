@@ -600,7 +600,7 @@ void onSevenDaysRes(MemoryStream ms)
 void onGetRewardRes(MemoryStream ms)
 {
     CS_PacketSevenDayGetRes res = ProtoBuf.Serializer.Deserialize<CS_PacketSevenDayGetRes>(ms);
-    if (Helper.CheckServerErrorCode((int)res.res))
+    if (Helper.CheckServerErrorCode(res.res))
     {
         _dirty = true;
         // The claim is marked as taken locally once the server confirms it, with no second info

@@ -401,3 +401,13 @@ public static class CoupleAvatar
         }
     }
 }
+
+/// <summary>
+/// The couple's step that a window's MA_CoupleChange handler reads from its first argument.
+/// </summary>
+public enum COUPLE_STEP
+{
+    COUPLE_STEP_NONE,
+    COUPLE_STEP_COUPLING,
+    COUPLE_STEP_RELIEVE_INFO,
+}

@@ -54,3 +54,18 @@ public enum QuestRewardType
 	ITEM,
 	CLOTHES,
 }
+
+/// <summary>The tabs of the wish pool: everyone's wishes, friends' wishes, the player's own.</summary>
+public enum WISH_TYPE
+{
+	ALL_WISH,
+	GUY_WISH,
+	MY_WISH,
+}
+
+/// <summary>The growth tasks' types (the table's tasktype); None is no type picked. A Rank task is listed first.</summary>
+public enum GrowthTaskType
+{
+	None = 0,
+	Rank = 1,
+}

@@ -1066,7 +1066,7 @@ public class ShopWindow : UIWindow
         // The stream is rewound before it is read, since it may not start at position 0.
         ms.Position = 0;
         CS_PacketShopZhekouBuyRes p = Serializer.Deserialize<CS_PacketShopZhekouBuyRes>(ms);
-        if (p.res == CS_PacketErrorCode.SUCCEED)
+        if (p.res == ret_error_code.SUCCESS)
         {
             ZhekouShopItem item = ShopDataManager.Instance.GetZhekouItem(p.id);
             if (item.type == ZHEKOU_SHOPTYPE.ZHEKOU_TUANGOU)

@@ -115,7 +115,7 @@ public class SingSelectSongWindow : UIWindow
         // The star progress label reads "current/next needed", e.g. 7 stars toward a 10-star
         // reward shows "7/10".
         int startNum = 0, curStarNum = MusicManager.Instance.GetModeSongStars(GAMEMODE.SINGLE_GAMEMODE_KSONG),
-            nextStarNum = Singleton<DataManager>.Instance._starRewardDatas.GetNextNeedStar(GAMEMODE.SINGLE_GAMEMODE_KSONG, curStarNum, out startNum);
+            nextStarNum = Singleton<DataManager>.Instance._starRewardDatas.GetNextNeedStar(GAMEMODE.SINGLE_GAMEMODE_KSONG, curStarNum, ref startNum);
 
         m_LabelStarNum.text = string.Format("{0}/{1}", curStarNum, nextStarNum);
 
@@ -230,7 +230,7 @@ public class SingSelectSongWindow : UIWindow
     void OnRoomStarGetRes(System.IO.MemoryStream ms)
     {
         int startNum = 0, curStarNum = MusicManager.Instance.GetModeSongStars(GAMEMODE.SINGLE_GAMEMODE_KSONG),
-            nextStarNum = Singleton<DataManager>.Instance._starRewardDatas.GetNextNeedStar(GAMEMODE.SINGLE_GAMEMODE_KSONG, curStarNum, out startNum);
+            nextStarNum = Singleton<DataManager>.Instance._starRewardDatas.GetNextNeedStar(GAMEMODE.SINGLE_GAMEMODE_KSONG, curStarNum, ref startNum);
 
         m_LabelStarNum.text = string.Format("{0}/{1}", curStarNum, nextStarNum);
 

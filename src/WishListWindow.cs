@@ -241,7 +241,7 @@ public class WishListWindow : UIWindow
         }
 
         bool isLimitDiscount = ActivityMgr.Ins.IsInLimitDiscount();
-        ShopItem shopItemData = null;
+        ShopItem shopItemData = default;
         for (int i = 0; i < WishDetail.shopbatch.shopid.Count; i++)
         {
             shopItemData = ShopDataManager.Instance.GetItem((int)WishDetail.shopbatch.shopid[i]);

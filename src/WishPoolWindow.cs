@@ -726,7 +726,7 @@ public class WishPoolWindow : UIWindow
         ms.Position = 0L;
         CS_PacketBudaowenRes res = Serializer.Deserialize<CS_PacketBudaowenRes>(ms);
 
-        if (BELROREN.Helper.CheckServerErrorCode(res.res))
+        if (Helper.CheckServerErrorCode(res.res))
         {
             // The usersn is inserted at the index the server sent, and only if it is not already
             // in the list, so the list holds no duplicates.

@@ -1011,12 +1011,11 @@ namespace BELROREN
 			get { return this._double12_id; }
 			set { this._double12_id = value; }
 		}
-		private string _nick = "";
-		[ProtoMember(13, IsRequired=false, Name=@"nick", DataFormat=DataFormat.Default)]
-		public string nick
+		private readonly global::System.Collections.Generic.List<string> _nick = new global::System.Collections.Generic.List<string>();
+		[ProtoMember(13, Name=@"nick", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<string> nick
 		{
 			get { return this._nick; }
-			set { this._nick = value; }
 		}
 		private int _server_process;
 		[ProtoMember(14, IsRequired=false, Name=@"server_process", DataFormat=DataFormat.TwosComplement)]
@@ -1025,12 +1024,11 @@ namespace BELROREN
 			get { return this._server_process; }
 			set { this._server_process = value; }
 		}
-		private int _val;
-		[ProtoMember(15, IsRequired=false, Name=@"val", DataFormat=DataFormat.TwosComplement)]
-		public int val
+		private readonly global::System.Collections.Generic.List<int> _val = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(15, Name=@"val", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> val
 		{
 			get { return this._val; }
-			set { this._val = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5578,26 +5576,23 @@ namespace BELROREN
 			get { return this._createday; }
 			set { this._createday = value; }
 		}
-		private bool _got;
-		[ProtoMember(4, IsRequired=false, Name=@"got", DataFormat=DataFormat.TwosComplement)]
-		public bool got
+		private readonly global::System.Collections.Generic.List<bool> _got = new global::System.Collections.Generic.List<bool>();
+		[ProtoMember(4, Name=@"got", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<bool> got
 		{
 			get { return this._got; }
-			set { this._got = value; }
 		}
-		private int _process;
-		[ProtoMember(5, IsRequired=false, Name=@"process", DataFormat=DataFormat.TwosComplement)]
-		public int process
+		private readonly global::System.Collections.Generic.List<int> _process = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(5, Name=@"process", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> process
 		{
 			get { return this._process; }
-			set { this._process = value; }
 		}
-		private int _taskid;
-		[ProtoMember(6, IsRequired=false, Name=@"taskid", DataFormat=DataFormat.TwosComplement)]
-		public int taskid
+		private readonly global::System.Collections.Generic.List<int> _taskid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(6, Name=@"taskid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> taskid
 		{
 			get { return this._taskid; }
-			set { this._taskid = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5853,6 +5848,20 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"ClawInfo")]
 	public partial class ClawInfo : IExtensible
 	{
+		private int _item_id;
+		[ProtoMember(1, IsRequired=false, Name=@"item_id", DataFormat=DataFormat.TwosComplement)]
+		public int item_id
+		{
+			get { return this._item_id; }
+			set { this._item_id = value; }
+		}
+		private bool _show;
+		[ProtoMember(2, IsRequired=false, Name=@"show", DataFormat=DataFormat.TwosComplement)]
+		public bool show
+		{
+			get { return this._show; }
+			set { this._show = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -8415,6 +8424,20 @@ namespace BELROREN
 		{
 			get { return this._title; }
 			set { this._title = value; }
+		}
+		private int _day;
+		[ProtoMember(17, IsRequired=false, Name=@"day", DataFormat=DataFormat.TwosComplement)]
+		public int day
+		{
+			get { return this._day; }
+			set { this._day = value; }
+		}
+		private int _taskdirectid;
+		[ProtoMember(18, IsRequired=false, Name=@"taskdirectid", DataFormat=DataFormat.TwosComplement)]
+		public int taskdirectid
+		{
+			get { return this._taskdirectid; }
+			set { this._taskdirectid = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
