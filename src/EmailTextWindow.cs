@@ -86,7 +86,7 @@ public class EmailTextWindow : UIWindow
 		readRes = Serializer.Deserialize<BELROREN.CS_PacketNoteReadRes>(ms);
 		// Only a successful read marks the email read and fills the text. On failure, only an
 		// error is logged.
-		if (readRes.res == BELROREN.ErrorCode.Success) {
+		if (readRes.res == BELROREN.ret_error_code.SUCCESS) {
 			EmailManager.Ins.SetReadFlagById (emailId);
 			FillEmailText (readRes);
 		} else {

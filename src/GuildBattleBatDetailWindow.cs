@@ -614,7 +614,7 @@ public class GuildBattleBatDetailWindow : UIWindow
         req.id1 = PacketID.ROOM_PROTOCOL;
         req.id2 = PacketID2.ROOM_CREATE;
         req.roomname = Helper.GetLanguage(9049);
-        req.gamemode = info.gamemode;
+        req.gamemode = (GAMEMODE)info.gamemode;
         req.passwd = "dsfdsf";
         req.randstage = true;
 
@@ -883,7 +883,7 @@ public class GuildBattleBatDetailWindow : UIWindow
             _lastLeftEff = effect;
             var target = effect.AddComponent<EffectTarget>();
             target.setEffectId(lefteff);
-            target.ShowEffect(delay: 0);
+            target.ShowEffect(0);
         }
         else
         {
@@ -915,7 +915,7 @@ public class GuildBattleBatDetailWindow : UIWindow
             _lastRightEff = effect;
             var target = effect.AddComponent<EffectTarget>();
             target.setEffectId(righteff);
-            target.ShowEffect(delay: 0);
+            target.ShowEffect(0);
         }
         else
         {

@@ -122,7 +122,7 @@ public class GuildBattleSongDetailWindow : UIWindow
     {
         CS_PacketBattleReplayRes res = ProtoBuf.Serializer.Deserialize<CS_PacketBattleReplayRes>(ms);
         // When the server reports an error code, nothing is played.
-        if (Helper.CheckServerErrorCode((uint) res.res))
+        if (Helper.CheckServerErrorCode(res.res))
         {
             // Playback expects the replay file to already be in the museum directory, named
             // <playersn>_<id>.replay. This response only signals that it is ready.

@@ -334,7 +334,7 @@ public class GuildInviteWindow : UIWindow
 	private void onGuildInviteRes(MemoryStream ms)
 	{
 		CS_PacketGuildInviteRes res = Serializer.Deserialize<CS_PacketGuildInviteRes>(ms);
-		if (res.res == ErrorCodes.OK)
+		if (res.res == ret_error_code.SUCCESS)
 		{
 			// Every user targeted by the last confirm is dropped once any OK reply arrives, so a
 			// single success removes all of them.

@@ -234,7 +234,7 @@ public class InputVideoReviewWindow : UIWindow
     void onBuyPenRes(MemoryStream _ms)
     {
         CS_PacketBuyPenRes res = Serializer.Deserialize<CS_PacketBuyPenRes>(_ms);
-        if (res.res == PacketReply.MSG_REPLY_SUCCEED)
+        if (res.res == ret_error_code.SUCCESS)
         {
             int itemcode = res.itemcode;
             ChatSettingInfo cinfo = Singleton<DataManager>.Instance._chatSettingDatas.GetUnit(itemcode);

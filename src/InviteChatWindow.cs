@@ -90,13 +90,13 @@ public class InviteChatWindow : UIWindow , ChatInfo.ChatWindowUpdate
                 if (a.xpos != 0)
                 {
                     var dist = new Vector2(a.xpos, a.ypos);
-                    dis1 = SocialSystemMgr.Ins.CalcDistanceByPos(av, dist);
+                    dis1 = (float)SocialSystemMgr.Ins.CalcDistanceByPos(av, dist);
                 }
                 float dis2 = float.MaxValue;
                 if (b.xpos != 0)
                 {
                     var dist = new Vector2(b.xpos, b.ypos);
-                    dis2 = SocialSystemMgr.Ins.CalcDistanceByPos(av, dist);
+                    dis2 = (float)SocialSystemMgr.Ins.CalcDistanceByPos(av, dist);
                 }
                 if (dis1 < dis2)
                 {

@@ -11,7 +11,7 @@ public class MusicBoxDragDrop : UIDragDropItem
     {
         base.Start();
         // Relies on the camera sitting three levels above this item in the hierarchy.
-        topCamera = mTrans.parent.parent.parent.gameObject.GetElement<Camera>("Camera");
+        topCamera = Helper.GetElement<Camera>(mTrans.parent.parent.parent.gameObject, "Camera");
     }
 
     protected override void OnDragDropMove(Vector3 delta)

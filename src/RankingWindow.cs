@@ -1543,7 +1543,7 @@ public class RankingWindow : UIWindow
         CS_PacketMediaGetByIDReq req = new CS_PacketMediaGetByIDReq();
         req.id1 = PacketID.MEDIA_PROTOCOL;
         req.id2 = PacketID2.MEDIA_MEDIAINFO_GETBYID;
-        req.mediaid = curRankInfo.mediaid;
+        req.mediaid = (long)curRankInfo.mediaid;
         Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketMediaGetByIDReq>(req);
     }
 

@@ -1419,4 +1419,11 @@ namespace BELROREN
 		[ProtoEnum(Name=@"ChatContentAudio", Value=1)]
 		ChatContentAudio = 1,
 	}
+
+	// Room team modes that the room's teammode carries: 0 no teams, 1 and 2 the team rooms that
+	// the create-room list offers, and a guild battle room.
+	public enum TEAM_MODE
+	{
+		TM_GUILDBATTLE = 3,
+	}
 }

@@ -5770,9 +5770,9 @@ namespace BELROREN
 			get { return this._def; }
 			set { this._def = value; }
 		}
-		private int _icon;
-		[ProtoMember(5, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
-		public int icon
+		private string _icon = "";
+		[ProtoMember(5, IsRequired=false, Name=@"icon", DataFormat=DataFormat.Default)]
+		public string icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
@@ -6534,9 +6534,9 @@ namespace BELROREN
 			get { return this._id; }
 			set { this._id = value; }
 		}
-		private string _condition = "";
-		[ProtoMember(2, IsRequired=false, Name=@"condition", DataFormat=DataFormat.Default)]
-		public string condition
+		private int _condition;
+		[ProtoMember(2, IsRequired=false, Name=@"condition", DataFormat=DataFormat.TwosComplement)]
+		public int condition
 		{
 			get { return this._condition; }
 			set { this._condition = value; }
@@ -6843,12 +6843,11 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GuildGift")]
 	public partial class GuildGift : IExtensible
 	{
-		private int _dataid;
-		[ProtoMember(1, IsRequired=false, Name=@"dataid", DataFormat=DataFormat.TwosComplement)]
-		public int dataid
+		private readonly global::System.Collections.Generic.List<int> _dataid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(1, Name=@"dataid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> dataid
 		{
 			get { return this._dataid; }
-			set { this._dataid = value; }
 		}
 		private string _icon = "";
 		[ProtoMember(2, IsRequired=false, Name=@"icon", DataFormat=DataFormat.Default)]
@@ -6857,12 +6856,11 @@ namespace BELROREN
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
-		private int _max_;
-		[ProtoMember(3, IsRequired=false, Name=@"max_", DataFormat=DataFormat.TwosComplement)]
-		public int max_
+		private readonly global::System.Collections.Generic.List<int> _max_ = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(3, Name=@"max_", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> max_
 		{
 			get { return this._max_; }
-			set { this._max_ = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -7450,6 +7448,13 @@ namespace BELROREN
 		{
 			get { return this._itemcode; }
 			set { this._itemcode = value; }
+		}
+		private int _id;
+		[ProtoMember(4, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -8765,6 +8770,13 @@ namespace BELROREN
 		{
 			get { return this._vipsingscene; }
 			set { this._vipsingscene = value; }
+		}
+		private string _vippanel = "";
+		[ProtoMember(15, IsRequired=false, Name=@"vippanel", DataFormat=DataFormat.Default)]
+		public string vippanel
+		{
+			get { return this._vippanel; }
+			set { this._vippanel = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
