@@ -1005,12 +1005,11 @@ namespace BELROREN
 		{
 			get { return this._double12_id; }
 		}
-		private string _nick = "";
-		[ProtoMember(13, IsRequired=false, Name=@"nick", DataFormat=DataFormat.Default)]
-		public string nick
+		private readonly global::System.Collections.Generic.List<string> _nick = new global::System.Collections.Generic.List<string>();
+		[ProtoMember(13, Name=@"nick", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<string> nick
 		{
 			get { return this._nick; }
-			set { this._nick = value; }
 		}
 		private int _server_process;
 		[ProtoMember(14, IsRequired=false, Name=@"server_process", DataFormat=DataFormat.TwosComplement)]
@@ -1019,12 +1018,11 @@ namespace BELROREN
 			get { return this._server_process; }
 			set { this._server_process = value; }
 		}
-		private int _val;
-		[ProtoMember(15, IsRequired=false, Name=@"val", DataFormat=DataFormat.TwosComplement)]
-		public int val
+		private readonly global::System.Collections.Generic.List<int> _val = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(15, Name=@"val", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> val
 		{
 			get { return this._val; }
-			set { this._val = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5571,26 +5569,23 @@ namespace BELROREN
 			get { return this._createday; }
 			set { this._createday = value; }
 		}
-		private bool _got;
-		[ProtoMember(4, IsRequired=false, Name=@"got", DataFormat=DataFormat.TwosComplement)]
-		public bool got
+		private readonly global::System.Collections.Generic.List<bool> _got = new global::System.Collections.Generic.List<bool>();
+		[ProtoMember(4, Name=@"got", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<bool> got
 		{
 			get { return this._got; }
-			set { this._got = value; }
 		}
-		private int _process;
-		[ProtoMember(5, IsRequired=false, Name=@"process", DataFormat=DataFormat.TwosComplement)]
-		public int process
+		private readonly global::System.Collections.Generic.List<int> _process = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(5, Name=@"process", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> process
 		{
 			get { return this._process; }
-			set { this._process = value; }
 		}
-		private int _taskid;
-		[ProtoMember(6, IsRequired=false, Name=@"taskid", DataFormat=DataFormat.TwosComplement)]
-		public int taskid
+		private readonly global::System.Collections.Generic.List<int> _taskid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(6, Name=@"taskid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> taskid
 		{
 			get { return this._taskid; }
-			set { this._taskid = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5763,9 +5758,9 @@ namespace BELROREN
 			get { return this._def; }
 			set { this._def = value; }
 		}
-		private int _icon;
-		[ProtoMember(5, IsRequired=false, Name=@"icon", DataFormat=DataFormat.TwosComplement)]
-		public int icon
+		private string _icon = "";
+		[ProtoMember(5, IsRequired=false, Name=@"icon", DataFormat=DataFormat.Default)]
+		public string icon
 		{
 			get { return this._icon; }
 			set { this._icon = value; }
@@ -5846,6 +5841,20 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"ClawInfo")]
 	public partial class ClawInfo : IExtensible
 	{
+		private int _item_id;
+		[ProtoMember(1, IsRequired=false, Name=@"item_id", DataFormat=DataFormat.TwosComplement)]
+		public int item_id
+		{
+			get { return this._item_id; }
+			set { this._item_id = value; }
+		}
+		private bool _show;
+		[ProtoMember(2, IsRequired=false, Name=@"show", DataFormat=DataFormat.TwosComplement)]
+		public bool show
+		{
+			get { return this._show; }
+			set { this._show = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -6527,9 +6536,9 @@ namespace BELROREN
 			get { return this._id; }
 			set { this._id = value; }
 		}
-		private string _condition = "";
-		[ProtoMember(2, IsRequired=false, Name=@"condition", DataFormat=DataFormat.Default)]
-		public string condition
+		private int _condition;
+		[ProtoMember(2, IsRequired=false, Name=@"condition", DataFormat=DataFormat.TwosComplement)]
+		public int condition
 		{
 			get { return this._condition; }
 			set { this._condition = value; }
@@ -6836,12 +6845,11 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GuildGift")]
 	public partial class GuildGift : IExtensible
 	{
-		private int _dataid;
-		[ProtoMember(1, IsRequired=false, Name=@"dataid", DataFormat=DataFormat.TwosComplement)]
-		public int dataid
+		private readonly global::System.Collections.Generic.List<int> _dataid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(1, Name=@"dataid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> dataid
 		{
 			get { return this._dataid; }
-			set { this._dataid = value; }
 		}
 		private string _icon = "";
 		[ProtoMember(2, IsRequired=false, Name=@"icon", DataFormat=DataFormat.Default)]
@@ -6850,12 +6858,11 @@ namespace BELROREN
 			get { return this._icon; }
 			set { this._icon = value; }
 		}
-		private int _max_;
-		[ProtoMember(3, IsRequired=false, Name=@"max_", DataFormat=DataFormat.TwosComplement)]
-		public int max_
+		private readonly global::System.Collections.Generic.List<int> _max_ = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(3, Name=@"max_", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> max_
 		{
 			get { return this._max_; }
-			set { this._max_ = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -7457,6 +7464,13 @@ namespace BELROREN
 		{
 			get { return this._itemcode; }
 			set { this._itemcode = value; }
+		}
+		private int _id;
+		[ProtoMember(4, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -8437,6 +8451,20 @@ namespace BELROREN
 			get { return this._title; }
 			set { this._title = value; }
 		}
+		private int _day;
+		[ProtoMember(17, IsRequired=false, Name=@"day", DataFormat=DataFormat.TwosComplement)]
+		public int day
+		{
+			get { return this._day; }
+			set { this._day = value; }
+		}
+		private int _taskdirectid;
+		[ProtoMember(18, IsRequired=false, Name=@"taskdirectid", DataFormat=DataFormat.TwosComplement)]
+		public int taskdirectid
+		{
+			get { return this._taskdirectid; }
+			set { this._taskdirectid = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -8786,6 +8814,13 @@ namespace BELROREN
 		{
 			get { return this._vipsingscene; }
 			set { this._vipsingscene = value; }
+		}
+		private string _vippanel = "";
+		[ProtoMember(15, IsRequired=false, Name=@"vippanel", DataFormat=DataFormat.Default)]
+		public string vippanel
+		{
+			get { return this._vippanel; }
+			set { this._vippanel = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
