@@ -325,14 +325,20 @@ public enum LoversUiType
 
 /// <summary>
 /// Item table categories (Item.Type) that the dressing window puts on: outfits are 0 (the item's
-/// Gender tells whose), 13 is the seat a role rides.
+/// Gender tells whose), 13 is the seat a role rides. A mail's gifts: a pack (4, the bag's gift
+/// items) shows its SubItems, a set (5) the boutique logo, a fragment (12) its target, a pet (15)
+/// goes to salvage when its kind is owned.
 /// </summary>
 public static class ITEM_TYPE
 {
     public const int WEAR_MALE = 0;
     public const int WEAR_FEMALE = 1;
+    public const int ITEM_TYPE_PACK = 4;
+    public const int ITEM_TYPE_BPARTY = 5;
+    public const int ITEM_TYPE_SRCFRAGMENT = 12;
     public const int MOUNT = 13;
     public const int TITLE = 14;
+    public const int ITEM_TYPE_PET = 15;
 }
 
 /// <summary>

@@ -7787,9 +7787,9 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"PetInfo")]
 	public partial class PetInfo : IExtensible
 	{
-		private int _id;
+		private uint _id;
 		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
-		public int id
+		public uint id
 		{
 			get { return this._id; }
 			set { this._id = value; }

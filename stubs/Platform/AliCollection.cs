@@ -42,6 +42,7 @@ public class AliCollection
     public static void consumeCoins(string reason, object shopbatch) { }
     public static void consumeForItems(string reason, object shopbatch) { }
     public static void consumeForItems(string reason, object item, long num) { }
+    public static void consumeForItems(string reason, IList items, IList nums) { }
     public static void consumeForItems(string reason, string coin, long price, string item, long num) { }
     public static void useItems(string reason, object item, long num) { }
     public static void payForCoins(long cash, string coin, long num) { }
