@@ -326,8 +326,8 @@ public class BagItem : LuaBehaviour
             RoleManager.Instance.SelfData.PetID = 0;
 
             CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
-            req.id1 = (int)PacketID.ITEM_PROTOCOL;
-            req.id2 = (int)PacketID2.ITEM_EQUIP;
+            req.id1 = PacketID.ITEM_PROTOCOL;
+            req.id2 = PacketID2.ITEM_EQUIP;
             req.itemcode = _ItemData.ID;
             req.inuse = false;
             Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
@@ -352,8 +352,8 @@ public class BagItem : LuaBehaviour
             }
 
             CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
-            req.id1 = (int)PacketID.ITEM_PROTOCOL;
-            req.id2 = (int)PacketID2.ITEM_EQUIP;
+            req.id1 = PacketID.ITEM_PROTOCOL;
+            req.id2 = PacketID2.ITEM_EQUIP;
             req.itemcode = _ItemData.ID;
             req.inuse = false;
             Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
@@ -486,8 +486,8 @@ public class BagItem : LuaBehaviour
             }
 
             CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
-            req.id1 = (int)PacketID.ITEM_PROTOCOL;
-            req.id2 = (int)PacketID2.ITEM_EQUIP;
+            req.id1 = PacketID.ITEM_PROTOCOL;
+            req.id2 = PacketID2.ITEM_EQUIP;
             req.itemcode = _ItemData.ID;
             req.inuse = false;
             Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
@@ -623,8 +623,8 @@ public class BagItem : LuaBehaviour
             }
 
             CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
-            req.id1 = (int)PacketID.ITEM_PROTOCOL;
-            req.id2 = (int)PacketID2.ITEM_EQUIP;
+            req.id1 = PacketID.ITEM_PROTOCOL;
+            req.id2 = PacketID2.ITEM_EQUIP;
             req.itemcode = _ItemData.ID;
             req.inuse = true;
             Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
@@ -637,8 +637,8 @@ public class BagItem : LuaBehaviour
             RoleManager.Instance.SelfData.PetID = _ItemData.ID;
 
             CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
-            req.id1 = (int)PacketID.ITEM_PROTOCOL;
-            req.id2 = (int)PacketID2.ITEM_EQUIP;
+            req.id1 = PacketID.ITEM_PROTOCOL;
+            req.id2 = PacketID2.ITEM_EQUIP;
             req.itemcode = _ItemData.ID;
             req.inuse = true;
             Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
@@ -657,8 +657,8 @@ public class BagItem : LuaBehaviour
             }
 
             CS_PacketItemUseReq req = new CS_PacketItemUseReq();
-            req.id1 = (int)PacketID.ITEM_PROTOCOL;
-            req.id2 = (int)PacketID2.ITEM_USE;
+            req.id1 = PacketID.ITEM_PROTOCOL;
+            req.id2 = PacketID2.ITEM_USE;
 
             req.itemcode = _ItemData.ID;
             req.itemcnt = ItemDataManager.Instance.GetUseItemCount();
@@ -690,8 +690,8 @@ public class BagItem : LuaBehaviour
             }
 
             CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
-            req.id1 = (int)PacketID.ITEM_PROTOCOL;
-            req.id2 = (int)PacketID2.ITEM_EQUIP;
+            req.id1 = PacketID.ITEM_PROTOCOL;
+            req.id2 = PacketID2.ITEM_EQUIP;
             req.itemcode = _ItemData.ID;
             req.inuse = true;
             Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
@@ -723,8 +723,8 @@ public class BagItem : LuaBehaviour
                     _OnDelete(_BagData);
                 }
 
-                req.id1 = (int)PacketID.ITEM_PROTOCOL;
-                req.id2 = (int)PacketID2.ITEM_USE;
+                req.id1 = PacketID.ITEM_PROTOCOL;
+                req.id2 = PacketID2.ITEM_USE;
 
                 req.itemcode = _ItemData.ID;
                 req.itemcnt = ItemDataManager.Instance.GetUseItemCount();
@@ -739,8 +739,8 @@ public class BagItem : LuaBehaviour
 
                 // The Rich and Top subtypes are applied with an equip request, not a use request.
                 CS_PacketItemEquipReq req1 = new CS_PacketItemEquipReq();
-                req1.id1 = (int)PacketID.ITEM_PROTOCOL;
-                req1.id2 = (int)PacketID2.ITEM_EQUIP;
+                req1.id1 = PacketID.ITEM_PROTOCOL;
+                req1.id2 = PacketID2.ITEM_EQUIP;
                 req1.itemcode = _ItemData.ID;
                 req1.inuse = true;
                 Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req1);
@@ -752,8 +752,8 @@ public class BagItem : LuaBehaviour
                     _OnDelete(_BagData);
                 }
                 CS_PacketItemUseReq reqw = new CS_PacketItemUseReq();
-                reqw.id1 = (int)PacketID.ITEM_PROTOCOL;
-                reqw.id2 = (int)PacketID2.ITEM_USE;
+                reqw.id1 = PacketID.ITEM_PROTOCOL;
+                reqw.id2 = PacketID2.ITEM_USE;
                 reqw.itemcode = _ItemData.ID;
                 // These subtypes always use exactly one item, not GetUseItemCount.
                 reqw.itemcnt = 1;
@@ -767,8 +767,8 @@ public class BagItem : LuaBehaviour
                 }
 
                 CS_PacketItemUseReq reqw = new CS_PacketItemUseReq();
-                reqw.id1 = (int)PacketID.ITEM_PROTOCOL;
-                reqw.id2 = (int)PacketID2.ITEM_USE;
+                reqw.id1 = PacketID.ITEM_PROTOCOL;
+                reqw.id2 = PacketID2.ITEM_USE;
 
                 reqw.itemcode = _ItemData.ID;
                 reqw.itemcnt = 1;
@@ -787,8 +787,8 @@ public class BagItem : LuaBehaviour
                     _OnDelete(_BagData);
                 }
 
-                req.id1 = (int)PacketID.ITEM_PROTOCOL;
-                req.id2 = (int)PacketID2.ITEM_USE;
+                req.id1 = PacketID.ITEM_PROTOCOL;
+                req.id2 = PacketID2.ITEM_USE;
 
                 req.itemcode = _ItemData.ID;
                 req.itemcnt = ItemDataManager.Instance.GetUseItemCount();
@@ -845,8 +845,8 @@ public class BagItem : LuaBehaviour
         }
 
         CS_PacketItemSellReq req = new CS_PacketItemSellReq();
-        req.id1 = (int)PacketID.ITEM_PROTOCOL;
-        req.id2 = (int)PacketID2.ITEM_SELL;
+        req.id1 = PacketID.ITEM_PROTOCOL;
+        req.id2 = PacketID2.ITEM_SELL;
 
         req.itemcode.Add(_BagData.ID);
         Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemSellReq>(req);

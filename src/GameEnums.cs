@@ -1,5 +1,6 @@
 global using ItemType2 = ItemType;
 global using ItemOrAssetType = ItemType;
+global using ItemTypeMode = ItemType;
 global using ITEM_SUBTYPE = ItemSubType;
 global using EquipCategory = ItemSubType;
 global using ITEM_BAG_TYPE = BagType;
@@ -418,6 +419,18 @@ public static class ItemTable
     {
         public const int BABYPROP = 807;
     }
+
+    /// <summary>
+    /// Sound effects of a classic dance judgement. The sound table's ids of these are not in the
+    /// code: 0 to 3 match no row (its ids start at 2001), so no sound plays.
+    /// </summary>
+    public enum eDancingNotePlaySE
+    {
+        miss,
+        bad,
+        cool,
+        good,
+    }
 }
 
 /// <summary>
@@ -453,9 +466,11 @@ public enum ItemType
     PET = Pet,
     Suit = 5,                   // a set whose SubItems are worn part by part
     SUIT = Suit,
+    Type_Icon_Heroic = Suit,    // shown by the boutique logo
     FRAG = 12,
     Fragment = FRAG,
     ItemType2_Frag = FRAG,
+    Type_Role_Fragment = FRAG,
     ExpendItem = 13,            // rides (502) and thrones (503)
     Mount = ExpendItem,
     MOUNT = ExpendItem,
@@ -533,6 +548,18 @@ public enum ItemParts
 }
 
 /// <summary>
+/// The constellation shop's item kinds: the big types of outfits and pets, and the sites that
+/// bound a role's body parts (below WEAPON) and its expression (EFFECT).
+/// </summary>
+public enum ItemSiteType
+{
+    ITEM_SITE_COAT = (int)ItemType.Clothing,
+    ITEM_SITE_PET = (int)ItemType.Pet,
+    ITEM_SITE_WEAPON = (int)RolePart.Fly,
+    ITEM_SITE_EFFECT = (int)RolePart.EFFECT,
+}
+
+/// <summary>
 /// Small types of the jump group (ShopGroup.ShopGroup_Jump): 304 are the cut-off coupons.
 /// </summary>
 public enum JumpType
@@ -572,5 +599,36 @@ namespace Lib
         public const int MOUNT = (int)global::ItemSubType.MOUNT;
         public const int BABY_THRONE = (int)global::ItemSubType.BABY_THRONE;
         public const int EARTH_PAY_NOTICE = (int)global::ItemSubType.EARTH_PAY_NOTICE;
+    }
+}
+
+namespace BELROREN
+{
+    /// <summary>
+    /// Settings of the config tables: a room's team modes (RoomInfo.teammode); 2 pairs boys with girls.
+    /// </summary>
+    public static class ConfigTypeDefine
+    {
+        public enum NPCTeamMode
+        {
+            Boy_Girl = 2,
+        }
+    }
+
+    /// <summary>
+    /// A classic dance song's tag (SongData.Type, the song table's bq), as int constants: none, new,
+    /// hot as the shop's labels; the numbers of the default and the guide song are not in the code
+    /// and stand apart.
+    /// </summary>
+    public static class ClassicConst
+    {
+        public static class SongType
+        {
+            public const int None = 0;
+            public const int New = 1;
+            public const int Hot = 2;
+            public const int Default = 100;
+            public const int Guide = 101;
+        }
     }
 }
