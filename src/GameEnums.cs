@@ -1,6 +1,7 @@
 global using ItemType2 = ItemType;
 global using ItemOrAssetType = ItemType;
 global using ItemTypeMode = ItemType;
+global using eItemType = ItemType;
 global using ITEM_SUBTYPE = ItemSubType;
 global using EquipCategory = ItemSubType;
 global using ITEM_BAG_TYPE = BagType;
@@ -452,7 +453,7 @@ public enum Scene
 
 /// <summary>
 /// Big types of the item table (Item.Type), under every name the code gives them. The numbers of
-/// GM to FLOWER do not show in the code: they stand apart (100 on) so that no table row matches them.
+/// GM to Vip do not show in the code: they stand apart (100 on) so that no table row matches them.
 /// </summary>
 public enum ItemType
 {
@@ -462,6 +463,7 @@ public enum ItemType
     RolePart = Clothing,
     TimeItem = 1,               // props: banners (302), cut-off coupons (304), colours (330), boards (336) ...
     HairColor = TimeItem,
+    Tool = TimeItem,
     Pet = 3,
     PET = Pet,
     Suit = 5,                   // a set whose SubItems are worn part by part
@@ -469,6 +471,7 @@ public enum ItemType
     Type_Icon_Heroic = Suit,    // shown by the boutique logo
     FRAG = 12,
     Fragment = FRAG,
+    FRAGMENT = FRAG,
     ItemType2_Frag = FRAG,
     Type_Role_Fragment = FRAG,
     ExpendItem = 13,            // rides (502) and thrones (503)
@@ -486,6 +489,7 @@ public enum ItemType
     OTHER,
     GRASS,
     FLOWER,
+    Vip,
 }
 
 /// <summary>
