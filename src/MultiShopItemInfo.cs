@@ -25,7 +25,7 @@ public class MultiShopItemInfo : ShopItemInfo
         mLimit = limit;
 
         countLabel.text = "x" + count;
-        this.SetData(data);
+        this.SetData(data, null, null);
 
         // Both price labels show the bundle total, e.g. cost 20 times count 5 gives 100.
         goldCost.text = diamondCost.text = (data.Cost * mCount).ToString();
