@@ -1,25 +1,43 @@
 using UnityEngine;
-using XLua;
 
 /// <summary>
-/// The rating panel of GMWindow for one reply (SetReplyId), keeping the callback to run once the
-/// reply is rated. A rating goes to the GM service, whose address is in none of the game's
-/// settings (see GMManager), so none is sent.
+/// The rating of a GM's answer in the GM window: five stars ("Star1".."Star5"); picking one
+/// rates the answer replyId, closes the panel and goes on with what was waiting for the rating.
 /// </summary>
-[Hotfix]
 public class ReplyQualityWindow : ChildWindow
 {
-	int replyId;
-	MethodCallback1 finishCallback;
+    public int replyId;
+    public int quality;
 
-	public ReplyQualityWindow(GameObject go)
-		: base(go)
-	{
-	}
+    private MethodCallback1 _onRated;
 
-	public void SetReplyId(int id, MethodCallback1 callback)
-	{
-		this.replyId = id;
-		this.finishCallback = callback;
-	}
+    public ReplyQualityWindow(GameObject go) : base(go)
+    {
+        for (int i = 1; i <= 5; i++)
+        {
+            GameObject star = GetChild("Star" + i);
+            if (star != null)
+            {
+                int value = i;
+                UIEventListener.Get(star).onClick = delegate(GameObject g) { OnRate(value); };
+            }
+        }
+    }
+
+    public void SetReplyId(int id, MethodCallback1 onRated)
+    {
+        replyId = id;
+        quality = 0;
+        _onRated = onRated;
+    }
+
+    private void OnRate(int value)
+    {
+        quality = value;
+        Close();
+        if (_onRated != null)
+        {
+            _onRated();
+        }
+    }
 }
