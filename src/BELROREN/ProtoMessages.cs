@@ -488,9 +488,9 @@ namespace BELROREN
 			get { return this._tasktimesec; }
 			set { this._tasktimesec = value; }
 		}
-		private float _time;
+		private string _time = "";
 		[ProtoMember(13, IsRequired=false, Name=@"time", DataFormat=DataFormat.Default)]
-		public float time
+		public string time
 		{
 			get { return this._time; }
 			set { this._time = value; }
@@ -956,12 +956,11 @@ namespace BELROREN
 		{
 			get { return this._buy_buycnt3; }
 		}
-		private int _buy_buycnt4;
-		[ProtoMember(5, IsRequired=false, Name=@"buy_buycnt4", DataFormat=DataFormat.TwosComplement)]
-		public int buy_buycnt4
+		private readonly global::System.Collections.Generic.List<int> _buy_buycnt4 = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(5, Name=@"buy_buycnt4", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> buy_buycnt4
 		{
 			get { return this._buy_buycnt4; }
-			set { this._buy_buycnt4 = value; }
 		}
 		private readonly global::System.Collections.Generic.List<int> _buy_getid3 = new global::System.Collections.Generic.List<int>();
 		[ProtoMember(6, Name=@"buy_getid3", DataFormat=DataFormat.TwosComplement)]
@@ -969,19 +968,17 @@ namespace BELROREN
 		{
 			get { return this._buy_getid3; }
 		}
-		private int _buy_getid4;
-		[ProtoMember(7, IsRequired=false, Name=@"buy_getid4", DataFormat=DataFormat.TwosComplement)]
-		public int buy_getid4
+		private readonly global::System.Collections.Generic.List<int> _buy_getid4 = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(7, Name=@"buy_getid4", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> buy_getid4
 		{
 			get { return this._buy_getid4; }
-			set { this._buy_getid4 = value; }
 		}
-		private int _buy_id4;
-		[ProtoMember(8, IsRequired=false, Name=@"buy_id4", DataFormat=DataFormat.TwosComplement)]
-		public int buy_id4
+		private readonly global::System.Collections.Generic.List<int> _buy_id4 = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(8, Name=@"buy_id4", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> buy_id4
 		{
 			get { return this._buy_id4; }
-			set { this._buy_id4 = value; }
 		}
 		private bool _buygrow;
 		[ProtoMember(9, IsRequired=false, Name=@"buygrow", DataFormat=DataFormat.TwosComplement)]
@@ -990,33 +987,29 @@ namespace BELROREN
 			get { return this._buygrow; }
 			set { this._buygrow = value; }
 		}
-		private int _double12_getcnt;
-		[ProtoMember(10, IsRequired=false, Name=@"double12_getcnt", DataFormat=DataFormat.TwosComplement)]
-		public int double12_getcnt
+		private readonly global::System.Collections.Generic.List<int> _double12_getcnt = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(10, Name=@"double12_getcnt", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> double12_getcnt
 		{
 			get { return this._double12_getcnt; }
-			set { this._double12_getcnt = value; }
 		}
-		private int _double12_getid;
-		[ProtoMember(11, IsRequired=false, Name=@"double12_getid", DataFormat=DataFormat.TwosComplement)]
-		public int double12_getid
+		private readonly global::System.Collections.Generic.List<int> _double12_getid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(11, Name=@"double12_getid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> double12_getid
 		{
 			get { return this._double12_getid; }
-			set { this._double12_getid = value; }
 		}
-		private int _double12_id;
-		[ProtoMember(12, IsRequired=false, Name=@"double12_id", DataFormat=DataFormat.TwosComplement)]
-		public int double12_id
+		private readonly global::System.Collections.Generic.List<int> _double12_id = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(12, Name=@"double12_id", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> double12_id
 		{
 			get { return this._double12_id; }
-			set { this._double12_id = value; }
 		}
-		private string _nick = "";
-		[ProtoMember(13, IsRequired=false, Name=@"nick", DataFormat=DataFormat.Default)]
-		public string nick
+		private readonly global::System.Collections.Generic.List<string> _nick = new global::System.Collections.Generic.List<string>();
+		[ProtoMember(13, Name=@"nick", DataFormat=DataFormat.Default)]
+		public global::System.Collections.Generic.List<string> nick
 		{
 			get { return this._nick; }
-			set { this._nick = value; }
 		}
 		private int _server_process;
 		[ProtoMember(14, IsRequired=false, Name=@"server_process", DataFormat=DataFormat.TwosComplement)]
@@ -1025,12 +1018,11 @@ namespace BELROREN
 			get { return this._server_process; }
 			set { this._server_process = value; }
 		}
-		private int _val;
-		[ProtoMember(15, IsRequired=false, Name=@"val", DataFormat=DataFormat.TwosComplement)]
-		public int val
+		private readonly global::System.Collections.Generic.List<int> _val = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(15, Name=@"val", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> val
 		{
 			get { return this._val; }
-			set { this._val = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -1125,12 +1117,11 @@ namespace BELROREN
 			get { return this._babyid; }
 			set { this._babyid = value; }
 		}
-		private int _itemcode;
-		[ProtoMember(4, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
-		public int itemcode
+		private readonly global::System.Collections.Generic.List<int> _itemcode = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(4, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> itemcode
 		{
 			get { return this._itemcode; }
-			set { this._itemcode = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5578,26 +5569,23 @@ namespace BELROREN
 			get { return this._createday; }
 			set { this._createday = value; }
 		}
-		private bool _got;
-		[ProtoMember(4, IsRequired=false, Name=@"got", DataFormat=DataFormat.TwosComplement)]
-		public bool got
+		private readonly global::System.Collections.Generic.List<bool> _got = new global::System.Collections.Generic.List<bool>();
+		[ProtoMember(4, Name=@"got", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<bool> got
 		{
 			get { return this._got; }
-			set { this._got = value; }
 		}
-		private int _process;
-		[ProtoMember(5, IsRequired=false, Name=@"process", DataFormat=DataFormat.TwosComplement)]
-		public int process
+		private readonly global::System.Collections.Generic.List<int> _process = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(5, Name=@"process", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> process
 		{
 			get { return this._process; }
-			set { this._process = value; }
 		}
-		private int _taskid;
-		[ProtoMember(6, IsRequired=false, Name=@"taskid", DataFormat=DataFormat.TwosComplement)]
-		public int taskid
+		private readonly global::System.Collections.Generic.List<int> _taskid = new global::System.Collections.Generic.List<int>();
+		[ProtoMember(6, Name=@"taskid", DataFormat=DataFormat.TwosComplement)]
+		public global::System.Collections.Generic.List<int> taskid
 		{
 			get { return this._taskid; }
-			set { this._taskid = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -5853,6 +5841,20 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"ClawInfo")]
 	public partial class ClawInfo : IExtensible
 	{
+		private int _item_id;
+		[ProtoMember(1, IsRequired=false, Name=@"item_id", DataFormat=DataFormat.TwosComplement)]
+		public int item_id
+		{
+			get { return this._item_id; }
+			set { this._item_id = value; }
+		}
+		private bool _show;
+		[ProtoMember(2, IsRequired=false, Name=@"show", DataFormat=DataFormat.TwosComplement)]
+		public bool show
+		{
+			get { return this._show; }
+			set { this._show = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -7276,6 +7278,20 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"LadderRes")]
 	public partial class LadderRes : IExtensible
 	{
+		private int _mypoint;
+		[ProtoMember(1, IsRequired=false, Name=@"mypoint", DataFormat=DataFormat.TwosComplement)]
+		public int mypoint
+		{
+			get { return this._mypoint; }
+			set { this._mypoint = value; }
+		}
+		private string _title = "";
+		[ProtoMember(2, IsRequired=false, Name=@"title", DataFormat=DataFormat.Default)]
+		public string title
+		{
+			get { return this._title; }
+			set { this._title = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -7599,6 +7615,13 @@ namespace BELROREN
 			get { return this._coupleicon; }
 			set { this._coupleicon = value; }
 		}
+		private int _coupleid;
+		[ProtoMember(19, IsRequired=false, Name=@"coupleid", DataFormat=DataFormat.TwosComplement)]
+		public int coupleid
+		{
+			get { return this._coupleid; }
+			set { this._coupleid = value; }
+		}
 		private int _couplelevel;
 		[ProtoMember(3, IsRequired=false, Name=@"couplelevel", DataFormat=DataFormat.TwosComplement)]
 		public int couplelevel
@@ -7690,9 +7713,9 @@ namespace BELROREN
 			get { return this._nowaudience; }
 			set { this._nowaudience = value; }
 		}
-		private string _passwd = "";
-		[ProtoMember(16, IsRequired=false, Name=@"passwd", DataFormat=DataFormat.Default)]
-		public string passwd
+		private bool _passwd;
+		[ProtoMember(16, IsRequired=false, Name=@"passwd", DataFormat=DataFormat.TwosComplement)]
+		public bool passwd
 		{
 			get { return this._passwd; }
 			set { this._passwd = value; }
@@ -8299,6 +8322,13 @@ namespace BELROREN
 			get { return this._name; }
 			set { this._name = value; }
 		}
+		private string _thumbnail = "";
+		[ProtoMember(5, IsRequired=false, Name=@"thumbnail", DataFormat=DataFormat.Default)]
+		public string thumbnail
+		{
+			get { return this._thumbnail; }
+			set { this._thumbnail = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -8420,6 +8450,20 @@ namespace BELROREN
 		{
 			get { return this._title; }
 			set { this._title = value; }
+		}
+		private int _day;
+		[ProtoMember(17, IsRequired=false, Name=@"day", DataFormat=DataFormat.TwosComplement)]
+		public int day
+		{
+			get { return this._day; }
+			set { this._day = value; }
+		}
+		private int _taskdirectid;
+		[ProtoMember(18, IsRequired=false, Name=@"taskdirectid", DataFormat=DataFormat.TwosComplement)]
+		public int taskdirectid
+		{
+			get { return this._taskdirectid; }
+			set { this._taskdirectid = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
