@@ -46,7 +46,7 @@ public class WeddingRoomList : UIWindow, ChatWindowUpdate
             // Shows only the last three digits, zero-padded: room 12045 displays as "045".
             _indexLabel.text = string.Format("{0:D3}", _packetWeddingRoomInfo.roomno % 1000);
             // The lock icon appears only for password-protected rooms.
-            _lockSprite.gameObject.SetActive(_packetWeddingRoomInfo.passwd != "");
+            _lockSprite.gameObject.SetActive(_packetWeddingRoomInfo.passwd);
             _nameLabel.text = string.Format("{0}\n{1}", _packetWeddingRoomInfo.creaternick, _packetWeddingRoomInfo.couplenick);
         }
 
