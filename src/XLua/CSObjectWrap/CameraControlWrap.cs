@@ -793,5 +793,31 @@ namespace XLua.CSObjectWrap
         
 		
 		
+        [MonoPInvokeCallbackAttribute(typeof(LuaDLL.lua_CSFunction))]
+        static int _e_onCameraMove(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            try {
+                // Lua calls obj:onCameraMove("+", fn) or obj:onCameraMove("-", fn) to add or remove a handler.
+                CameraControl gen_to_be_invoked = (CameraControl)translator.FastGetCSObj(L, 1);
+                MethodCallback1 gen_delegate = translator.GetDelegate<MethodCallback1>(L, 3);
+                if (gen_delegate == null) {
+                    return LuaDLL.Lua.luaL_error(L, "#3 need MethodCallback1!");
+                }
+                if (LuaDLL.Lua.lua_gettop(L) == 3) {
+                    if (LuaDLL.Lua.xlua_is_eq_str(L, 2, "+")) {
+                        gen_to_be_invoked.onCameraMove += gen_delegate;
+                        return 0;
+                    }
+                    if (LuaDLL.Lua.xlua_is_eq_str(L, 2, "-")) {
+                        gen_to_be_invoked.onCameraMove -= gen_delegate;
+                        return 0;
+                    }
+                }
+            } catch(Exception gen_e) {
+                return LuaDLL.Lua.luaL_error(L, "c# exception:" + gen_e);
+            }
+            return LuaDLL.Lua.luaL_error(L, "invalid arguments to CameraControl.onCameraMove!");
+        }
     }
 }

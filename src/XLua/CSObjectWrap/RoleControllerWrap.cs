@@ -563,5 +563,32 @@ namespace XLua.CSObjectWrap
             }
             return 0;
         }
+
+        [MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+        static int _e_onMove(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            try {
+                // Lua calls obj:onMove("+", fn) or obj:onMove("-", fn) to add or remove a handler.
+                RoleController gen_to_be_invoked = (RoleController)translator.FastGetCSObj(L, 1);
+                OnVector3Change gen_delegate = translator.GetDelegate<OnVector3Change>(L, 3);
+                if (gen_delegate == null) {
+                    return LuaAPI.luaL_error(L, "#3 need OnVector3Change!");
+                }
+                if (LuaAPI.lua_gettop(L) == 3) {
+                    if (LuaAPI.xlua_is_eq_str(L, 2, "+")) {
+                        gen_to_be_invoked.onMove += gen_delegate;
+                        return 0;
+                    }
+                    if (LuaAPI.xlua_is_eq_str(L, 2, "-")) {
+                        gen_to_be_invoked.onMove -= gen_delegate;
+                        return 0;
+                    }
+                }
+            } catch(Exception gen_e) {
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
+            }
+            return LuaAPI.luaL_error(L, "invalid arguments to RoleController.onMove!");
+        }
     }
 }

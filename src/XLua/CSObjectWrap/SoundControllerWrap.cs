@@ -782,5 +782,31 @@ namespace XLua.CSObjectWrap
             return 0;
         }
         
+        [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
+        static int _e_onMusicPlaying(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            try {
+                // Lua calls obj:onMusicPlaying("+", fn) or obj:onMusicPlaying("-", fn) to add or remove a handler.
+                SoundController gen_to_be_invoked = (SoundController)translator.FastGetCSObj(L, 1);
+                OnFloatChange gen_delegate = translator.GetDelegate<OnFloatChange>(L, 3);
+                if (gen_delegate == null) {
+                    return LuaAPI.luaL_error(L, "#3 need OnFloatChange!");
+                }
+                if (LuaAPI.lua_gettop(L) == 3) {
+                    if (LuaAPI.xlua_is_eq_str(L, 2, "+")) {
+                        gen_to_be_invoked.onMusicPlaying += gen_delegate;
+                        return 0;
+                    }
+                    if (LuaAPI.xlua_is_eq_str(L, 2, "-")) {
+                        gen_to_be_invoked.onMusicPlaying -= gen_delegate;
+                        return 0;
+                    }
+                }
+            } catch(Exception gen_e) {
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
+            }
+            return LuaAPI.luaL_error(L, "invalid arguments to SoundController.onMusicPlaying!");
+        }
     }
 }
