@@ -223,4 +223,5 @@ public class GuildSofaPosition : MonoBehaviour
     public Camera _maincam;
     public Transform[] _pos;
     public Transform[] _pos2;
+    public float _midx, _leftx, _rightx;
 }
