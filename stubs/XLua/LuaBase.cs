@@ -2,8 +2,8 @@
 namespace XLua
 {
 	/// <summary>
-	/// xLua keeps the registry reference of the Lua value and its environment here; with no VM the
-	/// reference stays 0 and the environment null.
+	/// xLua keeps the registry reference of the Lua value and its environment here; the handles of this
+	/// stand-in keep the NLua value itself, so the reference stays 0.
 	/// </summary>
 	public abstract class LuaBase
 	{

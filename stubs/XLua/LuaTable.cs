@@ -1,34 +1,33 @@
-// Stand-in for the xLua runtime: LuaTable, a Lua table held here as a C# dictionary.
-using System.Collections.Generic;
-
+// Stand-in for the xLua runtime: LuaTable, the C# handle of a Lua table of an NLua state.
 namespace XLua
 {
 	/// <summary>
-	/// Keys and values as C# set them. Get of a key that is absent, or whose value is not of the
-	/// asked type, gives the type's default, as xLua gives for nil.
+	/// Get of a key whose value is nil, or is not of the asked type, gives the type's default, as xLua
+	/// gives; a Lua function asked as a delegate type comes as a delegate that calls it.
 	/// </summary>
 	public class LuaTable : LuaBase
 	{
-		private readonly Dictionary<object, object> fields = new Dictionary<object, object>();
+		internal readonly NLua.LuaTable table;
+
+		internal LuaTable(LuaEnv env, NLua.LuaTable table)
+		{
+			this.luaEnv = env;
+			this.table = table;
+		}
 
 		public T Get<T>(string key)
 		{
-			object value;
-			if (this.fields.TryGetValue(key, out value) && value is T)
-			{
-				return (T)value;
-			}
-			return default(T);
+			return (T)this.luaEnv.ToCS(this.table[key], typeof(T));
 		}
 
 		public void Set<TKey, TValue>(TKey key, TValue value)
 		{
-			this.fields[key] = value;
+			this.table[this.luaEnv.ToLua(key)] = this.luaEnv.ToLua(value);
 		}
 
 		public void Dispose()
 		{
-			this.fields.Clear();
+			this.table.Dispose();
 		}
 	}
 }
