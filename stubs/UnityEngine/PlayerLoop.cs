@@ -42,6 +42,7 @@ namespace UnityEngine
 		// Set by Application.Quit.
 		public static bool QuitRequested;
 
+		// A scene name; "*" stands for every scene that has no loader of its own.
 		public static void RegisterScene(string name, Action load) { s_SceneLoaders[name] = load; }
 
 		internal static void QueueScene(string name, bool additive, AsyncOperation operation)
@@ -141,7 +142,7 @@ namespace UnityEngine
 						if (go.transform.parent == null && !go.m_DontDestroyOnLoad && !go.m_Asset) go.DestroyNow();
 				}
 				Action load;
-				if (s_SceneLoaders.TryGetValue(s.name, out load)) load();
+				if (s_SceneLoaders.TryGetValue(s.name, out load) || s_SceneLoaders.TryGetValue("*", out load)) load();
 				else Debug.LogWarning("Scene '" + s.name + "' has nothing registered for it.");
 				if (s.operation != null) s.operation.Finish();
 			}

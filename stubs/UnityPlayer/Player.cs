@@ -41,8 +41,21 @@ public static class Player
 			game.AddComponent<AudioSource>();
 			game.AddComponent<Game>();
 		});
-		PlayerLoop.RegisterScene("LoadTemp", SceneRoots);
-		PlayerLoop.RegisterScene("Community", SceneRoots);
+		// The loading scene's object loads the scene SceneManager asks for; every other scene is a stage with its
+		// SceneController.
+		PlayerLoop.RegisterScene("LoadTemp", () =>
+		{
+			new GameObject("LoadTemp").AddComponent<LoadTemp>();
+		});
+		PlayerLoop.RegisterScene("*", () =>
+		{
+			GameObject scene = new GameObject("Scene");
+			scene.SetActive(false);
+			SceneController controller = Serialized(scene.AddComponent<SceneController>());
+			controller.sceneCamera = controller.fixCamera = controller.sceneCameraTeam = controller.fixCameraTeam = controller.singCamera = controller.singFixCamera = new GameObject("Camera").AddComponent<Camera>();
+			controller.sceneCamera.transform.SetParent(scene.transform);
+			scene.SetActive(true);
+		});
 
 		GameObject start = new GameObject("GameStart");
 		GameObject splash = new GameObject("Camera");
@@ -58,18 +71,35 @@ public static class Player
 		start.AddComponent<GameStart>();
 	}
 
-	// What each scene holds besides its own objects: the main camera and the "NormalUI" root that windows go under.
+	// A component as a scene holds it: its public array fields empty, not null.
+	private static T Serialized<T>(T component) where T : Component
+	{
+		foreach (System.Reflection.FieldInfo field in component.GetType().GetFields())
+		{
+			if (field.FieldType.IsArray && field.GetValue(component) == null)
+			{
+				field.SetValue(component, Array.CreateInstance(field.FieldType.GetElementType(), 0));
+			}
+		}
+		return component;
+	}
+
+	// What the Game scene holds besides its own objects: the main camera and the "NormalUI" root that windows go
+	// under, which the camera's Overlook keeps across the scenes loaded after it.
 	private static void SceneRoots()
 	{
-		GameObject main = new GameObject("Main Camera");
-		main.tag = "MainCamera";
-		main.AddComponent<Camera>();
 		GameObject ui = new GameObject("NormalUI");
-		ui.AddComponent<UIRoot>();
+		UIRoot root = ui.AddComponent<UIRoot>();
 		GameObject camera = new GameObject("Camera");
 		camera.transform.SetParent(ui.transform);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
+		GameObject main = new GameObject("Main Camera");
+		main.tag = "MainCamera";
+		main.SetActive(false);
+		main.AddComponent<Camera>();
+		main.AddComponent<Overlook>().root = root;
+		main.SetActive(true);
 	}
 
 	/// <summary>Runs frames at the frame rate, in real time so the network and downloads keep pace, until the
