@@ -1408,9 +1408,129 @@ namespace BELROREN
 	{
 	}
 
+	// The server's table files by their DataManager._serverDataLoaders key; 1 to 3 stay the currency
+	// tables that GameNetHandler.CheckFileFinish holds back.
 	[ProtoContract(Name=@"UPDATE_CONFIG")]
 	public enum UPDATE_CONFIG
 	{
+		[ProtoEnum(Name=@"playerlevellist", Value=4)]
+		playerlevellist = 4,
+		[ProtoEnum(Name=@"shop", Value=5)]
+		shop = 5,
+		[ProtoEnum(Name=@"item", Value=6)]
+		item = 6,
+		[ProtoEnum(Name=@"reward", Value=7)]
+		reward = 7,
+		[ProtoEnum(Name=@"config", Value=8)]
+		config = 8,
+		[ProtoEnum(Name=@"guildlevellist", Value=9)]
+		guildlevellist = 9,
+		[ProtoEnum(Name=@"guildright", Value=10)]
+		guildright = 10,
+		[ProtoEnum(Name=@"contributelevellist", Value=11)]
+		contributelevellist = 11,
+		[ProtoEnum(Name=@"contributereturn", Value=12)]
+		contributereturn = 12,
+		[ProtoEnum(Name=@"guildgift", Value=13)]
+		guildgift = 13,
+		[ProtoEnum(Name=@"guildgiftopen", Value=14)]
+		guildgiftopen = 14,
+		[ProtoEnum(Name=@"couplelevellist", Value=15)]
+		couplelevellist = 15,
+		[ProtoEnum(Name=@"popularlevellist", Value=16)]
+		popularlevellist = 16,
+		[ProtoEnum(Name=@"charmlevellist", Value=17)]
+		charmlevellist = 17,
+		[ProtoEnum(Name=@"consumelevellist", Value=18)]
+		consumelevellist = 18,
+		[ProtoEnum(Name=@"ksong", Value=19)]
+		ksong = 19,
+		[ProtoEnum(Name=@"dancesong", Value=20)]
+		dancesong = 20,
+		[ProtoEnum(Name=@"scene", Value=21)]
+		scene = 21,
+		[ProtoEnum(Name=@"heartgift", Value=22)]
+		heartgift = 22,
+		[ProtoEnum(Name=@"quest", Value=23)]
+		quest = 23,
+		[ProtoEnum(Name=@"chat", Value=24)]
+		chat = 24,
+		[ProtoEnum(Name=@"dailysign", Value=25)]
+		dailysign = 25,
+		[ProtoEnum(Name=@"viplevellist", Value=26)]
+		viplevellist = 26,
+		[ProtoEnum(Name=@"recharge", Value=27)]
+		recharge = 27,
+		[ProtoEnum(Name=@"rankreward", Value=28)]
+		rankreward = 28,
+		[ProtoEnum(Name=@"buymoney", Value=29)]
+		buymoney = 29,
+		[ProtoEnum(Name=@"buytili", Value=30)]
+		buytili = 30,
+		[ProtoEnum(Name=@"exchangeshop", Value=31)]
+		exchangeshop = 31,
+		[ProtoEnum(Name=@"lotterypool", Value=32)]
+		lotterypool = 32,
+		[ProtoEnum(Name=@"lotteryshop", Value=33)]
+		lotteryshop = 33,
+		[ProtoEnum(Name=@"activity", Value=34)]
+		activity = 34,
+		[ProtoEnum(Name=@"banner", Value=35)]
+		banner = 35,
+		[ProtoEnum(Name=@"shenmishop", Value=36)]
+		shenmishop = 36,
+		[ProtoEnum(Name=@"growtask", Value=37)]
+		growtask = 37,
+		[ProtoEnum(Name=@"frag", Value=38)]
+		frag = 38,
+		[ProtoEnum(Name=@"badge", Value=39)]
+		badge = 39,
+		[ProtoEnum(Name=@"star", Value=40)]
+		star = 40,
+		[ProtoEnum(Name=@"starreward", Value=41)]
+		starreward = 41,
+		[ProtoEnum(Name=@"sevenday", Value=42)]
+		sevenday = 42,
+		[ProtoEnum(Name=@"guildbadge", Value=43)]
+		guildbadge = 43,
+		[ProtoEnum(Name=@"petinfo", Value=44)]
+		petinfo = 44,
+		[ProtoEnum(Name=@"petstarup", Value=45)]
+		petstarup = 45,
+		[ProtoEnum(Name=@"petlevellist", Value=46)]
+		petlevellist = 46,
+		[ProtoEnum(Name=@"challengebuff", Value=47)]
+		challengebuff = 47,
+		[ProtoEnum(Name=@"friendtask", Value=48)]
+		friendtask = 48,
+		[ProtoEnum(Name=@"friendgift", Value=49)]
+		friendgift = 49,
+		[ProtoEnum(Name=@"ladderlevellist", Value=50)]
+		ladderlevellist = 50,
+		[ProtoEnum(Name=@"ladderreward", Value=51)]
+		ladderreward = 51,
+		[ProtoEnum(Name=@"clawcoin", Value=52)]
+		clawcoin = 52,
+		[ProtoEnum(Name=@"claw", Value=53)]
+		claw = 53,
+		[ProtoEnum(Name=@"randgift", Value=54)]
+		randgift = 54,
+		[ProtoEnum(Name=@"loadingbg", Value=55)]
+		loadingbg = 55,
+		[ProtoEnum(Name=@"adv", Value=56)]
+		adv = 56,
+		[ProtoEnum(Name=@"wawarewardinfo", Value=57)]
+		wawarewardinfo = 57,
+		[ProtoEnum(Name=@"babyevol", Value=58)]
+		babyevol = 58,
+		[ProtoEnum(Name=@"babytask", Value=59)]
+		babytask = 59,
+		[ProtoEnum(Name=@"babylevellist", Value=60)]
+		babylevellist = 60,
+		[ProtoEnum(Name=@"invitetask", Value=61)]
+		invitetask = 61,
+		[ProtoEnum(Name=@"pictask", Value=62)]
+		pictask = 62,
 	}
 
 	[ProtoContract(Name=@"ChatContent")]

@@ -8520,6 +8520,111 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"ShopDetail")]
 	public partial class ShopDetail : IExtensible
 	{
+		private int _cid;
+		[ProtoMember(1, IsRequired=false, Name=@"cid", DataFormat=DataFormat.TwosComplement)]
+		public int cid
+		{
+			get { return this._cid; }
+			set { this._cid = value; }
+		}
+		private int _shopid;
+		[ProtoMember(2, IsRequired=false, Name=@"shopid", DataFormat=DataFormat.TwosComplement)]
+		public int shopid
+		{
+			get { return this._shopid; }
+			set { this._shopid = value; }
+		}
+		private int _shoptype;
+		[ProtoMember(3, IsRequired=false, Name=@"shoptype", DataFormat=DataFormat.TwosComplement)]
+		public int shoptype
+		{
+			get { return this._shoptype; }
+			set { this._shoptype = value; }
+		}
+		private int _classification;
+		[ProtoMember(4, IsRequired=false, Name=@"classification", DataFormat=DataFormat.TwosComplement)]
+		public int classification
+		{
+			get { return this._classification; }
+			set { this._classification = value; }
+		}
+		private string _name = "";
+		[ProtoMember(5, IsRequired=false, Name=@"name", DataFormat=DataFormat.Default)]
+		public string name
+		{
+			get { return this._name; }
+			set { this._name = value; }
+		}
+		private int _price;
+		[ProtoMember(6, IsRequired=false, Name=@"price", DataFormat=DataFormat.TwosComplement)]
+		public int price
+		{
+			get { return this._price; }
+			set { this._price = value; }
+		}
+		private int _moneytype;
+		[ProtoMember(7, IsRequired=false, Name=@"moneytype", DataFormat=DataFormat.TwosComplement)]
+		public int moneytype
+		{
+			get { return this._moneytype; }
+			set { this._moneytype = value; }
+		}
+		private int _discount;
+		[ProtoMember(8, IsRequired=false, Name=@"discount", DataFormat=DataFormat.TwosComplement)]
+		public int discount
+		{
+			get { return this._discount; }
+			set { this._discount = value; }
+		}
+		private bool _sale;
+		[ProtoMember(9, IsRequired=false, Name=@"sale", DataFormat=DataFormat.TwosComplement)]
+		public bool sale
+		{
+			get { return this._sale; }
+			set { this._sale = value; }
+		}
+		private long _cnt;
+		[ProtoMember(10, IsRequired=false, Name=@"cnt", DataFormat=DataFormat.TwosComplement)]
+		public long cnt
+		{
+			get { return this._cnt; }
+			set { this._cnt = value; }
+		}
+		private int _label;
+		[ProtoMember(11, IsRequired=false, Name=@"label", DataFormat=DataFormat.TwosComplement)]
+		public int label
+		{
+			get { return this._label; }
+			set { this._label = value; }
+		}
+		private int _viplevel;
+		[ProtoMember(12, IsRequired=false, Name=@"viplevel", DataFormat=DataFormat.TwosComplement)]
+		public int viplevel
+		{
+			get { return this._viplevel; }
+			set { this._viplevel = value; }
+		}
+		private bool _show;
+		[ProtoMember(13, IsRequired=false, Name=@"show", DataFormat=DataFormat.TwosComplement)]
+		public bool show
+		{
+			get { return this._show; }
+			set { this._show = value; }
+		}
+		private string _obtain = "";
+		[ProtoMember(14, IsRequired=false, Name=@"obtain", DataFormat=DataFormat.Default)]
+		public string obtain
+		{
+			get { return this._obtain; }
+			set { this._obtain = value; }
+		}
+		private int _orderid;
+		[ProtoMember(15, IsRequired=false, Name=@"orderid", DataFormat=DataFormat.TwosComplement)]
+		public int orderid
+		{
+			get { return this._orderid; }
+			set { this._orderid = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{

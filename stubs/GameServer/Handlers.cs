@@ -164,8 +164,9 @@ namespace GameServer
 					}
 					return res;
 				case PacketID2.GAME_BINFILE_VER:
-					// No server config file to update: the lists stay empty.
-					return New("CS_PacketBinFileVerRes");
+					return Tables.Versions();
+				case PacketID2.GAME_BINFILE_GET:
+					return Tables.Get(Read("CS_PacketBinFileReq", body).configtype);
 				case PacketID2.GAME_USERINFO_SELF:
 					if (this._account == null)
 					{

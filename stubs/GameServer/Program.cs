@@ -24,9 +24,13 @@ namespace GameServer
 		public static int Main(string[] args)
 		{
 			int port;
+			if (args.Length == 1 && args[0] == "--write-tables")
+			{
+				return Tables.WriteLocal(Path.Combine("Data", "Install", "Data"));
+			}
 			if (args.Length != 1 || !int.TryParse(args[0], out port))
 			{
-				Console.Error.WriteLine("usage: GameServer <port>");
+				Console.Error.WriteLine("usage: GameServer <port> | --write-tables");
 				return 2;
 			}
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);

@@ -28,7 +28,9 @@ namespace SevenZip.Compression.LZMA
 
 		public void Code(Stream inStream, Stream outStream, long inSize, long outSize, ICodeProgress progress)
 		{
-			using (LzmaStream lzma = new LzmaStream(this.properties, inStream, inSize, outSize))
+			// The SDK's decoder goes by outSize alone; told inSize, LzmaStream refuses an empty output
+			// whose stream still holds its five range-coder bytes.
+			using (LzmaStream lzma = new LzmaStream(this.properties, inStream, -1, outSize))
 			{
 				lzma.CopyTo(outStream);
 			}
