@@ -1,6 +1,7 @@
-// Stand-in for the game's table files. Each table's rows are authored as JSON, one file a table, named
-// by its member names: Tables/<key>.json for the server's tables (the keys of DataManager._serverDataLoaders)
-// and Tables/Local/<row type>.json for the client's own (Data/Install/Data/<row type>.bytes). A table file
+// Stand-in for the game's table files. Each table's rows are authored as JSON, one file a table, each
+// column under its C# member name ([] for no rows): Tables/<key>.json for the server's tables (the keys of
+// DataManager._serverDataLoaders) and Tables/Local/<row type>.json for the client's own
+// (Data/Install/Data/<row type>.bytes, written by --write-tables). A table file
 // is 4 header bytes (the CRC-32 of the rest), then protobuf-net's List<row type>, as ConfigLoader reads it;
 // the server sends its tables LZMA-compressed, as GameNetHandler.GetUpdateConfigRes decodes them.
 using System;
@@ -20,7 +21,7 @@ namespace GameServer
 		/// <summary>
 		/// The row type of each server table, by its configtype (UPDATE_CONFIG, named by the table's key).
 		/// </summary>
-		public static readonly Dictionary<UPDATE_CONFIG, Type> Server = new Dictionary<UPDATE_CONFIG, Type>
+		private static readonly Dictionary<UPDATE_CONFIG, Type> Server = new Dictionary<UPDATE_CONFIG, Type>
 		{
 			{ UPDATE_CONFIG.playerlevellist, typeof(PlayerLevelInfo) },
 			{ UPDATE_CONFIG.shop, typeof(ShopDetail) },
@@ -98,7 +99,7 @@ namespace GameServer
 		/// <summary>
 		/// protobuf-net's List of the rows of a JSON source.
 		/// </summary>
-		public static byte[] Rows(string json, Type row)
+		private static byte[] Rows(string json, Type row)
 		{
 			object rows = JsonSerializer.Deserialize(File.ReadAllText(json), typeof(List<>).MakeGenericType(row), Json);
 			MemoryStream ms = new MemoryStream();
