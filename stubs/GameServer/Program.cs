@@ -29,10 +29,22 @@ namespace GameServer
 				Console.Error.WriteLine("usage: GameServer <port>");
 				return 2;
 			}
+			Accept(Start(port), new State());
+			return 0;
+		}
+
+		/// <summary>Listens on 127.0.0.1:port; port 0 takes a free one, which the listener's LocalEndpoint tells.</summary>
+		public static TcpListener Start(int port)
+		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
-			Console.WriteLine("GameServer listening on 127.0.0.1:" + port);
-			State state = new State();
+			Console.WriteLine("GameServer listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+			return listener;
+		}
+
+		/// <summary>Serves each client that connects, on a thread of its own, with the one state; never returns.</summary>
+		public static void Accept(TcpListener listener, State state)
+		{
 			while (true)
 			{
 				TcpClient client = listener.AcceptTcpClient();

@@ -1,6 +1,8 @@
 // Stand-in for the Unity player: builds the game's first scene and registers the scenes it loads, then runs the
-// frame loop of the Unity stand-in. Usage: UnityPlayer [--data <folder>] [--seconds <n>]
+// frame loop of the Unity stand-in, taking the user's input as lines typed on its standard input (Do).
+// Usage: UnityPlayer [--data <folder>] [--seconds <n>]
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -73,15 +75,72 @@ public static class Player
 	}
 
 	/// <summary>Runs frames at the frame rate, in real time so the network and downloads keep pace, until the
-	/// time has passed or the game quits.</summary>
+	/// time has passed or the game quits. Lines typed on standard input are read on a thread of their own and
+	/// done between frames; after a "wait" the next lines wait for its time to pass.</summary>
 	public static void Run(float seconds)
 	{
+		ConcurrentQueue<string> lines = new ConcurrentQueue<string>();
+		Thread reader = new Thread(() =>
+		{
+			string line;
+			while ((line = Console.ReadLine()) != null) lines.Enqueue(line);
+		});
+		reader.IsBackground = true;
+		reader.Start();
 		Stopwatch clock = Stopwatch.StartNew();
+		float resume = 0f;
 		for (float t = 0; t < seconds && !PlayerLoop.QuitRequested; t += FrameTime)
 		{
-			PlayerLoop.Frame(FrameTime);
+			string line;
+			while (t >= resume && !PlayerLoop.QuitRequested && lines.TryDequeue(out line))
+				resume = t + Do(line);
+			PlayerInput.Frame(FrameTime);
 			int wait = (int)((t + FrameTime) * 1000 - clock.ElapsedMilliseconds);
 			if (wait > 0) Thread.Sleep(wait);
 		}
+	}
+
+	/// <summary>One typed line: click &lt;path&gt;, type &lt;path&gt; &lt;text&gt;, wait &lt;seconds&gt;, windows,
+	/// show &lt;path&gt; (what below it takes a tap or text), quit. Gives the seconds to wait before the next line.</summary>
+	public static float Do(string line)
+	{
+		line = line.Trim();
+		if (line.Length == 0) return 0f;
+		Console.WriteLine("[player] > " + line);
+		int sp = line.IndexOf(' ');
+		string command = sp < 0 ? line : line.Substring(0, sp), rest = sp < 0 ? "" : line.Substring(sp + 1).Trim();
+		try
+		{
+			switch (command)
+			{
+				case "click": PlayerInput.Click(rest); break;
+				case "type":
+					// Names may hold spaces: the path ends at the first space where the words before it name an object.
+					int end = rest.IndexOf(' ');
+					while (end >= 0 && PlayerInput.Lookup(rest.Substring(0, end)) == null) end = rest.IndexOf(' ', end + 1);
+					if (end < 0) PlayerInput.Type(rest, "");
+					else PlayerInput.Type(rest.Substring(0, end), rest.Substring(end + 1));
+					break;
+				case "wait": return float.Parse(rest, CultureInfo.InvariantCulture);
+				case "windows":
+					foreach (string name in PlayerInput.Windows()) Console.WriteLine("[player] open: " + name + " (" + PlayerInput.WindowPath(name) + ")");
+					break;
+				case "show":
+					foreach (string path in PlayerInput.Show(rest)) Console.WriteLine("[player]   " + path);
+					break;
+				case "quit": Application.Quit(); break;
+				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, wait <seconds>, windows, show <path>, quit"); break;
+			}
+		}
+		catch (Exception e) when (e is ArgumentException || e is FormatException)
+		{
+			Console.WriteLine("[player] " + e.Message);
+		}
+		catch (Exception e)
+		{
+			// As in Unity, what the game's own code throws is logged and the frames go on.
+			UnityEngine.Debug.LogException(e);
+		}
+		return 0f;
 	}
 }

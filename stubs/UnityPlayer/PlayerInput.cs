@@ -1,0 +1,114 @@
+// Stand-in for the Unity player: the user's input as the device gives it (a tap on an object, text typed into an
+// input) and the game's windows that are open. The player's typed lines and the start tests
+// (tests/Game.Tests/StartHarness.cs) both act through here.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+public static class PlayerInput
+{
+	// The windows UIManager has made, by name; read only, to tell which are open.
+	private static readonly FieldInfo s_Windows = typeof(BELROREN.UIManager).GetField("_windows", BindingFlags.NonPublic | BindingFlags.Static);
+	private static List<string> s_Open = new List<string>();
+
+	/// <summary>Every window that opened since the start, in order (a window opened again is listed again).</summary>
+	public static readonly List<string> Opened = new List<string>();
+
+	/// <summary>The active object at a path under the scene roots ("NormalUI/LoginWindow/Mask/..."); unlike
+	/// Transform.Find it adds no child to a blank object. Null when there is none.</summary>
+	public static GameObject Lookup(string path)
+	{
+		string[] parts = path.Trim('/').Split('/');
+		GameObject go = GameObject.Find("/" + parts[0]);
+		for (int i = 1; go != null && i < parts.Length; i++)
+		{
+			Transform t = go.transform;
+			go = null;
+			for (int c = 0; c < t.childCount && go == null; c++)
+				if (t.GetChild(c).name == parts[i]) go = t.GetChild(c).gameObject;
+		}
+		return go != null && go.activeInHierarchy ? go : null;
+	}
+
+	private static GameObject Find(string path)
+	{
+		GameObject go = Lookup(path);
+		if (go == null) throw new ArgumentException("no active object at " + path);
+		return go;
+	}
+
+	/// <summary>A tap on the object, as NGUI's camera sends it: OnPress(true), OnPress(false), OnClick, which its
+	/// UIButton, UIToggle, UIEventListener and scripts take.</summary>
+	public static void Click(string path)
+	{
+		GameObject go = Find(path);
+		if (!Takes(go, "OnClick") && !Takes(go, "OnPress")) throw new ArgumentException(path + " takes no tap");
+		go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+		go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+		go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+	}
+
+	/// <summary>Text typed into the object's UIInput (its onChange runs), then submitted (its onSubmit runs).</summary>
+	public static void Type(string path, string text)
+	{
+		UIInput input = Find(path).GetComponent<UIInput>();
+		if (input == null) throw new ArgumentException("no UIInput at " + path);
+		input.value = text;
+		input.Submit();
+	}
+
+	private static bool Takes(GameObject go, string message)
+	{
+		foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+			for (Type t = b.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+				if (t.GetMember(message, MemberTypes.Method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Length > 0) return true;
+		return false;
+	}
+
+	/// <summary>The active objects below the path that take a tap or typed text, by their paths.</summary>
+	public static List<string> Show(string path)
+	{
+		List<string> found = new List<string>();
+		foreach (Transform t in Find(path).GetComponentsInChildren<Transform>())
+			if (Takes(t.gameObject, "OnClick") || Takes(t.gameObject, "OnPress") || t.GetComponent<UIInput>() != null) found.Add(PathOf(t));
+		return found;
+	}
+
+	public static string PathOf(Transform t)
+	{
+		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+	}
+
+	/// <summary>The windows open now, by name.</summary>
+	public static List<string> Windows()
+	{
+		List<string> open = new List<string>();
+		foreach (KeyValuePair<string, UIWindow> w in (Dictionary<string, UIWindow>)s_Windows.GetValue(null))
+			if (w.Value.IsOpen()) open.Add(w.Key);
+		return open;
+	}
+
+	/// <summary>The path of an open window's root object.</summary>
+	public static string WindowPath(string name)
+	{
+		UIWindow w = BELROREN.UIManager.GetWindow(name);
+		return w == null || w.Root == null ? "" : PathOf(w.Root.transform);
+	}
+
+	/// <summary>One frame of the frame loop, then a line for each window that opened or closed in it.</summary>
+	public static void Frame(float deltaTime)
+	{
+		PlayerLoop.Frame(deltaTime);
+		List<string> now = Windows();
+		foreach (string name in s_Open)
+			if (!now.Contains(name)) Console.WriteLine("[player] window closed: " + name);
+		foreach (string name in now)
+			if (!s_Open.Contains(name))
+			{
+				Console.WriteLine("[player] window opened: " + name + " (" + WindowPath(name) + ")");
+				Opened.Add(name);
+			}
+		s_Open = now;
+	}
+}
