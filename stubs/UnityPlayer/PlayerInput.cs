@@ -52,10 +52,11 @@ public static class PlayerInput
 	/// <summary>Text typed into the object's UIInput (its onChange runs), then submitted (its onSubmit runs).</summary>
 	public static void Type(string path, string text)
 	{
-		UIInput input = Find(path).GetComponent<UIInput>();
-		if (input == null) throw new ArgumentException("no UIInput at " + path);
-		input.value = text;
-		input.Submit();
+		// GetComponents, as GetComponent would add an empty one to a blank object.
+		UIInput[] input = Find(path).GetComponents<UIInput>();
+		if (input.Length == 0) throw new ArgumentException("no UIInput at " + path);
+		input[0].value = text;
+		input[0].Submit();
 	}
 
 	private static bool Takes(GameObject go, string message)
@@ -71,7 +72,7 @@ public static class PlayerInput
 	{
 		List<string> found = new List<string>();
 		foreach (Transform t in Find(path).GetComponentsInChildren<Transform>())
-			if (Takes(t.gameObject, "OnClick") || Takes(t.gameObject, "OnPress") || t.GetComponent<UIInput>() != null) found.Add(PathOf(t));
+			if (Takes(t.gameObject, "OnClick") || Takes(t.gameObject, "OnPress") || t.GetComponents<UIInput>().Length > 0) found.Add(PathOf(t));
 		return found;
 	}
 
