@@ -91,11 +91,24 @@ function LuaConfigsToDictionary(configname, dic)
 	end
 end
 
+-- The row as a Lua table of its protobuf members, by their C# names.
+local function asTable(config, row)
+	local t = {}
+	local fields = Model:Add(config.type, true):GetFields()
+	for i = 0, fields.Length - 1 do
+		local member = fields[i].Member
+		t[member.Name] = member:GetValue(row)
+	end
+	return t
+end
+
+-- A list of LuaTable takes the rows as Lua tables, any other list the rows themselves.
 function LuaConfigsToList(configname, list)
 	local config = configs[configname]
 	if config ~= nil then
+		local takesTables = list:GetType().Name == "LuaTableList"
 		for _, row in ipairs(config.rows) do
-			list:Add(row)
+			list:Add(takesTables and asTable(config, row) or row)
 		end
 	end
 end

@@ -68,7 +68,8 @@ namespace UnityEngine
 			get
 			{
 				if (!m_Playing) return false;
-				if (!loop && Elapsed >= Length) m_Playing = false;
+				// A sound started in this frame plays at least until the time moves on, even a blank clip.
+				if (!loop && Elapsed >= Length && Time.unscaledTime > m_StartedAt) m_Playing = false;
 				return m_Playing;
 			}
 		}

@@ -48,13 +48,23 @@ namespace UnityEngine
 		internal static Object LoadAsset(string path, Type type, bool anyExtension)
 		{
 			if (type == null) type = typeof(Object);
-			string key = type.FullName + "|" + path;
+			string key = type.FullName + "|" + PlayerLoop.DataRoot + "|" + path;
 			Object cached;
 			if (s_Cache.TryGetValue(key, out cached) && cached != null) return cached;
 			string file = FindFile(path, anyExtension);
 			Object asset = Create(type, file, Path.GetFileNameWithoutExtension(path));
 			if (asset != null) s_Cache[key] = asset;
 			return asset;
+		}
+
+		private static Type ScriptNamed(string name)
+		{
+			foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type t = assembly.GetType(name, false);
+				if (t != null && typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract) return t;
+			}
+			return null;
 		}
 
 		private static Object Create(Type type, string file, string name)
@@ -69,6 +79,9 @@ namespace UnityEngine
 			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 			{
 				GameObject go = GameObject.Placeholder(name);
+				// A prefab carries the game's script of its own name, as the UI prefabs (TopUI, MiddleUI, ...) do.
+				Type script = ScriptNamed(name);
+				if (script != null) go.AddComponent(script);
 				return type == typeof(Object) || type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
 			}
 			Object o;

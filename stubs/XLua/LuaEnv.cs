@@ -184,9 +184,15 @@ __xlua_find_type, __xlua_builtin, __xlua_custom = nil, nil, nil
 			return null;
 		}
 
-		/// <summary>A C# value as Lua takes it: the game's LuaTable and LuaFunction handles give their Lua value.</summary>
+		/// <summary>A C# value as Lua takes it: the game's LuaTable and LuaFunction handles give their Lua value, a
+		/// list of LuaTable takes the Lua tables added to it.</summary>
 		internal object ToLua(object value)
 		{
+			List<LuaTable> tables = value as List<LuaTable>;
+			if (tables != null)
+			{
+				return new LuaTableList(this, tables);
+			}
 			LuaTable table = value as LuaTable;
 			if (table != null)
 			{
@@ -247,6 +253,28 @@ __xlua_find_type, __xlua_builtin, __xlua_custom = nil, nil, nil
 		{
 			ObjectTranslatorPool.Instance.Remove(this.rawL);
 			this.lua.Dispose();
+		}
+	}
+
+	/// <summary>
+	/// A C# list of LuaTable as Lua sees it: xLua hands a Lua table passed to a LuaTable parameter over as that
+	/// table, so Add takes a Lua table.
+	/// </summary>
+	public class LuaTableList
+	{
+		private readonly LuaEnv env;
+
+		private readonly List<LuaTable> list;
+
+		internal LuaTableList(LuaEnv env, List<LuaTable> list)
+		{
+			this.env = env;
+			this.list = list;
+		}
+
+		public void Add(NLua.LuaTable table)
+		{
+			this.list.Add(new LuaTable(this.env, table));
 		}
 	}
 }

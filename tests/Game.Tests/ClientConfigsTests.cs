@@ -8,6 +8,12 @@ using Xunit;
 // ClientConfigs as the game reads it: the ClientConfig table of DataManager, then the server list JSON.
 public class ClientConfigsTests
 {
+    // The game's singletons are process-wide: each test starts from none, as the start harness leaves them.
+    public ClientConfigsTests()
+    {
+        StartHarness.Reset();
+    }
+
     private static DataHash<ClientConfig> Table(params string[] idValue)
     {
         List<ClientConfig> rows = new List<ClientConfig>();

@@ -15,12 +15,21 @@ using Xunit;
 // The core's own classes as the game joins them: Game's Lua loader, UIManager, ClientMsgDispatcher.
 public class CoreTests
 {
-    // Game.Awake gives the client its TCPClient before the managers start; no Lua script is here to
-    // define the extra-config loader that DataManager calls after its tables.
+    // The game's singletons are process-wide: each test starts from none, as the start harness leaves them.
+    public CoreTests()
+    {
+        StartHarness.Reset();
+    }
+
+    // Game.Awake starts Lua.Main and gives the client its TCPClient before the managers start; the
+    // data folder is a new one holding Lua.Main and no table, so each test loads the tables it needs.
     internal static void AsGameAwake()
     {
+        string root = NewDataRoot();
+        Directory.CreateDirectory(Path.Combine(root, "Lua"));
+        File.Copy(Path.Combine(LuaTests.DataFolder, "Lua", "Main.lua"), Path.Combine(root, "Lua", "Main.lua"));
+        LuaTests.StartLua();
         Singleton<Client>.Instance._tcpClient = new TCPClient();
-        BELROREN.Lua.CSharpCallLuaFunctions.LoadExtraLocalConfigs = () => null;
     }
 
     private static string NewDataRoot()
@@ -64,7 +73,6 @@ public class CoreTests
     [Fact]
     public void UIManagerOpensWindowByNameFindsItOpenAndClosesIt()
     {
-        NewDataRoot();
         AsGameAwake();
         GameObject normalUI = new GameObject("NormalUI");
         WindowConfig config = new WindowConfig();

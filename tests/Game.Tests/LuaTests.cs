@@ -14,11 +14,17 @@ using Xunit;
 // The Lua layer as Game.Awake starts it: Lua.Main from Data/Lua through Game's loader, then Init.
 public class LuaTests
 {
+    // The game's singletons are process-wide: each test starts from none, as the start harness leaves them.
+    public LuaTests()
+    {
+        StartHarness.Reset();
+    }
+
     internal static readonly string DataFolder = Path.GetFullPath(Path.Combine(System.AppContext.BaseDirectory, "../../../../../Data"));
 
+    // Lua.Main from the data folder that resource loads read.
     internal static void StartLua()
     {
-        PlayerLoop.DataRoot = DataFolder;
         Game game = (Game)RuntimeHelpers.GetUninitializedObject(typeof(Game));
         MethodInfo loader = typeof(Game).GetMethod("LuaLoader", BindingFlags.Instance | BindingFlags.NonPublic);
         Game.luaenv = new LuaEnv();
@@ -30,6 +36,7 @@ public class LuaTests
     [Fact]
     public void TableFileDecodedInLuaComesBackByKeyAndByIndex()
     {
+        PlayerLoop.DataRoot = DataFolder;
         StartLua();
         DataHash<WindowConfig> byKey = new DataHash<WindowConfig>("winName");
         DataVector<WindowConfig> byIndex = new DataVector<WindowConfig>();
@@ -50,6 +57,7 @@ public class LuaTests
     [Fact]
     public void LuaHandlerRegisteredForAServerMessageRunsWhenItArrives()
     {
+        PlayerLoop.DataRoot = DataFolder;
         StartLua();
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();

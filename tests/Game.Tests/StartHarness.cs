@@ -83,6 +83,26 @@ public sealed class StartHarness : IDisposable
         }
     }
 
+    /// <summary>Registers the account, logs in with it and enters the first server, as a user does from the login
+    /// window, unless the game is in the hall (the community) already.</summary>
+    public void EnterHall(string name, string password = "pw")
+    {
+        if (Windows.Contains("CommunityWindow"))
+        {
+            return;
+        }
+        Until(() => Windows.Contains("LoginWindow"));
+        Click("NormalUI/LoginWindow/Mask/Board/Bottom/Register_Button");
+        Until(() => Windows.Contains("RegisterAccountWindow"));
+        Type("NormalUI/RegisterAccountWindow/Mask/Board/Information/Username_Input", name);
+        Type("NormalUI/RegisterAccountWindow/Mask/Board/Information/Password_Input", password);
+        Type("NormalUI/RegisterAccountWindow/Mask/Board/Information/Confirm_Input", password);
+        Click("NormalUI/RegisterAccountWindow/Mask/Board/Bottom/Register_Button");
+        Until(() => Windows.Contains("FirstWindow") && Singleton<ClientConfigs>.Instance.serverList.Count > 0);
+        Click("NormalUI/FirstWindow/Mask/Right/Button_Start");
+        Until(() => Windows.Contains("CommunityWindow"));
+    }
+
     /// <summary>The windows open now, by name.</summary>
     public List<string> Windows
     {
@@ -113,7 +133,7 @@ public sealed class StartHarness : IDisposable
         Reset();
     }
 
-    private static void Reset()
+    internal static void Reset()
     {
         BindingFlags statics = BindingFlags.NonPublic | BindingFlags.Static;
         // Destroying the Game object closes its connection and its Lua (Game.OnDestroy).
@@ -138,5 +158,11 @@ public sealed class StartHarness : IDisposable
         }
         PlayerInput.Opened.Clear();
         PlayerLoop.QuitRequested = false;
+        // The Lua functions the C# code calls belong to the Lua of the game that is gone.
+        foreach (FieldInfo f in typeof(BELROREN.Lua.CSharpCallLuaFunctions).GetFields(BindingFlags.Public | BindingFlags.Static))
+        {
+            f.SetValue(null, null);
+        }
+        Game.luaenv = null;
     }
 }
