@@ -530,7 +530,7 @@ public class HallWindow : UIWindow
 
     protected void OnClickCreate(GameObject go)
     {
-        if (_roomkind == ROOMKIND.ROOMKIND_DANCE)
+        if (_roomkind == ROOMKIND.ROOMKIND_NORMAL)
             UIManager.OpenWindow("CreateDanceRoomWindow", _roomkind);
         else if (_roomkind == ROOMKIND.ROOMKIND_KTV)
             UIManager.OpenWindow("CreateKTVRoomWindow", _roomkind);
@@ -554,7 +554,7 @@ public class HallWindow : UIWindow
         var preroom = _roomInfoDatas.Find(room => room.roomno == roomid);
         if (preroom != null)
         {
-            if (_roomkind == ROOMKIND.ROOMKIND_DANCE)
+            if (_roomkind == ROOMKIND.ROOMKIND_NORMAL)
             {
                 // Only dance rooms refuse entry while a game is running; other kinds can be joined
                 // in any state.
@@ -585,7 +585,7 @@ public class HallWindow : UIWindow
     protected void OnClickFastJoin(GameObject go)
     {
         // Dance halls pick a mode in FastJoinWindow first, which answers through OnFastJoinEnter.
-        if (_roomkind == ROOMKIND.ROOMKIND_DANCE)
+        if (_roomkind == ROOMKIND.ROOMKIND_NORMAL)
         {
             BELROREN.UIManager.OpenWindow("FastJoinWindow");
             return;

@@ -122,6 +122,34 @@ public partial class Room
     }
 
     /// <summary>
+    /// The room's scene is loaded: its stage is the room's, its roles are placed from the slot list, and the
+    /// room's waiting window opens.
+    /// </summary>
+    public void EnterRoomSceneFinish()
+    {
+        if (__Hitfix0_EnterRoomSceneFinish != null)
+        {
+            __Hitfix0_EnterRoomSceneFinish(__Hitfix_xluaStateTable);
+            return;
+        }
+        _scene = SceneManager.Instance.CurrentController;
+        enterRoomFinish = true;
+        GetRoomSlotReq(true);
+        if (roomkind == ROOMKIND.ROOMKIND_KTV)
+        {
+            UIManager.OpenWindow("SingWattingWindow");
+        }
+        else if (roomkind == ROOMKIND.ROOMKIND_SNS)
+        {
+            UIManager.OpenWindow("CarnivalWindow");
+        }
+        else
+        {
+            UIManager.OpenWindow("DanceWaitingWindow");
+        }
+    }
+
+    /// <summary>
     /// A random song of the mode at the room's difficulty.
     /// </summary>
     public static void RandMusicReq(GAMEMODE mode)

@@ -774,8 +774,8 @@ namespace BELROREN
 		ROOMKIND_LADDER = 10,
 		[ProtoEnum(Name=@"ROOMKIND_NEW", Value=11)]
 		ROOMKIND_NEW = 11,
-		[ProtoEnum(Name=@"ROOMKIND_NORMAL", Value=12)]
-		ROOMKIND_NORMAL = 12,
+		[ProtoEnum(Name=@"ROOMKIND_NORMAL", Value=0)]
+		ROOMKIND_NORMAL = 0,
 		[ProtoEnum(Name=@"ROOMKIND_OFFICIAL", Value=13)]
 		ROOMKIND_OFFICIAL = 13,
 		[ProtoEnum(Name=@"ROOMKIND_SHOW", Value=14)]

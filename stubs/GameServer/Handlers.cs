@@ -101,7 +101,6 @@ namespace GameServer
 			switch (id2)
 			{
 				case PacketID2.LOGIN_PING:
-				case PacketID2.GAME_SETINLOBBY:
 				case PacketID2.CHAT_POSITION:
 					return true;
 				case PacketID2.LOGIN_KEY:
@@ -228,13 +227,11 @@ namespace GameServer
 					return New("CS_PacketAmIZhuboRes");
 				case PacketID2.GAME_SYSTEM_NOTICE:
 					return New("CS_PacketSystemNoticeRes");
-				case PacketID2.GAME_ROOM_LIST:
-					// No request on the path opens a room: the hall's list is empty.
-					return New("CS_PacketRoomlistRes");
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
+				default:
+					return Rooms.Build(this, this._account, id2, body);
 			}
-			return null;
 		}
 	}
 }

@@ -64,6 +64,7 @@ namespace GameServer
 			using (client)
 			{
 				NetworkStream stream = client.GetStream();
+				Rooms.Live(session, stream);
 				byte[] head = new byte[4];
 				try
 				{
@@ -78,16 +79,7 @@ namespace GameServer
 						object res = session.Answer(ids.id1, ids.id2, body);
 						if (res != null)
 						{
-							MemoryStream ms = new MemoryStream();
-							ms.Position = 4;
-							Serializer.NonGeneric.Serialize(ms, res);
-							byte[] frame = ms.ToArray();
-							int len = frame.Length - 4;
-							frame[0] = (byte)(len >> 24);
-							frame[1] = (byte)(len >> 16);
-							frame[2] = (byte)(len >> 8);
-							frame[3] = (byte)len;
-							stream.Write(frame, 0, frame.Length);
+							Rooms.Write(stream, res);
 						}
 					}
 				}
@@ -96,6 +88,7 @@ namespace GameServer
 					Console.WriteLine("connection dropped: " + e.Message);
 				}
 			}
+			Rooms.Live(session, null);
 			Console.WriteLine("client disconnected");
 		}
 

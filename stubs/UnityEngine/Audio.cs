@@ -68,7 +68,8 @@ namespace UnityEngine
 			get
 			{
 				if (!m_Playing) return false;
-				if (!loop && Elapsed >= Length) m_Playing = false;
+				// A blank clip (its art is not here) has no length: it plays on until stopped.
+				if (!loop && Length > 0f && Elapsed >= Length) m_Playing = false;
 				return m_Playing;
 			}
 		}

@@ -49,7 +49,7 @@ public static class Player
 		{
 			new GameObject("LoadTemp").AddComponent<LoadTemp>();
 		});
-		PlayerLoop.RegisterScene("*", () =>
+		Action stage = () =>
 		{
 			GameObject scene = new GameObject("Scene");
 			scene.SetActive(false);
@@ -57,6 +57,22 @@ public static class Player
 			controller.sceneCamera = controller.fixCamera = controller.sceneCameraTeam = controller.fixCameraTeam = controller.singCamera = controller.singFixCamera = new GameObject("Camera").AddComponent<Camera>();
 			controller.sceneCamera.transform.SetParent(scene.transform);
 			scene.SetActive(true);
+		};
+		PlayerLoop.RegisterScene("*", stage);
+		// The community's stage holds the buildings whose taps open the halls (their BuildingName).
+		PlayerLoop.RegisterScene("Community2", () =>
+		{
+			stage();
+			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow })
+			{
+				GameObject building = new GameObject(hall.ToString().Replace("Window", ""));
+				building.SetActive(false);
+				BuildingName name = building.AddComponent<BuildingName>();
+				name.buildingName = building.name;
+				name.building = building;
+				name.action = hall;
+				building.SetActive(true);
+			}
 		});
 
 		GameObject start = new GameObject("GameStart");
