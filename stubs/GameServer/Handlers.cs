@@ -42,6 +42,9 @@ namespace GameServer
 			this._state = state;
 		}
 
+		public State State { get { return this._state; } }
+		public Account Account { get { return this._account; } }
+
 		// Messages are made by name from the game assembly, so one whose class is not yet in the build
 		// leaves only its own request unanswered.
 		private static dynamic New(string name)
@@ -204,7 +207,7 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no pet, quest progress, friends or song stars yet: these lists stay empty.
+				// The role has no pet, quest progress or song stars yet: these lists stay empty (friends: Social.cs).
 				case PacketID2.ITEM_PET_INFO:
 					return New("CS_PacketPetInfoRes");
 				case PacketID2.QUEST_INFO:
@@ -213,10 +216,6 @@ namespace GameServer
 					return New("CS_PacketGrowTaskInfoRes");
 				case PacketID2.QUEST_ACH_INFO:
 					return New("CS_PacketAchInfoRes");
-				case PacketID2.SOCIAL_FRIEND_LIST:
-					return New("CS_PacketFriendListRes");
-				case PacketID2.SOCIAL_BLACK_LIST:
-					return New("CS_PacketBlackListRes");
 				case PacketID2.ROOM_STARINFO:
 					return New("CS_PacketStarInfoRes");
 				case PacketID2.SOCIAL_INVITE_MASK:
@@ -233,7 +232,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 			}
-			return null;
+			return Social.Build(this, id2, body);
 		}
 	}
 }

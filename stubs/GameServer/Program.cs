@@ -60,6 +60,7 @@ namespace GameServer
 			using (client)
 			{
 				NetworkStream stream = client.GetStream();
+				Social.Online(session, stream);
 				byte[] head = new byte[4];
 				try
 				{
@@ -83,7 +84,7 @@ namespace GameServer
 							frame[1] = (byte)(len >> 16);
 							frame[2] = (byte)(len >> 8);
 							frame[3] = (byte)len;
-							stream.Write(frame, 0, frame.Length);
+							lock (stream) stream.Write(frame, 0, frame.Length);
 						}
 					}
 				}
@@ -92,6 +93,7 @@ namespace GameServer
 					Console.WriteLine("connection dropped: " + e.Message);
 				}
 			}
+			Social.Offline(session);
 			Console.WriteLine("client disconnected");
 		}
 

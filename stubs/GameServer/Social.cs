@@ -1,0 +1,252 @@
+// Stand-in for the game's server: chat (relayed to the other players' sessions), friends and the black list.
+// Keeps the sessions that are connected (Online/Offline, from Program.Serve) to deliver to other clients, and per
+// role (by usersn) who it follows and whom it black-lists.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public class SocialData
+	{
+		public List<int> Friends = new List<int>();
+		public List<int> Black = new List<int>();
+	}
+
+	public static class Social
+	{
+		private static readonly Dictionary<Session, NetworkStream> s_Online = new Dictionary<Session, NetworkStream>();
+		private static readonly ConditionalWeakTable<State, Dictionary<int, SocialData>> s_Data = new ConditionalWeakTable<State, Dictionary<int, SocialData>>();
+
+		public static void Online(Session session, NetworkStream stream)
+		{
+			lock (s_Online) s_Online[session] = stream;
+		}
+
+		public static void Offline(Session session)
+		{
+			lock (s_Online) s_Online.Remove(session);
+		}
+
+		public static SocialData Of(State state, int usersn)
+		{
+			Dictionary<int, SocialData> all = s_Data.GetOrCreateValue(state);
+			SocialData data;
+			if (!all.TryGetValue(usersn, out data))
+			{
+				all[usersn] = data = new SocialData();
+			}
+			return data;
+		}
+
+		/// <summary>Sends a message to every connected role of the state that the filter takes.</summary>
+		private static void Push(State state, object msg, Func<Account, bool> to)
+		{
+			MemoryStream ms = new MemoryStream();
+			ms.Position = 4;
+			Serializer.NonGeneric.Serialize(ms, msg);
+			byte[] frame = ms.ToArray();
+			int len = frame.Length - 4;
+			frame[0] = (byte)(len >> 24);
+			frame[1] = (byte)(len >> 16);
+			frame[2] = (byte)(len >> 8);
+			frame[3] = (byte)len;
+			List<NetworkStream> streams = new List<NetworkStream>();
+			lock (s_Online)
+			{
+				foreach (KeyValuePair<Session, NetworkStream> s in s_Online)
+				{
+					if (s.Key.State == state && s.Key.Account != null && to(s.Key.Account))
+					{
+						streams.Add(s.Value);
+					}
+				}
+			}
+			foreach (NetworkStream stream in streams)
+			{
+				try
+				{
+					lock (stream) stream.Write(frame, 0, frame.Length);
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine("notice not delivered: " + e.Message);
+				}
+			}
+		}
+
+		private static Account Find(State state, int usersn)
+		{
+			foreach (Account a in state.Accounts.Values)
+			{
+				if (a.Usersn == usersn)
+				{
+					return a;
+				}
+			}
+			return null;
+		}
+
+		private static FriendInfo Info(State state, int self, Account of)
+		{
+			FriendInfo info = new FriendInfo();
+			info.usersn = of.Usersn;
+			info.name = of.Nick;
+			info.level = 1;
+			info.headiconurl = "";
+			info.md5 = "";
+			info.status = USER_STATUS.USER_STATUS_ONLINE;
+			info.isfriend = Of(state, of.Usersn).Friends.Contains(self);
+			return info;
+		}
+
+		/// <summary>The answer to a chat, friend or black-list request; null when the request is none of these.</summary>
+		public static object Build(Session session, PacketID2 id2, byte[] body)
+		{
+			State state = session.State;
+			Account acc = session.Account;
+			if (acc == null)
+			{
+				return null;
+			}
+			SocialData mine = Of(state, acc.Usersn);
+			switch (id2)
+			{
+				case PacketID2.CHAT_LOBBY:
+				case PacketID2.CHAT_XIAOLABA:
+				case PacketID2.CHAT_DALABA:
+				case PacketID2.CHAT_PRIVATE:
+					return Chat(state, acc, id2, Serializer.Deserialize<CS_PacketChatPrivateReq>(new MemoryStream(body)));
+				case PacketID2.SOCIAL_FRIEND_LIST:
+				{
+					CS_PacketFriendListRes res = new CS_PacketFriendListRes();
+					foreach (int sn in mine.Friends)
+					{
+						res.info.Add(Info(state, acc.Usersn, Find(state, sn)));
+					}
+					res.ifan_cnt = mine.Friends.Count;
+					foreach (Account a in state.Accounts.Values)
+					{
+						if (Of(state, a.Usersn).Friends.Contains(acc.Usersn))
+						{
+							res.myfan_cnt++;
+						}
+					}
+					res.res = ret_error_code.SUCCESS;
+					return res;
+				}
+				case PacketID2.SOCIAL_BLACK_LIST:
+				{
+					CS_PacketBlackListRes res = new CS_PacketBlackListRes();
+					foreach (int sn in mine.Black)
+					{
+						res.info.Add(Info(state, acc.Usersn, Find(state, sn)));
+					}
+					res.res = ret_error_code.SUCCESS;
+					return res;
+				}
+				case PacketID2.SOCIAL_FRIEND_ADD:
+				{
+					CS_PacketFriendAddReq req = Serializer.Deserialize<CS_PacketFriendAddReq>(new MemoryStream(body));
+					CS_PacketFriendAddRes res = new CS_PacketFriendAddRes();
+					res.usersn = req.usersn;
+					res.res = mine.Friends.Contains(req.usersn) ? ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY : ret_error_code.NONE;
+					Account other = Find(state, req.usersn);
+					if (other != null && other != acc && !mine.Friends.Contains(req.usersn))
+					{
+						// Adding someone who follows us back is the accept: both lists then mark the other a friend.
+						mine.Friends.Add(req.usersn);
+						mine.Black.Remove(req.usersn);
+						res.info = Info(state, acc.Usersn, other);
+						res.res = ret_error_code.SUCCESS;
+						CS_PacketFriendAddNoticeRes notice = new CS_PacketFriendAddNoticeRes();
+						notice.id1 = PacketID.SOCIAL_PROTOCOL;
+						notice.id2 = PacketID2.SOCIAL_FRIEND_ADD_NOTICE;
+						notice.usersn = acc.Usersn;
+						notice.nick = acc.Nick;
+						Push(state, notice, a => a == other);
+					}
+					return res;
+				}
+				case PacketID2.SOCIAL_FRIEND_DEL:
+				{
+					CS_PacketFriendDelReq req = Serializer.Deserialize<CS_PacketFriendDelReq>(new MemoryStream(body));
+					CS_PacketFriendDelRes res = new CS_PacketFriendDelRes();
+					res.usersn = req.usersn;
+					res.res = mine.Friends.Remove(req.usersn) ? ret_error_code.SUCCESS : ret_error_code.NONE;
+					return res;
+				}
+				case PacketID2.SOCIAL_BLACKLIST_ADD:
+				case PacketID2.SOCIAL_BLACKLIST_DEL:
+				{
+					CS_PacketBlackListAddReq req = Serializer.Deserialize<CS_PacketBlackListAddReq>(new MemoryStream(body));
+					Account other = Find(state, req.usersn);
+					bool done = other != null && other != acc;
+					if (id2 == PacketID2.SOCIAL_BLACKLIST_DEL)
+					{
+						CS_PacketBlackListDelRes del = new CS_PacketBlackListDelRes();
+						del.usersn = req.usersn;
+						del.res = done && mine.Black.Remove(req.usersn) ? ret_error_code.SUCCESS : ret_error_code.NONE;
+						return del;
+					}
+					CS_PacketBlackListAddRes res = new CS_PacketBlackListAddRes();
+					res.usersn = req.usersn;
+					res.res = ret_error_code.NONE;
+					if (done && !mine.Black.Contains(req.usersn))
+					{
+						// A black-listed role leaves the friend list, as the client's own handler does.
+						mine.Black.Add(req.usersn);
+						mine.Friends.Remove(req.usersn);
+						res.info = Info(state, acc.Usersn, other);
+						res.res = ret_error_code.SUCCESS;
+					}
+					return res;
+				}
+				case PacketID2.SOCIAL_SEARCH_USER:
+				{
+					CS_PacketSearchUserReq req = Serializer.Deserialize<CS_PacketSearchUserReq>(new MemoryStream(body));
+					CS_PacketSearchUserRes res = new CS_PacketSearchUserRes();
+					Account other = Find(state, req.usersn);
+					res.res = other == null ? ret_error_code.NONE : ret_error_code.SUCCESS;
+					if (other != null)
+					{
+						res.info = Info(state, acc.Usersn, other);
+					}
+					return res;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// A line to the lobby (every role), a horn (every role) or one role (private): each that has not
+		/// black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer.
+		/// </summary>
+		private static object Chat(State state, Account acc, PacketID2 id2, CS_PacketChatPrivateReq req)
+		{
+			string name = id2 == PacketID2.CHAT_LOBBY ? "Lobby" : id2 == PacketID2.CHAT_XIAOLABA ? "Xiaolaba" : id2 == PacketID2.CHAT_DALABA ? "Dalaba" : "Private";
+			dynamic res = Activator.CreateInstance(typeof(TCPClient).Assembly.GetType("BELROREN.CS_PacketChat" + name + "Res"));
+			res.id1 = PacketID.CHAT_PROTOCOL;
+			res.id2 = id2;
+			if (string.IsNullOrEmpty(req.content) || (id2 == PacketID2.CHAT_PRIVATE && Find(state, req.targetsn) == null))
+			{
+				res.res = ret_error_code.NONE;
+				return res;
+			}
+			res.res = ret_error_code.ERROR_CHAT_NOTICE;
+			res.content = req.content;
+			res.type = req.type;
+			res.sourcesn = acc.Usersn;
+			res.sourcenick = acc.Nick;
+			res.level = 1;
+			res.url = "";
+			res.urlmd5 = "";
+			Push(state, res, (Func<Account, bool>)(a => a != acc && !Of(state, a.Usersn).Black.Contains(acc.Usersn) && (id2 != PacketID2.CHAT_PRIVATE || a.Usersn == req.targetsn)));
+			return res;
+		}
+	}
+}
