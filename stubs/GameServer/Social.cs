@@ -116,6 +116,9 @@ namespace GameServer
 			SocialData mine = Of(state, acc.Usersn);
 			switch (id2)
 			{
+				case PacketID2.CHAT_LEAVEMSG:
+					// No private line is kept for a role that was away: nothing to send back.
+					return true;
 				case PacketID2.CHAT_LOBBY:
 				case PacketID2.CHAT_XIAOLABA:
 				case PacketID2.CHAT_DALABA:

@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using BELROREN;
+using ProtoBuf;
+using Xunit;
+
+// Chat and friends between the player's game (the start harness) and a second player, a plain TCP client on the
+// same server stand-in that speaks the framing and keeps every frame it receives.
+[Collection("Start")]
+public class SocialTests
+{
+    private readonly StartHarness _h;
+
+    public SocialTests(StartHarness h)
+    {
+        _h = h;
+        if (!_h.Windows.Contains("CommunityWindow") && !_h.Windows.Contains("FirstWindow"))
+        {
+            _h.Until(() => PlayerInput.Lookup("NormalUI/LoginWindow/Mask/Board/Bottom/Register_Button") != null);
+            _h.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Register_Button");
+            _h.Until(() => PlayerInput.Lookup("NormalUI/RegisterAccountWindow/Mask/Board/Bottom/Register_Button") != null);
+            _h.Type("NormalUI/RegisterAccountWindow/Mask/Board/Information/Username_Input", "socialp");
+            _h.Type("NormalUI/RegisterAccountWindow/Mask/Board/Information/Password_Input", "pw1234");
+            _h.Type("NormalUI/RegisterAccountWindow/Mask/Board/Information/Confirm_Input", "pw1234");
+            _h.Click("NormalUI/RegisterAccountWindow/Mask/Board/Bottom/Register_Button");
+        }
+        if (!_h.Windows.Contains("CommunityWindow"))
+        {
+            _h.Until(() => PlayerInput.Lookup("NormalUI/FirstWindow/Mask/Right/Button_Start") != null);
+            _h.Wait(3);
+            _h.Click("NormalUI/FirstWindow/Mask/Right/Button_Start");
+        }
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    private sealed class Peer
+    {
+        public readonly int Usersn;
+        private readonly NetworkStream _stream;
+        private readonly List<byte[]> _got = new List<byte[]>();
+
+        public Peer(int port, string name, StartHarness h)
+        {
+            _stream = new TcpClient("127.0.0.1", port).GetStream();
+            new Thread(Read) { IsBackground = true }.Start();
+            Send(new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = name, passwd = "pw" });
+            Send(new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = name, passwd = "pw" });
+            Next<CS_PacketLoginLoginRes>(PacketID2.LOGIN_LOGIN, h);
+            Usersn = h.Server.Accounts[name].Usersn;
+        }
+
+        public void Send<T>(T msg)
+        {
+            MemoryStream body = new MemoryStream();
+            Serializer.Serialize(body, msg);
+            int len = (int)body.Length;
+            _stream.Write(new[] { (byte)(len >> 24), (byte)(len >> 16), (byte)(len >> 8), (byte)len }, 0, 4);
+            body.WriteTo(_stream);
+        }
+
+        private void Read()
+        {
+            byte[] head = new byte[4];
+            while (Full(head))
+            {
+                byte[] body = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
+                if (!Full(body)) return;
+                lock (_got) _got.Add(body);
+            }
+        }
+
+        private bool Full(byte[] buf)
+        {
+            for (int got = 0, n; got < buf.Length; got += n)
+                if ((n = _stream.Read(buf, got, buf.Length - got)) <= 0) return false;
+            return true;
+        }
+
+        /// <summary>The frames of that id received so far, read as T.</summary>
+        public List<T> All<T>(PacketID2 id2)
+        {
+            lock (_got)
+                return _got.Select(b => Serializer.Deserialize<CS_PacketFriendListReq>(new MemoryStream(b)).id2 == id2 ? Serializer.Deserialize<T>(new MemoryStream(b)) : default(T)).Where(m => m != null).ToList();
+        }
+
+        /// <summary>The first frame of that id, waiting for it while the player's frames run.</summary>
+        public T Next<T>(PacketID2 id2, StartHarness h)
+        {
+            h.Until(() => All<T>(id2).Count > 0);
+            T first = All<T>(id2)[0];
+            lock (_got) _got.Remove(_got.First(b => Serializer.Deserialize<CS_PacketFriendListReq>(new MemoryStream(b)).id2 == id2));
+            return first;
+        }
+    }
+
+    private void Say(string text)
+    {
+        _h.Type("NormalUI/ChatWindow/Bottom/Input", text);
+        _h.Click("NormalUI/ChatWindow/Bottom/Send");
+    }
+
+    private string Lines()
+    {
+        return PlayerInput.Lookup("NormalUI/ChatWindow/Board/Lines").GetComponent<UILabel>().text;
+    }
+
+    [Fact]
+    public void AHallLineReachesTheOtherPlayerAndTheirsShowsInTheChatWindow()
+    {
+        Peer peer = new Peer(_h.Port, "chatpeer", _h);
+        // The hall's chat entry, as Helper's trace to CHAT_WINDOW opens it.
+        UIManager.OpenWindow(UINames.ChatWindow.ToString());
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
+
+        Say("hello hall");
+        CS_PacketChatLobbyRes got = peer.Next<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY, _h);
+        Assert.Equal("hello hall", got.content);
+        Assert.Equal("socialp", got.sourcenick);
+
+        peer.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_LOBBY, content = "hi back" });
+        _h.Until(() => Lines().Contains("chatpeer[-]: hi back"));
+        Assert.Contains("socialp[-]: hello hall", Lines());
+    }
+
+    [Fact]
+    public void AnEmptyLineIsNotSentAndABlackListedSenderIsNotShown()
+    {
+        Peer peer = new Peer(_h.Port, "blackpeer", _h);
+        UIManager.OpenWindow(UINames.ChatWindow.ToString());
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
+
+        Say("   ");
+        peer.Send(new CS_PacketBlackListAddReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_BLACKLIST_ADD, usersn = RoleManager.Instance.SelfData.ID });
+        Assert.Equal(ret_error_code.SUCCESS, peer.Next<CS_PacketBlackListAddRes>(PacketID2.SOCIAL_BLACKLIST_ADD, _h).res);
+        Say("can you see me");
+        // The player's own line comes back to its window; the one who black-listed it gets nothing, nor the blank line.
+        _h.Until(() => Lines().Contains("can you see me"));
+        _h.Wait(0.5f);
+        Assert.Empty(peer.All<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY));
+    }
+
+    [Fact]
+    public void AFriendAddedAndAcceptedShowsInBothLists()
+    {
+        Peer peer = new Peer(_h.Port, "friendpeer", _h);
+        int me = RoleManager.Instance.SelfData.ID;
+        SocialSystemMgr.Ins.SendAddFriendtReq(peer.Usersn);
+        _h.Until(() => SocialSystemMgr.Ins.IsFriend(peer.Usersn));
+        Assert.Equal("socialp", peer.Next<CS_PacketFriendAddNoticeRes>(PacketID2.SOCIAL_FRIEND_ADD_NOTICE, _h).nick);
+
+        // The other player accepts by adding back: both entries are then mutual.
+        peer.Send(new CS_PacketFriendAddReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_FRIEND_ADD, usersn = me });
+        Assert.True(peer.Next<CS_PacketFriendAddRes>(PacketID2.SOCIAL_FRIEND_ADD, _h).info.isfriend);
+        peer.Send(new CS_PacketFriendAddReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_FRIEND_ADD, usersn = me });
+        Assert.Equal(ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY, peer.Next<CS_PacketFriendAddRes>(PacketID2.SOCIAL_FRIEND_ADD, _h).res);
+        SocialSystemMgr.Ins.SendFriendListReq();
+        _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn && f.isfriend));
+    }
+}
