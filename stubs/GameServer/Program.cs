@@ -65,6 +65,7 @@ namespace GameServer
 			{
 				NetworkStream stream = client.GetStream();
 				Rooms.Live(session, stream);
+				Social.Online(session, stream);
 				byte[] head = new byte[4];
 				try
 				{
@@ -89,6 +90,7 @@ namespace GameServer
 				}
 			}
 			Rooms.Live(session, null);
+			Social.Offline(session);
 			Console.WriteLine("client disconnected");
 		}
 
