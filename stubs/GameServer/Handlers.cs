@@ -26,6 +26,7 @@ namespace GameServer
 		// GameNetHandler's own fallback list.
 		public string ServerList = "{\"servercnt\":1,\"list\":[{\"serverid\":1,\"servername\":\"Loopback\",\"serverstatus\":1,\"isnew\":true,\"tips\":\"\"}]}";
 		public int[] OpenServers = { 1 };
+		public Roles Roles = new Roles();
 	}
 
 	public class Session
@@ -44,7 +45,7 @@ namespace GameServer
 
 		// Messages are made by name from the game assembly, so one whose class is not yet in the build
 		// leaves only its own request unanswered.
-		private static dynamic New(string name)
+		internal static dynamic New(string name)
 		{
 			Type t = Game.GetType("BELROREN." + name);
 			if (t == null)
@@ -54,7 +55,7 @@ namespace GameServer
 			return Activator.CreateInstance(t);
 		}
 
-		private static dynamic Read(string name, byte[] body)
+		internal static dynamic Read(string name, byte[] body)
 		{
 			return Serializer.NonGeneric.Deserialize(New(name).GetType(), new MemoryStream(body));
 		}
@@ -119,11 +120,10 @@ namespace GameServer
 					res.res = Refused;
 					if (!string.IsNullOrEmpty(req.username) && !this._state.Accounts.ContainsKey(req.username))
 					{
-						// The account's one role is made with it: the client has no role creation window.
+						// The account's role is made on entering (GAME_CREATE_CHAR): its Nick stays null till then.
 						acc = new Account();
 						acc.Password = req.passwd;
 						acc.Usersn = this._state.NextUsersn++;
-						acc.Nick = req.username;
 						this._state.Accounts[req.username] = acc;
 						res.res = ret_error_code.SUCCEED;
 					}
@@ -160,7 +160,7 @@ namespace GameServer
 						{
 							this._account.Servers.Add(req.gsid);
 						}
-						res.res = ret_error_code.SUCCESS;
+						res.res = this._account.Nick == null ? ret_error_code.ERROR_ENTERGAME_NO_CHAR : ret_error_code.SUCCESS;
 					}
 					return res;
 				case PacketID2.GAME_BINFILE_VER:
@@ -180,6 +180,7 @@ namespace GameServer
 					res.userinfo.baseinfo.nick = this._account.Nick;
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
+					this._state.Roles.Fill(this._account, res.userinfo.baseinfo);
 					res.userinfo.guildinfo = New("PacketGuildInfo");
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
@@ -234,7 +235,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 			}
-			return null;
+			return this._state.Roles.Answer(this._state, this._account, id2, body);
 		}
 	}
 }

@@ -289,7 +289,7 @@ namespace UnityEngine
 			for (Transform t = m_Transform; t != null; t = t.m_Parent)
 				foreach (Component c in t.m_GameObject.m_Components)
 					if (type.IsInstanceOfType(c)) return c;
-			return null;
+			return m_Placeholder ? GetComponent(type) : null;
 		}
 
 		private T[] Collect<T>(bool includeInactive, bool selfOnly)
