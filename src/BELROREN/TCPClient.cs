@@ -313,8 +313,8 @@ namespace BELROREN
 				}
 				else if (wire == 2)
 				{
-					int n = (int)ReadVarint(body, ref pos);
-					pos += n;
+					int length = (int)ReadVarint(body, ref pos);
+					pos += length;
 				}
 				else if (wire == 5)
 				{

@@ -26,7 +26,6 @@ namespace GameServer
 		// GameNetHandler's own fallback list.
 		public string ServerList = "{\"servercnt\":1,\"list\":[{\"serverid\":1,\"servername\":\"Loopback\",\"serverstatus\":1,\"isnew\":true,\"tips\":\"\"}]}";
 		public int[] OpenServers = { 1 };
-		public Roles Roles = new Roles();
 	}
 
 	public class Session
@@ -43,9 +42,12 @@ namespace GameServer
 			this._state = state;
 		}
 
+		public State State { get { return this._state; } }
+		public Account Account { get { return this._account; } }
+
 		// Messages are made by name from the game assembly, so one whose class is not yet in the build
 		// leaves only its own request unanswered.
-		internal static dynamic New(string name)
+		private static dynamic New(string name)
 		{
 			Type t = Game.GetType("BELROREN." + name);
 			if (t == null)
@@ -55,7 +57,7 @@ namespace GameServer
 			return Activator.CreateInstance(t);
 		}
 
-		internal static dynamic Read(string name, byte[] body)
+		private static dynamic Read(string name, byte[] body)
 		{
 			return Serializer.NonGeneric.Deserialize(New(name).GetType(), new MemoryStream(body));
 		}
@@ -102,7 +104,6 @@ namespace GameServer
 			switch (id2)
 			{
 				case PacketID2.LOGIN_PING:
-				case PacketID2.GAME_SETINLOBBY:
 				case PacketID2.CHAT_POSITION:
 					return true;
 				case PacketID2.LOGIN_KEY:
@@ -120,10 +121,11 @@ namespace GameServer
 					res.res = Refused;
 					if (!string.IsNullOrEmpty(req.username) && !this._state.Accounts.ContainsKey(req.username))
 					{
-						// The account's role is made on entering (GAME_CREATE_CHAR): its Nick stays null till then.
+						// The account's role is made on entering (GAME_CREATE_CHAR, Role.cs), which names it anew.
 						acc = new Account();
 						acc.Password = req.passwd;
 						acc.Usersn = this._state.NextUsersn++;
+						acc.Nick = req.username;
 						this._state.Accounts[req.username] = acc;
 						res.res = ret_error_code.SUCCEED;
 					}
@@ -160,7 +162,7 @@ namespace GameServer
 						{
 							this._account.Servers.Add(req.gsid);
 						}
-						res.res = this._account.Nick == null ? ret_error_code.ERROR_ENTERGAME_NO_CHAR : ret_error_code.SUCCESS;
+						res.res = Roles.Of(this._state, this._account.Usersn) == null ? ret_error_code.ERROR_ENTERGAME_NO_CHAR : ret_error_code.SUCCESS;
 					}
 					return res;
 				case PacketID2.GAME_BINFILE_VER:
@@ -180,7 +182,7 @@ namespace GameServer
 					res.userinfo.baseinfo.nick = this._account.Nick;
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
-					this._state.Roles.Fill(this._account, res.userinfo.baseinfo);
+					Roles.Fill(this._state, this._account, res.userinfo.baseinfo);
 					res.userinfo.guildinfo = New("PacketGuildInfo");
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
@@ -206,7 +208,7 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no pet, quest progress, friends or song stars yet: these lists stay empty.
+				// The role has no pet, quest progress or song stars yet: these lists stay empty (friends: Social.cs).
 				case PacketID2.ITEM_PET_INFO:
 					return New("CS_PacketPetInfoRes");
 				case PacketID2.QUEST_INFO:
@@ -215,10 +217,6 @@ namespace GameServer
 					return New("CS_PacketGrowTaskInfoRes");
 				case PacketID2.QUEST_ACH_INFO:
 					return New("CS_PacketAchInfoRes");
-				case PacketID2.SOCIAL_FRIEND_LIST:
-					return New("CS_PacketFriendListRes");
-				case PacketID2.SOCIAL_BLACK_LIST:
-					return New("CS_PacketBlackListRes");
 				case PacketID2.ROOM_STARINFO:
 					return New("CS_PacketStarInfoRes");
 				case PacketID2.SOCIAL_INVITE_MASK:
@@ -229,13 +227,11 @@ namespace GameServer
 					return New("CS_PacketAmIZhuboRes");
 				case PacketID2.GAME_SYSTEM_NOTICE:
 					return New("CS_PacketSystemNoticeRes");
-				case PacketID2.GAME_ROOM_LIST:
-					// No request on the path opens a room: the hall's list is empty.
-					return New("CS_PacketRoomlistRes");
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
+				default:
+					return Rooms.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body);
 			}
-			return this._state.Roles.Answer(this._state, this._account, id2, body);
 		}
 	}
 }

@@ -1,9 +1,12 @@
-// Stand-in for the game's server, the role's part: the role an account makes on entering (GAME_CREATE_CHAR)
-// and what the user info answers tell of it. The nick is the account's Nick (null until the role is made).
+// Stand-in for the game's server, the role's part: the role an account makes on entering (GAME_CREATE_CHAR) and
+// what the user info answers tell of it. The nick is the account's Nick (its name until the role is made); the
+// rest of the role is kept per usersn.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using BELROREN;
+using ProtoBuf;
 
 namespace GameServer
 {
@@ -20,23 +23,31 @@ namespace GameServer
 		public int Level = 1;
 	}
 
-	public class Roles
+	public static class Roles
 	{
-		// ret_error_code names no refusal for a nick; the stand-in's one refusal code (as Session's).
+		// ret_error_code names no refusal of a nick; the stand-in's one refusal code (as Session's).
 		public const ret_error_code Refused = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
-		public Dictionary<int, RoleState> ByUsersn = new Dictionary<int, RoleState>();
+		private static readonly ConditionalWeakTable<State, Dictionary<int, RoleState>> s_Roles = new ConditionalWeakTable<State, Dictionary<int, RoleState>>();
+
+		/// <summary>The account's role; null until it is made.</summary>
+		public static RoleState Of(State state, int usersn)
+		{
+			RoleState role;
+			s_Roles.GetOrCreateValue(state).TryGetValue(usersn, out role);
+			return role;
+		}
 
 		/// <summary>The role's answers; null for a request that is not the role's.</summary>
-		public dynamic Answer(State state, Account acc, PacketID2 id2, byte[] body)
+		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
-			dynamic req, res;
+			Account acc = session.Account;
 			switch (id2)
 			{
 				case PacketID2.GAME_CREATE_CHAR:
-					req = Session.Read("CS_PacketCreateCharReq", body);
-					res = Session.New("CS_PacketCreateCharRes");
+					CS_PacketCreateCharReq req = Serializer.Deserialize<CS_PacketCreateCharReq>(new MemoryStream(body));
+					CS_PacketCreateCharRes res = new CS_PacketCreateCharRes();
 					res.res = Refused;
-					if (acc != null && acc.Nick == null && NickFree(state, req.nick))
+					if (acc != null && Of(session.State, acc.Usersn) == null && NickFree(session.State, acc, req.nick))
 					{
 						RoleState role = new RoleState();
 						role.Gender = req.gender;
@@ -46,7 +57,7 @@ namespace GameServer
 						role.Birthday = req.birthday;
 						role.Constell = req.constellation;
 						role.Location = req.location ?? "";
-						this.ByUsersn[acc.Usersn] = role;
+						s_Roles.GetOrCreateValue(session.State)[acc.Usersn] = role;
 						acc.Nick = req.nick;
 						res.res = ret_error_code.SUCCEED;
 						res.usersn = acc.Usersn;
@@ -56,8 +67,8 @@ namespace GameServer
 			return null;
 		}
 
-		/// <summary>A nick is free when it is not empty and no other role holds it.</summary>
-		public static bool NickFree(State state, string nick)
+		/// <summary>A nick is free when it is not blank and no other account's role holds it.</summary>
+		public static bool NickFree(State state, Account acc, string nick)
 		{
 			if (string.IsNullOrEmpty(nick) || nick.Trim().Length == 0)
 			{
@@ -65,7 +76,7 @@ namespace GameServer
 			}
 			foreach (Account other in state.Accounts.Values)
 			{
-				if (other.Nick == nick)
+				if (other != acc && other.Nick == nick && Of(state, other.Usersn) != null)
 				{
 					return false;
 				}
@@ -74,10 +85,10 @@ namespace GameServer
 		}
 
 		/// <summary>The role's part of a PacketBaseInfo.</summary>
-		public void Fill(Account acc, dynamic info)
+		public static void Fill(State state, Account acc, PacketBaseInfo info)
 		{
-			RoleState role;
-			if (!this.ByUsersn.TryGetValue(acc.Usersn, out role))
+			RoleState role = Of(state, acc.Usersn);
+			if (role == null)
 			{
 				return;
 			}
