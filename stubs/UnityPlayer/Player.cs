@@ -112,6 +112,8 @@ public static class Player
 		camera.transform.SetParent(ui.transform);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
+		// The roles' name boards are made by the controller that the UI root holds.
+		new GameObject("NameBoard").AddComponent<NameBoradController2>().transform.SetParent(ui.transform);
 		GameObject main = new GameObject("Main Camera");
 		main.tag = "MainCamera";
 		main.SetActive(false);
