@@ -28,6 +28,8 @@ public static class Player
 		}
 		Start();
 		Run(seconds);
+		// The process ends with the player, as Unity's does, whatever threads the game has started.
+		Environment.Exit(0);
 		return 0;
 	}
 
