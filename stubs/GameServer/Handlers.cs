@@ -121,7 +121,7 @@ namespace GameServer
 					res.res = Refused;
 					if (!string.IsNullOrEmpty(req.username) && !this._state.Accounts.ContainsKey(req.username))
 					{
-						// The account's one role is made with it: the client has no role creation window.
+						// The account's role is made on entering (GAME_CREATE_CHAR, Role.cs), which names it anew.
 						acc = new Account();
 						acc.Password = req.passwd;
 						acc.Usersn = this._state.NextUsersn++;
@@ -162,7 +162,7 @@ namespace GameServer
 						{
 							this._account.Servers.Add(req.gsid);
 						}
-						res.res = ret_error_code.SUCCESS;
+						res.res = Roles.Of(this._state, this._account.Usersn) == null ? ret_error_code.ERROR_ENTERGAME_NO_CHAR : ret_error_code.SUCCESS;
 					}
 					return res;
 				case PacketID2.GAME_BINFILE_VER:
@@ -182,6 +182,7 @@ namespace GameServer
 					res.userinfo.baseinfo.nick = this._account.Nick;
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
+					Roles.Fill(this._state, this._account, res.userinfo.baseinfo);
 					res.userinfo.guildinfo = New("PacketGuildInfo");
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
@@ -229,7 +230,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body);
 			}
 		}
 	}

@@ -100,6 +100,10 @@ public sealed class StartHarness : IDisposable
         Click("NormalUI/RegisterAccountWindow/Mask/Board/Bottom/Register_Button");
         Until(() => Windows.Contains("FirstWindow") && Singleton<ClientConfigs>.Instance.serverList.Count > 0);
         Click("NormalUI/FirstWindow/Mask/Right/Button_Start");
+        // A new account makes its role first (CreateRoleWindow), named as the account.
+        Until(() => Windows.Contains("CreateRoleWindow"));
+        Type("NormalUI/CreateRoleWindow/Mask/Name/Name_Input", name);
+        Click("NormalUI/CreateRoleWindow/Mask/Button_Create");
         Until(() => Windows.Contains("CommunityWindow"));
     }
 
