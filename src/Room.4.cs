@@ -17,7 +17,7 @@ public partial class Room
         ms.Position = 0;
         // Official room still entering: the packet is left unread and only the flag is set, so the
         // game is not started here.
-        if (!enterRoomFinish && _roomInfo.roomkind == ROOMKIND.ROOMKIND_OFFICIAL)
+        if (!enterRoomFinish && _roomInfo.roomkind == ROOMKIND.ROOMKIND_NORMAL)
         {
             gameHasStart = true;
         } 
@@ -54,7 +54,7 @@ public partial class Room
 
         ClearRoles();
 
-        if (_roomInfo.roomkind == ROOMKIND.ROOMKIND_OFFICIAL || _roomInfo.roomkind == ROOMKIND.ROOMKIND_CHALLENGE)
+        if (_roomInfo.roomkind == ROOMKIND.ROOMKIND_NORMAL || _roomInfo.roomkind == ROOMKIND.ROOMKIND_CHALLENGE)
         {
             SceneInfo scene = DataManager.Instance._sceneDatas.GetUnit(_roomInfo.stageid);
             Debugger.Log(scene.model);
@@ -286,7 +286,7 @@ public partial class Room
         _roomInfo.state = FIELD_STATE.FIELD_STATE_PLAYING;
         // && binds tighter than ||, so only the ladder case needs more than one dance player;
         // guild battle always qualifies.
-        if (_roomInfo.roomkind == ROOMKIND.ROOMKIND_OFFICIAL || _roomInfo.roomkind == ROOMKIND.ROOMKIND_CHALLENGE  ||
+        if (_roomInfo.roomkind == ROOMKIND.ROOMKIND_NORMAL || _roomInfo.roomkind == ROOMKIND.ROOMKIND_CHALLENGE  ||
 		    (_roomInfo.roomkind == ROOMKIND.ROOMKIND_LADDER && GetDancePlayerNum() > 1 || _roomInfo.roomkind == ROOMKIND.ROOMKIND_GUILDBATTLE))
         {
             _danceGame.OnAllPlayerReady();
@@ -465,7 +465,7 @@ public partial class Room
         if (sIsLeave)
             return;
         CS_PacketGameEndRes res = ProtoBuf.Serializer.Deserialize<CS_PacketGameEndRes>(ms);
-        if (_roomInfo.roomkind == ROOMKIND.ROOMKIND_OFFICIAL)
+        if (_roomInfo.roomkind == ROOMKIND.ROOMKIND_NORMAL)
         {
             if (_danceGame != null)
             {

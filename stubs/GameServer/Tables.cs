@@ -116,15 +116,25 @@ namespace GameServer
 			foreach (string json in Directory.GetFiles(Path.Combine(Dir, "Local"), "*.json"))
 			{
 				string name = Path.GetFileNameWithoutExtension(json);
-				Type row = Array.Find(game.GetTypes(), t => t.Name == name && t.IsDefined(typeof(ProtoContractAttribute), false));
-				byte[] rows = Rows(json, row);
-				MemoryStream file = new MemoryStream();
-				file.Write(BitConverter.GetBytes(SevenZip.CRC.CalculateDigest(rows, 0, (uint)rows.Length)), 0, 4);
-				file.Write(rows, 0, rows.Length);
-				File.WriteAllBytes(Path.Combine(dataDir, name + ".bytes"), file.ToArray());
-				Console.WriteLine("wrote " + Path.Combine(dataDir, name + ".bytes"));
+				Write(json, Array.Find(game.GetTypes(), t => t.Name == name && t.IsDefined(typeof(ProtoContractAttribute), false)), Path.Combine(dataDir, name + ".bytes"));
+			}
+			// The classic dance's steps of each song: Tables/music/Classic/<song>-<diff>.json, into the data folder's music/.
+			foreach (string json in Directory.GetFiles(Path.Combine(Dir, "music", "Classic"), "*.json"))
+			{
+				Write(json, typeof(DanceStep), Path.Combine(dataDir, "..", "..", "music", "Classic", Path.GetFileNameWithoutExtension(json) + ".bytes"));
 			}
 			return 0;
+		}
+
+		private static void Write(string json, Type row, string path)
+		{
+			byte[] rows = Rows(json, row);
+			MemoryStream file = new MemoryStream();
+			file.Write(BitConverter.GetBytes(SevenZip.CRC.CalculateDigest(rows, 0, (uint)rows.Length)), 0, 4);
+			file.Write(rows, 0, rows.Length);
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			File.WriteAllBytes(path, file.ToArray());
+			Console.WriteLine("wrote " + path);
 		}
 
 		private static Dictionary<UPDATE_CONFIG, CS_PacketBinFileRes> Pack()

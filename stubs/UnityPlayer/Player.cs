@@ -34,6 +34,7 @@ public static class Player
 	/// <summary>The first scene (the GameStart object and its splash) and the scenes the game loads by name.</summary>
 	public static void Start()
 	{
+		DancePrefabs.Register();
 		PlayerLoop.RegisterScene("Game", () =>
 		{
 			SceneRoots();
@@ -56,6 +57,7 @@ public static class Player
 			SceneController controller = Serialized(scene.AddComponent<SceneController>());
 			controller.sceneCamera = controller.fixCamera = controller.sceneCameraTeam = controller.fixCameraTeam = controller.singCamera = controller.singFixCamera = new GameObject("Camera").AddComponent<Camera>();
 			controller.sceneCamera.transform.SetParent(scene.transform);
+			DancePrefabs.Stage(controller);
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);

@@ -1,0 +1,102 @@
+// Stand-in for the dance windows' prefabs and the dance stages' spots (art the project does not hold): each
+// dance window's object carries its mode's dance game and note controller, and every object their inspector
+// fields name is there, blank, as a child named after the field ("<field>/<i>" for a list's entries).
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+public static class DancePrefabs
+{
+	// The entries a list field holds (the others hold none): the judgement labels and effects by DanceScore, the
+	// expression buttons, the classic keys and their lights.
+	private static readonly Dictionary<string, int> Lengths = new Dictionary<string, int>
+	{
+		{ "m_Scores", 5 }, { "m_btnExpresssions", 4 }, { "m_ScoreEffects", 6 },
+		{ "m_ControlButtons", 3 }, { "m_ControlEffect", 3 }, { "m_NotesSpriteLight", 2 },
+	};
+
+	public static void Register()
+	{
+		Window("ClassicsDanceWindow", typeof(ClassicDanceGame), typeof(ClassicsDanceController));
+		Window("BubbleDanceWindow", typeof(DanceGame), typeof(BubbleDanceController));
+		Window("TaiguDanceWindow", typeof(DanceGame), typeof(TaiguDanceController));
+		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController));
+	}
+
+	private static void Window(string name, Type game, Type controller)
+	{
+		PlayerLoop.RegisterPrefab(name, root =>
+		{
+			DanceGame g = (DanceGame)root.AddComponent(game);
+			g.m_Controller = (DanceController)root.transform.Find("m_Controller").gameObject.AddComponent(controller);
+			Wire(g);
+			Wire(g.m_Controller);
+		});
+	}
+
+	/// <summary>The stage's spots: four of each kind of place, the show time's, and its scenery (its sounds stay none).</summary>
+	public static void Stage(SceneController stage)
+	{
+		Wire(stage, t => t == typeof(Transform) || t == typeof(Transform[]) || t == typeof(GameObject));
+	}
+
+	/// <summary>Fills a script's empty inspector fields (null, or a list of none) with blank objects below its own, and theirs in turn.</summary>
+	public static void Wire(Component script, Predicate<Type> only = null)
+	{
+		for (Type t = script.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+		{
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+			{
+				object v = f.GetValue(script);
+				if (!f.IsPublic || (only != null && !only(f.FieldType)) || (v != null && !(v is Array && ((Array)v).Length == 0))) continue;
+				Type type = f.FieldType;
+				if (type == typeof(string[]))
+				{
+					f.SetValue(script, Array.ConvertAll(new int[Count(f.Name)], i => f.Name.Substring(2) + i));
+				}
+				else if (type.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(type.GetElementType()))
+				{
+					Array a = Array.CreateInstance(type.GetElementType(), Count(f.Name));
+					for (int i = 0; i < a.Length; i++) a.SetValue(Blank(script, f.Name + "/" + i, type.GetElementType()), i);
+					f.SetValue(script, a);
+				}
+				else if (typeof(UnityEngine.Object).IsAssignableFrom(type))
+				{
+					f.SetValue(script, Blank(script, f.Name, type));
+				}
+			}
+		}
+	}
+
+	private static int Count(string field)
+	{
+		int n;
+		return Lengths.TryGetValue(field, out n) ? n : 4;
+	}
+
+	private static UnityEngine.Object Blank(Component owner, string path, Type type)
+	{
+		GameObject go = Child(owner.transform, path).gameObject;
+		if (type == typeof(GameObject)) return go;
+		if (type == typeof(Transform)) return go.transform;
+		Component c = go.GetComponent(type) ?? (type.IsAbstract ? null : go.AddComponent(type));
+		if (c != null && c.GetType().Assembly == typeof(DanceGame).Assembly && !(c is DanceGame)) Wire(c);
+		return c;
+	}
+
+	private static Transform Child(Transform parent, string path)
+	{
+		foreach (string part in path.Split('/'))
+		{
+			Transform next = parent.Find(part);
+			if (next == null)
+			{
+				next = new GameObject(part).transform;
+				next.SetParent(parent, false);
+			}
+			parent = next;
+		}
+		return parent;
+	}
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using BELROREN;
+using ProtoBuf;
+using Xunit;
+
+// The dance game's rules as the server stand-in holds them (start, sync, the judgements' score, the end's
+// places, experience and money), seen by plain clients that speak TCPClient's framing.
+public class DanceTests
+{
+	private static readonly int Port = StartServer();
+
+	private static int StartServer()
+	{
+		TcpListener listener = GameServer.Program.Start(0);
+		Thread accept = new Thread(() => GameServer.Program.Accept(listener, new GameServer.State()));
+		accept.IsBackground = true;
+		accept.Start();
+		return ((IPEndPoint)listener.LocalEndpoint).Port;
+	}
+
+	private sealed class Dancer
+	{
+		private readonly NetworkStream _stream;
+		private readonly BlockingCollection<byte[]> _got = new BlockingCollection<byte[]>();
+
+		public Dancer(string name)
+		{
+			TcpClient tcp = new TcpClient();
+			tcp.Connect(IPAddress.Loopback, Port);
+			_stream = tcp.GetStream();
+			Thread reader = new Thread(() =>
+			{
+				byte[] head = new byte[4];
+				while (Read(head))
+				{
+					byte[] body = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
+					if (!Read(body)) break;
+					_got.Add(body);
+				}
+			});
+			reader.IsBackground = true;
+			reader.Start();
+			Send(new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = name, passwd = "pw" });
+			Send(new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = name, passwd = "pw" });
+			Expect<CS_PacketLoginLoginRes>(PacketID2.LOGIN_LOGIN);
+		}
+
+		private bool Read(byte[] buf)
+		{
+			for (int got = 0, n; got < buf.Length; got += n)
+			{
+				if ((n = _stream.Read(buf, got, buf.Length - got)) <= 0) return false;
+			}
+			return true;
+		}
+
+		public void Send(object msg)
+		{
+			GameServer.Rooms.Write(_stream, msg);
+		}
+
+		public void Send(PacketID2 id2, dynamic msg)
+		{
+			msg.id1 = PacketID.ROOM_PROTOCOL;
+			msg.id2 = id2;
+			Send((object)msg);
+		}
+
+		/// <summary>The next message of that id, skipping the others.</summary>
+		public T Expect<T>(PacketID2 id2, int timeout = 5000)
+		{
+			byte[] body;
+			while (_got.TryTake(out body, timeout))
+			{
+				if (Serializer.Deserialize<GameServer.Head>(new MemoryStream(body)).id2 == (int)id2) return Serializer.Deserialize<T>(new MemoryStream(body));
+			}
+			throw new TimeoutException("no " + id2);
+		}
+
+		public bool Got(PacketID2 id2)
+		{
+			try { Expect<CS_PacketGameSyncReq>(id2, 300); return true; } catch (TimeoutException) { return false; }
+		}
+
+		public void Judge(params int[] scores)
+		{
+			PacketInGameEcho echo = new PacketInGameEcho();
+			foreach (int s in scores) echo.panding.Add((PANJUNG)s);
+			echo.ismiss = scores.Length > 0 && scores[0] == 0;
+			Send(PacketID2.ROOM_GAME_INGAME, new CS_PacketGameInGameReq { echo = echo });
+		}
+	}
+
+	/// <summary>A master and a second player in a classic room.</summary>
+	private static Dancer[] Room(string a, string b)
+	{
+		Dancer master = new Dancer(a), other = new Dancer(b);
+		master.Send(PacketID2.ROOM_CREATE, new CS_PacketRoomCreateReq { roomname = "d", roomkind = ROOMKIND.ROOMKIND_NORMAL, gamemode = GAMEMODE.GAMEMODE_CLASSICS, musicid = 10004, musicdiff = 1, stage = 1 });
+		int roomno = master.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).roominfo.roomno;
+		other.Send(PacketID2.ROOM_ENTER, new CS_PacketRoomEtnerReq { roomno = roomno, passwd = "" });
+		other.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER);
+		return new[] { master, other };
+	}
+
+	[Fact]
+	public void TheGameStartsOnlyFromTheMasterWhenTheOthersAreReady()
+	{
+		Dancer[] d = Room("danceA1", "danceB1");
+		d[0].Send(PacketID2.ROOM_GAME_START, new CS_PacketGameStartReq());
+		Assert.NotEqual(ret_error_code.SUCCEED, d[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+		d[1].Send(PacketID2.ROOM_READY, new CS_PacketRoomReadyReq { ready = true });
+		d[1].Send(PacketID2.ROOM_GAME_START, new CS_PacketGameStartReq());
+		Assert.NotEqual(ret_error_code.SUCCEED, d[1].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+
+		d[0].Send(PacketID2.ROOM_GAME_START, new CS_PacketGameStartReq());
+		CS_PacketGameStartRes started = d[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		Assert.Equal(ret_error_code.SUCCEED, started.res);
+		Assert.Equal(GAMEMODE.GAMEMODE_CLASSICS, started.gamemode);
+		Assert.Equal(ret_error_code.SUCCEED, d[1].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+
+		// The music starts for both when the last of them has loaded the stage.
+		d[0].Send(PacketID2.ROOM_SYNC, new CS_PacketGameSyncReq());
+		Assert.False(d[0].Got(PacketID2.ROOM_SYNC));
+		d[1].Send(PacketID2.ROOM_SYNC, new CS_PacketGameSyncReq());
+		Assert.True(d[0].Got(PacketID2.ROOM_SYNC));
+		Assert.True(d[1].Got(PacketID2.ROOM_SYNC));
+	}
+
+	[Fact]
+	public void TheJudgementsMakeTheScoresAndTheEndRanksThemWithExperienceAndMoney()
+	{
+		Dancer[] d = Room("danceA2", "danceB2");
+		d[1].Send(PacketID2.ROOM_READY, new CS_PacketRoomReadyReq { ready = true });
+		d[0].Send(PacketID2.ROOM_GAME_START, new CS_PacketGameStartReq());
+		d[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+
+		// Perfect, great, miss: the combo breaks on the miss; the other player sees the score.
+		d[1].Judge(4);
+		d[1].Judge(3);
+		d[1].Judge(0);
+		CS_PacketGameInGameRes seen = null;
+		for (int i = 0; i < 3; i++) seen = d[0].Expect<CS_PacketGameInGameRes>(PacketID2.ROOM_GAME_INGAME);
+		Assert.Equal(1, seen.slot);
+		Assert.Equal(700, seen.echo.score);
+		Assert.Equal(0, seen.echo.combo);
+		d[0].Judge(1);
+
+		// The end waits for every seated player.
+		d[0].Send(PacketID2.ROOM_GAMEEND, new CS_PacketGameEndReq { score = 100 });
+		Assert.False(d[0].Got(PacketID2.ROOM_GAMEEND));
+		d[1].Send(PacketID2.ROOM_GAMEEND, new CS_PacketGameEndReq { score = 100 });
+		List<PacketRecord> records = d[0].Expect<CS_PacketGameEndRes>(PacketID2.ROOM_GAMEEND).record;
+		Assert.Equal(records.Count, d[1].Expect<CS_PacketGameEndRes>(PacketID2.ROOM_GAMEEND).record.Count);
+		Assert.Equal(new[] { "danceB2", "danceA2" }, records.ConvertAll(r => r.nick));
+		Assert.Equal(new[] { 700, 100 }, records.ConvertAll(r => r.score));
+		Assert.Equal(2, records[0].combo);
+		Assert.Equal(1, records[0].miss);
+		Assert.Equal(RANK_PANDING.RANK_B, records[0].rank_panding);
+		Assert.Equal(RANK_PANDING.RANK_S, records[1].rank_panding);
+		Assert.True(records[0].base_exp + records[0].bonus_exp > records[1].base_exp + records[1].bonus_exp);
+		Assert.True(records[0].base_gcash > 0);
+
+		// The room waits again and the next game's money starts from what this one gave.
+		d[1].Send(PacketID2.ROOM_READY, new CS_PacketRoomReadyReq { ready = true });
+		d[0].Send(PacketID2.ROOM_GAME_START, new CS_PacketGameStartReq());
+		Assert.Equal(ret_error_code.SUCCEED, d[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+		d[0].Send(PacketID2.ROOM_GAMEEND, new CS_PacketGameEndReq());
+		d[1].Send(PacketID2.ROOM_GAMEEND, new CS_PacketGameEndReq());
+		PacketRecord again = d[1].Expect<CS_PacketGameEndRes>(PacketID2.ROOM_GAMEEND).record.Find(r => r.nick == "danceB2");
+		Assert.Equal(records[0].base_gcash + records[0].bonus_gcash, again.before_gcash);
+	}
+}
