@@ -1137,7 +1137,7 @@ namespace BELROREN
 		RANK_S = 3,
 	}
 
-	[ProtoContract(Name=@"PANJUNG", EnumPassthru=true)]
+	[ProtoContract(Name=@"PANJUNG")]
 	public enum PANJUNG
 	{
 		[ProtoEnum(Name=@"DECISION_COUNT", Value=0)]
