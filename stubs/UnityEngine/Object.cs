@@ -242,10 +242,38 @@ namespace UnityEngine
 			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
 				if (GetComponent(r.m_Type) == null) AddComponent(r.m_Type);
 			Component c = CreateComponent(type);
+			if (m_Placeholder) FillAsPrefab(c, 0);
 			if (c is Behaviour) ((Behaviour)c).SyncActive();
 			return c;
 		}
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+		// A game script on a placeholder is as its prefab would hold it: each empty public field that names an object
+		// of the prefab names a blank child of that field's name (a list, none), and so on a few levels down.
+		private static void FillAsPrefab(Component script, int depth)
+		{
+			if (depth > 2 || script.GetType().Assembly.GetName().Name != "Assembly-CSharp") return;
+			for (Type t = script.GetType(); t != null && t.Assembly == script.GetType().Assembly; t = t.BaseType)
+			{
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+				{
+					Type type = f.FieldType;
+					if (f.GetValue(script) != null || !(type.IsArray || typeof(Object).IsAssignableFrom(type)) || type.IsAbstract) continue;
+					if (type.IsArray)
+					{
+						f.SetValue(script, Array.CreateInstance(type.GetElementType(), 0));
+						continue;
+					}
+					GameObject child = new GameObject(f.Name);
+					child.m_Placeholder = true;
+					child.m_Transform.SetParent(script.transform, false);
+					Component part = type == typeof(GameObject) || type == typeof(Transform) ? null : child.CreateComponent(type);
+					if (part != null) FillAsPrefab(part, depth + 1);
+					if (part is Behaviour) ((Behaviour)part).SyncActive();
+					f.SetValue(script, type == typeof(GameObject) ? (object)child : type == typeof(Transform) ? child.m_Transform : part);
+				}
+			}
+		}
 
 		public Component GetComponent(Type type)
 		{

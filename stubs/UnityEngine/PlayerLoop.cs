@@ -46,13 +46,15 @@ namespace UnityEngine
 		// A scene name; "*" stands for every scene that has no loader of its own.
 		public static void RegisterScene(string name, Action load) { s_SceneLoaders[name] = load; }
 
-		// A prefab's objects and scripts beyond the blank placeholder (art the project does not hold), by its name.
+		// A prefab's objects and scripts beyond the blank placeholder (art the project does not hold), by its name, or
+		// by its folder as "<folder>/*" for the prefabs of that folder that have none of their own.
 		public static void RegisterPrefab(string name, Action<GameObject> build) { s_Prefabs[name] = build; }
 
-		internal static void BuildPrefab(string name, GameObject go)
+		internal static void BuildPrefab(string path, GameObject go)
 		{
 			Action<GameObject> build;
-			if (s_Prefabs.TryGetValue(name, out build)) build(go);
+			string folder = Path.GetFileName(Path.GetDirectoryName(path) ?? "");
+			if (s_Prefabs.TryGetValue(Path.GetFileNameWithoutExtension(path), out build) || s_Prefabs.TryGetValue(folder + "/*", out build)) build(go);
 		}
 
 		internal static void QueueScene(string name, bool additive, AsyncOperation operation)

@@ -52,7 +52,7 @@ namespace UnityEngine
 			Object cached;
 			if (s_Cache.TryGetValue(key, out cached) && cached != null) return cached;
 			string file = FindFile(path, anyExtension);
-			Object asset = Create(type, file, Path.GetFileNameWithoutExtension(path));
+			Object asset = Create(type, file, path);
 			if (asset != null) s_Cache[key] = asset;
 			return asset;
 		}
@@ -67,8 +67,9 @@ namespace UnityEngine
 			return null;
 		}
 
-		private static Object Create(Type type, string file, string name)
+		private static Object Create(Type type, string file, string path)
 		{
+			string name = Path.GetFileNameWithoutExtension(path);
 			if (type == typeof(TextAsset) || (type == typeof(Object) && file != null && !file.EndsWith(".prefab")))
 			{
 				if (file == null) return null;
@@ -82,7 +83,7 @@ namespace UnityEngine
 				// A prefab carries the game's script of its own name, as the UI prefabs (TopUI, MiddleUI, ...) do.
 				Type script = ScriptNamed(name);
 				if (script != null) go.AddComponent(script);
-				PlayerLoop.BuildPrefab(name, go);
+				PlayerLoop.BuildPrefab(path, go);
 				return type == typeof(Object) || type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
 			}
 			Object o;

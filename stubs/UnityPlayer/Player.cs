@@ -37,6 +37,7 @@ public static class Player
 	public static void Start()
 	{
 		DancePrefabs.Register();
+		Avatars.Register();
 		PlayerLoop.RegisterScene("Game", () =>
 		{
 			SceneRoots();
@@ -116,8 +117,11 @@ public static class Player
 		camera.transform.SetParent(ui.transform);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
-		// The roles' name boards are made by the controller that the UI root holds.
-		new GameObject("NameBoard").AddComponent<NameBoradController2>().transform.SetParent(ui.transform);
+		// The roles' and the buildings' name boards are made by the controllers that the UI root holds.
+		GameObject boards = new GameObject("NameBoard");
+		boards.transform.SetParent(ui.transform);
+		boards.AddComponent<NameBoradController2>();
+		boards.AddComponent<NameBoardController>();
 		GameObject main = new GameObject("Main Camera");
 		main.tag = "MainCamera";
 		main.SetActive(false);

@@ -1,0 +1,30 @@
+// Stand-in for the role's models (art the project does not hold): the body has its skeleton, whose root
+// "Bip01" holds the bones the code looks up, and each part of the avatar has its skinned mesh, bound to the
+// part's own "Bip01".
+using UnityEngine;
+
+public static class Avatars
+{
+	public static void Register()
+	{
+		PlayerLoop.RegisterPrefab("Avatar/*", go =>
+		{
+			if (go.name == "Body")
+			{
+				Transform root = new GameObject("Bip01").transform;
+				root.SetParent(go.transform);
+				new GameObject("Name").transform.SetParent(root);
+				new GameObject("Shouchi_R").transform.SetParent(root);
+				go.AddComponent<Animator>();
+			}
+			else
+			{
+				Transform root = new GameObject("Bip01").transform;
+				root.SetParent(go.transform);
+				GameObject mesh = new GameObject("Mesh");
+				mesh.transform.SetParent(go.transform);
+				mesh.AddComponent<SkinnedMeshRenderer>().rootBone = root;
+			}
+		});
+	}
+}
