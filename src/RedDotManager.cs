@@ -19,9 +19,8 @@ public class RedDotManager : Singleton<RedDotManager>
         redpointState = new Dictionary<REDPOINT, bool>();
         Singleton<Client>.Instance._tcpClient.Dispatcher.Register(PacketID.GAME_PROTOCOL, PacketID2.GAME_RED_POINT, new HandleMsgCallback(OnRedDotRes));		//小红点 请求回应注册
 
-        // Point types 1 through 17 are pre-seeded so the dictionary reads below never miss; a type
-        // outside that range throws KeyNotFoundException.
-        for (int i = 1; i < 18; i++)
+        // Point types 0 (the friend point) through 17 are pre-seeded so the dictionary reads below never miss.
+        for (int i = 0; i < 18; i++)
         {
             getRedPointTime.Add((REDPOINT)i, 0);
             redpointState.Add((REDPOINT)i, false);

@@ -501,7 +501,7 @@ public class SocialSystemMenu : UIWindow
         BELROREN.CS_PacketFriendAddRes res = ProtoBuf.Serializer.Deserialize<BELROREN.CS_PacketFriendAddRes>(ms);
         // If the target is already a friend, that counts as success, so the menu still refreshes
         // to show delfriend.
-        if (res.res == BELROREN.ret_error_code.ERROR_SUCCEED || res.res == BELROREN.ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY)
+        if (res.res == BELROREN.ret_error_code.SUCCESS || res.res == BELROREN.ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY)
         {
             onRefresh();
             TopUI.Instance.ShowTip(Helper.GetLanguage(4020), 0.5f);
@@ -516,8 +516,8 @@ public class SocialSystemMenu : UIWindow
     {
         ms.Position = 0;
         BELROREN.CS_PacketFriendDelRes res = ProtoBuf.Serializer.Deserialize<BELROREN.CS_PacketFriendDelRes>(ms);
-        // Refresh and tip only when the error-code helper accepts the result.
-        if (Helper.CheckServerErrorCode(res.res))
+        // Refresh and tip only on the success that SocialSystemMgr reads from the same reply.
+        if (res.res == BELROREN.ret_error_code.SUCCESS)
         {
             onRefresh();
             TopUI.Instance.ShowTip(Helper.GetLanguage(4025), 0.5f);

@@ -999,7 +999,7 @@ public class SocialSystemWindow : UIWindow, ChatInfo.ChatWindowUpdate
 
         CS_PacketFriendAddRes res = ProtoBuf.Serializer.Deserialize<CS_PacketFriendAddRes>(ms);
         // An already-friend reply is handled like success, so the view still refreshes.
-        if (res.res == ret_error_code.ERROR_SUCCESS || res.res == ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY)
+        if (res.res == ret_error_code.SUCCESS || res.res == ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY)
         {
             if (m_ShowInfo)
             {
@@ -1030,7 +1030,7 @@ public class SocialSystemWindow : UIWindow, ChatInfo.ChatWindowUpdate
         ms.Position = 0;
 
         CS_PacketFriendDelRes res = ProtoBuf.Serializer.Deserialize<CS_PacketFriendDelRes>(ms);
-        if (Helper.CheckServerErrorCode(res.res) == true)
+        if (res.res == ret_error_code.SUCCESS)
         {
             if (m_ShowInfo)
             {
@@ -1109,7 +1109,7 @@ public class SocialSystemWindow : UIWindow, ChatInfo.ChatWindowUpdate
     {
         ms.Position = 0;
         CS_PacketSearchUserRes res = ProtoBuf.Serializer.Deserialize<CS_PacketSearchUserRes>(ms);
-        if (Helper.CheckServerErrorCode(res.res) == true)
+        if (res.res == ret_error_code.SUCCESS)
         {
             // Setting the toggle fires OnSwicthToggle through onChange. Clearing m_LastType before
             // the explicit call below makes sure the search list is rebuilt even when search was

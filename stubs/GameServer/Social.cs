@@ -91,6 +91,22 @@ namespace GameServer
 			return null;
 		}
 
+		/// <summary>Online while a connected session plays the role, else offline.</summary>
+		private static USER_STATUS Status(State state, int usersn)
+		{
+			lock (s_Online)
+			{
+				foreach (Session s in s_Online.Keys)
+				{
+					if (s.State == state && s.Account != null && s.Account.Usersn == usersn)
+					{
+						return USER_STATUS.USER_STATUS_ONLINE;
+					}
+				}
+			}
+			return USER_STATUS.USER_STATUS_OFFLINE;
+		}
+
 		private static FriendInfo Info(State state, int self, Account of)
 		{
 			FriendInfo info = new FriendInfo();
@@ -99,7 +115,7 @@ namespace GameServer
 			info.level = 1;
 			info.headiconurl = "";
 			info.md5 = "";
-			info.status = USER_STATUS.USER_STATUS_ONLINE;
+			info.status = Status(state, of.Usersn);
 			info.isfriend = Of(state, of.Usersn).Friends.Contains(self);
 			return info;
 		}
@@ -207,6 +223,20 @@ namespace GameServer
 						res.info = Info(state, acc.Usersn, other);
 						res.res = ret_error_code.SUCCESS;
 					}
+					return res;
+				}
+				case PacketID2.SOCIAL_USERSTATUS_GET:
+				{
+					CS_PacketGetUserStatusReq req = Serializer.Deserialize<CS_PacketGetUserStatusReq>(new MemoryStream(body));
+					CS_PacketGetUserStatusRes res = new CS_PacketGetUserStatusRes();
+					foreach (int sn in req.usersn)
+					{
+						UserStatusInfo info = new UserStatusInfo();
+						info.usersn = sn;
+						info.status = Status(state, sn);
+						res.info.Add(info);
+					}
+					res.res = ret_error_code.SUCCESS;
 					return res;
 				}
 				case PacketID2.SOCIAL_SEARCH_USER:
