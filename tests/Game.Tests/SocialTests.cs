@@ -130,13 +130,32 @@ public class SocialTests
     }
 
     [Fact]
-    public void AFriendAddedAndAcceptedShowsInBothLists()
+    public void AFriendAddedThroughTheSocialPagesAndAcceptedShowsInBothLists()
     {
         Peer peer = new Peer(_h.Port, "friendpeer", _h);
         int me = RoleManager.Instance.SelfData.ID;
-        SocialSystemMgr.Ins.SendAddFriendtReq(peer.Usersn);
-        _h.Until(() => SocialSystemMgr.Ins.IsFriend(peer.Usersn));
+        const string page = "NormalUI/SocialSystemWindow/Mask/BottomRight/";
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnSocial") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSocial");
+        _h.Until(() => _h.Windows.Contains("SocialSystemMenu"));
+
+        // A number no role has finds no one: the search list stays empty.
+        _h.Type(page + "Bottom/InputUserId", "99999");
+        _h.Click(page + "Bottom/BtnSearch");
+        _h.Wait(0.5f);
+        Assert.Empty(SocialSystemMgr.Ins.SearchList);
+
+        // The other player found by number shows on the search page and the menu offers to add it.
+        _h.Type(page + "Bottom/InputUserId", peer.Usersn.ToString());
+        _h.Click(page + "Bottom/BtnSearch");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonAddFriend") != null);
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonAddFriend");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonDelFriend") != null);
         Assert.Equal(_nick, peer.Next<CS_PacketFriendAddNoticeRes>(PacketID2.SOCIAL_FRIEND_ADD_NOTICE, _h).nick);
+        _h.Click(page + "SecondClassification/ToggleFriend");
+        Assert.NotNull(PlayerInput.Lookup(page + "Board/DragablePanel/Container/SocialSystemfriendItem(Clone)"));
+        Assert.Contains(SocialSystemMgr.Ins.FriendList, f => f.usersn == peer.Usersn && !f.isfriend);
 
         // The other player accepts by adding back: both entries are then mutual.
         peer.Send(new CS_PacketFriendAddReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_FRIEND_ADD, usersn = me });
@@ -145,5 +164,6 @@ public class SocialTests
         Assert.Equal(ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY, peer.Next<CS_PacketFriendAddRes>(PacketID2.SOCIAL_FRIEND_ADD, _h).res);
         SocialSystemMgr.Ins.SendFriendListReq();
         _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn && f.isfriend));
+        UIManager.CloseWindow("SocialSystemWindow");
     }
 }
