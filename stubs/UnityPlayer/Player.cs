@@ -28,6 +28,8 @@ public static class Player
 		}
 		Start();
 		Run(seconds);
+		// The process ends with the player, as Unity's does, whatever threads the game has started.
+		Environment.Exit(0);
 		return 0;
 	}
 
@@ -112,6 +114,8 @@ public static class Player
 		camera.transform.SetParent(ui.transform);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
+		// The roles' name boards are made by the controller that the UI root holds.
+		new GameObject("NameBoard").AddComponent<NameBoradController2>().transform.SetParent(ui.transform);
 		GameObject main = new GameObject("Main Camera");
 		main.tag = "MainCamera";
 		main.SetActive(false);
