@@ -133,6 +133,9 @@ public partial class Room
             return;
         }
         _scene = SceneManager.Instance.CurrentController;
+        // The room's voice, in the room's scene: the microphone its singer sings into, the player of what is sung.
+        _micRecord = MicRecord.Init();
+        _receiveAudioBuffer = new ReceiveAudioBuffer();
         enterRoomFinish = true;
         GetRoomSlotReq(true);
         if (roomkind == ROOMKIND.ROOMKIND_KTV)

@@ -126,7 +126,8 @@ namespace UnityEngine
 		public static double dspTime { get { return Time.realtimeSinceStartup; } }
 	}
 
-	// No device records: a started clip is silent and the position runs with the frame loop.
+	// One device, which hears what a test or the player's typed input sings into it (Sing): the position runs with
+	// the frame loop and the samples it passes are written into the clip at the level sung then (0 is silence).
 	public static class Microphone
 	{
 		private class Recording
@@ -134,11 +135,16 @@ namespace UnityEngine
 			public AudioClip clip;
 			public bool loop;
 			public float start;
+			public int written;
 		}
 
 		private static readonly Dictionary<string, Recording> s_Recordings = new Dictionary<string, Recording>();
+		private static float s_Level;
 
-		public static string[] devices { get { return new string[0]; } }
+		public static string[] devices { get { return new string[] { "Microphone" }; } }
+
+		/// <summary>The voice's amplitude (0..1) from now on.</summary>
+		public static void Sing(float level) { s_Level = level; }
 
 		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
 		{
@@ -155,6 +161,15 @@ namespace UnityEngine
 			Recording r;
 			if (!s_Recordings.TryGetValue(deviceName ?? "", out r) || r.clip.samples == 0) return 0;
 			int pos = (int)((Time.realtimeSinceStartup - r.start) * r.clip.frequency);
+			if (!r.loop) pos = Math.Min(pos, r.clip.samples);
+			if (pos > r.written)
+			{
+				// A wave of the sung amplitude over the samples passed since the last look, a clip's length at most.
+				float[] voice = new float[Math.Min(pos - r.written, r.clip.samples)];
+				for (int i = 0; i < voice.Length; i++) voice[i] = (i & 1) == 0 ? s_Level : -s_Level;
+				r.clip.SetData(voice, (pos - voice.Length) % r.clip.samples);
+				r.written = pos;
+			}
 			if (r.loop) return pos % r.clip.samples;
 			if (pos >= r.clip.samples) { s_Recordings.Remove(deviceName ?? ""); return r.clip.samples; }
 			return pos;

@@ -35,6 +35,7 @@ namespace UnityEngine
 		private static readonly List<PendingDestroy> s_Destroys = new List<PendingDestroy>();
 		private static readonly List<PendingScene> s_Scenes = new List<PendingScene>();
 		private static readonly Dictionary<string, Action> s_SceneLoaders = new Dictionary<string, Action>();
+		private static readonly Dictionary<string, Action<GameObject>> s_Prefabs = new Dictionary<string, Action<GameObject>>();
 
 		// The folder that holds the data files the project ships (resource paths mirror below it).
 		public static string DataRoot = Path.Combine(Directory.GetCurrentDirectory(), "Data");
@@ -44,6 +45,15 @@ namespace UnityEngine
 
 		// A scene name; "*" stands for every scene that has no loader of its own.
 		public static void RegisterScene(string name, Action load) { s_SceneLoaders[name] = load; }
+
+		// A prefab's objects and scripts beyond the blank placeholder (art the project does not hold), by its name.
+		public static void RegisterPrefab(string name, Action<GameObject> build) { s_Prefabs[name] = build; }
+
+		internal static void BuildPrefab(string name, GameObject go)
+		{
+			Action<GameObject> build;
+			if (s_Prefabs.TryGetValue(name, out build)) build(go);
+		}
 
 		internal static void QueueScene(string name, bool additive, AsyncOperation operation)
 		{

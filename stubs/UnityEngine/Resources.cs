@@ -82,6 +82,7 @@ namespace UnityEngine
 				// A prefab carries the game's script of its own name, as the UI prefabs (TopUI, MiddleUI, ...) do.
 				Type script = ScriptNamed(name);
 				if (script != null) go.AddComponent(script);
+				PlayerLoop.BuildPrefab(name, go);
 				return type == typeof(Object) || type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
 			}
 			Object o;

@@ -87,6 +87,7 @@ public static class Player
 		fade.to = 1f;
 		fade.duration = 1f;
 		start.AddComponent<GameStart>();
+		SingPrefabs.Register();
 	}
 
 	// A component as a scene holds it: its public array fields empty, not null.
@@ -147,7 +148,8 @@ public static class Player
 	}
 
 	/// <summary>One typed line: click &lt;path&gt;, type &lt;path&gt; &lt;text&gt;, wait &lt;seconds&gt;, windows,
-	/// show &lt;path&gt; (what below it takes a tap or text), quit. Gives the seconds to wait before the next line.</summary>
+	/// show &lt;path&gt; (what below it takes a tap or text), sing &lt;level&gt; (the microphone hears a voice of that
+	/// amplitude, 0..1, from now on; 0 is silence), quit. Gives the seconds to wait before the next line.</summary>
 	public static float Do(string line)
 	{
 		line = line.Trim();
@@ -174,8 +176,9 @@ public static class Player
 				case "show":
 					foreach (string path in PlayerInput.Show(rest)) Console.WriteLine("[player]   " + path);
 					break;
+				case "sing": Microphone.Sing(float.Parse(rest, CultureInfo.InvariantCulture)); break;
 				case "quit": Application.Quit(); break;
-				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, wait <seconds>, windows, show <path>, quit"); break;
+				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, wait <seconds>, windows, show <path>, sing <level>, quit"); break;
 			}
 		}
 		catch (Exception e) when (e is ArgumentException || e is FormatException)

@@ -1,0 +1,91 @@
+// Stand-in for the singing windows' prefabs (art the project does not hold): the sing game window's lyric
+// controller with the objects its inspector fields name (the note lanes from the silent row up, the note bar, the
+// three lyric rows, the count-down digits and the judgement marks by DanceScore), and the song picker with its
+// first list (hot songs) chosen.
+using UnityEngine;
+
+public static class SingPrefabs
+{
+	public static void Register()
+	{
+		PlayerLoop.RegisterPrefab("SingGameWindow", root =>
+		{
+			SingController c = Child(root.transform, "Container/LyricController").gameObject.AddComponent<SingController>();
+			Transform t = c.transform;
+			c._volumePos = Child(t, "Volume");
+			c._notePoses = new Transform[6];
+			for (int i = 0; i < c._notePoses.Length; i++)
+			{
+				c._notePoses[i] = Child(t, "Lanes/" + i);
+				c._notePoses[i].localPosition = new Vector3(0f, 20f * i, 0f);
+			}
+			c._notesContainer = Child(t, "Notes");
+			c._progressBar = Child(t, "Progress").gameObject.AddComponent<UIProgressBar>();
+			GameObject note = Child(t, "Note").gameObject;
+			note.SetActive(false);
+			note.AddComponent<UISprite>().width = 20;
+			SingNote n = note.AddComponent<SingNote>();
+			n._background = Child(note.transform, "Background").gameObject.AddComponent<UISprite>();
+			n._fillAll = Fill(note.transform, "FillAll");
+			n._fillLeft = Fill(note.transform, "FillLeft");
+			n._fillCenter = Fill(note.transform, "FillCenter");
+			n._fillRight = Fill(note.transform, "FillRight");
+			c._notePfb = note;
+			c._lastLyric = Row(t, "LyricLast", 50f);
+			c._curLyric = Row(t, "LyricCur", 0f);
+			c._nextLyric = Row(t, "LyricNext", -50f);
+			c._countDowns = new GameObject[4];
+			for (int i = 0; i < c._countDowns.Length; i++)
+			{
+				c._countDowns[i] = Child(t, "CountDown/" + i).gameObject;
+			}
+			c._rates = new GameObject[5];
+			for (int i = 0; i < c._rates.Length; i++)
+			{
+				c._rates[i] = Child(t, "Rates/" + (DanceScore)i).gameObject;
+				c._rates[i].AddComponent<Animation>();
+				c._rates[i].SetActive(false);
+			}
+			c.delayTip = Child(t, "DelayTip").gameObject;
+			c.singerDelay = Child(t, "SingerDelay").gameObject.AddComponent<UISprite>();
+		});
+		PlayerLoop.RegisterPrefab("SingSelectSongWindow", root =>
+		{
+			Child(root.transform, "ToggleHot").gameObject.AddComponent<UIToggle>().value = true;
+		});
+	}
+
+	private static SingLyric Row(Transform parent, string name, float y)
+	{
+		Transform t = Child(parent, name);
+		t.localPosition = new Vector3(0f, y, 0f);
+		SingLyric row = t.gameObject.AddComponent<SingLyric>();
+		row._lyric1 = Child(t, "Label").gameObject.AddComponent<UILabel>();
+		row._clipPanel = Child(t, "Clip").gameObject.AddComponent<UIPanel>();
+		row._lyric2 = Child(t, "Clip/Label").gameObject.AddComponent<UILabel>();
+		return row;
+	}
+
+	private static GameObject Fill(Transform parent, string name)
+	{
+		GameObject go = Child(parent, name).gameObject;
+		go.AddComponent<UISprite>();
+		go.SetActive(false);
+		return go;
+	}
+
+	private static Transform Child(Transform parent, string path)
+	{
+		foreach (string part in path.Split('/'))
+		{
+			Transform next = parent.Find(part);
+			if (next == null)
+			{
+				next = new GameObject(part).transform;
+				next.SetParent(parent, false);
+			}
+			parent = next;
+		}
+		return parent;
+	}
+}
