@@ -1,0 +1,138 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// Singing: the mixer through the start (from the hall), then the rules the sing game rests on: a lyric file's
+// parsing, the shipped song's chart and lyric agreeing, and the pitch a microphone's samples give against a note.
+[Collection("Start")]
+public class SingTests
+{
+    private readonly StartHarness _h;
+
+    public SingTests(StartHarness h)
+    {
+        _h = h;
+        _h.EnterHall("singer");
+    }
+
+    private static T At<T>(string path) where T : Component
+    {
+        return GameObject.Find(path).GetComponent<T>();
+    }
+
+    // The surround's "on" mark, shown or hidden.
+    private static bool On()
+    {
+        return GameObject.Find("NormalUI/SingMixerWindow").transform.Find("On").gameObject.activeSelf;
+    }
+
+    [Fact]
+    public void MixerSettingSurvivesReopen()
+    {
+        // The sing game window's Mixer button opens it by name.
+        BELROREN.UIManager.OpenWindow("SingMixerWindow");
+        _h.Until(() => _h.Windows.Contains("SingMixerWindow"));
+        _h.Click("NormalUI/SingMixerWindow/Toggle_2");
+        At<UISlider>("NormalUI/SingMixerWindow/SliderBackground").value = 0.4f;
+        // The surround switch flips what was kept before (the settings outlive the game).
+        bool surround = !On();
+        _h.Click("NormalUI/SingMixerWindow/Switch");
+        _h.Click("NormalUI/SingMixerWindow/ButtonClose");
+        _h.Until(() => !_h.Windows.Contains("SingMixerWindow"));
+        // Applied: the music's volume and its surround on the mixer.
+        Assert.Equal(0.4f, SoundController.Instance.MusicAudioAccompany.volume);
+        float send;
+        Assert.True(MusicManager.Mixer.GetFloat("music_surround_send", out send));
+        Assert.Equal(surround ? 0f : -80f, send);
+
+        BELROREN.UIManager.OpenWindow("SingMixerWindow");
+        _h.Until(() => _h.Windows.Contains("SingMixerWindow"));
+        Assert.True(At<UIToggle>("NormalUI/SingMixerWindow/Toggle_2").value);
+        Assert.False(At<UIToggle>("NormalUI/SingMixerWindow/Toggle_0").value);
+        Assert.Equal(0.4f, At<UISlider>("NormalUI/SingMixerWindow/SliderBackground").value);
+        Assert.Equal(surround, On());
+        _h.Click("NormalUI/SingMixerWindow/ButtonClose");
+        _h.Until(() => !_h.Windows.Contains("SingMixerWindow"));
+    }
+
+    [Fact]
+    public void LyricLinesAreTimedAndCountTheirWords()
+    {
+        Lyric lyric = Lyric.Parse("[00:12.50][Light] [the] [way]\n[00:20]天空\nno time here\n[00:25.00](breath)\n[01:02.5][Pa-per] moon");
+        // A line with nothing left to sing is skipped with its time; a line without a time is no line.
+        Assert.Equal(3, lyric.Line);
+        Assert.Equal("Light the way", lyric[0]);
+        Assert.Equal("天空", lyric[1]);
+        Assert.Equal("Paper moon", lyric[2]);
+        // Bracketed words count one each, '-' splits a bracket, other characters but spaces count one each.
+        Assert.Equal(new[] { 3, 2, 6 }, lyric.WordLength);
+        Assert.Equal(new[] { 0, 3, 5 }, lyric.StartIndex);
+        Assert.Equal(11, lyric.WordsCount);
+        // "mm:ss" is read as seconds: the line shown at a time is the last one begun by then.
+        Assert.Equal(0, lyric.CheckCurrentLyric(19.9f));
+        Assert.Equal(1, lyric.CheckCurrentLyric(62.4f));
+        Assert.Equal(-1, lyric.CheckCurrentLyric(5f));
+        Assert.True(lyric.BeforeFirst(12f));
+    }
+
+    [Fact]
+    public void ShippedSongHasANoteForEachWord()
+    {
+        string dir = Path.Combine(PlayerLoop.DataRoot, "Optional", "SingSongs");
+        BmsData chart = BmsData.Parse(File.ReadAllText(Path.Combine(dir, "20004.txt")));
+        Lyric lyric = Lyric.Parse(File.ReadAllText(Path.Combine(dir, "20004-lrc.txt")));
+        Assert.Equal(chart.Notes.Length, lyric.WordsCount);
+        // Each line's first note falls at the line's time.
+        for (int i = 0; i < lyric.Line; i++)
+        {
+            Assert.Equal(4f * (i + 1), chart.Notes[lyric.StartIndex[i]].Time, 3);
+        }
+    }
+
+    private static SingNote Note(int level, float time, float seconds, float cell)
+    {
+        GameObject go = new GameObject("note");
+        SingNote note = go.AddComponent<SingNote>();
+        note._background = go.AddComponent<UISprite>();
+        note._fillAll = note._fillLeft = note._fillCenter = note._fillRight = new GameObject("fill", typeof(UISprite));
+        note.SetNote(new BmsNote { Level = level, Time = time, FDuration = seconds }, cell, 20);
+        return note;
+    }
+
+    // The channel SingController makes of a microphone's volume (0..300 over 5 channels).
+    private static float Voice(float amplitude)
+    {
+        float[] samples = new float[2940];
+        for (int i = 0; i < samples.Length; i++) samples[i] = (i & 1) == 0 ? amplitude : -amplitude;
+        float volume = 0;
+        MicRecord.GetClipData(samples, 0, samples.Length, new byte[samples.Length * 2], 0, ref volume);
+        return Mathf.Clamp(volume, 0f, 300f) / 300f * 5f;
+    }
+
+    [Fact]
+    public void APitchCloseToTheNoteFillsMoreOfIt()
+    {
+        // A note of level 1 sits on channel 2: 0.1 sings channel 2.205, 0.2 channel 4.41.
+        SingNote close = Note(1, 1f, 0.5f, 0.125f), far = Note(1, 1f, 0.5f, 0.125f);
+        for (float t = 0.9f; t < 1.7f; t += 1f / 30f)
+        {
+            close.UpdateNote(t, Voice(0.1f));
+            far.UpdateNote(t, Voice(0.2f));
+        }
+        Assert.Equal(4, close.AllNoteNum);
+        Assert.Equal(4, close.HitNoteNum);
+        Assert.Equal(0, far.HitNoteNum);
+    }
+
+    [Fact]
+    public void APitchWithinEightTenthsOfAChannelHits()
+    {
+        Assert.False(Note(1, 1f, 0.5f, 0.125f).UpdateNote(0.9f, 2f));   // before its window: not over
+        Assert.True(Note(1, 1f, 0.1f, 0.125f).UpdateNote(1f, 2.8f));   // a one-cell note ends at its hit
+        SingNote edge = Note(1, 1f, 0.1f, 0.125f);
+        Assert.False(edge.UpdateNote(1f, 2.81f));
+        Assert.Equal(0, edge.HitNoteNum);
+        Assert.True(edge.UpdateNote(1.2f, 2f));                          // past its window: over, unhit
+        Assert.Equal(0, edge.HitNoteNum);
+    }
+}
