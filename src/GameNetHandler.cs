@@ -544,6 +544,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
         SocialSystemMgr.Ins.SendSetPosReq();
         Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
         Singleton<LoversTreeMgr>.Instance.Init();
+        Singleton<LoversTreeMgr>.Instance.GameEnterForward();
         Singleton<MusicManager>.Instance.GetStarInfoReq();
         
         AudioTool.Log = this.AudioToolLog;

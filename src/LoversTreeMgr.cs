@@ -75,6 +75,8 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_CONFESS_LIST, OnConfessListRes);
         dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_WEDDING_ROOMLIST, OnWeddingRoomListRes);
         dispatcher.Register(PacketID.QUEST_PROTOCOL, PacketID2.QUEST_RANK_INFO, OnRankListRes);
+        dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_CONFESSION, OnConfessionRes);
+        dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_REPLY, OnReplyRes);
     }
 
     /// <summary>
@@ -346,6 +348,31 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         couplesn = info.malesn == self ? info.femalesn : info.malesn;
         couplename = info.malesn == self ? info.femalenick : info.malenick;
         DispatchChange(UITag.CoupleChange);
+    }
+
+    /// <summary>
+    /// A confession: the sender's answer, or the letter the target receives (NoticeMsgMgr shows it).
+    /// </summary>
+    void OnConfessionRes(MemoryStream _ms)
+    {
+        _ms.Position = 0;
+        NoticeMsgMgr.Ins.add(NoticeClassName.CS_PacketCoupleConfessionRes, Serializer.Deserialize<CS_PacketCoupleConfessionRes>(_ms));
+        NoticeMsgMgr.Ins.ExcuteMsg(NoticeClassName.CS_PacketCoupleConfessionRes);
+    }
+
+    /// <summary>
+    /// A confession answered: to the one who accepted and to the sender; both are then a couple.
+    /// </summary>
+    void OnReplyRes(MemoryStream _ms)
+    {
+        _ms.Position = 0;
+        CS_PacketCoupleReplynRes res = Serializer.Deserialize<CS_PacketCoupleReplynRes>(_ms);
+        NoticeMsgMgr.Ins.add(NoticeClassName.CS_PacketCoupleReplynRes, res);
+        NoticeMsgMgr.Ins.ExcuteMsg(NoticeClassName.CS_PacketCoupleReplynRes);
+        if (res.accept)
+        {
+            SendCoupleInfoReq();
+        }
     }
 
     void OnConfessListRes(MemoryStream _ms)

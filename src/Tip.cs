@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The floating tip of the top bar: shows a message for a while, then hides and calls back.
+/// The floating tip of the top bar: shows a message for a while, then hides and calls back (with none to show,
+/// it hides on its first frame, after TopUI's Start has found it).
 /// </summary>
 public class Tip : MonoBehaviour
 {
@@ -12,7 +13,6 @@ public class Tip : MonoBehaviour
 	private void Awake()
 	{
 		mLabel = GetComponentInChildren<UILabel>(true);
-		gameObject.SetActive(false);
 	}
 
 	public void ShowTipMessage(string message, float duration, MethodCallback1 callback)

@@ -482,6 +482,8 @@ namespace BELROREN
 		SOCIAL_COUPLE_HONGBAO_INFO = 557,
 		[ProtoEnum(Name=@"SOCIAL_WEDDING_ROOMLIST", Value=558)]
 		SOCIAL_WEDDING_ROOMLIST = 558,
+		[ProtoEnum(Name=@"SOCIAL_COUPLE_REPLY", Value=559)]
+		SOCIAL_COUPLE_REPLY = 559,
 		[ProtoEnum(Name=@"CHAT_BUYPEN", Value=601)]
 		CHAT_BUYPEN = 601,
 		[ProtoEnum(Name=@"CHAT_DALABA", Value=602)]

@@ -183,6 +183,7 @@ namespace GameServer
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
 					Roles.Fill(this._state, this._account, res.userinfo.baseinfo);
+					Couple.Fill(this._state, this._account, res.userinfo.baseinfo);
 					res.userinfo.guildinfo = New("PacketGuildInfo");
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
@@ -230,7 +231,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Couple.Build(this, id2, body);
 			}
 		}
 	}

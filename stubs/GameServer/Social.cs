@@ -44,7 +44,7 @@ namespace GameServer
 		}
 
 		/// <summary>Sends a message to every connected role of the state that the filter takes.</summary>
-		private static void Push(State state, object msg, Func<Account, bool> to)
+		public static void Push(State state, object msg, Func<Account, bool> to)
 		{
 			MemoryStream ms = new MemoryStream();
 			ms.Position = 4;
@@ -79,7 +79,7 @@ namespace GameServer
 			}
 		}
 
-		private static Account Find(State state, int usersn)
+		public static Account Find(State state, int usersn)
 		{
 			foreach (Account a in state.Accounts.Values)
 			{

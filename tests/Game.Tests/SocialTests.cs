@@ -23,7 +23,7 @@ public class SocialTests
         _nick = RoleManager.Instance.SelfData.Name;
     }
 
-    private sealed class Peer
+    internal sealed class Peer
     {
         public readonly int Usersn;
         private readonly NetworkStream _stream;

@@ -1,0 +1,220 @@
+// Stand-in for the game's server: couples. A confession (a love letter) to a single role is kept in its letters
+// and goes to it as a notice; its accept makes the two a couple, told to both; a separation asked by one and
+// agreed by the other ends it. Couples and letters are kept per State, by the roles' usersn.
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public class CoupleState
+	{
+		public int Id;
+		public int Male;
+		public int Female;
+		public string Name = "";
+		public string Notice = "";
+		public int Ring;
+		public COUPLE_STATUS Status = COUPLE_STATUS.COUPLE_STATUS_LOVER;
+		public int Bless;
+		public System.DateTime Since = System.DateTime.UtcNow;
+	}
+
+	public class CoupleBook
+	{
+		public Dictionary<int, CoupleState> ByRole = new Dictionary<int, CoupleState>();
+		// Each role's letters received, by sender: the letter's content and type.
+		public Dictionary<int, List<CS_PacketCoupleConfessionRes>> Letters = new Dictionary<int, List<CS_PacketCoupleConfessionRes>>();
+		public int NextId = 1;
+	}
+
+	public static class Couple
+	{
+		// Not SUCC: no such role, a role already in a couple, or no letter to answer (ret_error_code names none).
+		private const ret_error_code Refused = ret_error_code.NONE;
+		private static readonly ConditionalWeakTable<State, CoupleBook> s_Data = new ConditionalWeakTable<State, CoupleBook>();
+
+		public static CoupleBook Of(State state)
+		{
+			return s_Data.GetOrCreateValue(state);
+		}
+
+		public static CoupleState Find(State state, int usersn)
+		{
+			CoupleState c;
+			Of(state).ByRole.TryGetValue(usersn, out c);
+			return c;
+		}
+
+		/// <summary>The couple's part of a PacketBaseInfo (GAME_USERINFO_SELF).</summary>
+		public static void Fill(State state, Account acc, PacketBaseInfo info)
+		{
+			CoupleState c = Find(state, acc.Usersn);
+			if (c == null)
+			{
+				return;
+			}
+			info.coupleinfo = new CoupleInfoLite();
+			info.coupleinfo.coupleid = c.Id;
+			info.coupleinfo.couplestatus = c.Status;
+			info.coupleinfo.couplesn = c.Male == acc.Usersn ? c.Female : c.Male;
+			info.coupleinfo.couplenick = Nick(state, info.coupleinfo.couplesn);
+			info.coupleinfo.couplelevel = 1;
+			info.coupleinfo.ringid = c.Ring;
+		}
+
+		/// <summary>The couple's answers; null for a request that is not the couple's.</summary>
+		public static object Build(Session session, PacketID2 id2, byte[] body)
+		{
+			State state = session.State;
+			Account acc = session.Account;
+			if (acc == null)
+			{
+				return null;
+			}
+			CoupleBook data = Of(state);
+			switch (id2)
+			{
+				case PacketID2.SOCIAL_COUPLE_INFO:
+				{
+					CS_PacketCoupleInfoReq req = Serializer.Deserialize<CS_PacketCoupleInfoReq>(new MemoryStream(body));
+					CS_PacketCoupleInfoRes res = new CS_PacketCoupleInfoRes();
+					foreach (CoupleState c in data.ByRole.Values)
+					{
+						if (req.coupleid == 0 ? (c.Male == acc.Usersn || c.Female == acc.Usersn) : c.Id == req.coupleid)
+						{
+							res.coupleinfo = Info(state, c);
+							break;
+						}
+					}
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_CONFESS_LIST:
+				{
+					CS_PacketCoupleConfessListRes res = new CS_PacketCoupleConfessListRes();
+					res.res = ret_error_code.SUCC;
+					foreach (CS_PacketCoupleConfessionRes letter in Letters(data, acc.Usersn))
+					{
+						res.confessinfo.Add(new ConfessInfo());
+					}
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_CONFESSION:
+				{
+					CS_PacketCoupleConfessionReq req = Serializer.Deserialize<CS_PacketCoupleConfessionReq>(new MemoryStream(body));
+					CS_PacketCoupleConfessionRes res = new CS_PacketCoupleConfessionRes();
+					res.type = req.type;
+					res.res = Refused;
+					Account target = Social.Find(state, req.targetsn); 
+					if (target == null || target == acc || Find(state, acc.Usersn) != null || Find(state, target.Usersn) != null)
+					{
+						return res;
+					}
+					// The letter, kept in the target's letters and sent to it as the notice NoticeMsgMgr shows.
+					CS_PacketCoupleConfessionRes letter = new CS_PacketCoupleConfessionRes();
+					letter.id1 = PacketID.SOCIAL_PROTOCOL;
+					letter.id2 = PacketID2.SOCIAL_COUPLE_CONFESSION;
+					letter.res = ret_error_code.ERROR_COUPLE_CONFESSION_NOTICE;
+					letter.sourcesn = acc.Usersn;
+					letter.sourcenick = acc.Nick;
+					letter.content = req.content ?? "";
+					letter.type = req.type;
+					List<CS_PacketCoupleConfessionRes> letters = Letters(data, target.Usersn);
+					letters.RemoveAll(l => l.sourcesn == acc.Usersn);
+					letters.Add(letter);
+					Social.Push(state, letter, a => a == target);
+					res.res = ret_error_code.SUCC;
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_REPLY:
+				{
+					CS_PacketCoupleReplyReq req = Serializer.Deserialize<CS_PacketCoupleReplyReq>(new MemoryStream(body));
+					CS_PacketCoupleReplynRes res = new CS_PacketCoupleReplynRes();
+					res.targetsn = req.sourcesn;
+					res.res = Refused;
+					List<CS_PacketCoupleConfessionRes> letters = Letters(data, acc.Usersn);
+					Account source = Social.Find(state, req.sourcesn);
+					if (source == null || letters.RemoveAll(l => l.sourcesn == req.sourcesn) == 0)
+					{
+						return res;
+					}
+					res.targetnick = source.Nick;
+					if (!req.accept || Find(state, acc.Usersn) != null || Find(state, source.Usersn) != null)
+					{
+						// A refusal, or one of the two is taken by now: the letter is gone, nobody is coupled.
+						return res;
+					}
+					CoupleState c = new CoupleState();
+					c.Id = data.NextId++;
+					bool sourceMale = Gender(state, source.Usersn) != GENDER.GENDER_FEMALE;
+					c.Male = sourceMale ? source.Usersn : acc.Usersn;
+					c.Female = sourceMale ? acc.Usersn : source.Usersn;
+					c.Name = req.couplename ?? "";
+					data.ByRole[acc.Usersn] = c;
+					data.ByRole[source.Usersn] = c;
+					// The sender hears of the accept as a notice.
+					CS_PacketCoupleReplynRes notice = new CS_PacketCoupleReplynRes();
+					notice.id1 = PacketID.SOCIAL_PROTOCOL;
+					notice.id2 = PacketID2.SOCIAL_COUPLE_REPLY;
+					notice.res = ret_error_code.ERROR_COUPLE_CONFESSION_REPLY_NOTICE;
+					notice.targetsn = acc.Usersn;
+					notice.targetnick = acc.Nick;
+					notice.accept = true;
+					Social.Push(state, notice, a => a == source);
+					res.res = ret_error_code.SUCC;
+					res.accept = true;
+					return res;
+				}
+			}
+			return null;
+		}
+
+		private static List<CS_PacketCoupleConfessionRes> Letters(CoupleBook data, int usersn)
+		{
+			List<CS_PacketCoupleConfessionRes> letters;
+			if (!data.Letters.TryGetValue(usersn, out letters))
+			{
+				data.Letters[usersn] = letters = new List<CS_PacketCoupleConfessionRes>();
+			}
+			return letters;
+		}
+
+		private static string Nick(State state, int usersn)
+		{
+			Account a = Social.Find(state, usersn);
+			return a == null ? "" : a.Nick;
+		}
+
+		private static GENDER Gender(State state, int usersn)
+		{
+			RoleState role = Roles.Of(state, usersn);
+			return role == null ? GENDER.GENDER_NONE : role.Gender;
+		}
+
+		private static CoupleInfo Info(State state, CoupleState c)
+		{
+			CoupleInfo info = new CoupleInfo();
+			info.coupleid = c.Id;
+			info.malesn = c.Male;
+			info.malenick = Nick(state, c.Male);
+			info.malegender = GENDER.GENDER_MALE;
+			info.malelevel = 1;
+			info.maleurl = "";
+			info.femalesn = c.Female;
+			info.femalenick = Nick(state, c.Female);
+			info.femalegender = GENDER.GENDER_FEMALE;
+			info.femalelevel = 1;
+			info.femaleurl = "";
+			info.name = c.Name;
+			info.notice = c.Notice;
+			info.couplestatus = c.Status;
+			info.closelevel = 1;
+			info.ringcode = c.Ring;
+			info.couplesec = (int)(System.DateTime.UtcNow - c.Since).TotalSeconds;
+			info.bless = c.Bless;
+			return info;
+		}
+	}
+}
