@@ -70,13 +70,23 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
     /// </summary>
     public void Init()
     {
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_INFO, OnCoupleInfoRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_CONFESS_LIST, OnConfessListRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_WEDDING_ROOMLIST, OnWeddingRoomListRes);
+        Listen(PacketID.QUEST_PROTOCOL, PacketID2.QUEST_RANK_INFO, OnRankListRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_CONFESSION, OnConfessionRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_REPLY, OnReplyRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_BREAK, OnBreakRes);
+    }
+
+    /// <summary>
+    /// Once, however often the hall is entered.
+    /// </summary>
+    private void Listen(PacketID _id1, PacketID2 _id2, HandleMsgCallback _handler)
+    {
         var dispatcher = Singleton<Client>.Instance._tcpClient.Dispatcher;
-        dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_INFO, OnCoupleInfoRes);
-        dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_CONFESS_LIST, OnConfessListRes);
-        dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_WEDDING_ROOMLIST, OnWeddingRoomListRes);
-        dispatcher.Register(PacketID.QUEST_PROTOCOL, PacketID2.QUEST_RANK_INFO, OnRankListRes);
-        dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_CONFESSION, OnConfessionRes);
-        dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_REPLY, OnReplyRes);
+        dispatcher.Unregister(_id1, _id2, _handler);
+        dispatcher.Register(_id1, _id2, _handler);
     }
 
     /// <summary>
@@ -372,6 +382,20 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         if (res.accept)
         {
             SendCoupleInfoReq();
+        }
+    }
+
+    /// <summary>
+    /// The couple broken, by the player or by the partner: both are single again.
+    /// </summary>
+    void OnBreakRes(MemoryStream _ms)
+    {
+        _ms.Position = 0;
+        CS_PacketCoupleBreakRes res = Serializer.Deserialize<CS_PacketCoupleBreakRes>(_ms);
+        if (res.res == ret_error_code.SUCC)
+        {
+            ToSingleDog();
+            Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
         }
     }
 

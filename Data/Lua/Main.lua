@@ -27,6 +27,22 @@ local function keyOf(config, row)
 	return config.keyMember and config.keyMember:GetValue(row)
 end
 
+-- The rows of a table of plain numbers (a level list): field 1 repeated, each a varint.
+local function readNumbers(stream, config, list)
+	while stream:ReadByte() == 8 do
+		local value, shift, b = 0, 0, 0x80
+		while b >= 0x80 do
+			b = stream:ReadByte()
+			value = value | ((b & 0x7f) << shift)
+			shift = shift + 7
+		end
+		config.rows[#config.rows + 1] = value
+		if list ~= nil then
+			list:Add(value)
+		end
+	end
+end
+
 -- Decodes the rows of the named type from a table file's bytes (its header already skipped, as
 -- ConfigLoader.LoadStream skips it), keeps them under that name, and adds them to the list.
 function LoadConfigFromBuffer(buffer, configname, list, filetype)
@@ -36,6 +52,11 @@ function LoadConfigFromBuffer(buffer, configname, list, filetype)
 	end
 	local config = { type = t, rows = {}, file = filetype }
 	local stream = MemoryStream(buffer)
+	if t.IsPrimitive then
+		readNumbers(stream, config, list)
+		configs[configname] = config
+		return config.rows
+	end
 	local row = Model:DeserializeWithLengthPrefix(stream, nil, t, Base128, 1)
 	while row ~= nil do
 		config.rows[#config.rows + 1] = row

@@ -1,6 +1,6 @@
 // Stand-in for the game's server: couples. A confession (a love letter) to a single role is kept in its letters
-// and goes to it as a notice; its accept makes the two a couple, told to both; a separation asked by one and
-// agreed by the other ends it. Couples and letters are kept per State, by the roles' usersn.
+// and goes to it as a notice; its accept makes the two a couple, told to both; a break asked by one ends it, told
+// to both. Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
@@ -165,6 +165,27 @@ namespace GameServer
 					Social.Push(state, notice, a => a == source);
 					res.res = ret_error_code.SUCC;
 					res.accept = true;
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_BREAK:
+				{
+					// The couple ends at once; the partner hears it with the same answer.
+					CS_PacketCoupleBreakRes res = new CS_PacketCoupleBreakRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null)
+					{
+						return res;
+					}
+					data.ByRole.Remove(c.Male);
+					data.ByRole.Remove(c.Female);
+					int partner = c.Male == acc.Usersn ? c.Female : c.Male;
+					res.res = ret_error_code.SUCC;
+					CS_PacketCoupleBreakRes notice = new CS_PacketCoupleBreakRes();
+					notice.id1 = PacketID.SOCIAL_PROTOCOL;
+					notice.id2 = PacketID2.SOCIAL_COUPLE_BREAK;
+					notice.res = ret_error_code.SUCC;
+					Social.Push(state, notice, a => a.Usersn == partner);
 					return res;
 				}
 			}

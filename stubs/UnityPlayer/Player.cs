@@ -64,11 +64,11 @@ public static class Player
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);
-		// The community's stage holds the buildings whose taps open the halls (their BuildingName).
+		// The community's stage holds the buildings whose taps open the halls and the lovers' tree (their BuildingName).
 		PlayerLoop.RegisterScene("Community2", () =>
 		{
 			stage();
-			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow })
+			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow, UINames.LoversTreeWindow })
 			{
 				GameObject building = new GameObject(hall.ToString().Replace("Window", ""));
 				building.SetActive(false);

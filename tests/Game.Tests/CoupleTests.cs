@@ -37,6 +37,11 @@ public class CoupleTests
         UIManager.CloseWindow("SocialSystemWindow");
     }
 
+    private static string Label(string path)
+    {
+        return PlayerInput.Lookup(path).GetComponent<UILabel>().text;
+    }
+
     private static CS_PacketCoupleConfessionReq Letter(int to, string content)
     {
         return new CS_PacketCoupleConfessionReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_CONFESSION, targetsn = to, content = content };
@@ -68,7 +73,36 @@ public class CoupleTests
         CoupleInfo theirs = peer.Next<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO, _h).coupleinfo;
         Assert.Equal(Singleton<LoversTreeMgr>.Instance.coupleInfo.coupleid, theirs.coupleid);
         Assert.Equal("Starry Pair", theirs.name);
-        Single();
+
+        // The partner breaks the couple: the player hears it and is single again.
+        peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+        Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
+    }
+
+    [Fact]
+    public void AConfessionReceivedAndAcceptedThenASeparationEndsTheCouple()
+    {
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "sweetpeer", _h);
+        peer.Send(Letter(_me, "Be my valentine"));
+        _h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
+        _h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonAccept");
+        Assert.Equal(ret_error_code.ERROR_COUPLE_CONFESSION_REPLY_NOTICE, peer.Next<CS_PacketCoupleReplynRes>(PacketID2.SOCIAL_COUPLE_REPLY, _h).res);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.couplesn == peer.Usersn && RoleManager.Instance.SelfData.CoupleID != 0);
+
+        // The lovers' tree opens on the couple; its separate button, confirmed, breaks it for both.
+        const string info = "NormalUI/LoversTreeWindow/Mask/Info/br/";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(info + "ButtonSeparate") != null);
+        Assert.Contains("sweetpeer", new[] { Label(info + "LabelNickgong"), Label(info + "LabelNickshou") });
+        _h.Click(info + "ButtonSeparate");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
+        Assert.Null(GameServer.Couple.Find(_h.Server, peer.Usersn));
+        UIManager.CloseWindow("LoversTreeWindow");
     }
 
     [Fact]
@@ -79,8 +113,8 @@ public class CoupleTests
         Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleConfessionRes>(PacketID2.SOCIAL_COUPLE_CONFESSION, _h).res);
         // The rose plays, then the letter opens with the sender and its words.
         _h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
-        Assert.Equal("letterpeer", PlayerInput.Lookup("NormalUI/RecvConfessionWindow/Mask/Background/LabelName").GetComponent<UILabel>().text);
-        Assert.Equal("Roses are red", PlayerInput.Lookup("NormalUI/RecvConfessionWindow/Mask/Background/LabelContent").GetComponent<UILabel>().text);
+        Assert.Equal("letterpeer", Label("NormalUI/RecvConfessionWindow/Mask/Background/LabelName"));
+        Assert.Equal("Roses are red", Label("NormalUI/RecvConfessionWindow/Mask/Background/LabelContent"));
         Assert.Single(Singleton<LoversTreeMgr>.Instance.coufessInfo);
 
         _h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonRefuse");
@@ -111,14 +145,5 @@ public class CoupleTests
         _h.Wait(0.5f);
         Assert.DoesNotContain("RecvConfessionWindow", _h.Windows);
         Assert.Null(GameServer.Couple.Find(_h.Server, _me));
-    }
-
-    /// <summary>The player single again for the next test.</summary>
-    private void Single()
-    {
-        GameServer.Couple.Of(_h.Server).ByRole.Remove(_me);
-        Singleton<LoversTreeMgr>.Instance.ToSingleDog();
-        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
-        _h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
     }
 }
