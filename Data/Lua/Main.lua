@@ -27,6 +27,22 @@ local function keyOf(config, row)
 	return config.keyMember and config.keyMember:GetValue(row)
 end
 
+-- A protobuf varint from the stream; nil at its end.
+local function readVarint(stream)
+	local value, shift = 0, 0
+	while true do
+		local b = stream:ReadByte()
+		if b < 0 then
+			return nil
+		end
+		value = value | ((b & 0x7f) << shift)
+		if b < 0x80 then
+			return value
+		end
+		shift = shift + 7
+	end
+end
+
 -- Decodes the rows of the named type from a table file's bytes (its header already skipped, as
 -- ConfigLoader.LoadStream skips it), keeps them under that name, and adds them to the list.
 function LoadConfigFromBuffer(buffer, configname, list, filetype)
@@ -36,6 +52,18 @@ function LoadConfigFromBuffer(buffer, configname, list, filetype)
 	end
 	local config = { type = t, rows = {}, file = filetype }
 	local stream = MemoryStream(buffer)
+	if t.IsPrimitive then
+		-- A table of numbers (List<int>) is its values as field 1 varints: each row a Lua integer.
+		while readVarint(stream) ~= nil do
+			local value = readVarint(stream)
+			config.rows[#config.rows + 1] = value
+			if list ~= nil then
+				list:Add(value)
+			end
+		end
+		configs[configname] = config
+		return config.rows
+	end
 	local row = Model:DeserializeWithLengthPrefix(stream, nil, t, Base128, 1)
 	while row ~= nil do
 		config.rows[#config.rows + 1] = row
