@@ -63,6 +63,42 @@ namespace GameServer
 						res.usersn = acc.Usersn;
 					}
 					return res;
+				case PacketID2.GAME_USERINFO_DETAIL:
+					// Another role's page (or one's own); an unknown role answers usersn 0, which the client drops.
+					CS_PacketUserinfoDetailReq detailReq = Serializer.Deserialize<CS_PacketUserinfoDetailReq>(new MemoryStream(body));
+					CS_PacketUserinfoDetailRes detail = new CS_PacketUserinfoDetailRes();
+					detail.baseinfo = new PacketBaseInfo();
+					detail.guildinfo = new PacketGuildInfo();
+					Account target = Find(session.State, detailReq.targetsn);
+					if (target != null && Of(session.State, target.Usersn) != null)
+					{
+						detail.baseinfo.usersn = target.Usersn;
+						detail.baseinfo.username = target.Nick;
+						detail.baseinfo.nick = target.Nick;
+						Fill(session.State, target, detail.baseinfo);
+						detail.baseinfo.ifan_cnt = Social.Of(session.State, target.Usersn).Friends.Count;
+						foreach (Account other in session.State.Accounts.Values)
+						{
+							if (Social.Of(session.State, other.Usersn).Friends.Contains(target.Usersn))
+							{
+								detail.baseinfo.myfan_cnt++;
+							}
+						}
+					}
+					return detail;
+			}
+			return null;
+		}
+
+		/// <summary>The account of that usersn; null when none.</summary>
+		public static Account Find(State state, int usersn)
+		{
+			foreach (Account a in state.Accounts.Values)
+			{
+				if (a.Usersn == usersn)
+				{
+					return a;
+				}
 			}
 			return null;
 		}

@@ -67,6 +67,18 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>The script's references that a prefab sets in the editor (its public object and component
+		/// fields): each a placeholder child named as the field.</summary>
+		private static void Wire(Component script)
+		{
+			foreach (System.Reflection.FieldInfo f in script.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+			{
+				if (f.GetValue(script) != null || f.FieldType.IsAbstract) continue;
+				if (f.FieldType == typeof(GameObject)) f.SetValue(script, script.transform.Find(f.Name).gameObject);
+				else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(script, script.transform.Find(f.Name).gameObject.GetComponent(f.FieldType));
+			}
+		}
+
 		private static Object Create(Type type, string file, string name)
 		{
 			if (type == typeof(TextAsset) || (type == typeof(Object) && file != null && !file.EndsWith(".prefab")))
@@ -81,7 +93,7 @@ namespace UnityEngine
 				GameObject go = GameObject.Placeholder(name);
 				// A prefab carries the game's script of its own name, as the UI prefabs (TopUI, MiddleUI, ...) do.
 				Type script = ScriptNamed(name);
-				if (script != null) go.AddComponent(script);
+				if (script != null) Wire(go.AddComponent(script));
 				return type == typeof(Object) || type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
 			}
 			Object o;

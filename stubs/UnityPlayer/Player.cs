@@ -114,7 +114,9 @@ public static class Player
 		camera.transform.SetParent(ui.transform);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
-		// The roles' name boards are made by the controller that the UI root holds.
+		// The roles' name boards are made by the controllers that the UI root holds (the scene's roles' and the
+		// roles shown on boards').
+		new GameObject("SceneNameBoard").AddComponent<NameBoardController>().transform.SetParent(ui.transform);
 		new GameObject("NameBoard").AddComponent<NameBoradController2>().transform.SetParent(ui.transform);
 		GameObject main = new GameObject("Main Camera");
 		main.tag = "MainCamera";

@@ -59,6 +59,67 @@ public class RoleTests
         Assert.Equal(ret_error_code.SUCCESS, Read<CS_PacketEnterGameRes>(peer).res);
     }
 
+    private const string Card = "NormalUI/PersonalWindow/Mask/Board/personal_normal(Clone)/";
+
+    private static string Label(string path)
+    {
+        return PlayerInput.Lookup(Card + path).GetComponent<UILabel>().text;
+    }
+
+    /// <summary>A second player with a role of that nick, through a plain client; its usersn.</summary>
+    private int Peer(string name, string nick)
+    {
+        NetworkStream peer = new TcpClient("127.0.0.1", _game.Port).GetStream();
+        Send(peer, new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = name, passwd = "pw" });
+        Read<CS_PacketLoginRegisterRes>(peer);
+        Send(peer, new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = name, passwd = "pw" });
+        Read<CS_PacketLoginLoginRes>(peer);
+        Send(peer, new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = nick, gender = GENDER.GENDER_FEMALE, location = "Rome" });
+        return Read<CS_PacketCreateCharRes>(peer).usersn;
+    }
+
+    [Fact]
+    public void MinePageFromTheHallMenuShowsTheOwnRoleAndAnotherPlayersPageTheirs()
+    {
+        RoleData self = RoleManager.Instance.SelfData;
+        _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnMine");
+        _game.Until(() => _game.Windows.Contains("PersonalWindow"));
+        Assert.Equal(self.Name, Label("Base/Texts/name/LabelName"));
+        Assert.Equal(self.ID.ToString(), Label("Base/Texts/ID/LabelID"));
+        Assert.Equal("Lv.1", Label("Base/progresses/exp/LabelLevel"));
+        Assert.NotNull(PlayerInput.Lookup(Card + "Base/mine/ButtonNick"));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+        Assert.DoesNotContain("PersonalWindow", _game.Windows);
+
+        // Another player's page, as the callers that look at a player (SocialSystemMgr.GoLookPlayer) open it.
+        int other = Peer("pagepeer", "Page Peer");
+        Roles.Of(_game.Server, other).Level = 3;
+        SocialSystemMgr.Ins.GoLookPlayer(other);
+        _game.Until(() => _game.Windows.Contains("PersonalWindow"));
+        Assert.Equal("Page Peer", Label("Base/Texts/name/LabelName"));
+        Assert.Equal("Lv.3", Label("Base/progresses/exp/LabelLevel"));
+        Assert.Equal("Rome", Label("Base/Texts/city/LabelCity"));
+        Assert.Null(PlayerInput.Lookup(Card + "Base/mine/ButtonNick"));
+        Assert.Null(PlayerInput.Lookup("NormalUI/PersonalWindow/Mask/SelectBoard/Button"));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+    }
+
+    [Fact]
+    public void APageOpensOnTheTabItsCallerNamesAndAnUnknownPlayerOpensNone()
+    {
+        UIManager.OpenWindow(UINames.PersonalWindow.ToString(), RoleManager.Instance.SelfData, 3);
+        _game.Until(() => _game.Windows.Contains("PersonalWindow"));
+        Assert.NotNull(PlayerInput.Lookup(Card + "Gift"));
+        Assert.Null(PlayerInput.Lookup(Card + "Base"));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+        Assert.Equal(0, PersonalDetail.curSelectType);
+
+        SocialSystemMgr.Ins.GoLookPlayer(99999);
+        _game.Wait(1f);
+        Assert.DoesNotContain("PersonalWindow", _game.Windows);
+    }
+
     private static void Send<T>(NetworkStream stream, T msg)
     {
         MemoryStream body = new MemoryStream();
