@@ -63,6 +63,35 @@ namespace GameServer
 						res.usersn = acc.Usersn;
 					}
 					return res;
+				case PacketID2.ITEM_CHANGENICK:
+					// A new nick for the role: refused when blank or another role's.
+					CS_PacketChangeNickReq nickReq = Serializer.Deserialize<CS_PacketChangeNickReq>(new MemoryStream(body));
+					CS_PacketChangeNickRes nickRes = new CS_PacketChangeNickRes();
+					nickRes.res = Refused;
+					nickRes.newnick = acc != null ? acc.Nick : "";
+					if (acc != null && Of(session.State, acc.Usersn) != null && NickFree(session.State, acc, nickReq.newnick))
+					{
+						acc.Nick = nickReq.newnick;
+						nickRes.res = ret_error_code.SUCCEED;
+						nickRes.newnick = acc.Nick;
+					}
+					return nickRes;
+				case PacketID2.GAME_MODIFY_USER:
+					// The personal page's fields, sent together: head icon, birthday and its constellation, city, sign.
+					CS_PacketModifyUserReq modReq = Serializer.Deserialize<CS_PacketModifyUserReq>(new MemoryStream(body));
+					CS_PacketModifyUserRes modRes = new CS_PacketModifyUserRes();
+					modRes.res = Refused;
+					RoleState own = acc != null ? Of(session.State, acc.Usersn) : null;
+					if (own != null)
+					{
+						own.Icon = modReq.icon;
+						own.Birthday = modReq.birthday;
+						own.Constell = modReq.constellation;
+						own.Location = modReq.location ?? "";
+						own.Sign = modReq.sign ?? "";
+						modRes.res = ret_error_code.SUCCEED;
+					}
+					return modRes;
 				case PacketID2.GAME_USERINFO_DETAIL:
 					// Another role's page (or one's own); an unknown role answers usersn 0, which the client drops.
 					CS_PacketUserinfoDetailReq detailReq = Serializer.Deserialize<CS_PacketUserinfoDetailReq>(new MemoryStream(body));
