@@ -61,6 +61,13 @@ public class RoleTests
 
     private const string Card = "NormalUI/PersonalWindow/Mask/Board/personal_normal(Clone)/";
 
+    private void Back()
+    {
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+        // The card goes at the frame's end, as Unity's Destroy does.
+        _game.Wait(0.1f);
+    }
+
     private static string Label(string path)
     {
         return PlayerInput.Lookup(Card + path).GetComponent<UILabel>().text;
@@ -89,7 +96,7 @@ public class RoleTests
         Assert.Equal(self.ID.ToString(), Label("Base/Texts/ID/LabelID"));
         Assert.Equal("Lv.1", Label("Base/progresses/exp/LabelLevel"));
         Assert.NotNull(PlayerInput.Lookup(Card + "Base/mine/ButtonNick"));
-        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+        Back();
         Assert.DoesNotContain("PersonalWindow", _game.Windows);
 
         // Another player's page, as the callers that look at a player (SocialSystemMgr.GoLookPlayer) open it.
@@ -102,7 +109,7 @@ public class RoleTests
         Assert.Equal("Rome", Label("Base/Texts/city/LabelCity"));
         Assert.Null(PlayerInput.Lookup(Card + "Base/mine/ButtonNick"));
         Assert.Null(PlayerInput.Lookup("NormalUI/PersonalWindow/Mask/SelectBoard/Button"));
-        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+        Back();
     }
 
     [Fact]
@@ -112,12 +119,54 @@ public class RoleTests
         _game.Until(() => _game.Windows.Contains("PersonalWindow"));
         Assert.NotNull(PlayerInput.Lookup(Card + "Gift"));
         Assert.Null(PlayerInput.Lookup(Card + "Base"));
-        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+        Back();
         Assert.Equal(0, PersonalDetail.curSelectType);
 
         SocialSystemMgr.Ins.GoLookPlayer(99999);
         _game.Wait(1f);
         Assert.DoesNotContain("PersonalWindow", _game.Windows);
+    }
+
+    private void Rename(string nick)
+    {
+        _game.Type("NormalUI/ChangeNameBoardWindow/Mask/Board/Input", nick);
+        _game.Click("NormalUI/ChangeNameBoardWindow/Mask/Board/BtnOk");
+        _game.Wait(1f);
+    }
+
+    [Fact]
+    public void ANewNickFromThePageIsTheRolesNameAndABlankOrTakenOneIsRefused()
+    {
+        RoleData self = RoleManager.Instance.SelfData;
+        string old = self.Name;
+        Account acc = _game.Server.Accounts.Values.Single(a => a.Usersn == self.ID);
+        Peer("nickpeer", "Taken Nick");
+        _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnMine");
+        _game.Until(() => _game.Windows.Contains("PersonalWindow"));
+        _game.Click(Card + "Base/mine/ButtonNick");
+        _game.Until(() => _game.Windows.Contains("ChangeNameBoardWindow"));
+
+        foreach (string refused in new[] { " ", "Taken Nick" })
+        {
+            Rename(refused);
+            Assert.Contains("ChangeNameBoardWindow", _game.Windows);
+            Assert.Equal(old, self.Name);
+            Assert.Equal(old, acc.Nick);
+        }
+        Rename(old + " Two");
+        _game.Until(() => !_game.Windows.Contains("ChangeNameBoardWindow"));
+        Assert.Equal(old + " Two", self.Name);
+        Assert.Equal(old + " Two", acc.Nick);
+        Assert.Equal(old + " Two", Label("Base/Texts/name/LabelName"));
+
+        // The city picked on the page goes to the server with the page's other fields (GAME_MODIFY_USER).
+        _game.Click(Card + "Base/mine/ButtonCity");
+        _game.Until(() => _game.Windows.Contains("SelectCityWindow"));
+        _game.Click("NormalUI/SelectCityWindow/Mask/Background/Button_OK");
+        _game.Until(() => Roles.Of(_game.Server, self.ID).Location == "Harbor City");
+        Assert.Equal("Harbor City", Label("Base/Texts/city/LabelCity"));
+        Back();
     }
 
     private static void Send<T>(NetworkStream stream, T msg)
