@@ -1304,20 +1304,20 @@ namespace BELROREN
 	[ProtoContract(Name=@"REDPOINT")]
 	public enum REDPOINT
 	{
-		[ProtoEnum(Name=@"REDPOINT_FRIENDPOINT", Value=0)]
-		REDPOINT_FRIENDPOINT = 0,
-		[ProtoEnum(Name=@"REDPOINT_GROWTASK", Value=1)]
-		REDPOINT_GROWTASK = 1,
-		[ProtoEnum(Name=@"REDPOINT_GUILD", Value=2)]
-		REDPOINT_GUILD = 2,
-		[ProtoEnum(Name=@"REDPOINT_INVITE", Value=3)]
-		REDPOINT_INVITE = 3,
-		[ProtoEnum(Name=@"REDPOINT_LOTTERY", Value=4)]
-		REDPOINT_LOTTERY = 4,
-		[ProtoEnum(Name=@"REDPOINT_QUEST", Value=5)]
-		REDPOINT_QUEST = 5,
-		[ProtoEnum(Name=@"REDPOINT_SIGN", Value=6)]
-		REDPOINT_SIGN = 6,
+		[ProtoEnum(Name=@"REDPOINT_FRIENDPOINT", Value=1)]
+		REDPOINT_FRIENDPOINT = 1,
+		[ProtoEnum(Name=@"REDPOINT_GROWTASK", Value=2)]
+		REDPOINT_GROWTASK = 2,
+		[ProtoEnum(Name=@"REDPOINT_GUILD", Value=3)]
+		REDPOINT_GUILD = 3,
+		[ProtoEnum(Name=@"REDPOINT_INVITE", Value=4)]
+		REDPOINT_INVITE = 4,
+		[ProtoEnum(Name=@"REDPOINT_LOTTERY", Value=5)]
+		REDPOINT_LOTTERY = 5,
+		[ProtoEnum(Name=@"REDPOINT_QUEST", Value=6)]
+		REDPOINT_QUEST = 6,
+		[ProtoEnum(Name=@"REDPOINT_SIGN", Value=7)]
+		REDPOINT_SIGN = 7,
 	}
 
 	[ProtoContract(Name=@"GlobalConfigEnum")]

@@ -183,6 +183,7 @@ namespace GameServer
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
 					res.userinfo.guildinfo = New("PacketGuildInfo");
+					Shop.Fill(this._state, this._account.Usersn, res.userinfo);
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
 					if (this._account == null)
@@ -229,7 +230,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Shop.Build(this, id2, body);
 			}
 		}
 	}

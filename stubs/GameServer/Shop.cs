@@ -1,0 +1,179 @@
+// Stand-in for the game's server: the shop. Keeps per role (by usersn) its money (gold, diamonds) and its bag (item code
+// to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's rows
+// (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
+// the bag. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
+// the money and the bag (Fill).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.Json;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public class Wallet
+	{
+		// A new role's money: enough for a few of the shop's rows, not for all.
+		public int Gold = 3000;
+		public int Diamond = 100;
+		public int BagLimit = 100;
+		public Dictionary<int, PacketItemInfo> Bag = new Dictionary<int, PacketItemInfo>();
+	}
+
+	public static class Shop
+	{
+		// Not SUCCESS: a shop id that sells nothing, a full bag or an item not held (ret_error_code names none of these).
+		private const ret_error_code Refused = ret_error_code.NONE;
+		private const int Forever = 20 * 365 * 86400;
+		private static readonly ConditionalWeakTable<State, Dictionary<int, Wallet>> s_Data = new ConditionalWeakTable<State, Dictionary<int, Wallet>>();
+		private static readonly Lazy<Dictionary<int, ShopDetail>> s_Rows = new Lazy<Dictionary<int, ShopDetail>>(() => Rows<ShopDetail>("shop").ToDictionary(r => r.shopid));
+		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() => Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
+
+		private static List<T> Rows<T>(string table)
+		{
+			JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true };
+			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", table + ".json")), json);
+		}
+
+		public static Wallet Of(State state, int usersn)
+		{
+			Dictionary<int, Wallet> all = s_Data.GetOrCreateValue(state);
+			Wallet w;
+			if (!all.TryGetValue(usersn, out w))
+			{
+				all[usersn] = w = new Wallet();
+			}
+			return w;
+		}
+
+		/// <summary>The role's money and bag in its userinfo (GAME_USERINFO_SELF).</summary>
+		public static void Fill(State state, int usersn, PacketUserInfo info)
+		{
+			Wallet w = Of(state, usersn);
+			info.baseinfo.gcash = w.Gold;
+			info.baseinfo.mcash = w.Diamond;
+			info.baseinfo.baglimit = w.BagLimit;
+			info.iteminfo.AddRange(w.Bag.Values);
+		}
+
+		private static uint Now
+		{
+			get { return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+		}
+
+		public static object Build(Session session, PacketID2 id2, byte[] body)
+		{
+			if (session.Account == null)
+			{
+				return null;
+			}
+			Wallet w = Of(session.State, session.Account.Usersn);
+			switch (id2)
+			{
+				case PacketID2.ITEM_SHOP_BUY:
+					CS_PacketItemShopBuyReq buy = Serializer.Deserialize<CS_PacketItemShopBuyReq>(new MemoryStream(body));
+					CS_PacketItemShopBuyRes bought = new CS_PacketItemShopBuyRes();
+					bought.shopbatch = buy.shopbatch;
+					bought.res = Buy(w, buy.shopbatch);
+					if (bought.res == ret_error_code.SUCCESS)
+					{
+						BagChanged(session);
+					}
+					return bought;
+				case PacketID2.ITEM_USE:
+					CS_PacketItemUseReq use = Serializer.Deserialize<CS_PacketItemUseReq>(new MemoryStream(body));
+					CS_PacketItemUseRes used = new CS_PacketItemUseRes();
+					used.itemcode = use.itemcode;
+					used.itemcnt = use.itemcnt;
+					used.res = Refused;
+					PacketItemInfo held;
+					if (use.itemcnt > 0 && w.Bag.TryGetValue(use.itemcode, out held) && held.itemcnt >= use.itemcnt)
+					{
+						held.itemcnt -= use.itemcnt;
+						if (held.itemcnt == 0)
+						{
+							w.Bag.Remove(use.itemcode);
+						}
+						used.res = ret_error_code.SUCCESS;
+						BagChanged(session);
+					}
+					return used;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Prices each shop row of the batch times its count; refuses the whole batch when a row sells nothing, the money
+		/// of either kind is short or the new items don't fit the bag; else takes the money and adds the items.
+		/// </summary>
+		private static ret_error_code Buy(Wallet w, ShopBatch batch)
+		{
+			if (batch == null || batch.shopid.Count == 0 || batch.shopid.Count != batch.buycnt.Count)
+			{
+				return Refused;
+			}
+			int gold = 0, diamond = 0, added = 0;
+			for (int i = 0; i < batch.shopid.Count; i++)
+			{
+				ShopDetail row;
+				if (!s_Rows.Value.TryGetValue(batch.shopid[i], out row) || !row.sale || batch.buycnt[i] <= 0 || !s_Items.Value.ContainsKey(row.cid))
+				{
+					return Refused;
+				}
+				if (row.moneytype == (int)CostType.Diamond)
+				{
+					diamond += row.price * batch.buycnt[i];
+				}
+				else
+				{
+					gold += row.price * batch.buycnt[i];
+				}
+				if (!w.Bag.ContainsKey(row.cid))
+				{
+					added++;
+				}
+			}
+			if (gold > w.Gold || diamond > w.Diamond)
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			if (w.Bag.Count + added > w.BagLimit)
+			{
+				return Refused;
+			}
+			w.Gold -= gold;
+			w.Diamond -= diamond;
+			for (int i = 0; i < batch.shopid.Count; i++)
+			{
+				ShopDetail row = s_Rows.Value[batch.shopid[i]];
+				PacketItemInfo item;
+				if (!w.Bag.TryGetValue(row.cid, out item))
+				{
+					w.Bag[row.cid] = item = new PacketItemInfo();
+					item.itemcode = row.cid;
+					item.in_intime = true;
+				}
+				// numtype 2: a time item, its cnt the days each unit lasts (-1 for ever); else a count of cnt a unit.
+				if ((int)s_Items.Value[row.cid].numtype == 2)
+				{
+					uint from = Math.Max(item.expireddate, Now);
+					item.expireddate = row.cnt < 0 ? Now + Forever : from + (uint)(row.cnt * 86400 * batch.buycnt[i]);
+					item.itemcnt = 1;
+				}
+				else
+				{
+					item.itemcnt += (int)Math.Max(1, row.cnt) * batch.buycnt[i];
+				}
+			}
+			return ret_error_code.SUCCESS;
+		}
+
+		private static void BagChanged(Session session)
+		{
+			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
+		}
+	}
+}
