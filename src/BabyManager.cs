@@ -142,6 +142,8 @@ public class BabyManager
       __Hitfix0_Init(__Hitfix_xluaStateTable);
       return;
     }
+    // The babies and their avatars come with the role (the shop's cart reads the avatars).
+    GetBabyInfo();
   }
 
   public BELROREN.BabyInfo GetBaby(int id)

@@ -211,6 +211,8 @@ namespace GameServer
 				// The role has no pet, quest progress or song stars yet: these lists stay empty (friends: Social.cs).
 				case PacketID2.ITEM_PET_INFO:
 					return New("CS_PacketPetInfoRes");
+				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
+					return New("CS_PacketBabyInfoRes");
 				case PacketID2.QUEST_INFO:
 					return New("CS_PacketQuestInfoRes");
 				case PacketID2.GAME_GROWTASK_INFO:
