@@ -29,8 +29,8 @@ public class UIButton : UIButtonColor
 		if (current == null && this.isEnabled)
 		{
 			current = this;
-			EventDelegate.Execute(this.onClick);
-			current = null;
+			try { EventDelegate.Execute(this.onClick); }
+			finally { current = null; }
 		}
 	}
 }
@@ -66,8 +66,8 @@ public class UIToggle : UIWidgetContainer
 			this.mIsActive = value;
 			UIToggle prev = current;
 			current = this;
-			EventDelegate.Execute(this.onChange);
-			current = prev;
+			try { EventDelegate.Execute(this.onChange); }
+			finally { current = prev; }
 		}
 	}
 
@@ -120,8 +120,8 @@ public class UIInput : MonoBehaviour
 			}
 			UIInput prev = current;
 			current = this;
-			EventDelegate.Execute(this.onChange);
-			current = prev;
+			try { EventDelegate.Execute(this.onChange); }
+			finally { current = prev; }
 		}
 	}
 
@@ -129,8 +129,8 @@ public class UIInput : MonoBehaviour
 	{
 		UIInput prev = current;
 		current = this;
-		EventDelegate.Execute(this.onSubmit);
-		current = prev;
+		try { EventDelegate.Execute(this.onSubmit); }
+		finally { current = prev; }
 	}
 }
 
@@ -156,8 +156,8 @@ public class UIPopupList : UIWidgetContainer
 			this.mSelected = value;
 			UIPopupList prev = current;
 			current = this;
-			EventDelegate.Execute(this.onChange);
-			current = prev;
+			try { EventDelegate.Execute(this.onChange); }
+			finally { current = prev; }
 		}
 	}
 }
@@ -192,8 +192,8 @@ public class UIProgressBar : UIWidgetContainer
 			this.mValue = v;
 			UIProgressBar prev = current;
 			current = this;
-			EventDelegate.Execute(this.onChange);
-			current = prev;
+			try { EventDelegate.Execute(this.onChange); }
+			finally { current = prev; }
 		}
 	}
 }
