@@ -52,7 +52,7 @@ namespace UnityEngine
 			Object cached;
 			if (s_Cache.TryGetValue(key, out cached) && cached != null) return cached;
 			string file = FindFile(path, anyExtension);
-			Object asset = Create(type, file, Path.GetFileNameWithoutExtension(path));
+			Object asset = Create(type, file, path);
 			if (asset != null) s_Cache[key] = asset;
 			return asset;
 		}
@@ -67,20 +67,9 @@ namespace UnityEngine
 			return null;
 		}
 
-		/// <summary>The script's references that a prefab sets in the editor (its public object and component
-		/// fields): each a placeholder child named as the field.</summary>
-		private static void Wire(Component script)
+		private static Object Create(Type type, string file, string path)
 		{
-			foreach (System.Reflection.FieldInfo f in script.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
-			{
-				if (f.GetValue(script) != null || f.FieldType.IsAbstract) continue;
-				if (f.FieldType == typeof(GameObject)) f.SetValue(script, script.transform.Find(f.Name).gameObject);
-				else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(script, script.transform.Find(f.Name).gameObject.GetComponent(f.FieldType));
-			}
-		}
-
-		private static Object Create(Type type, string file, string name)
-		{
+			string name = Path.GetFileNameWithoutExtension(path);
 			if (type == typeof(TextAsset) || (type == typeof(Object) && file != null && !file.EndsWith(".prefab")))
 			{
 				if (file == null) return null;
@@ -93,7 +82,8 @@ namespace UnityEngine
 				GameObject go = GameObject.Placeholder(name);
 				// A prefab carries the game's script of its own name, as the UI prefabs (TopUI, MiddleUI, ...) do.
 				Type script = ScriptNamed(name);
-				if (script != null) Wire(go.AddComponent(script));
+				if (script != null) go.AddComponent(script);
+				PlayerLoop.BuildPrefab(path, go);
 				return type == typeof(Object) || type == typeof(GameObject) ? (Object)go : go.GetComponent(type);
 			}
 			Object o;
