@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Text.Json;
 using BELROREN;
 using ProtoBuf;
 
@@ -92,6 +93,28 @@ namespace GameServer
 						modRes.res = ret_error_code.SUCCEED;
 					}
 					return modRes;
+				case PacketID2.ITEM_EQUIP:
+					// An item of the role's bag (Shop.cs) put on or taken off; one worn item a part: putting one on takes
+					// off what the role wore there. An item not in the bag is refused.
+					CS_PacketItemEquipReq equipReq = Serializer.Deserialize<CS_PacketItemEquipReq>(new MemoryStream(body));
+					CS_PacketItemEquipRes equipRes = new CS_PacketItemEquipRes();
+					equipRes.itemcode = equipReq.itemcode;
+					equipRes.inuse = equipReq.inuse;
+					equipRes.res = Refused;
+					PacketItemInfo held;
+					if (acc != null && Of(session.State, acc.Usersn) != null && Shop.Of(session.State, acc.Usersn).Bag.TryGetValue(equipReq.itemcode, out held))
+					{
+						foreach (PacketItemInfo other in Shop.Of(session.State, acc.Usersn).Bag.Values)
+						{
+							if (equipReq.inuse && other != held && SamePart(other.itemcode, held.itemcode))
+							{
+								other.inuse = false;
+							}
+						}
+						held.inuse = equipReq.inuse;
+						equipRes.res = ret_error_code.SUCCEED;
+					}
+					return equipRes;
 				case PacketID2.GAME_USERINFO_DETAIL:
 					// Another role's page (or one's own); an unknown role answers usersn 0, which the client drops.
 					CS_PacketUserinfoDetailReq detailReq = Serializer.Deserialize<CS_PacketUserinfoDetailReq>(new MemoryStream(body));
@@ -105,6 +128,13 @@ namespace GameServer
 						detail.baseinfo.username = target.Nick;
 						detail.baseinfo.nick = target.Nick;
 						Fill(session.State, target, detail.baseinfo);
+						foreach (PacketItemInfo worn in Shop.Of(session.State, target.Usersn).Bag.Values)
+						{
+							if (worn.inuse)
+							{
+								detail.iteminfo.Add(worn);
+							}
+						}
 						detail.baseinfo.ifan_cnt = Social.Of(session.State, target.Usersn).Friends.Count;
 						foreach (Account other in session.State.Accounts.Values)
 						{
@@ -117,6 +147,23 @@ namespace GameServer
 					return detail;
 			}
 			return null;
+		}
+
+		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() =>
+		{
+			Dictionary<int, ItemDetail> items = new Dictionary<int, ItemDetail>();
+			foreach (ItemDetail row in JsonSerializer.Deserialize<List<ItemDetail>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "item.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }))
+			{
+				items[row.itemcode] = row;
+			}
+			return items;
+		});
+
+		/// <summary>Two pieces of clothing (big type 0, as the client reads Type 0) for one part of the role (the item table's small type).</summary>
+		private static bool SamePart(int a, int b)
+		{
+			ItemDetail x, y;
+			return s_Items.Value.TryGetValue(a, out x) && s_Items.Value.TryGetValue(b, out y) && (int)x.bigtype == 0 && (int)y.bigtype == 0 && x.smalltype == y.smalltype;
 		}
 
 		/// <summary>The account of that usersn; null when none.</summary>

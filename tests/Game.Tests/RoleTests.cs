@@ -169,6 +169,70 @@ public class RoleTests
         Back();
     }
 
+    [Fact]
+    public void ASetTriedOnDressesTheRoleOnItsBoardPieceByPieceAndLeavesTheOwnLook()
+    {
+        Item top = ItemDataManager.Instance.GetItem(200201), skirt = ItemDataManager.Instance.GetItem(200301);
+        RoleData self = RoleManager.Instance.SelfData;
+        int ownPant = self.Avatar[skirt.Site];
+        // As the callers that give an item open it (Helper.OpenRoleDressing).
+        Helper.OpenRoleDressing(top, () => { });
+        _game.Until(() => _game.Windows.Contains("RoleDressingWindow"));
+        Assert.Equal(top.ID, RoleManager.Instance.Extra.Data.Avatar[top.Site]);
+        // The set's pieces are listed (RoleDressingItem); a piece tapped goes on, tapped again comes off.
+        _game.Click("NormalUI/RoleDressingWindow/Mask/Right/item_1");
+        Assert.Equal(skirt.ID, RoleManager.Instance.Extra.Data.Avatar[skirt.Site]);
+        _game.Click("NormalUI/RoleDressingWindow/Mask/Right/item_1");
+        Assert.Equal(ownPant, RoleManager.Instance.Extra.Data.Avatar[skirt.Site]);
+        _game.Click("NormalUI/RoleDressingWindow/Mask/TopLeft/Return");
+        Assert.DoesNotContain("RoleDressingWindow", _game.Windows);
+        Assert.Equal(ownPant, self.Avatar[skirt.Site]);
+    }
+
+    [Fact]
+    public void AnOwnedItemPutOnShowsOnTheRolesPageAndOneNotOwnedIsRefused()
+    {
+        NetworkStream peer = new TcpClient("127.0.0.1", _game.Port).GetStream();
+        Send(peer, new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = "dresspeer", passwd = "pw" });
+        Send(peer, new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = "dresspeer", passwd = "pw" });
+        Send(peer, new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "Dress Peer", gender = GENDER.GENDER_FEMALE });
+        int sn = ReadUntil<CS_PacketCreateCharRes>(peer, PacketID2.GAME_CREATE_CHAR).usersn;
+        ShopBatch batch = new ShopBatch();
+        batch.shopid.Add(1200101);
+        batch.buycnt.Add(1);
+        Send(peer, new CS_PacketItemShopBuyReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_BUY, shopbatch = batch });
+        ReadUntil<CS_PacketItemShopBuyRes>(peer, PacketID2.ITEM_SHOP_BUY);
+
+        // Pink Ponytail (200101) is in the bag; Denim Skirt (200301) is not.
+        foreach (int code in new[] { 200301, 200101 })
+        {
+            Send(peer, new CS_PacketItemEquipReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_EQUIP, itemcode = code, inuse = true });
+            Assert.Equal(code == 200101 ? ret_error_code.SUCCEED : Roles.Refused, ReadUntil<CS_PacketItemEquipRes>(peer, PacketID2.ITEM_EQUIP).res);
+        }
+        Assert.True(Shop.Of(_game.Server, sn).Bag[200101].inuse);
+
+        // The role's page shows it wearing the hair, on its card's role.
+        SocialSystemMgr.Ins.GoLookPlayer(sn);
+        _game.Until(() => _game.Windows.Contains("PersonalWindow"));
+        Assert.Equal(200101, RoleManager.Instance.Extra.Data.Avatar[(int)RolePart.Hair]);
+        Back();
+    }
+
+    private static T ReadUntil<T>(NetworkStream stream, PacketID2 id2)
+    {
+        while (true)
+        {
+            byte[] head = new byte[4];
+            stream.ReadExactly(head, 0, 4);
+            byte[] body = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
+            stream.ReadExactly(body, 0, body.Length);
+            if (Serializer.Deserialize<CS_PacketFriendListReq>(new MemoryStream(body)).id2 == id2)
+            {
+                return Serializer.Deserialize<T>(new MemoryStream(body));
+            }
+        }
+    }
+
     private static void Send<T>(NetworkStream stream, T msg)
     {
         MemoryStream body = new MemoryStream();
