@@ -22,6 +22,7 @@ namespace GameServer
 		public string Location = "";
 		public string Sign = "";
 		public int Level = 1;
+		public int Exp;
 	}
 
 	public static class Roles
@@ -38,10 +39,56 @@ namespace GameServer
 			return role;
 		}
 
+		// Each role's connection, as it last asked the server anything the areas before the role's leave to it (the
+		// hall's entry does), for the notices of its level.
+		private static readonly ConditionalWeakTable<State, Dictionary<int, Session>> s_Sessions = new ConditionalWeakTable<State, Dictionary<int, Session>>();
+
+		public static Session SessionOf(State state, int usersn)
+		{
+			Session session;
+			s_Sessions.GetOrCreateValue(state).TryGetValue(usersn, out session);
+			return session;
+		}
+
+		private static readonly Lazy<List<PlayerLevelInfo>> s_Levels = new Lazy<List<PlayerLevelInfo>>(() => JsonSerializer.Deserialize<List<PlayerLevelInfo>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "playerlevellist.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }));
+
+		/// <summary>Experience the role gained (a game's): its exp is the progress in its level, which rises past each
+		/// level's exp (playerlevellist, row level - 1) until the last; the role's client is told (GAME_UPDATE_INFO),
+		/// whose higher level opens its level-up notice. The role's level.</summary>
+		public static int AddExp(Session session, int exp)
+		{
+			Account acc = session.Account;
+			RoleState role = acc != null ? Of(session.State, acc.Usersn) : null;
+			if (role == null)
+			{
+				return 0;
+			}
+			role.Exp += exp;
+			List<PlayerLevelInfo> levels = s_Levels.Value;
+			while (role.Level <= levels.Count && role.Exp >= levels[role.Level - 1].exp)
+			{
+				role.Exp -= levels[role.Level - 1].exp;
+				role.Level++;
+			}
+			CS_PacketUpdateInfoRes res = new CS_PacketUpdateInfoRes();
+			res.updateinfo = new PacketUpdateInfo();
+			res.updateinfo.level = role.Level;
+			res.updateinfo.exp = role.Exp;
+			res.updateinfo.gcash = Shop.Of(session.State, acc.Usersn).Gold;
+			res.updateinfo.mcash = Shop.Of(session.State, acc.Usersn).Diamond;
+			res.updateinfo.skin = role.Skin;
+			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
+			return role.Level;
+		}
+
 		/// <summary>The role's answers; null for a request that is not the role's.</summary>
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
 			Account acc = session.Account;
+			if (acc != null)
+			{
+				s_Sessions.GetOrCreateValue(session.State)[acc.Usersn] = session;
+			}
 			switch (id2)
 			{
 				case PacketID2.GAME_CREATE_CHAR:
@@ -207,6 +254,7 @@ namespace GameServer
 			info.gender = role.Gender;
 			info.icon = role.Icon;
 			info.level = role.Level;
+			info.exp = role.Exp;
 			info.birthday = role.Birthday;
 			info.costellation = role.Constell;
 			info.location = role.Location;

@@ -94,7 +94,7 @@ public class RoleTests
         _game.Until(() => _game.Windows.Contains("PersonalWindow"));
         Assert.Equal(self.Name, Label("Base/Texts/name/LabelName"));
         Assert.Equal(self.ID.ToString(), Label("Base/Texts/ID/LabelID"));
-        Assert.Equal("Lv.1", Label("Base/progresses/exp/LabelLevel"));
+        Assert.Equal("Lv." + self.Level, Label("Base/progresses/exp/LabelLevel"));
         Assert.NotNull(PlayerInput.Lookup(Card + "Base/mine/ButtonNick"));
         Back();
         Assert.DoesNotContain("PersonalWindow", _game.Windows);
@@ -216,6 +216,23 @@ public class RoleTests
         _game.Until(() => _game.Windows.Contains("PersonalWindow"));
         Assert.Equal(200101, RoleManager.Instance.Extra.Data.Avatar[(int)RolePart.Hair]);
         Back();
+    }
+
+    [Fact]
+    public void ALevelGainedOpensTheLevelUpNoticeWithTheLevelsRewards()
+    {
+        RoleData self = RoleManager.Instance.SelfData;
+        int level = self.Level;
+        // Enough experience for the next level, as a game's end gives it.
+        Roles.AddExp(Roles.SessionOf(_game.Server, self.ID), DataManager.Instance._levelExpDatas.GetUnit(level - 1).exp - self.Exp);
+        _game.Until(() => _game.Windows.Contains("RoleLevelUpWindow"));
+        Assert.Equal(level + 1, self.Level);
+        Assert.Equal(level + 1, Roles.Of(_game.Server, self.ID).Level);
+        PlayerLevelInfo row = DataManager.Instance._levelExpDatas.GetUnit(level);
+        Assert.Equal(row.heart.ToString(), PlayerInput.Lookup("NormalUI/RoleLevelUpWindow/Mask/Board/item_view/Grid/RewardItem_0/lab_count_0").GetComponent<UILabel>().text);
+        Assert.Equal(row.gcash.ToString(), PlayerInput.Lookup("NormalUI/RoleLevelUpWindow/Mask/Board/item_view/Grid/RewardItem_1/lab_count_1").GetComponent<UILabel>().text);
+        _game.Click("NormalUI/RoleLevelUpWindow/Mask/Board/btn_ok");
+        Assert.DoesNotContain("RoleLevelUpWindow", _game.Windows);
     }
 
     private static T ReadUntil<T>(NetworkStream stream, PacketID2 id2)
