@@ -163,6 +163,7 @@ namespace GameServer
 							this._account.Servers.Add(req.gsid);
 						}
 						res.res = ret_error_code.SUCCESS;
+						Rooms.EnterChannel(this);
 					}
 					return res;
 				case PacketID2.GAME_BINFILE_VER:

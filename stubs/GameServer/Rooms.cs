@@ -27,6 +27,7 @@ namespace GameServer
 		private static readonly Dictionary<Session, Account> s_Accounts = new Dictionary<Session, Account>();
 		private static readonly HashSet<Session> s_Lobby = new HashSet<Session>();
 		private static int s_NextRoomno = 1;
+		private const int Channel = 1;
 
 		/// <summary>A client's connection, for the notices to it (Program.Serve); null stream when it is gone.</summary>
 		public static void Live(Session session, NetworkStream stream)
@@ -82,6 +83,8 @@ namespace GameServer
 					case PacketID2.GAME_SETINLOBBY:
 						if (Read<CS_PacketSetInLobbyReq>(body).inLobby) s_Lobby.Add(session); else s_Lobby.Remove(session);
 						return true;
+					case PacketID2.GAME_CHANNEL_LIST:
+						return Channels();
 					case PacketID2.GAME_ROOM_LIST:
 						CS_PacketRoomlistReq list = Read<CS_PacketRoomlistReq>(body);
 						CS_PacketRoomlistRes rooms = new CS_PacketRoomlistRes();
@@ -106,6 +109,33 @@ namespace GameServer
 				}
 			}
 			return null;
+		}
+
+		/// <summary>The game entered puts the client in the one channel (LOGIN_ENTER_GAME): the hall's name is its channel's.</summary>
+		public static void EnterChannel(Session session)
+		{
+			CS_PacketChannelenterRes res = new CS_PacketChannelenterRes();
+			res.res = ret_error_code.SUCCEED;
+			res.channelno = Channel;
+			res.tick = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_ENTER_CHANNEL, res);
+		}
+
+		private static CS_PacketChannellistRes Channels()
+		{
+			CS_PacketChannellistRes res = new CS_PacketChannellistRes();
+			PacketChannelInfo channel = new PacketChannelInfo();
+			channel.channelno = Channel;
+			channel.name = "";
+			lock (s_Live) channel.curuser = s_Live.Count;
+			channel.maxuser = 500;
+			res.channelinfo.Add(channel);
+			PacketPlanetInfo planet = new PacketPlanetInfo();
+			planet.name = "Star";
+			planet.startchannelno = Channel;
+			planet.endchannelno = Channel;
+			res.planet.Add(planet);
+			return res;
 		}
 
 		private static T Read<T>(byte[] body)
