@@ -97,7 +97,8 @@ namespace GameServer
 						return Create(session, acc, Read<CS_PacketRoomCreateReq>(body));
 					case PacketID2.ROOM_ENTER:
 						CS_PacketRoomEtnerReq enter = Read<CS_PacketRoomEtnerReq>(body);
-						return Enter(session, acc, enter.roomno, enter.passwd);
+						Entered(session, Enter(session, acc, enter.roomno, enter.passwd));
+						return true;
 					case PacketID2.ROOM_SLOT_LIST:
 						return SlotList(session);
 					case PacketID2.ROOM_READY:
@@ -111,7 +112,8 @@ namespace GameServer
 			return null;
 		}
 
-		/// <summary>The game entered puts the client in the one channel (LOGIN_ENTER_GAME): the hall's name is its channel's.</summary>
+		/// <summary>The game entered (LOGIN_ENTER_GAME, or GAME_CREATE_CHAR that enters it) puts the client in the one
+		/// channel: the hall's title is its channel's name.</summary>
 		public static void EnterChannel(Session session)
 		{
 			CS_PacketChannelenterRes res = new CS_PacketChannelenterRes();
@@ -182,8 +184,15 @@ namespace GameServer
 			}
 			All[room.Info.roomno] = room;
 			// The creator is let in as any player is; the window that made the room closes on the create answer.
-			Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ENTER, Enter(session, acc, room.Info.roomno, room.Info.passwdstr));
+			Entered(session, Enter(session, acc, room.Info.roomno, room.Info.passwdstr));
 			return new CS_PacketRoomCreateRes();
+		}
+
+		// The enter answer, then (when let in) the room's slots, which the room's waiting window reads as it opens.
+		private static void Entered(Session session, CS_PacketRoomEnterRes res)
+		{
+			Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ENTER, res);
+			if (res.res == ret_error_code.SUCCEED) Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SLOT_LIST, SlotList(session));
 		}
 
 		private static CS_PacketRoomEnterRes Enter(Session session, Account acc, int roomno, string passwd)
@@ -211,6 +220,7 @@ namespace GameServer
 			user.baseinfo.username = acc.Nick;
 			user.baseinfo.level = 1;
 			user.baseinfo.headmd5 = "";
+			Roles.Fill(session.State, acc, user.baseinfo);
 			user.guildinfo = new PacketGuildInfo();
 			if (room.Info.mastersn == 0)
 			{

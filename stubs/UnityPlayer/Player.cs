@@ -37,6 +37,17 @@ public static class Player
 	public static void Start()
 	{
 		DancePrefabs.Register();
+		// TopUI's scrolling notice and its money panel hold the objects their fields name (the rooms' windows hide
+		// the one and show only the stamina of the other).
+		PlayerLoop.RegisterPrefab("TopUI", root =>
+		{
+			DancePrefabs.Wire(root.transform.Find("TrottingHorseLamp").gameObject.AddComponent<TrottingHorseLamp>());
+			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
+		});
+		// A role's object moves by the character controller on it.
+		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());
+		// A role's name board holds the labels and marks its fields name.
+		PlayerLoop.RegisterPrefab("UserNameBoard", root => DancePrefabs.Wire(root.GetComponent<UserNameBoard>()));
 		PlayerLoop.RegisterScene("Game", () =>
 		{
 			SceneRoots();
@@ -60,6 +71,8 @@ public static class Player
 			controller.sceneCamera = controller.fixCamera = controller.sceneCameraTeam = controller.fixCameraTeam = controller.singCamera = controller.singFixCamera = new GameObject("Camera").AddComponent<Camera>();
 			controller.sceneCamera.transform.SetParent(scene.transform);
 			DancePrefabs.Stage(controller);
+			// The stage's roles get their name boards from the scene's controller.
+			new GameObject("NameBoard").AddComponent<NameBoardController>().transform.SetParent(scene.transform);
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);
