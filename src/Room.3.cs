@@ -16,13 +16,13 @@ public partial class Room{
 		UIManager.OpenWindow("EmptyWindowForReOpen" );
 		// A player leaving a dance room before guide step 2 is sent on to step 2 instead of to a
 		// lobby.
-		if((CurrentRoom.RoomInfo.roomkind == ROOMKIND.ROOMKIND_MAX || CurrentRoom.RoomInfo.roomkind == ROOMKIND.ROOMKIND_EXTRA || CurrentRoom.RoomInfo.roomkind == ROOMKIND.ROOMKIND_NEW || CurrentRoom.RoomInfo.roomkind == ROOMKIND.ROOMKIND_HTJ) && NewPlayerGuideModel.NewPlayerGuideStep < 2)
+		if((sLastRoomKind == ROOMKIND.ROOMKIND_MAX || sLastRoomKind == ROOMKIND.ROOMKIND_EXTRA || sLastRoomKind == ROOMKIND.ROOMKIND_NEW || sLastRoomKind == ROOMKIND.ROOMKIND_HTJ) && NewPlayerGuideModel.NewPlayerGuideStep < 2)
 		{
 			TopBottomUI.Instance.OpenMainPanel();
 			NewPlayerGuideModel.NewPlayerGuide(2);
 		}else{
 			// The lobby is chosen from the kind of room just left.
-			if(sLastRoomKind == ROOMKIND.ROOMKIND_MAX || sLastRoomKind == ROOMKIND.ROOMKIND_EXTRA || sLastRoomKind == ROOMKIND.ROOMKIND_HTJ)
+			if(sLastRoomKind == ROOMKIND.ROOMKIND_NORMAL || sLastRoomKind == ROOMKIND.ROOMKIND_MAX || sLastRoomKind == ROOMKIND.ROOMKIND_EXTRA || sLastRoomKind == ROOMKIND.ROOMKIND_HTJ)
         	    UIManager.OpenWindow("DanceHallWindow");
 			else if(sLastRoomKind == ROOMKIND.ROOMKIND_NEW)
 				SceneManager.Instance.ChangeScene("Comm_Newbie");
@@ -82,7 +82,7 @@ public partial class Room{
 
 		// && binds tighter than ||, so the anchor clause requires WAIT. KTV, SNS and wedding rooms
 		// refresh roles in any state, while the dance kinds refresh only while waiting.
-		if(roomkind == ROOMKIND.ROOMKIND_KTV || roomkind == ROOMKIND.ROOMKIND_SNS || (roomkind == ROOMKIND.ROOMKIND_MAX && _roomInfo.state == FIELD_STATE.FIELD_STATE_WAIT)||
+		if(roomkind == ROOMKIND.ROOMKIND_KTV || roomkind == ROOMKIND.ROOMKIND_SNS || (roomkind == ROOMKIND.ROOMKIND_NORMAL && _roomInfo.state == FIELD_STATE.FIELD_STATE_WAIT) || (roomkind == ROOMKIND.ROOMKIND_MAX && _roomInfo.state == FIELD_STATE.FIELD_STATE_WAIT)||
 		   (roomkind == ROOMKIND.ROOMKIND_EXTRA && _roomInfo.state == FIELD_STATE.FIELD_STATE_WAIT)||
 		   (roomkind == ROOMKIND.ROOMKIND_HTJ && _roomInfo.state == FIELD_STATE.FIELD_STATE_WAIT)||
 		   (roomkind == ROOMKIND.ROOMKIND_NEW && _roomInfo.state == FIELD_STATE.FIELD_STATE_WAIT) || (roomkind == ROOMKIND.ROOMKIND_WEDDING || roomkind == ROOMKIND.ROOMKIND_VIP_WEDDING) ||

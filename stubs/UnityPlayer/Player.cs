@@ -48,6 +48,12 @@ public static class Player
 		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());
 		// A role's name board holds the labels and marks its fields name.
 		PlayerLoop.RegisterPrefab("UserNameBoard", root => DancePrefabs.Wire(root.GetComponent<UserNameBoard>()));
+		// A building's name board (its label, the gray one and its backgrounds).
+		PlayerLoop.RegisterPrefab("NameBoard", root =>
+		{
+			DancePrefabs.Wire(root.GetComponent<NameBoard>());
+			DancePrefabs.Wire(root.AddComponent<BuildingNameBoard>());
+		});
 		PlayerLoop.RegisterScene("Game", () =>
 		{
 			SceneRoots();

@@ -21,15 +21,19 @@ public class RoomTests
 		return ((IPEndPoint)listener.LocalEndpoint).Port;
 	}
 
-	private sealed class Player
+	internal sealed class Player
 	{
 		private readonly NetworkStream _stream;
 		private readonly BlockingCollection<byte[]> _got = new BlockingCollection<byte[]>();
 
-		public Player(string name)
+		public Player(string name) : this(Port, name)
+		{
+		}
+
+		public Player(int port, string name)
 		{
 			TcpClient tcp = new TcpClient();
-			tcp.Connect(IPAddress.Loopback, Port);
+			tcp.Connect(IPAddress.Loopback, port);
 			_stream = tcp.GetStream();
 			Thread reader = new Thread(() =>
 			{
@@ -141,5 +145,62 @@ public class RoomTests
 			Assert.Equal(ret_error_code.SUCCEED, new Player("roomF3" + i).Enter(made.roomno, "").res);
 		}
 		Assert.NotEqual(ret_error_code.SUCCEED, new Player("roomG3").Enter(made.roomno, "").res);
+	}
+}
+
+// The rooms' jobs as the user does them from the hall (the start harness), with a second player as a plain client.
+[Collection("Start")]
+public class RoomJobTests
+{
+	private const string Waiting = "NormalUI/DanceWaitingWindow/Container/";
+	private readonly StartHarness _h;
+
+	public RoomJobTests(StartHarness h)
+	{
+		_h = h;
+		_h.EnterHall("roomjob");
+	}
+
+	private static string Label(string path)
+	{
+		return PlayerInput.Lookup(path).GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void ADanceRoomMadeInTheHallShowsItsPlayersAndWhoIsReady()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Lounge");
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.DoesNotContain("DanceHallWindow", _h.Windows);
+		int roomno = Room.CurrentRoom.RoomInfo.roomno;
+		Assert.Equal(roomno.ToString("000") + " Lounge", Label(Waiting + "TopLeft/LabelRoomName"));
+		Assert.Equal("Neon Heartbeat", Label(Waiting + "Top/Clip/LabelSongName"));
+		// The master starts the game; the others get ready.
+		Assert.NotNull(PlayerInput.Lookup(Waiting + "BottomRight/Begin"));
+		Assert.Null(PlayerInput.Lookup(Waiting + "BottomRight/Ready"));
+		// The players' list is open as the window opens; its dancers' tab shows the 4 seats.
+		_h.Click(Waiting + "TopRight/PlayersContainer/BG/ToggleWuChi");
+		string grid = Waiting + "TopRight/PlayersContainer/BG/Scroll View/Grid/";
+		Assert.Equal(RoleManager.Instance.SelfData.Name, Label(grid + "player_0_00/Name"));
+
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobB");
+		Assert.Equal(ret_error_code.SUCCEED, b.Enter(roomno, "").res);
+		_h.Until(() => PlayerInput.Lookup(grid + "player_1_01") != null);
+		Assert.Equal("roomjobB", Label(grid + "player_1_01/Name"));
+		Assert.Null(PlayerInput.Lookup(grid + "player_1_01/Ready"));
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => PlayerInput.Lookup(grid + "player_1_01/Ready") != null);
+
+		// Leaving goes back to the dance hall, where the room (now b's) is listed.
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		Assert.DoesNotContain("DanceWaitingWindow", _h.Windows);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 }
