@@ -163,7 +163,6 @@ namespace GameServer
 							this._account.Servers.Add(req.gsid);
 						}
 						res.res = Roles.Of(this._state, this._account.Usersn) == null ? ret_error_code.ERROR_ENTERGAME_NO_CHAR : ret_error_code.SUCCESS;
-						if (res.res == ret_error_code.SUCCESS) Rooms.EnterChannel(this);
 					}
 					return res;
 				case PacketID2.GAME_BINFILE_VER:
@@ -175,6 +174,7 @@ namespace GameServer
 					{
 						return null;
 					}
+					Rooms.EnterChannel(this);
 					res = New("CS_PacketUserinfoSelfRes");
 					res.userinfo = New("PacketUserInfo");
 					res.userinfo.baseinfo = New("PacketBaseInfo");

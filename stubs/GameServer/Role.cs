@@ -61,7 +61,6 @@ namespace GameServer
 						acc.Nick = req.nick;
 						res.res = ret_error_code.SUCCEED;
 						res.usersn = acc.Usersn;
-						Rooms.EnterChannel(session);
 					}
 					return res;
 			}

@@ -26,6 +26,7 @@ namespace GameServer
 		private static readonly Dictionary<Session, NetworkStream> s_Live = new Dictionary<Session, NetworkStream>();
 		private static readonly Dictionary<Session, Account> s_Accounts = new Dictionary<Session, Account>();
 		private static readonly HashSet<Session> s_Lobby = new HashSet<Session>();
+		private static readonly HashSet<Session> s_InChannel = new HashSet<Session>();
 		private static int s_NextRoomno = 1;
 		private const int Channel = 1;
 
@@ -39,6 +40,7 @@ namespace GameServer
 			if (stream == null)
 			{
 				lock (All) { Leave(session); s_Lobby.Remove(session); }
+				lock (s_InChannel) s_InChannel.Remove(session);
 			}
 		}
 
@@ -112,10 +114,14 @@ namespace GameServer
 			return null;
 		}
 
-		/// <summary>The game entered (LOGIN_ENTER_GAME, or GAME_CREATE_CHAR that enters it) puts the client in the one
-		/// channel: the hall's title is its channel's name.</summary>
+		/// <summary>The role in the game (its first GAME_USERINFO_SELF) is put in the one channel: the hall's title is its
+		/// channel's name.</summary>
 		public static void EnterChannel(Session session)
 		{
+			lock (s_InChannel)
+			{
+				if (!s_InChannel.Add(session)) return;
+			}
 			CS_PacketChannelenterRes res = new CS_PacketChannelenterRes();
 			res.res = ret_error_code.SUCCEED;
 			res.channelno = Channel;
