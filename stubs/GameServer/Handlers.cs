@@ -185,6 +185,7 @@ namespace GameServer
 					res.userinfo.baseinfo.headmd5 = "";
 					Roles.Fill(this._state, this._account, res.userinfo.baseinfo);
 					res.userinfo.guildinfo = New("PacketGuildInfo");
+					Shop.Fill(this._state, this._account.Usersn, res.userinfo);
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
 					if (this._account == null)
@@ -212,6 +213,8 @@ namespace GameServer
 				// The role has no pet, quest progress or song stars yet: these lists stay empty (friends: Social.cs).
 				case PacketID2.ITEM_PET_INFO:
 					return New("CS_PacketPetInfoRes");
+				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
+					return New("CS_PacketBabyInfoRes");
 				case PacketID2.QUEST_INFO:
 					return New("CS_PacketQuestInfoRes");
 				case PacketID2.GAME_GROWTASK_INFO:
@@ -231,7 +234,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body);
 			}
 		}
 	}
