@@ -203,4 +203,47 @@ public class RoomJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	[Fact]
+	public void ARoomIsFoundByItsNumberBehindItsPasswordAndFastJoinSeatsThePlayer()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		PacketRoomInfo locked = new RoomTests.Player(_h.Port, "roomjobC").Create("123");
+		// The lobby hears of the room made while it is open: its row is in the hall's list.
+		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + locked.roomno.ToString("00")) != null);
+
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/SearchRoom");
+		_h.Until(() => _h.Windows.Contains("SearchRoomWindow"));
+		_h.Type("NormalUI/SearchRoomWindow/RoomNumber", locked.roomno.ToString());
+		_h.Click("NormalUI/SearchRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("PasswordWindow"));
+		_h.Type("NormalUI/PasswordWindow/InputPassword", "999");
+		_h.Click("NormalUI/PasswordWindow/ButtonOK");
+		_h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+		Assert.Null(Room.CurrentRoom);
+		_h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+		_h.Type("NormalUI/PasswordWindow/InputPassword", "123");
+		_h.Click("NormalUI/PasswordWindow/ButtonOK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.Equal(locked.roomno, Room.CurrentRoom.RoomInfo.roomno);
+		Assert.Equal(SLOT_STATE.STATE_EXIST, Room.CurrentRoom.Players[1].slotstate);
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+
+		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + open.roomno.ToString("00")) != null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/FastJoin");
+		_h.Until(() => _h.Windows.Contains("FastJoinWindow"));
+		_h.Click("NormalUI/FastJoinWindow/SelectRoot/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.DoesNotContain("FastJoinWindow", _h.Windows);
+		// The first waiting room without a password and with a free seat.
+		Assert.Equal("", Room.CurrentRoom.RoomInfo.passwdstr);
+		Assert.True(Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }
