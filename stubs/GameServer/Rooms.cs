@@ -1,6 +1,7 @@
-// Stand-in for the game's server: the rooms (their info, their 8 slots: 4 seats, then the audience), who is in
-// them and in the hall's lobby, and the room requests' answers; notices go to every other client in the room
-// (and the room list's updates to the clients in the lobby) through the registry of live sessions.
+// Stand-in for the game's server: the one channel the roles are in, the rooms (their info, their 8 slots: 4 seats,
+// then the audience), who is in them and in the hall's lobby, and the room requests' answers (create, list, enter,
+// slots, ready, the master's song, stage, mode, name and seat changes, leave); notices go to every other client in
+// the room (and the room list's updates to the clients in the lobby) through the registry of live sessions.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -105,6 +106,13 @@ namespace GameServer
 						return SlotList(session);
 					case PacketID2.ROOM_READY:
 						return Ready(session, Read<CS_PacketRoomReadyReq>(body).ready);
+					case PacketID2.ROOM_CHANGE_MUSIC:
+					case PacketID2.ROOM_CHANGE_STAGE:
+					case PacketID2.ROOM_CHANGE_GAMEMODE:
+					case PacketID2.ROOM_MODIFY:
+						return Change(session, id2, body);
+					case PacketID2.ROOM_SLOT_OPERATE:
+						return OperateSlot(session, Read<CS_PacketOperateSlotReq>(body));
 					case PacketID2.ROOM_LEAVE:
 						CS_PacketRoomLeaveRes left = new CS_PacketRoomLeaveRes();
 						left.res = Leave(session) ? ret_error_code.SUCCEED : Refused;
@@ -212,7 +220,7 @@ namespace GameServer
 				res.res = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
 				return res;
 			}
-			int slot = Array.IndexOf(room.Sessions, null);
+			int slot = Array.FindIndex(room.Slots, u => u.slotstate == SLOT_STATE.STATE_OPEN);
 			if (slot < 0) return res;
 			Leave(session);
 			room.Sessions[slot] = session;
@@ -267,6 +275,76 @@ namespace GameServer
 			room.Slots[slot].ready = ready;
 			res.res = ret_error_code.SUCCEED;
 			Tell(room, session, PacketID2.ROOM_READY, Copy(res));
+			return res;
+		}
+
+		/// <summary>The master's change of the room's song, stage, mode or name and password: the room's info takes it and
+		/// every client in the room (and the lobby's list) is told. Another player's change is not answered.</summary>
+		private static object Change(Session session, PacketID2 id2, byte[] body)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			if (room == null || !room.Slots[slot].ismaster) return true;
+			PacketRoomInfo info = room.Info;
+			object res;
+			switch (id2)
+			{
+				case PacketID2.ROOM_CHANGE_MUSIC:
+					CS_PacketChangeMusicReq music = Read<CS_PacketChangeMusicReq>(body);
+					info.musicid = music.musicid;
+					info.diff = music.diff;
+					info.speed = music.speed;
+					info.randmusic = music.randmusic;
+					res = new CS_PacketChangeMusicRes { res = ret_error_code.SUCCEED, musicid = info.musicid, diff = info.diff, speed = info.speed, randmusic = info.randmusic };
+					break;
+				case PacketID2.ROOM_CHANGE_STAGE:
+					CS_PacketChangeStageReq stage = Read<CS_PacketChangeStageReq>(body);
+					info.stageid = stage.stageid;
+					info.randstage = stage.isrand;
+					res = new CS_PacketChangeStageRes { stageid = info.stageid, isrand = info.randstage ? 1 : 0 };
+					break;
+				case PacketID2.ROOM_CHANGE_GAMEMODE:
+					CS_PacketChangeGamemodeReq mode = Read<CS_PacketChangeGamemodeReq>(body);
+					info.gamemode = mode.gamemode;
+					info.randmode = mode.randgamemode;
+					res = new CS_PacketChangeGamemodeRes { gamemode = (int)info.gamemode, randgamemode = info.randmode };
+					break;
+				default:
+					CS_PacketRoomModifyReq modify = Read<CS_PacketRoomModifyReq>(body);
+					info.roomname = modify.name;
+					info.passwdstr = modify.passwd ?? "";
+					res = new CS_PacketRoomModifyRes { name = info.roomname, passwd = info.passwdstr };
+					break;
+			}
+			foreach (Session s in room.Sessions)
+			{
+				if (s != null) Push(s, PacketID.ROOM_PROTOCOL, id2, res);
+			}
+			Updated(room);
+			return true;
+		}
+
+		/// <summary>The master opens or closes a seat; closing a taken seat puts its player out (that client reads the
+		/// closed seat as its own and leaves).</summary>
+		private static object OperateSlot(Session session, CS_PacketOperateSlotReq req)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			CS_PacketOperateSlotRes res = new CS_PacketOperateSlotRes();
+			res.res = Refused;
+			res.slot = req.slot;
+			res.operate = req.operate;
+			bool close = req.operate == (int)SLOT_STATE.STATE_CLOSE;
+			if (room == null || !room.Slots[slot].ismaster || req.slot < 0 || req.slot >= room.Slots.Length || req.slot == slot
+				|| (!close && req.operate != (int)SLOT_STATE.STATE_OPEN))
+			{
+				return res;
+			}
+			res.res = ret_error_code.SUCCEED;
+			Tell(room, session, PacketID2.ROOM_SLOT_OPERATE, res);
+			Session taken = room.Sessions[req.slot];
+			if (taken != null && close) Leave(taken);
+			if (room.Sessions[req.slot] == null) room.Slots[req.slot].slotstate = close ? SLOT_STATE.STATE_CLOSE : SLOT_STATE.STATE_OPEN;
 			return res;
 		}
 

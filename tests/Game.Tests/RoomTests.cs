@@ -136,6 +136,25 @@ public class RoomTests
 	}
 
 	[Fact]
+	public void TheMastersSongReachesTheRoomAndAClosedSeatPutsItsPlayerOutAndTakesNoOne()
+	{
+		Player a = new Player("roomA4"), b = new Player("roomB4");
+		PacketRoomInfo made = a.Create("");
+		b.Enter(made.roomno, "");
+		a.Send(new CS_PacketChangeMusicReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CHANGE_MUSIC, musicid = 10002, diff = 1 });
+		Assert.Equal(10002, b.Expect<CS_PacketChangeMusicRes>(PacketID2.ROOM_CHANGE_MUSIC).musicid);
+		Assert.Equal(10002, a.Expect<CS_PacketChangeMusicRes>(PacketID2.ROOM_CHANGE_MUSIC).musicid);
+
+		a.Send(new CS_PacketOperateSlotReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SLOT_OPERATE, slot = 1, operate = (int)SLOT_STATE.STATE_CLOSE });
+		Assert.Equal(ret_error_code.SUCCEED, a.Expect<CS_PacketOperateSlotRes>(PacketID2.ROOM_SLOT_OPERATE).res);
+		Assert.Equal(1, b.Expect<CS_PacketOperateSlotRes>(PacketID2.ROOM_SLOT_OPERATE).slot);
+		Assert.Equal(ret_error_code.SUCCEED, new Player("roomC4").Enter(made.roomno, "").res);
+		List<PacketSlotUserInfo> slots = a.Slots();
+		Assert.Equal(SLOT_STATE.STATE_CLOSE, slots[1].slotstate);
+		Assert.Equal("roomC4", slots[2].baseinfo.nick);
+	}
+
+	[Fact]
 	public void AFullRoomRefusesTheNextPlayer()
 	{
 		Player a = new Player("roomA3");
