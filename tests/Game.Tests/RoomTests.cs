@@ -215,6 +215,14 @@ public class RoomJobTests
 		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
 		_h.Until(() => PlayerInput.Lookup(grid + "player_1_01/Ready") != null);
 
+		// The master renames the room; the name comes back from the server to both.
+		_h.Click(Waiting + "TopLeft/BG");
+		_h.Until(() => _h.Windows.Contains("ModifyRoomName"));
+		_h.Type("NormalUI/ModifyRoomName/Mask/Background/InputName", "Ballroom");
+		_h.Click("NormalUI/ModifyRoomName/Mask/Background/OK");
+		_h.Until(() => Label(Waiting + "TopLeft/LabelRoomName") == roomno.ToString("000") + " Ballroom");
+		Assert.Equal("Ballroom", b.Expect<CS_PacketRoomModifyRes>(PacketID2.ROOM_MODIFY).name);
+
 		// Leaving goes back to the dance hall, where the room (now b's) is listed.
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
