@@ -313,7 +313,8 @@ namespace BELROREN
 				}
 				else if (wire == 2)
 				{
-					pos += (int)ReadVarint(body, ref pos);
+					int n = (int)ReadVarint(body, ref pos);
+					pos += n;
 				}
 				else if (wire == 5)
 				{

@@ -68,7 +68,8 @@ namespace UnityEngine
 			get
 			{
 				if (!m_Playing) return false;
-				if (!loop && Elapsed >= Length) m_Playing = false;
+				// As in Unity, a source plays at least through the frame it was started in, even with an empty clip.
+				if (!loop && Elapsed >= Length && Time.unscaledTime > m_StartedAt) m_Playing = false;
 				return m_Playing;
 			}
 		}
