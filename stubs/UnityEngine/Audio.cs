@@ -68,7 +68,7 @@ namespace UnityEngine
 			get
 			{
 				if (!m_Playing) return false;
-				// As in Unity, a source plays at least through the frame it was started in, even with an empty clip.
+				// A sound started in this frame plays at least until the time moves on, even a blank clip.
 				if (!loop && Elapsed >= Length && Time.unscaledTime > m_StartedAt) m_Playing = false;
 				return m_Playing;
 			}
