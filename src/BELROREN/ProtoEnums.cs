@@ -562,6 +562,8 @@ namespace BELROREN
 		GUILD_QUIT = 726,
 		[ProtoEnum(Name=@"GUILD_SIGN", Value=727)]
 		GUILD_SIGN = 727,
+		[ProtoEnum(Name=@"GUILD_CREATE", Value=728)]
+		GUILD_CREATE = 728,
 		[ProtoEnum(Name=@"MEDIA_MEDIACOMMENT_GET", Value=801)]
 		MEDIA_MEDIACOMMENT_GET = 801,
 		[ProtoEnum(Name=@"MEDIA_MEDIAINFO_GET", Value=802)]

@@ -182,7 +182,7 @@ namespace GameServer
 					res.userinfo.baseinfo.nick = this._account.Nick;
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
-					res.userinfo.guildinfo = New("PacketGuildInfo");
+					res.userinfo.guildinfo = Guild.Info(this._state, this._account.Usersn);
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
 					if (this._account == null)
@@ -229,7 +229,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Guild.Build(this, id2, body);
 			}
 		}
 	}

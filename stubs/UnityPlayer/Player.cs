@@ -63,7 +63,7 @@ public static class Player
 		PlayerLoop.RegisterScene("Community2", () =>
 		{
 			stage();
-			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow })
+			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow, UINames.GuildWindow })
 			{
 				GameObject building = new GameObject(hall.ToString().Replace("Window", ""));
 				building.SetActive(false);

@@ -1,0 +1,311 @@
+// Stand-in for the game's server: the guilds (name, badge, notice, level, members with their duties and
+// contribution, applications) shared by every session of a state, and the guild requests' answers; the
+// applicant whose application is taken gets the guild notice (GUILD_NOTICE) on its own connection.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public class GuildMember
+	{
+		public int Usersn;
+		public GUILDDUTY Duty;
+		public int ContributeLevel = 1;
+		public int ContributePoint;
+		public string JoinDate;
+	}
+
+	public class GuildData
+	{
+		public int Id;
+		public string Name;
+		public string Notice = "";
+		public int Icon;
+		public int Level = 1;
+		public int Exp;
+		public int MaxUser = 20;
+		public bool NeedAcp = true;
+		public string CreateDate;
+		public List<GuildMember> Members = new List<GuildMember>();
+		public List<int> Apps = new List<int>();
+	}
+
+	public class GuildState
+	{
+		public Dictionary<int, GuildData> Guilds = new Dictionary<int, GuildData>();
+		public int NextId = 1001;
+		public Dictionary<int, Session> Sessions = new Dictionary<int, Session>();
+	}
+
+	public static class Guild
+	{
+		// Not SUCCEED: no such guild or applicant, a name taken, a role already in a guild, a duty without the right.
+		private const ret_error_code Refused = ret_error_code.NONE;
+		private static readonly ConditionalWeakTable<State, GuildState> s_Data = new ConditionalWeakTable<State, GuildState>();
+
+		public static GuildState Of(State state)
+		{
+			return s_Data.GetOrCreateValue(state);
+		}
+
+		/// <summary>The guild the role is a member of, or null.</summary>
+		public static GuildData MemberOf(State state, int usersn, out GuildMember member)
+		{
+			foreach (GuildData g in Of(state).Guilds.Values)
+			{
+				member = g.Members.Find(m => m.Usersn == usersn);
+				if (member != null) return g;
+			}
+			member = null;
+			return null;
+		}
+
+		private static Account Find(State state, int usersn)
+		{
+			foreach (Account a in state.Accounts.Values)
+			{
+				if (a.Usersn == usersn) return a;
+			}
+			return null;
+		}
+
+		private static string Nick(State state, int usersn)
+		{
+			Account a = Find(state, usersn);
+			return a == null ? "" : a.Nick;
+		}
+
+		private static string Leader(State state, GuildData g)
+		{
+			GuildMember m = g.Members.Find(x => x.Duty == GUILDDUTY.GUILD_DUTY_SHAIKH);
+			return m == null ? "" : Nick(state, m.Usersn);
+		}
+
+		private static GuildLiteInfo Lite(State state, GuildData g)
+		{
+			GuildLiteInfo info = new GuildLiteInfo();
+			info.guildid = g.Id;
+			info.name = g.Name;
+			info.shaikhnick = Leader(state, g);
+			info.maxuser = g.MaxUser;
+			info.curuser = g.Members.Count;
+			info.level = g.Level;
+			info.icon = g.Icon;
+			info.needacp = g.NeedAcp;
+			return info;
+		}
+
+		private static GuildInfoDetail Detail(State state, GuildData g)
+		{
+			GuildInfoDetail info = new GuildInfoDetail();
+			info.guildid = g.Id;
+			info.name = g.Name;
+			info.notice = g.Notice;
+			info.icon = g.Icon;
+			info.level = g.Level;
+			info.exp = g.Exp;
+			info.shaikhnick = Leader(state, g);
+			info.needacp = g.NeedAcp;
+			info.maxuser = g.MaxUser;
+			info.curuser = g.Members.Count;
+			info.createdate = g.CreateDate;
+			return info;
+		}
+
+		private static BELROREN.GuildMemberInfo Member(State state, int usersn, GuildMember m)
+		{
+			BELROREN.GuildMemberInfo info = new BELROREN.GuildMemberInfo();
+			info.usersn = usersn;
+			info.nick = Nick(state, usersn);
+			info.level = 1;
+			info.url = "";
+			info.urlmd5 = "";
+			info.isonline = Of(state).Sessions.ContainsKey(usersn);
+			if (m != null)
+			{
+				info.duty = m.Duty;
+				info.contribute_level = m.ContributeLevel;
+				info.contribute_point = m.ContributePoint;
+			}
+			return info;
+		}
+
+		/// <summary>The role's guild as its user info carries it (an empty one when it has none).</summary>
+		public static PacketGuildInfo Info(State state, int usersn)
+		{
+			PacketGuildInfo info = new PacketGuildInfo();
+			GuildMember m;
+			GuildData g = MemberOf(state, usersn, out m);
+			if (g != null)
+			{
+				info.guildid = g.Id;
+				info.guildname = g.Name;
+				info.guildduty = m.Duty;
+				info.icon = g.Icon;
+				info.guild_level = g.Level;
+				info.guild_exp = g.Exp;
+				info.contribute_level = m.ContributeLevel;
+				info.contribute_point = m.ContributePoint;
+				info.shaikhnick = Leader(state, g);
+				info.notice = g.Notice;
+				info.cur_cnt = g.Members.Count;
+				info.max_cnt = g.MaxUser;
+			}
+			return info;
+		}
+
+		private static CS_PacketGuildMyInfoRes MyInfo(State state, int usersn)
+		{
+			CS_PacketGuildMyInfoRes res = new CS_PacketGuildMyInfoRes();
+			GuildMember self;
+			GuildData g = MemberOf(state, usersn, out self);
+			if (g == null) return res;
+			res.guildinfo = Detail(state, g);
+			res.duty = self.Duty;
+			res.contribute_level = self.ContributeLevel;
+			res.contribute_point = self.ContributePoint;
+			res.join_date = self.JoinDate;
+			foreach (GuildMember m in g.Members) res.memberlist.Add(Member(state, m.Usersn, m));
+			foreach (int sn in g.Apps) res.appuser.Add(Member(state, sn, null));
+			return res;
+		}
+
+		private static void Join(GuildData g, int usersn, GUILDDUTY duty)
+		{
+			GuildMember m = new GuildMember();
+			m.Usersn = usersn;
+			m.Duty = duty;
+			m.JoinDate = DateTime.Now.ToString("yyyy-MM-dd");
+			g.Members.Add(m);
+		}
+
+		/// <summary>The answer to a guild request; null when the request is none of these.</summary>
+		public static object Build(Session session, PacketID2 id2, byte[] body)
+		{
+			State state = session.State;
+			Account acc = session.Account;
+			if (acc == null) return null;
+			GuildState all = Of(state);
+			all.Sessions[acc.Usersn] = session;
+			GuildMember self;
+			GuildData mine = MemberOf(state, acc.Usersn, out self);
+			GuildData g;
+			switch (id2)
+			{
+				case PacketID2.GUILD_CREATE:
+				{
+					CS_PacketGuildCreateReq req = Serializer.Deserialize<CS_PacketGuildCreateReq>(new MemoryStream(body));
+					CS_PacketGuildCreateRes res = new CS_PacketGuildCreateRes();
+					res.res = Refused;
+					bool taken = false;
+					foreach (GuildData x in all.Guilds.Values) taken |= x.Name == req.name;
+					if (mine == null && !string.IsNullOrEmpty(req.name) && !taken)
+					{
+						g = new GuildData();
+						g.Id = all.NextId++;
+						g.Name = req.name;
+						g.Icon = req.icon;
+						g.CreateDate = DateTime.Now.ToString("yyyy-MM-dd");
+						Join(g, acc.Usersn, GUILDDUTY.GUILD_DUTY_SHAIKH);
+						all.Guilds[g.Id] = g;
+						foreach (GuildData x in all.Guilds.Values) x.Apps.Remove(acc.Usersn);
+						res.res = ret_error_code.SUCCEED;
+						res.guildid = g.Id;
+					}
+					return res;
+				}
+				case PacketID2.GUILD_LIST:
+				{
+					CS_PacketGuildListRes res = new CS_PacketGuildListRes();
+					foreach (GuildData x in all.Guilds.Values) res.guildinfo.Add(Lite(state, x));
+					return res;
+				}
+				case PacketID2.GUILD_INFO:
+				{
+					CS_PacketGuildInfoReq req = Serializer.Deserialize<CS_PacketGuildInfoReq>(new MemoryStream(body));
+					CS_PacketGuildInfoRes res = new CS_PacketGuildInfoRes();
+					if (all.Guilds.TryGetValue(req.guildid, out g)) res.guildinfo = Detail(state, g);
+					return res;
+				}
+				case PacketID2.GUILD_MYINFO:
+					return MyInfo(state, acc.Usersn);
+				case PacketID2.GUILD_MY_APPLIST:
+				{
+					CS_PacketGuildMyAppListRes res = new CS_PacketGuildMyAppListRes();
+					foreach (GuildData x in all.Guilds.Values)
+					{
+						if (x.Apps.Contains(acc.Usersn)) res.guildinfo.Add(Lite(state, x));
+					}
+					return res;
+				}
+				case PacketID2.GUILD_APP:
+				{
+					// A guild that takes anyone (needacp off) takes the applicant at once and says so with its info.
+					CS_PacketGuildAppReq req = Serializer.Deserialize<CS_PacketGuildAppReq>(new MemoryStream(body));
+					CS_PacketGuildAppRes res = new CS_PacketGuildAppRes();
+					res.res = Refused;
+					if (mine == null && all.Guilds.TryGetValue(req.guildid, out g) && g.Members.Count < g.MaxUser)
+					{
+						if (!g.NeedAcp || req.invited)
+						{
+							Join(g, acc.Usersn, GUILDDUTY.GUILD_DUTY_NORMAL);
+							foreach (GuildData x in all.Guilds.Values) x.Apps.Remove(acc.Usersn);
+							res.guildinfo = Info(state, acc.Usersn);
+							res.res = ret_error_code.error_succeed;
+						}
+						else if (g.Apps.Contains(acc.Usersn))
+						{
+							res.res = ret_error_code.ERROR_GUILD_APP_APPING;
+						}
+						else
+						{
+							g.Apps.Add(acc.Usersn);
+							res.res = ret_error_code.error_succeed;
+						}
+					}
+					return res;
+				}
+				case PacketID2.GUILD_CANCEL_MYAPP:
+				{
+					CS_PacketGuildCancelMyAppListReq req = Serializer.Deserialize<CS_PacketGuildCancelMyAppListReq>(new MemoryStream(body));
+					CS_PacketGuildCancelMyAppListRes res = new CS_PacketGuildCancelMyAppListRes();
+					res.guildid = req.guildid;
+					res.res = all.Guilds.TryGetValue(req.guildid, out g) && g.Apps.Remove(acc.Usersn) ? ret_error_code.SUCCEED : Refused;
+					return res;
+				}
+				case PacketID2.GUILD_ACP:
+				{
+					// Only the leader and the elders (the duties whose guildright row has JoinPermission) take applicants.
+					CS_PacketGuildAcpReq req = Serializer.Deserialize<CS_PacketGuildAcpReq>(new MemoryStream(body));
+					CS_PacketGuildAcpRes res = new CS_PacketGuildAcpRes();
+					res.targetsn = req.targetsn;
+					res.acp = req.acp;
+					res.res = Refused;
+					GuildMember other;
+					if (mine != null && self.Duty >= GUILDDUTY.GUILD_DUTY_CP && mine.Apps.Remove(req.targetsn))
+					{
+						res.res = ret_error_code.SUCCEED;
+						if (req.acp && MemberOf(state, req.targetsn, out other) == null && mine.Members.Count < mine.MaxUser)
+						{
+							Join(mine, req.targetsn, GUILDDUTY.GUILD_DUTY_NORMAL);
+							foreach (GuildData x in all.Guilds.Values) x.Apps.Remove(req.targetsn);
+							Session to;
+							if (all.Sessions.TryGetValue(req.targetsn, out to))
+							{
+								CS_PacketGuildNotcieRes notice = new CS_PacketGuildNotcieRes();
+								notice.type = GUILD_UPDATE_TYPE.GUILD_UPDATE_ACP;
+								Rooms.Push(to, PacketID.GUILD_PROTOCOL, PacketID2.GUILD_NOTICE, notice);
+							}
+						}
+					}
+					return res;
+				}
+			}
+			return null;
+		}
+	}
+}
