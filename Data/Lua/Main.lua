@@ -36,6 +36,18 @@ function LoadConfigFromBuffer(buffer, configname, list, filetype)
 	end
 	local config = { type = t, rows = {}, file = filetype }
 	local stream = MemoryStream(buffer)
+	-- A table of plain values (List<int>) is its values as repeated field 1, not rows with a length each.
+	if t.IsPrimitive then
+		local values = Model:Deserialize(stream, nil, t:MakeArrayType())
+		for i = 0, values.Length - 1 do
+			config.rows[#config.rows + 1] = values[i]
+			if list ~= nil then
+				list:Add(values[i])
+			end
+		end
+		configs[configname] = config
+		return config.rows
+	end
 	local row = Model:DeserializeWithLengthPrefix(stream, nil, t, Base128, 1)
 	while row ~= nil do
 		config.rows[#config.rows + 1] = row
