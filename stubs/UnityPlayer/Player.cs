@@ -28,12 +28,16 @@ public static class Player
 		}
 		Start();
 		Run(seconds);
+		// The process ends with the player, as Unity's does, whatever threads the game has started.
+		Environment.Exit(0);
 		return 0;
 	}
 
 	/// <summary>The first scene (the GameStart object and its splash) and the scenes the game loads by name.</summary>
 	public static void Start()
 	{
+		DancePrefabs.Register();
+		Avatars.Register();
 		PlayerLoop.RegisterScene("Game", () =>
 		{
 			SceneRoots();
@@ -56,6 +60,7 @@ public static class Player
 			SceneController controller = Serialized(scene.AddComponent<SceneController>());
 			controller.sceneCamera = controller.fixCamera = controller.sceneCameraTeam = controller.fixCameraTeam = controller.singCamera = controller.singFixCamera = new GameObject("Camera").AddComponent<Camera>();
 			controller.sceneCamera.transform.SetParent(scene.transform);
+			DancePrefabs.Stage(controller);
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);
@@ -87,6 +92,7 @@ public static class Player
 		fade.to = 1f;
 		fade.duration = 1f;
 		start.AddComponent<GameStart>();
+		SingPrefabs.Register();
 	}
 
 	// A component as a scene holds it: its public array fields empty, not null.
@@ -112,6 +118,11 @@ public static class Player
 		camera.transform.SetParent(ui.transform);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
+		// The roles' and the buildings' name boards are made by the controllers that the UI root holds.
+		GameObject boards = new GameObject("NameBoard");
+		boards.transform.SetParent(ui.transform);
+		boards.AddComponent<NameBoradController2>();
+		boards.AddComponent<NameBoardController>();
 		GameObject main = new GameObject("Main Camera");
 		main.tag = "MainCamera";
 		main.SetActive(false);
@@ -147,7 +158,8 @@ public static class Player
 	}
 
 	/// <summary>One typed line: click &lt;path&gt;, type &lt;path&gt; &lt;text&gt;, wait &lt;seconds&gt;, windows,
-	/// show &lt;path&gt; (what below it takes a tap or text), quit. Gives the seconds to wait before the next line.</summary>
+	/// show &lt;path&gt; (what below it takes a tap or text), sing &lt;level&gt; (the microphone hears a voice of that
+	/// amplitude, 0..1, from now on; 0 is silence), quit. Gives the seconds to wait before the next line.</summary>
 	public static float Do(string line)
 	{
 		line = line.Trim();
@@ -174,8 +186,9 @@ public static class Player
 				case "show":
 					foreach (string path in PlayerInput.Show(rest)) Console.WriteLine("[player]   " + path);
 					break;
+				case "sing": Microphone.Sing(float.Parse(rest, CultureInfo.InvariantCulture)); break;
 				case "quit": Application.Quit(); break;
-				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, wait <seconds>, windows, show <path>, quit"); break;
+				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, wait <seconds>, windows, show <path>, sing <level>, quit"); break;
 			}
 		}
 		catch (Exception e) when (e is ArgumentException || e is FormatException)
