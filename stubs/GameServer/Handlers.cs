@@ -184,7 +184,7 @@ namespace GameServer
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
 					Roles.Fill(this._state, this._account, res.userinfo.baseinfo);
-					res.userinfo.guildinfo = New("PacketGuildInfo");
+					res.userinfo.guildinfo = Guild.Info(this._state, this._account.Usersn);
 					Shop.Fill(this._state, this._account.Usersn, res.userinfo);
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
@@ -234,7 +234,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body);
 			}
 		}
 	}
