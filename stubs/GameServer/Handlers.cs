@@ -208,13 +208,9 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no pet, quest progress or song stars yet: these lists stay empty (friends: Social.cs).
+				// The role has no pet, achievement or song stars yet: these lists stay empty (friends: Social.cs; quests: Tasks.cs).
 				case PacketID2.ITEM_PET_INFO:
 					return New("CS_PacketPetInfoRes");
-				case PacketID2.QUEST_INFO:
-					return New("CS_PacketQuestInfoRes");
-				case PacketID2.GAME_GROWTASK_INFO:
-					return New("CS_PacketGrowTaskInfoRes");
 				case PacketID2.QUEST_ACH_INFO:
 					return New("CS_PacketAchInfoRes");
 				case PacketID2.ROOM_STARINFO:
@@ -230,7 +226,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Tasks.Build(this, id2, body);
 			}
 		}
 	}

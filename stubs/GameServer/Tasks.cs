@@ -1,0 +1,274 @@
+// Stand-in for the game's server, the tasks' part: the daily quests and their activity-point chests, the growth
+// tasks, the daily sign and the rankings. Kept per role (by usersn): the quests done and the points and chests taken
+// today, the days signed this month and the day of the last, the growth tasks claimed, the rankings looked at today
+// and the rewards given. A quest's progress is read from that state by the window its trace leads to (none: logged
+// in today; the sign window: signed today; a ranking: looked at one today); a growth task's from the days signed.
+// The quest, growtask, dailysign and config rows are the server's tables (Tables/<key>.json). Rankings list every
+// role of the server in the server's order (level, then who came first).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text.Json;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public class TaskData
+	{
+		public DateTime Day;
+		public List<int> Done = new List<int>();
+		public int Points;
+		public List<int> GotPoints = new List<int>();
+		public bool SawRanking;
+		public int SignDays;
+		public DateTime LastSign;
+		public List<int> GrowDone = new List<int>();
+		/// <summary>Every reward given, as item code and count, in order.</summary>
+		public List<KeyValuePair<int, int>> Rewards = new List<KeyValuePair<int, int>>();
+	}
+
+	public static class Tasks
+	{
+		// ret_error_code names no refused claim; the stand-in's one refusal code (as Session's).
+		public const ret_error_code Refused = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
+		private static readonly ConditionalWeakTable<State, Dictionary<int, TaskData>> s_Data = new ConditionalWeakTable<State, Dictionary<int, TaskData>>();
+		private static readonly JsonSerializerOptions Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
+
+		/// <summary>The role's task state, its daily part cleared when a new day has begun.</summary>
+		public static TaskData Of(State state, int usersn)
+		{
+			Dictionary<int, TaskData> all = s_Data.GetOrCreateValue(state);
+			TaskData data;
+			if (!all.TryGetValue(usersn, out data))
+			{
+				all[usersn] = data = new TaskData();
+			}
+			if (data.Day != DateTime.Today)
+			{
+				data.Day = DateTime.Today;
+				data.Done.Clear();
+				data.Points = 0;
+				data.GotPoints.Clear();
+				data.SawRanking = false;
+			}
+			return data;
+		}
+
+		private static List<T> Rows<T>(string key)
+		{
+			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", key + ".json")), Json);
+		}
+
+		/// <summary>The quest's progress, from what the server holds of the role today.</summary>
+		private static int Progress(TaskData data, QuestInfo quest)
+		{
+			TraceWindowType trace = (TraceWindowType)quest.traceid;
+			if (trace == TraceWindowType.NONE)
+			{
+				return 1;
+			}
+			if (trace == TraceWindowType.SIGN_WINDOW)
+			{
+				return data.LastSign == DateTime.Today ? 1 : 0;
+			}
+			if (trace >= TraceWindowType.Ranking_Window && trace <= TraceWindowType.RankLevel)
+			{
+				return data.SawRanking ? 1 : 0;
+			}
+			return 0;
+		}
+
+		/// <summary>The tasks' answers; null for a request that is not theirs.</summary>
+		public static object Build(Session session, PacketID2 id2, byte[] body)
+		{
+			Account acc = session.Account;
+			if (acc == null)
+			{
+				return null;
+			}
+			TaskData data = Of(session.State, acc.Usersn);
+			switch (id2)
+			{
+				case PacketID2.QUEST_INFO:
+				{
+					CS_PacketQuestInfoRes res = new CS_PacketQuestInfoRes();
+					res.done_id.AddRange(data.Done);
+					foreach (QuestInfo quest in Rows<QuestInfo>("quest"))
+					{
+						if (quest.type == 1 && !data.Done.Contains(quest.id))
+						{
+							QuestProcessInfo info = new QuestProcessInfo();
+							info.id = quest.id;
+							info.process = Progress(data, quest);
+							res.process_info.Add(info);
+						}
+					}
+					res.activitypoint = data.Points;
+					res.gotactivitypoint.AddRange(data.GotPoints);
+					return res;
+				}
+				case PacketID2.QUEST_GET:
+				{
+					CS_PacketQuestGetReq req = Serializer.Deserialize<CS_PacketQuestGetReq>(new MemoryStream(body));
+					CS_PacketQuestGetRes res = new CS_PacketQuestGetRes();
+					res.questid = req.questid;
+					res.res = Refused;
+					QuestInfo quest = Rows<QuestInfo>("quest").Find(q => q.id == req.questid);
+					if (quest != null && !data.Done.Contains(quest.id) && Progress(data, quest) >= quest.val1)
+					{
+						data.Done.Add(quest.id);
+						data.Points += quest.pointreward;
+						Give(session, data, quest.malecode, quest.femalecode, quest.itemcnt);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.QUEST_ACTIVITY_POINT_GET:
+				{
+					CS_PacketPointRewardGetReq req = Serializer.Deserialize<CS_PacketPointRewardGetReq>(new MemoryStream(body));
+					CS_PacketPointRewardGetRes res = new CS_PacketPointRewardGetRes();
+					res.point = req.point;
+					res.res = Refused;
+					int need = Config(req.point.ToString());
+					// TaskWindow names its chests by their thresholds, so the chests taken are kept as thresholds.
+					if (need > 0 && data.Points >= need && !data.GotPoints.Contains(need))
+					{
+						data.GotPoints.Add(need);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.GAME_GROWTASK_INFO:
+				{
+					CS_PacketGrowTaskInfoRes res = new CS_PacketGrowTaskInfoRes();
+					// Each task type shows its first task not yet claimed; a type all claimed is left out.
+					List<int> types = new List<int>();
+					foreach (GrowTaskInfo task in Rows<GrowTaskInfo>("growtask"))
+					{
+						if (!types.Contains(task.tasktype) && !data.GrowDone.Contains(task.id) && (task.preid == 0 || data.GrowDone.Contains(task.preid)))
+						{
+							types.Add(task.tasktype);
+							res.taskid.Add(task.id);
+							res.process.Add(data.SignDays);
+						}
+					}
+					return res;
+				}
+				case PacketID2.GAME_GROWTASK_GET:
+				{
+					CS_PacketGrowTaskGetReq req = Serializer.Deserialize<CS_PacketGrowTaskGetReq>(new MemoryStream(body));
+					CS_PacketGrowTaskGetRes res = new CS_PacketGrowTaskGetRes();
+					res.taskid = req.taskid;
+					res.res = Refused;
+					GrowTaskInfo task = Rows<GrowTaskInfo>("growtask").Find(t => t.id == req.taskid);
+					if (task != null && !data.GrowDone.Contains(task.id) && (task.preid == 0 || data.GrowDone.Contains(task.preid)) && data.SignDays >= task.goal)
+					{
+						data.GrowDone.Add(task.id);
+						Give(session, data, task.maleid, task.femaleid, task.itemcnt);
+						Give(session, data, task.maleid2, task.femaleid2, task.itemcnt2);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.GAME_SIGN_INFO:
+				{
+					CS_PacketSignInfoRes res = new CS_PacketSignInfoRes();
+					res.signday = SignDays(data);
+					res.signed_today = data.LastSign == DateTime.Today;
+					return res;
+				}
+				case PacketID2.GAME_SIGN_GET:
+				{
+					CS_PacketSignGetRes res = new CS_PacketSignGetRes();
+					res.res = Refused;
+					// The day's row is the one after the days signed this month (DailySign's cells, sorted by id).
+					List<SignInfo> days = Rows<SignInfo>("dailysign");
+					days.Sort((a, b) => a.id.CompareTo(b.id));
+					int signed = SignDays(data);
+					if (data.LastSign != DateTime.Today && signed < days.Count)
+					{
+						data.SignDays = signed + 1;
+						data.LastSign = DateTime.Today;
+						Give(session, data, days[signed].male_rewardid, days[signed].female_rewardid, days[signed].cnt);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.QUEST_RANK_INFO:
+				{
+					CS_PacketRankInfoReq req = Serializer.Deserialize<CS_PacketRankInfoReq>(new MemoryStream(body));
+					data.SawRanking = true;
+					return Ranking(session.State, acc, req.type);
+				}
+			}
+			return null;
+		}
+
+		/// <summary>The days signed this month: a sign of an earlier month counts none.</summary>
+		private static int SignDays(TaskData data)
+		{
+			DateTime now = DateTime.Today;
+			return data.LastSign.Year == now.Year && data.LastSign.Month == now.Month ? data.SignDays : 0;
+		}
+
+		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
+		private static int Config(string key)
+		{
+			foreach (JsonElement row in Rows<JsonElement>("config"))
+			{
+				JsonElement type, value;
+				if (row.TryGetProperty("configtype", out type) && type.ToString() == key && row.TryGetProperty("value", out value))
+				{
+					return value.GetInt32();
+				}
+			}
+			return 0;
+		}
+
+		/// <summary>The reward for the role's gender, kept with the role's rewards.</summary>
+		private static void Give(Session session, TaskData data, int male, int female, int count)
+		{
+			RoleState role = Roles.Of(session.State, session.Account.Usersn);
+			int item = role != null && role.Gender == GENDER.GENDER_FEMALE ? female : male;
+			if (item != 0)
+			{
+				data.Rewards.Add(new KeyValuePair<int, int>(item, count));
+			}
+		}
+
+		/// <summary>Every role of the server in the server's order: the higher level first, then who came first;
+		/// myrank the asking role's place (1-based).</summary>
+		public static CS_PacketRankInfoRes Ranking(State state, Account self, RANK_TYPE type)
+		{
+			List<Account> roles = new List<Account>();
+			foreach (Account acc in state.Accounts.Values)
+			{
+				if (Roles.Of(state, acc.Usersn) != null)
+				{
+					roles.Add(acc);
+				}
+			}
+			roles.Sort((a, b) => Roles.Of(state, a.Usersn).Level != Roles.Of(state, b.Usersn).Level ? Roles.Of(state, b.Usersn).Level.CompareTo(Roles.Of(state, a.Usersn).Level) : a.Usersn.CompareTo(b.Usersn));
+			CS_PacketRankInfoRes res = new CS_PacketRankInfoRes();
+			res.type = type;
+			for (int i = 0; i < roles.Count; i++)
+			{
+				RoleState role = Roles.Of(state, roles[i].Usersn);
+				PacketRankInfo info = new PacketRankInfo();
+				info.rank = i + 1;
+				info.usersn = roles[i].Usersn;
+				info.nick = roles[i].Nick;
+				info.level = role.Level;
+				info.gender = role.Gender;
+				res.rankinfo.Add(info);
+				if (roles[i] == self)
+				{
+					res.myrank = i + 1;
+				}
+			}
+			return res;
+		}
+	}
+}
