@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BELROREN;
+using GameServer;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+// Tasks, the daily sign and the rankings: each job from the hall through the start harness, then their rules on
+// the server stand-in, asked by a session of its own (a second player).
+[Collection("Start")]
+public class TaskTests
+{
+    private const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
+    private const string Sign = "NormalUI/DailySign/mask/";
+    private const string Rank = "NormalUI/RankingWindow/Mask/BottomRight/";
+    private readonly StartHarness _h;
+
+    public TaskTests(StartHarness h)
+    {
+        _h = h;
+        _h.EnterHall("taskp");
+    }
+
+    private TaskData Mine
+    {
+        get { lock (_h.Server) return Tasks.Of(_h.Server, RoleManager.Instance.SelfData.ID); }
+    }
+
+    private void OpenDailyTasks()
+    {
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
+        _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        _h.Click(Task + "Title/DailyTog");
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71003") != null);
+    }
+
+    // Each window closed in turn, as far as it is open, back to the hall.
+    private void BackToHall(params string[] closes)
+    {
+        foreach (string close in closes)
+        {
+            _h.Until(() => PlayerInput.Lookup(close) != null || _h.Windows.Contains("CommunityWindow"));
+            if (PlayerInput.Lookup(close) != null) _h.Click(close);
+        }
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void FinishedTaskRewardLandsOnce()
+    {
+        OpenDailyTasks();
+        string login = Task + "DailyTaskBoard/DragablePanel/Grid/71001";
+        Assert.Equal("1/1", PlayerInput.Lookup(login + "/background/Progress/LabProgress").GetComponent<UILabel>().text);
+        _h.Click(login + "/background/btnGetTaskReward");
+        // The list comes again with the quest taken and the points it gave.
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/CurJiFen/LabJiFen").GetComponent<UILabel>().text == "30");
+        Assert.Equal(new List<int> { 71001 }, Mine.Done);
+        Assert.Equal(new[] { new KeyValuePair<int, int>(700001, 200) }, Mine.Rewards.FindAll(r => r.Value == 200));
+        BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    [Fact]
+    public void SigningTheDayMarksItsCell()
+    {
+        _h.Click("NormalUI/CommunityWindow/FunctionTR/BtnCheck");
+        _h.Until(() => PlayerInput.Lookup(Sign + "Board/Scroll View/Container/Day/bg") != null);
+        _h.Click(Sign + "Board/Scroll View/Container/Day/bg");
+        _h.Until(() => PlayerInput.Lookup(Sign + "Board/Scroll View/Container/Day/get") != null);
+        Assert.Equal(DateTime.Today, Mine.LastSign);
+        Assert.Null(PlayerInput.Lookup(Sign + "Board/Scroll View/Container/Day1/get"));
+        BackToHall(Sign + "ButtonClose");
+    }
+
+    [Fact]
+    public void RankingListsRolesInTheServersOrder()
+    {
+        Peer other = new Peer(_h.Server, "rankp");
+        OpenDailyTasks();
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71003/background/btnGetTaskReward");
+        _h.Until(() => _h.Windows.Contains("RankingWindow"));
+        _h.Click(Rank + "FirstClassification/ToggleAll");
+        _h.Click(Rank + "SecondClassification/ScrollView/Grid/ToggleLv");
+        _h.Until(() => Mine.SawRanking);
+        CS_PacketRankInfoRes server = other.Ask<CS_PacketRankInfoRes>(new CS_PacketRankInfoReq { type = RANK_TYPE.RANK_TYPE_LEVEL }, PacketID2.QUEST_RANK_INFO);
+        int mine = server.rankinfo.FindIndex(r => r.usersn == RoleManager.Instance.SelfData.ID) + 1;
+        _h.Until(() => PlayerInput.Lookup(Rank + "Title/LabMyRankLv").GetComponent<UILabel>().text == mine.ToString());
+        Assert.True(mine < server.myrank);
+        BackToHall("NormalUI/RankingWindow/Mask/TopLeft/ButtonBack", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    // A player on the server stand-in through a session of its own: registered, logged in, its role made.
+    private sealed class Peer
+    {
+        private readonly Session _session;
+
+        public Peer(State state, string name)
+        {
+            _session = new Session(state);
+            Ask<CS_PacketLoginRegisterRes>(new CS_PacketLoginRegisterReq { username = name, passwd = "pw" }, PacketID2.LOGIN_REGISTER);
+            Ask<CS_PacketLoginLoginRes>(new CS_PacketLoginLoginReq { username = name, passwd = "pw" }, PacketID2.LOGIN_LOGIN);
+            Ask<CS_PacketCreateCharRes>(new CS_PacketCreateCharReq { nick = name, gender = GENDER.GENDER_FEMALE }, PacketID2.GAME_CREATE_CHAR);
+        }
+
+        public T Ask<T>(object req, PacketID2 id2)
+        {
+            MemoryStream ms = new MemoryStream();
+            Serializer.NonGeneric.Serialize(ms, req);
+            object res = _session.Answer(0, (int)id2, ms.ToArray());
+            ms = new MemoryStream();
+            Serializer.NonGeneric.Serialize(ms, res);
+            ms.Position = 0;
+            return Serializer.Deserialize<T>(ms);
+        }
+    }
+
+    [Fact]
+    public void SigningIsOnceADayAndGrowthTasksFollowTheDaysSigned()
+    {
+        Peer p = new Peer(new State(), "signp");
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80001 }, PacketID2.GAME_GROWTASK_GET).res);
+        Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketSignGetRes>(new CS_PacketSignGetReq(), PacketID2.GAME_SIGN_GET).res);
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketSignGetRes>(new CS_PacketSignGetReq(), PacketID2.GAME_SIGN_GET).res);
+        CS_PacketSignInfoRes info = p.Ask<CS_PacketSignInfoRes>(new CS_PacketSignInfoReq(), PacketID2.GAME_SIGN_INFO);
+        Assert.Equal(1, info.signday);
+        Assert.True(info.signed_today);
+        // One day signed: the first growth task is taken, its next one waits for three.
+        Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80001 }, PacketID2.GAME_GROWTASK_GET).res);
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80002 }, PacketID2.GAME_GROWTASK_GET).res);
+        CS_PacketGrowTaskInfoRes grow = p.Ask<CS_PacketGrowTaskInfoRes>(new CS_PacketGrowTaskInfoReq(), PacketID2.GAME_GROWTASK_INFO);
+        Assert.Equal(new List<int> { 80002 }, grow.taskid);
+        Assert.Equal(new List<int> { 1 }, grow.process);
+    }
+
+    [Fact]
+    public void QuestsAreTakenOnceAndOnlyWhenDone()
+    {
+        Peer p = new Peer(new State(), "questp");
+        // Not looked at a ranking yet: that quest is refused; the login quest is taken once.
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71003 }, PacketID2.QUEST_GET).res);
+        Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71001 }, PacketID2.QUEST_GET).res);
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71001 }, PacketID2.QUEST_GET).res);
+        p.Ask<CS_PacketRankInfoRes>(new CS_PacketRankInfoReq { type = RANK_TYPE.RANK_TYPE_LEVEL }, PacketID2.QUEST_RANK_INFO);
+        Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71003 }, PacketID2.QUEST_GET).res);
+        CS_PacketQuestInfoRes info = p.Ask<CS_PacketQuestInfoRes>(new CS_PacketQuestInfoReq(), PacketID2.QUEST_INFO);
+        Assert.Equal(new List<int> { 71001, 71003 }, info.done_id);
+        Assert.Equal(70, info.activitypoint);
+        Assert.Equal(71002, Assert.Single(info.process_info).id);
+    }
+}
