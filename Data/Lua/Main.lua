@@ -27,22 +27,6 @@ local function keyOf(config, row)
 	return config.keyMember and config.keyMember:GetValue(row)
 end
 
--- A protobuf varint from the stream; nil at its end.
-local function readVarint(stream)
-	local value, shift = 0, 0
-	while true do
-		local b = stream:ReadByte()
-		if b < 0 then
-			return nil
-		end
-		value = value | ((b & 0x7f) << shift)
-		if b < 0x80 then
-			return value
-		end
-		shift = shift + 7
-	end
-end
-
 -- Decodes the rows of the named type from a table file's bytes (its header already skipped, as
 -- ConfigLoader.LoadStream skips it), keeps them under that name, and adds them to the list.
 function LoadConfigFromBuffer(buffer, configname, list, filetype)
@@ -52,13 +36,13 @@ function LoadConfigFromBuffer(buffer, configname, list, filetype)
 	end
 	local config = { type = t, rows = {}, file = filetype }
 	local stream = MemoryStream(buffer)
+	-- A table of plain values (List<int>) is its values as repeated field 1, not rows with a length each.
 	if t.IsPrimitive then
-		-- A table of numbers (List<int>) is its values as field 1 varints: each row a Lua integer.
-		while readVarint(stream) ~= nil do
-			local value = readVarint(stream)
-			config.rows[#config.rows + 1] = value
+		local values = Model:Deserialize(stream, nil, t:MakeArrayType())
+		for i = 0, values.Length - 1 do
+			config.rows[#config.rows + 1] = values[i]
 			if list ~= nil then
-				list:Add(value)
+				list:Add(values[i])
 			end
 		end
 		configs[configname] = config

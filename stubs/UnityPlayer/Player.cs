@@ -37,6 +37,23 @@ public static class Player
 	public static void Start()
 	{
 		DancePrefabs.Register();
+		// TopUI's scrolling notice and its money panel hold the objects their fields name (the rooms' windows hide
+		// the one and show only the stamina of the other).
+		PlayerLoop.RegisterPrefab("TopUI", root =>
+		{
+			DancePrefabs.Wire(root.transform.Find("TrottingHorseLamp").gameObject.AddComponent<TrottingHorseLamp>());
+			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
+		});
+		// A role's object moves by the character controller on it.
+		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());
+		// A role's name board holds the labels and marks its fields name.
+		PlayerLoop.RegisterPrefab("UserNameBoard", root => DancePrefabs.Wire(root.GetComponent<UserNameBoard>()));
+		// A building's name board (its label, the gray one and its backgrounds).
+		PlayerLoop.RegisterPrefab("NameBoard", root =>
+		{
+			DancePrefabs.Wire(root.GetComponent<NameBoard>());
+			DancePrefabs.Wire(root.AddComponent<BuildingNameBoard>());
+		});
 		Avatars.Register();
 		PlayerLoop.RegisterScene("Game", () =>
 		{
@@ -68,7 +85,7 @@ public static class Player
 		PlayerLoop.RegisterScene("Community2", () =>
 		{
 			stage();
-			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow })
+			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow, UINames.GuildWindow })
 			{
 				GameObject building = new GameObject(hall.ToString().Replace("Window", ""));
 				building.SetActive(false);
@@ -93,6 +110,7 @@ public static class Player
 		fade.duration = 1f;
 		start.AddComponent<GameStart>();
 		SingPrefabs.Register();
+		TaskPrefabs.Register();
 	}
 
 	// A component as a scene holds it: its public array fields empty, not null.

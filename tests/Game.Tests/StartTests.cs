@@ -2,6 +2,7 @@ using BELROREN;
 using Xunit;
 
 // The start as a user runs it: launch, login window, register, log in, choose the server, enter the hall.
+// The collection's game may already be in the hall when these run.
 [Collection("Start")]
 public class StartTests
 {
@@ -15,20 +16,31 @@ public class StartTests
     [Fact]
     public void RegisterLogInAndEnterReachTheHallWithTheServersTables()
     {
-        _game.Until(() => _game.Windows.Contains("LoginWindow"));
-        Assert.True(_game.Opened.IndexOf("LaunchWindow") < _game.Opened.IndexOf("LoginWindow"));
+        _game.EnterHall("starter");
 
-        // An empty account name is refused by the window itself: nothing reaches the server.
+        Assert.True(_game.Opened.IndexOf("LaunchWindow") < _game.Opened.IndexOf("LoginWindow"));
+        Assert.True(_game.Opened.IndexOf("LoginWindow") < _game.Opened.IndexOf("FirstWindow"));
+        Assert.Contains("CommunityWindow", _game.Windows);
+        Assert.Equal("Pink Ponytail", ItemDataManager.Instance.GetItem(200101).Name);
+    }
+
+    [Fact]
+    public void ALoginWithAnEmptyNameIsRefusedByTheWindowItself()
+    {
+        _game.EnterHall("starter");
+        UIManager.OpenWindow("LoginWindow");
+        int accounts = _game.Server.Accounts.Count;
+        int firsts = _game.Opened.FindAll(w => w == "FirstWindow").Count;
+
         _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Username_Input", "");
         _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Password_Input", "pw");
         _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
         _game.Wait(1);
+
         Assert.Contains("LoginWindow", _game.Windows);
-        Assert.DoesNotContain("FirstWindow", _game.Opened);
-
-        _game.EnterHall("starter");
-
-        Assert.True(_game.Server.Accounts.ContainsKey("starter"));
-        Assert.Equal("Pink Ponytail", ItemDataManager.Instance.GetItem(200101).Name);
+        Assert.Equal(firsts, _game.Opened.FindAll(w => w == "FirstWindow").Count);
+        Assert.Equal(accounts, _game.Server.Accounts.Count);
+        UIManager.OpenWindow("CommunityWindow");
+        Assert.DoesNotContain("LoginWindow", _game.Windows);
     }
 }
