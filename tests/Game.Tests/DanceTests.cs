@@ -168,6 +168,7 @@ public class DanceTests
 
 		// The room waits again and the next game's money starts from what this one gave.
 		d[1].Send(PacketID2.ROOM_READY, new CS_PacketRoomReadyReq { ready = true });
+		d[0].Expect<CS_PacketRoomReadyRes>(PacketID2.ROOM_READY);
 		d[0].Send(PacketID2.ROOM_GAME_START, new CS_PacketGameStartReq());
 		Assert.Equal(ret_error_code.SUCCEED, d[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
 		d[0].Send(PacketID2.ROOM_GAMEEND, new CS_PacketGameEndReq());
