@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Text.Json;
 using BELROREN;
 using ProtoBuf;
 
@@ -21,6 +22,7 @@ namespace GameServer
 		public string Location = "";
 		public string Sign = "";
 		public int Level = 1;
+		public int Exp;
 	}
 
 	public static class Roles
@@ -37,10 +39,56 @@ namespace GameServer
 			return role;
 		}
 
+		// Each role's connection, as it last asked the server anything the areas before the role's leave to it (the
+		// hall's entry does), for the notices of its level.
+		private static readonly ConditionalWeakTable<State, Dictionary<int, Session>> s_Sessions = new ConditionalWeakTable<State, Dictionary<int, Session>>();
+
+		public static Session SessionOf(State state, int usersn)
+		{
+			Session session;
+			s_Sessions.GetOrCreateValue(state).TryGetValue(usersn, out session);
+			return session;
+		}
+
+		private static readonly Lazy<List<PlayerLevelInfo>> s_Levels = new Lazy<List<PlayerLevelInfo>>(() => JsonSerializer.Deserialize<List<PlayerLevelInfo>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "playerlevellist.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }));
+
+		/// <summary>Experience the role gained (a game's): its exp is the progress in its level, which rises past each
+		/// level's exp (playerlevellist, row level - 1) until the last; the role's client is told (GAME_UPDATE_INFO),
+		/// whose higher level opens its level-up notice. The role's level.</summary>
+		public static int AddExp(Session session, int exp)
+		{
+			Account acc = session.Account;
+			RoleState role = acc != null ? Of(session.State, acc.Usersn) : null;
+			if (role == null)
+			{
+				return 0;
+			}
+			role.Exp += exp;
+			List<PlayerLevelInfo> levels = s_Levels.Value;
+			while (role.Level <= levels.Count && role.Exp >= levels[role.Level - 1].exp)
+			{
+				role.Exp -= levels[role.Level - 1].exp;
+				role.Level++;
+			}
+			CS_PacketUpdateInfoRes res = new CS_PacketUpdateInfoRes();
+			res.updateinfo = new PacketUpdateInfo();
+			res.updateinfo.level = role.Level;
+			res.updateinfo.exp = role.Exp;
+			res.updateinfo.gcash = Shop.Of(session.State, acc.Usersn).Gold;
+			res.updateinfo.mcash = Shop.Of(session.State, acc.Usersn).Diamond;
+			res.updateinfo.skin = role.Skin;
+			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
+			return role.Level;
+		}
+
 		/// <summary>The role's answers; null for a request that is not the role's.</summary>
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
 			Account acc = session.Account;
+			if (acc != null)
+			{
+				s_Sessions.GetOrCreateValue(session.State)[acc.Usersn] = session;
+			}
 			switch (id2)
 			{
 				case PacketID2.GAME_CREATE_CHAR:
@@ -63,6 +111,117 @@ namespace GameServer
 						res.usersn = acc.Usersn;
 					}
 					return res;
+				case PacketID2.ITEM_CHANGENICK:
+					// A new nick for the role: refused when blank or another role's.
+					CS_PacketChangeNickReq nickReq = Serializer.Deserialize<CS_PacketChangeNickReq>(new MemoryStream(body));
+					CS_PacketChangeNickRes nickRes = new CS_PacketChangeNickRes();
+					nickRes.res = Refused;
+					nickRes.newnick = acc != null ? acc.Nick : "";
+					if (acc != null && Of(session.State, acc.Usersn) != null && NickFree(session.State, acc, nickReq.newnick))
+					{
+						acc.Nick = nickReq.newnick;
+						nickRes.res = ret_error_code.SUCCEED;
+						nickRes.newnick = acc.Nick;
+					}
+					return nickRes;
+				case PacketID2.GAME_MODIFY_USER:
+					// The personal page's fields, sent together: head icon, birthday and its constellation, city, sign.
+					CS_PacketModifyUserReq modReq = Serializer.Deserialize<CS_PacketModifyUserReq>(new MemoryStream(body));
+					CS_PacketModifyUserRes modRes = new CS_PacketModifyUserRes();
+					modRes.res = Refused;
+					RoleState own = acc != null ? Of(session.State, acc.Usersn) : null;
+					if (own != null)
+					{
+						own.Icon = modReq.icon;
+						own.Birthday = modReq.birthday;
+						own.Constell = modReq.constellation;
+						own.Location = modReq.location ?? "";
+						own.Sign = modReq.sign ?? "";
+						modRes.res = ret_error_code.SUCCEED;
+					}
+					return modRes;
+				case PacketID2.ITEM_EQUIP:
+					// An item of the role's bag (Shop.cs) put on or taken off; one worn item a part: putting one on takes
+					// off what the role wore there. An item not in the bag is refused.
+					CS_PacketItemEquipReq equipReq = Serializer.Deserialize<CS_PacketItemEquipReq>(new MemoryStream(body));
+					CS_PacketItemEquipRes equipRes = new CS_PacketItemEquipRes();
+					equipRes.itemcode = equipReq.itemcode;
+					equipRes.inuse = equipReq.inuse;
+					equipRes.res = Refused;
+					PacketItemInfo held;
+					if (acc != null && Of(session.State, acc.Usersn) != null && Shop.Of(session.State, acc.Usersn).Bag.TryGetValue(equipReq.itemcode, out held))
+					{
+						foreach (PacketItemInfo other in Shop.Of(session.State, acc.Usersn).Bag.Values)
+						{
+							if (equipReq.inuse && other != held && SamePart(other.itemcode, held.itemcode))
+							{
+								other.inuse = false;
+							}
+						}
+						held.inuse = equipReq.inuse;
+						equipRes.res = ret_error_code.SUCCEED;
+					}
+					return equipRes;
+				case PacketID2.GAME_USERINFO_DETAIL:
+					// Another role's page (or one's own); an unknown role answers usersn 0, which the client drops.
+					CS_PacketUserinfoDetailReq detailReq = Serializer.Deserialize<CS_PacketUserinfoDetailReq>(new MemoryStream(body));
+					CS_PacketUserinfoDetailRes detail = new CS_PacketUserinfoDetailRes();
+					detail.baseinfo = new PacketBaseInfo();
+					detail.guildinfo = new PacketGuildInfo();
+					Account target = Find(session.State, detailReq.targetsn);
+					if (target != null && Of(session.State, target.Usersn) != null)
+					{
+						detail.baseinfo.usersn = target.Usersn;
+						detail.baseinfo.username = target.Nick;
+						detail.baseinfo.nick = target.Nick;
+						Fill(session.State, target, detail.baseinfo);
+						foreach (PacketItemInfo worn in Shop.Of(session.State, target.Usersn).Bag.Values)
+						{
+							if (worn.inuse)
+							{
+								detail.iteminfo.Add(worn);
+							}
+						}
+						detail.baseinfo.ifan_cnt = Social.Of(session.State, target.Usersn).Friends.Count;
+						foreach (Account other in session.State.Accounts.Values)
+						{
+							if (Social.Of(session.State, other.Usersn).Friends.Contains(target.Usersn))
+							{
+								detail.baseinfo.myfan_cnt++;
+							}
+						}
+					}
+					return detail;
+			}
+			return null;
+		}
+
+		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() =>
+		{
+			Dictionary<int, ItemDetail> items = new Dictionary<int, ItemDetail>();
+			foreach (ItemDetail row in JsonSerializer.Deserialize<List<ItemDetail>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "item.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }))
+			{
+				items[row.itemcode] = row;
+			}
+			return items;
+		});
+
+		/// <summary>Two pieces of clothing (big type 0, as the client reads Type 0) for one part of the role (the item table's small type).</summary>
+		private static bool SamePart(int a, int b)
+		{
+			ItemDetail x, y;
+			return s_Items.Value.TryGetValue(a, out x) && s_Items.Value.TryGetValue(b, out y) && (int)x.bigtype == 0 && (int)y.bigtype == 0 && x.smalltype == y.smalltype;
+		}
+
+		/// <summary>The account of that usersn; null when none.</summary>
+		public static Account Find(State state, int usersn)
+		{
+			foreach (Account a in state.Accounts.Values)
+			{
+				if (a.Usersn == usersn)
+				{
+					return a;
+				}
 			}
 			return null;
 		}
@@ -95,6 +254,7 @@ namespace GameServer
 			info.gender = role.Gender;
 			info.icon = role.Icon;
 			info.level = role.Level;
+			info.exp = role.Exp;
 			info.birthday = role.Birthday;
 			info.costellation = role.Constell;
 			info.location = role.Location;

@@ -1,6 +1,7 @@
-// Stand-in for the game's server: the rooms (their info, their 8 slots: 4 seats, then the audience), who is in
-// them and in the hall's lobby, and the room requests' answers; notices go to every other client in the room
-// (and the room list's updates to the clients in the lobby) through the registry of live sessions.
+// Stand-in for the game's server: the one channel the roles are in, the rooms (their info, their 8 slots: 4 seats,
+// then the audience), who is in them and in the hall's lobby, and the room requests' answers (create, list, enter,
+// slots, ready, the master's song, stage, mode, name and seat changes, leave); notices go to every other client in
+// the room (and the room list's updates to the clients in the lobby) through the registry of live sessions.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +27,9 @@ namespace GameServer
 		private static readonly Dictionary<Session, NetworkStream> s_Live = new Dictionary<Session, NetworkStream>();
 		private static readonly Dictionary<Session, Account> s_Accounts = new Dictionary<Session, Account>();
 		private static readonly HashSet<Session> s_Lobby = new HashSet<Session>();
+		private static readonly HashSet<Session> s_InChannel = new HashSet<Session>();
 		private static int s_NextRoomno = 1;
+		private const int Channel = 1;
 
 		/// <summary>A client's connection, for the notices to it (Program.Serve); null stream when it is gone.</summary>
 		public static void Live(Session session, NetworkStream stream)
@@ -38,6 +41,7 @@ namespace GameServer
 			if (stream == null)
 			{
 				lock (All) { Leave(session); s_Lobby.Remove(session); }
+				lock (s_InChannel) s_InChannel.Remove(session);
 			}
 		}
 
@@ -82,6 +86,8 @@ namespace GameServer
 					case PacketID2.GAME_SETINLOBBY:
 						if (Read<CS_PacketSetInLobbyReq>(body).inLobby) s_Lobby.Add(session); else s_Lobby.Remove(session);
 						return true;
+					case PacketID2.GAME_CHANNEL_LIST:
+						return Channels();
 					case PacketID2.GAME_ROOM_LIST:
 						CS_PacketRoomlistReq list = Read<CS_PacketRoomlistReq>(body);
 						CS_PacketRoomlistRes rooms = new CS_PacketRoomlistRes();
@@ -94,11 +100,19 @@ namespace GameServer
 						return Create(session, acc, Read<CS_PacketRoomCreateReq>(body));
 					case PacketID2.ROOM_ENTER:
 						CS_PacketRoomEtnerReq enter = Read<CS_PacketRoomEtnerReq>(body);
-						return Enter(session, acc, enter.roomno, enter.passwd);
+						Entered(session, Enter(session, acc, enter.roomno, enter.passwd));
+						return true;
 					case PacketID2.ROOM_SLOT_LIST:
 						return SlotList(session);
 					case PacketID2.ROOM_READY:
 						return Ready(session, Read<CS_PacketRoomReadyReq>(body).ready);
+					case PacketID2.ROOM_CHANGE_MUSIC:
+					case PacketID2.ROOM_CHANGE_STAGE:
+					case PacketID2.ROOM_CHANGE_GAMEMODE:
+					case PacketID2.ROOM_MODIFY:
+						return Change(session, id2, body);
+					case PacketID2.ROOM_SLOT_OPERATE:
+						return OperateSlot(session, Read<CS_PacketOperateSlotReq>(body));
 					case PacketID2.ROOM_LEAVE:
 						CS_PacketRoomLeaveRes left = new CS_PacketRoomLeaveRes();
 						left.res = Leave(session) ? ret_error_code.SUCCEED : Refused;
@@ -106,6 +120,38 @@ namespace GameServer
 				}
 			}
 			return null;
+		}
+
+		/// <summary>The role in the game (its first GAME_USERINFO_SELF) is put in the one channel: the hall's title is its
+		/// channel's name.</summary>
+		public static void EnterChannel(Session session)
+		{
+			lock (s_InChannel)
+			{
+				if (!s_InChannel.Add(session)) return;
+			}
+			CS_PacketChannelenterRes res = new CS_PacketChannelenterRes();
+			res.res = ret_error_code.SUCCEED;
+			res.channelno = Channel;
+			res.tick = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_ENTER_CHANNEL, res);
+		}
+
+		private static CS_PacketChannellistRes Channels()
+		{
+			CS_PacketChannellistRes res = new CS_PacketChannellistRes();
+			PacketChannelInfo channel = new PacketChannelInfo();
+			channel.channelno = Channel;
+			channel.name = "";
+			lock (s_Live) channel.curuser = s_Live.Count;
+			channel.maxuser = 500;
+			res.channelinfo.Add(channel);
+			PacketPlanetInfo planet = new PacketPlanetInfo();
+			planet.name = "Star";
+			planet.startchannelno = Channel;
+			planet.endchannelno = Channel;
+			res.planet.Add(planet);
+			return res;
 		}
 
 		private static T Read<T>(byte[] body)
@@ -152,8 +198,15 @@ namespace GameServer
 			}
 			All[room.Info.roomno] = room;
 			// The creator is let in as any player is; the window that made the room closes on the create answer.
-			Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ENTER, Enter(session, acc, room.Info.roomno, room.Info.passwdstr));
+			Entered(session, Enter(session, acc, room.Info.roomno, room.Info.passwdstr));
 			return new CS_PacketRoomCreateRes();
+		}
+
+		// The enter answer, then (when let in) the room's slots, which the room's waiting window reads as it opens.
+		private static void Entered(Session session, CS_PacketRoomEnterRes res)
+		{
+			Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ENTER, res);
+			if (res.res == ret_error_code.SUCCEED) Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SLOT_LIST, SlotList(session));
 		}
 
 		private static CS_PacketRoomEnterRes Enter(Session session, Account acc, int roomno, string passwd)
@@ -167,7 +220,7 @@ namespace GameServer
 				res.res = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
 				return res;
 			}
-			int slot = Array.IndexOf(room.Sessions, null);
+			int slot = Array.FindIndex(room.Slots, u => u.slotstate == SLOT_STATE.STATE_OPEN);
 			if (slot < 0) return res;
 			Leave(session);
 			room.Sessions[slot] = session;
@@ -181,6 +234,7 @@ namespace GameServer
 			user.baseinfo.username = acc.Nick;
 			user.baseinfo.level = 1;
 			user.baseinfo.headmd5 = "";
+			Roles.Fill(session.State, acc, user.baseinfo);
 			user.guildinfo = new PacketGuildInfo();
 			if (room.Info.mastersn == 0)
 			{
@@ -221,6 +275,76 @@ namespace GameServer
 			room.Slots[slot].ready = ready;
 			res.res = ret_error_code.SUCCEED;
 			Tell(room, session, PacketID2.ROOM_READY, Copy(res));
+			return res;
+		}
+
+		/// <summary>The master's change of the room's song, stage, mode or name and password: the room's info takes it and
+		/// every client in the room (and the lobby's list) is told. Another player's change is not answered.</summary>
+		private static object Change(Session session, PacketID2 id2, byte[] body)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			if (room == null || !room.Slots[slot].ismaster) return true;
+			PacketRoomInfo info = room.Info;
+			object res;
+			switch (id2)
+			{
+				case PacketID2.ROOM_CHANGE_MUSIC:
+					CS_PacketChangeMusicReq music = Read<CS_PacketChangeMusicReq>(body);
+					info.musicid = music.musicid;
+					info.diff = music.diff;
+					info.speed = music.speed;
+					info.randmusic = music.randmusic;
+					res = new CS_PacketChangeMusicRes { res = ret_error_code.SUCCEED, musicid = info.musicid, diff = info.diff, speed = info.speed, randmusic = info.randmusic };
+					break;
+				case PacketID2.ROOM_CHANGE_STAGE:
+					CS_PacketChangeStageReq stage = Read<CS_PacketChangeStageReq>(body);
+					info.stageid = stage.stageid;
+					info.randstage = stage.isrand;
+					res = new CS_PacketChangeStageRes { stageid = info.stageid, isrand = info.randstage ? 1 : 0 };
+					break;
+				case PacketID2.ROOM_CHANGE_GAMEMODE:
+					CS_PacketChangeGamemodeReq mode = Read<CS_PacketChangeGamemodeReq>(body);
+					info.gamemode = mode.gamemode;
+					info.randmode = mode.randgamemode;
+					res = new CS_PacketChangeGamemodeRes { gamemode = (int)info.gamemode, randgamemode = info.randmode };
+					break;
+				default:
+					CS_PacketRoomModifyReq modify = Read<CS_PacketRoomModifyReq>(body);
+					info.roomname = modify.name;
+					info.passwdstr = modify.passwd ?? "";
+					res = new CS_PacketRoomModifyRes { name = info.roomname, passwd = info.passwdstr };
+					break;
+			}
+			foreach (Session s in room.Sessions)
+			{
+				if (s != null) Push(s, PacketID.ROOM_PROTOCOL, id2, res);
+			}
+			Updated(room);
+			return true;
+		}
+
+		/// <summary>The master opens or closes a seat; closing a taken seat puts its player out (that client reads the
+		/// closed seat as its own and leaves).</summary>
+		private static object OperateSlot(Session session, CS_PacketOperateSlotReq req)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			CS_PacketOperateSlotRes res = new CS_PacketOperateSlotRes();
+			res.res = Refused;
+			res.slot = req.slot;
+			res.operate = req.operate;
+			bool close = req.operate == (int)SLOT_STATE.STATE_CLOSE;
+			if (room == null || !room.Slots[slot].ismaster || req.slot < 0 || req.slot >= room.Slots.Length || req.slot == slot
+				|| (!close && req.operate != (int)SLOT_STATE.STATE_OPEN))
+			{
+				return res;
+			}
+			res.res = ret_error_code.SUCCEED;
+			Tell(room, session, PacketID2.ROOM_SLOT_OPERATE, res);
+			Session taken = room.Sessions[req.slot];
+			if (taken != null && close) Leave(taken);
+			if (room.Sessions[req.slot] == null) room.Slots[req.slot].slotstate = close ? SLOT_STATE.STATE_CLOSE : SLOT_STATE.STATE_OPEN;
 			return res;
 		}
 

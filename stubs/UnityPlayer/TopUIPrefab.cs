@@ -4,15 +4,12 @@ using UnityEngine;
 
 public static class TopUIPrefab
 {
-	public static void Register()
+	public static void Parts(GameObject root)
 	{
-		PlayerLoop.RegisterPrefab("TopUI", root =>
-		{
-			root.transform.Find("Tip").gameObject.AddComponent<Tip>();
-			GameObject rose = root.transform.Find("Rose").gameObject;
-			rose.AddComponent<BoxCollider>();
-			rose.AddComponent<UIButton>();
-			rose.AddComponent<EffectTarget>();
-		});
+		root.transform.Find("Tip").gameObject.AddComponent<Tip>();
+		GameObject rose = root.transform.Find("Rose").gameObject;
+		rose.AddComponent<BoxCollider>();
+		rose.AddComponent<UIButton>();
+		rose.AddComponent<EffectTarget>();
 	}
 }
