@@ -81,7 +81,7 @@ public class CoupleTests
     }
 
     [Fact]
-    public void AConfessionReceivedAndAcceptedThenASeparationEndsTheCouple()
+    public void AConfessionReceivedAndAcceptedThenASeparationEndsTheCoupleAndNoProposalWithoutARing()
     {
         SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "sweetpeer", _h);
         peer.Send(Letter(_me, "Be my valentine"));
@@ -96,6 +96,11 @@ public class CoupleTests
         _h.Click("LoversTree");
         _h.Until(() => PlayerInput.Lookup(info + "ButtonSeparate") != null);
         Assert.Contains("sweetpeer", new[] { Label(info + "LabelNickgong"), Label(info + "LabelNickshou") });
+        // Proposing marriage without a ring sends the player to the ring shop first; nothing is asked.
+        _h.Click(info + "ButtonReq");
+        _h.Until(() => _h.Windows.Contains("CoupleChangeRingWindow"));
+        Assert.Equal(0, Singleton<LoversTreeMgr>.Instance.coupleInfo.appmarriagesn);
+        UIManager.CloseWindow("CoupleChangeRingWindow");
         _h.Click(info + "ButtonSeparate");
         _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
         _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
