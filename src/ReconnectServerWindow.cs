@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// Shown when the connection to the game server is lost: Reconnect connects to the same server
-/// again and logs in with the saved account (the login then enters the game as usual); a failed
-/// attempt leaves the window up for another try.
+/// Shown when the connection to the game server is lost (GameNetHandler's check once in the game):
+/// OK goes back to the login, as a kicked login does (GameNetHandler.ReturnLoginUI): the game is
+/// reset, connects again and shows the login with the saved account, which then enters the game
+/// again.
 /// </summary>
 public class ReconnectServerWindow : UIWindow
 {
@@ -15,16 +16,7 @@ public class ReconnectServerWindow : UIWindow
 
     void OnReconnectClick(GameObject go)
     {
-        try
-        {
-            Singleton<Client>.Instance._tcpClient.Connect(Singleton<ClientConfigs>.Instance.server_ip, Singleton<ClientConfigs>.Instance.server_port);
-        }
-        catch (System.Exception)
-        {
-            TopUI.Instance.ShowTip(Helper.GetLanguage(419), 0.5f, null);
-            return;
-        }
         UIManager.CloseWindow(_configData.winName);
-        Singleton<GameNetHandler>.Instance.LoginLoginReq(PlayerPrefs.GetString("USERNAME"), PlayerPrefs.GetString("PASSWORD"), PlayerPrefs.GetString("LOGINJSON"));
+        Singleton<GameNetHandler>.Instance.ReturnLoginUI();
     }
 }

@@ -74,6 +74,7 @@ namespace GameServer
 				lock (this._state)
 				{
 					res = this.Build((PacketID2)id2, body);
+					Saved.Keep(this._state);
 				}
 				if (res == null)
 				{

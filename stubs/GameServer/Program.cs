@@ -33,7 +33,7 @@ namespace GameServer
 				Console.Error.WriteLine("usage: GameServer <port> | --write-tables");
 				return 2;
 			}
-			Accept(Start(port), new State());
+			Accept(Start(port), Saved.Load(Path.Combine("GameServerData", "accounts.json")));
 			return 0;
 		}
 

@@ -37,6 +37,12 @@ namespace GameServer
 			return role;
 		}
 
+		/// <summary>Every account's role by usersn (kept by Saved).</summary>
+		public static Dictionary<int, RoleState> All(State state)
+		{
+			return s_Roles.GetOrCreateValue(state);
+		}
+
 		/// <summary>The role's answers; null for a request that is not the role's.</summary>
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{

@@ -64,6 +64,8 @@ public static class Player
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);
+		// The empty scene that the return to the login passes through holds its EmptyScene object.
+		PlayerLoop.RegisterScene("Empty", () => new GameObject("EmptyScene").AddComponent<EmptyScene>());
 		// The community's stage holds the buildings whose taps open the halls (their BuildingName).
 		PlayerLoop.RegisterScene("Community2", () =>
 		{
