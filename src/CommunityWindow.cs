@@ -27,6 +27,13 @@ public class CommunityWindow : UIWindow
         panel.SetActive(true);
     }
 
+    protected override void OnOpen(params object[] pars)
+    {
+        base.OnOpen(pars);
+        // The guide looks for a step to start once the player is in the hall.
+        Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Guide, MsgAction.MA_GuideActive);
+    }
+
     void OnOpenMenu()
     {
         UIManager.OpenWindow("HallMenuWindow");
