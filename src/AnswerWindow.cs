@@ -24,7 +24,8 @@ public class AnswerWindow : ChildWindow
 	}
 
 	/// <summary>
-	/// data is null until the first records response arrives.
+	/// data is null until the first records response arrives. Shows the latest question and the
+	/// first reply to it.
 	/// </summary>
 	public void SetData(GMGetUserRecords data)
 	{
@@ -35,6 +36,8 @@ public class AnswerWindow : ChildWindow
 			return;
 		}
 		var record = data.userRecordList[0];
+		this.GetChildComponent<UILabel>("LabelQuestion").text = record.content;
+		this.GetChildComponent<UILabel>("LabelReply").text = record.reply_infos.Count > 0 ? record.reply_infos[0].replier_name + ": " + record.reply_infos[0].content : string.Empty;
 		if (record.reply_state && record.reply_infos.Count > 0 && string.IsNullOrEmpty(record.reply_infos[0].reply_quality_value))
 		{
 			this.pingJiaID = record.reply_infos[0].id;

@@ -131,11 +131,11 @@ public class GMSubmitRecord : GMDataBase
 
 public class GMGetRecordHistory : GMDataBase
 {
-    public List<GMRecordHistory> recordHistorys;
+    // Made before the base constructor, which parses into it.
+    public List<GMRecordHistory> recordHistorys = new List<GMRecordHistory>();
 
     public GMGetRecordHistory(string str) : base(str)
     {
-        recordHistorys = new List<GMRecordHistory>();
     }
 
     public override void Parse(Hashtable json)
@@ -199,11 +199,11 @@ public class GMGetUserRecords : GMDataBase
 {
     public int total;
     public int recrod_id;
-    public List<GMUserRecord> userRecordList;
+    // Made before the base constructor, which parses into it.
+    public List<GMUserRecord> userRecordList = new List<GMUserRecord>();
 
     public GMGetUserRecords(string str) : base(str)
     {
-        userRecordList = new List<GMUserRecord>();
     }
 
     public override void Parse(Hashtable json)

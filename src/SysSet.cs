@@ -4,7 +4,8 @@ using BELROREN;
 /// <summary>
 /// The system settings, opened from the lobby menu: the volumes of the background music, the songs
 /// and the sound effects (SoundController keeps them in PlayerPrefs), the refusals that
-/// SysSetManger reads (invites, orders, the shake on a bad note), and quitting the game.
+/// SysSetManger reads (invites, orders, the shake on a bad note), the customer service (GMWindow)
+/// and quitting the game.
 /// </summary>
 public class SysSet : UIWindow
 {
@@ -25,6 +26,7 @@ public class SysSet : UIWindow
         mCloseShake = GetChildComponent<UIToggle>("Mask/Board/CloseShake");
         EventDelegate.Add(GetChildComponent<UIButton>("Mask/BtnClose").onClick, OnClickClose);
         EventDelegate.Add(GetChildComponent<UIButton>("Mask/BtnQuit").onClick, OnClickQuit);
+        EventDelegate.Add(GetChildComponent<UIButton>("Mask/BtnGM").onClick, OnClickGM);
     }
 
     protected override void OnOpen(params object[] pars)
@@ -70,6 +72,11 @@ public class SysSet : UIWindow
     void OnClickClose()
     {
         UIManager.CloseWindow(ConfigData.winName);
+    }
+
+    void OnClickGM()
+    {
+        UIManager.OpenWindow("GMWindow");
     }
 
     void OnClickQuit()

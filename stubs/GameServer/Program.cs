@@ -33,6 +33,10 @@ namespace GameServer
 				Console.Error.WriteLine("usage: GameServer <port> | --write-tables");
 				return 2;
 			}
+			if (!string.IsNullOrEmpty(Web.Setting("gamemsgurl")))
+			{
+				Web.Start(Web.Root(Web.Setting("gamemsgurl")));
+			}
 			Accept(Start(port), Saved.Load(Path.Combine("GameServerData", "accounts.json")));
 			return 0;
 		}

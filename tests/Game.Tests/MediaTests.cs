@@ -22,6 +22,9 @@ public class MediaTests
     [Fact]
     public void A_TheGuideGoesOnAsThePlayerDoesItsStepsAndTheServerKeepsItDone()
     {
+        // (The menu may be left open by a test before; the hall's scene may be still loading.)
+        BELROREN.UIManager.CloseWindow("HallMenuWindow");
+        _game.Wait(1);
         _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
         // The first time the menu opens the guide offers its walk-through.
         _game.Until(() => _game.Windows.Contains("GuideStartWindow"));
@@ -38,6 +41,51 @@ public class MediaTests
         _game.Until(() => self.Intros.Contains(1));
         Assert.False(Singleton<GuideManager>.Instance.IsGuiding);
         Assert.DoesNotContain("Guide2Window", _game.Windows);
+        _game.Click("NormalUI/SysSet/Mask/BtnClose");
+    }
+
+    // The web services' stand-in, once for the tests, at the customer service's address of the game's settings.
+    private static readonly string Web = StartWeb();
+
+    private static string StartWeb()
+    {
+        System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        free.Start();
+        string root = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+        free.Stop();
+        GameServer.Web.Start(root);
+        return root;
+    }
+
+    [Fact]
+    public void B_AQuestionToTheCustomerServiceIsAnsweredAndTheAnswerRated()
+    {
+        Singleton<ClientConfigs>.Instance.gamemsgurl = Web + "gm/";
+        BELROREN.UIManager.CloseWindow("HallMenuWindow");
+        _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _game.Until(() => _game.Windows.Contains("HallMenuWindow"));
+        _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSys");
+        _game.Until(() => _game.Windows.Contains("SysSet"));
+        _game.Click("NormalUI/SysSet/Mask/BtnGM");
+        _game.Until(() => _game.Windows.Contains("GMWindow"));
+        // The window asks for the player's questions first (its list, gmDatas); with none, one may be asked.
+        System.Reflection.FieldInfo list = typeof(GMWindow).GetField("gmDatas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        _game.Until(() => list.GetValue(BELROREN.UIManager.GetWindow("GMWindow")) != null);
+        _game.Type("NormalUI/GMWindow/Ask/InputInfo", "My dress is gone");
+        _game.Click("NormalUI/GMWindow/Ask/ButtonOK");
+        string uid = RoleManager.Instance.SelfData.ID.ToString();
+        _game.Until(() => ((GMGetUserRecords)list.GetValue(BELROREN.UIManager.GetWindow("GMWindow"))).userRecordList.Count > 0);
+        Assert.Contains(GameServer.Web.Records, r => r.Uid == uid && r.Content == "My dress is gone");
+
+        _game.Click("NormalUI/GMWindow/ToggleAnswer");
+        Assert.Equal("My dress is gone", GameObject.Find("NormalUI/GMWindow/Answer/LabelQuestion").GetComponent<UILabel>().text);
+        Assert.Contains("we have your question (My dress is gone)", GameObject.Find("NormalUI/GMWindow/Answer/LabelReply").GetComponent<UILabel>().text);
+
+        // An answer not rated yet is rated before the window closes.
+        _game.Click("NormalUI/GMWindow/ButtonClose");
+        Assert.Contains("GMWindow", _game.Windows);
+        _game.Click("NormalUI/GMWindow/PingJia/Star5");
+        Assert.DoesNotContain("GMWindow", _game.Windows);
         _game.Click("NormalUI/SysSet/Mask/BtnClose");
     }
 
