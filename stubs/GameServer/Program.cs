@@ -33,11 +33,13 @@ namespace GameServer
 				Console.Error.WriteLine("usage: GameServer <port> | --write-tables");
 				return 2;
 			}
+			State state = Saved.Load(Path.Combine("GameServerData", "accounts.json"));
 			if (!string.IsNullOrEmpty(Web.Setting("gamemsgurl")))
 			{
+				Web.State = state;
 				Web.Start(Web.Root(Web.Setting("gamemsgurl")));
 			}
-			Accept(Start(port), Saved.Load(Path.Combine("GameServerData", "accounts.json")));
+			Accept(Start(port), state);
 			return 0;
 		}
 

@@ -26,7 +26,12 @@ namespace GameServer
 	{
 		public static readonly List<GMRecord> Records = new List<GMRecord>();
 		public static readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
+		/// <summary>The game server's state, whose roles the uploads are kept for (Media.cs).</summary>
+		public static State State;
 		private static string s_Root;
+
+		/// <summary>Where the stand-in listens; null until it is started.</summary>
+		public static string Address { get { return s_Root; } }
 
 		/// <summary>The root of a setting's address (scheme, host and port): where the stand-in listens.</summary>
 		public static string Root(string url)
@@ -144,6 +149,23 @@ namespace GameServer
 					res["data"] = data;
 					res["total"] = data.Count;
 					res["record_id"] = last;
+					return Json(res);
+				// The media server (the address MEDIA_PHPSVRINFO_GET gives): a photo or video uploaded for the role of
+				// the form's name; its other fields are sent confused (httpconfuse) and not read here.
+				case "upload.php":
+					string media = "/media/" + (Files.Count + 1) + ".jpg";
+					byte[] bytes = files["upfile"];
+					string md5 = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLowerInvariant();
+					lock (State)
+					{
+						if (!Media.Add(State, fields["name"], BELROREN.MEDIA_TYPE.MEDIA_PHOTO, s_Root.TrimEnd('/') + media, md5, fields["name"]))
+						{
+							res["status"] = "100001";
+							return Json(res);
+						}
+					}
+					Files[media] = bytes;
+					res["url"] = s_Root.TrimEnd('/') + media;
 					return Json(res);
 				case "SubmitImage":
 					string file = "/gm/images/" + uid + "_" + (Files.Count + 1) + ".jpg";

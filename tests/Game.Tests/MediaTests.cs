@@ -54,6 +54,7 @@ public class MediaTests
         string root = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
         free.Stop();
         GameServer.Web.Start(root);
+        GameServer.Web.State = null;
         return root;
     }
 
@@ -87,6 +88,28 @@ public class MediaTests
         _game.Click("NormalUI/GMWindow/PingJia/Star5");
         Assert.DoesNotContain("GMWindow", _game.Windows);
         _game.Click("NormalUI/SysSet/Mask/BtnClose");
+    }
+
+    [Fact]
+    public void C_APhotoUploadedReachesTheMediaServerAndIsKeptForTheRole()
+    {
+        // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up).
+        GameServer.Web.State = _game.Server;
+        Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
+        _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web + "upload.php");
+
+        // The device's picker is the platform's: its answer comes to the window by name (MobileMessageAcceptor).
+        string photo = System.IO.Path.Combine(Application.persistentDataPath, "picked.jpg");
+        byte[] bytes = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 };
+        System.IO.File.WriteAllBytes(photo, bytes);
+        BELROREN.UIManager.OpenWindow("UploadPhotoWindow");
+        ((UploadPhotoWindow)BELROREN.UIManager.GetWindow("UploadPhotoWindow")).GetPhotoPath(photo);
+        _game.Click("NormalUI/UploadPhotoWindow/Mask/Board/BtnUpload");
+        _game.Until(() => !_game.Windows.Contains("UploadPhotoWindow"));
+
+        List<BELROREN.MEDIA_INFO> mine = GameServer.Media.Of(_game.Server, RoleManager.Instance.SelfData.ID);
+        Assert.Single(mine);
+        Assert.Equal(bytes, GameServer.Web.Files[new System.Uri(mine[0].url).AbsolutePath]);
     }
 
     [Fact]

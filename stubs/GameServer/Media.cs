@@ -1,0 +1,87 @@
+// Stand-in for the game's server, the media part: the address of the media (php) server that the game uploads its
+// photos and videos to (the web services' stand-in, Web.cs, on the address of the game's settings), and each role's
+// uploaded media, listed by MEDIA_MEDIAINFO_GET.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public static class Media
+	{
+		private static readonly ConditionalWeakTable<State, Dictionary<int, List<MEDIA_INFO>>> s_Media = new ConditionalWeakTable<State, Dictionary<int, List<MEDIA_INFO>>>();
+		private static ulong s_NextId = 1;
+
+		/// <summary>The role's uploaded media (made empty on first use).</summary>
+		public static List<MEDIA_INFO> Of(State state, int usersn)
+		{
+			Dictionary<int, List<MEDIA_INFO>> all = s_Media.GetOrCreateValue(state);
+			List<MEDIA_INFO> list;
+			if (!all.TryGetValue(usersn, out list))
+			{
+				list = all[usersn] = new List<MEDIA_INFO>();
+			}
+			return list;
+		}
+
+		/// <summary>A file the web stand-in took for the account of that nick; false when no role has the nick.</summary>
+		public static bool Add(State state, string nick, MEDIA_TYPE type, string url, string md5, string name)
+		{
+			foreach (Account acc in state.Accounts.Values)
+			{
+				if (acc.Nick == nick)
+				{
+					MEDIA_INFO info = new MEDIA_INFO();
+					info.usersn = acc.Usersn;
+					info.nick = acc.Nick;
+					info.type = type;
+					info.mediaid = s_NextId++;
+					info.md5 = md5;
+					info.url = url;
+					info.name = name;
+					info.date = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
+					Of(state, acc.Usersn).Add(info);
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>The media answers; null for a request that is not the media's.</summary>
+		public static object Build(Session session, PacketID2 id2, byte[] body)
+		{
+			switch (id2)
+			{
+				case PacketID2.MEDIA_PHPSVRINFO_GET:
+					CS_PacketGetPhpSvrInfoReq req = Serializer.Deserialize<CS_PacketGetPhpSvrInfoReq>(new MemoryStream(body));
+					CS_PacketGetPhpSvrInfoRes res = new CS_PacketGetPhpSvrInfoRes();
+					res.mode = req.mode;
+					res.res = Roles.Refused;
+					if (Web.Address != null)
+					{
+						Uri web = new Uri(Web.Address);
+						res.ip = web.Host;
+						res.port = web.Port;
+						res.phpname = req.mode == MEDIA_MODE.MEDIA_DEL ? "delete.php" : "upload.php";
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				case PacketID2.MEDIA_MEDIAINFO_GET:
+					CS_PacketGetMediaInfoReq get = Serializer.Deserialize<CS_PacketGetMediaInfoReq>(new MemoryStream(body));
+					CS_PacketGetMediaInfoRes list = new CS_PacketGetMediaInfoRes();
+					list.type = get.type;
+					list.mode = get.mode;
+					list.res = ret_error_code.SUCCEED;
+					list.info.AddRange(Of(session.State, get.usersn).FindAll(m => m.type == get.type));
+					return list;
+				case PacketID2.GAME_PHOTOS_MEDIAS_UPDATE:
+					// The game tells of an upload done; the list is already the web stand-in's.
+					return true;
+			}
+			return null;
+		}
+	}
+}
