@@ -182,12 +182,12 @@ public class ShareWeibo
 
 
     /// <summary>
-    /// url1 is used only as the image. Every link field points to the fixed game site, with
-    /// language entry 4167 as the text format.
+    /// url1 is used only as the image. Every link field points to the share server of the
+    /// settings (ClientConfigs.shareUrl), with language entry 4167 as the text format.
     /// </summary>
     private static Dictionary<string, string> addImageBaseInfo(string url1)
     {
-        string url = "http://game.example/";
+        string url = Singleton<ClientConfigs>.Instance.shareUrl;
         Dictionary<string, string> dict = new Dictionary<string, string>();
         dict["setTitle"] = Helper.GetLanguage(4164);
         dict["setTitleUrl"] = url;

@@ -1,6 +1,7 @@
 // Stand-in for the game's web services on this machine: an HttpListener on the address of the game's settings
-// (ClientConfig's gamemsgurl), answering each form the game posts with the JSON its reader parses. It keeps, in
-// memory, the customer service's questions (by the player's uid) with the service's reply to each.
+// (ClientConfig's gamemsgurl and shareUrl), answering each form the game posts with the JSON its reader parses. It
+// keeps, in memory, the customer service's questions (by the player's uid) with the service's reply to each, and the
+// files uploaded to the media server (MEDIA_PHPSVRINFO_GET's address) and to the share server.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -96,7 +97,7 @@ namespace GameServer
 			byte[] answer;
 			lock (Records)
 			{
-				answer = ctx.Request.HttpMethod == "GET" && Files.ContainsKey(path) ? Files[path] : Answer(name, fields, files);
+				answer = ctx.Request.HttpMethod == "GET" && Files.ContainsKey(path) ? Files[path] : Answer(name, fields, files, ctx.Response);
 			}
 			Console.WriteLine("web " + ctx.Request.HttpMethod + " " + path + (answer == null ? ": not found" : ""));
 			if (answer == null)
@@ -113,7 +114,7 @@ namespace GameServer
 			return Encoding.UTF8.GetBytes(JsonSerializer.Serialize(value));
 		}
 
-		private static byte[] Answer(string name, Dictionary<string, string> fields, Dictionary<string, byte[]> files)
+		private static byte[] Answer(string name, Dictionary<string, string> fields, Dictionary<string, byte[]> files, HttpListenerResponse response)
 		{
 			Dictionary<string, object> res = new Dictionary<string, object>();
 			res["status"] = "000000";
@@ -166,6 +167,14 @@ namespace GameServer
 					}
 					Files[media] = bytes;
 					res["url"] = s_Root.TrimEnd('/') + media;
+					return Json(res);
+				// The share server (the settings' shareUrl): a picture or song to share; the game reads its address
+				// from the answer's "url" header (ImageShareTool, AudioShareTool).
+				case "share.php":
+					string shared = "/share/" + (Files.Count + 1) + "_" + files["upfile"].Length;
+					Files[shared] = files["upfile"];
+					response.AddHeader("url", s_Root.TrimEnd('/') + shared);
+					res["url"] = s_Root.TrimEnd('/') + shared;
 					return Json(res);
 				case "SubmitImage":
 					string file = "/gm/images/" + uid + "_" + (Files.Count + 1) + ".jpg";

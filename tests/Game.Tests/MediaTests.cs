@@ -113,6 +113,17 @@ public class MediaTests
     }
 
     [Fact]
+    public void D_APictureSharedReachesTheShareServer()
+    {
+        Singleton<ClientConfigs>.Instance.shareUrl = Web + "share.php";
+        string picture = System.IO.Path.Combine(Application.persistentDataPath, "Screenshot.jpg");
+        byte[] bytes = { 0xFF, 0xD8, 0xFF, 0xE0, 9, 8, 7 };
+        System.IO.File.WriteAllBytes(picture, bytes);
+        ImageShareTool.getInstance().StartWork(picture, url => { });
+        _game.Until(() => GameServer.Web.Files.Any(f => f.Key.StartsWith("/share/") && f.Value.SequenceEqual(bytes)));
+    }
+
+    [Fact]
     public void Z_ADroppedConnectionIsFoundAndTheGameLogsInAgain()
     {
         Singleton<Client>.Instance._tcpClient.Close();
