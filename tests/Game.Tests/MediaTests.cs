@@ -72,6 +72,12 @@ public class MediaTests
         // The window asks for the player's questions first (its list, gmDatas); with none, one may be asked.
         System.Reflection.FieldInfo list = typeof(GMWindow).GetField("gmDatas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         _game.Until(() => list.GetValue(BELROREN.UIManager.GetWindow("GMWindow")) != null);
+        // An empty question is refused before it leaves (its label turns red).
+        int before = GameServer.Web.Records.Count;
+        _game.Click("NormalUI/GMWindow/Ask/ButtonOK");
+        Assert.Equal(Color.red, GameObject.Find("NormalUI/GMWindow/Ask/LabelInfo").GetComponent<UILabel>().color);
+        _game.Wait(0.5f);
+        Assert.Equal(before, GameServer.Web.Records.Count);
         _game.Type("NormalUI/GMWindow/Ask/InputInfo", "My dress is gone");
         _game.Click("NormalUI/GMWindow/Ask/ButtonOK");
         string uid = RoleManager.Instance.SelfData.ID.ToString();
