@@ -74,6 +74,7 @@ namespace GameServer
 				lock (this._state)
 				{
 					res = this.Build((PacketID2)id2, body);
+					Saved.Keep(this._state);
 				}
 				if (res == null)
 				{
@@ -231,7 +232,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Couple.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Media.Build(this, id2, body) ?? Couple.Build(this, id2, body);
 			}
 		}
 	}

@@ -39,6 +39,12 @@ namespace GameServer
 			return role;
 		}
 
+		/// <summary>Every account's role by usersn (kept by Saved).</summary>
+		public static Dictionary<int, RoleState> All(State state)
+		{
+			return s_Roles.GetOrCreateValue(state);
+		}
+
 		// Each role's connection, as it last asked the server anything the areas before the role's leave to it (the
 		// hall's entry does), for the notices of its level.
 		private static readonly ConditionalWeakTable<State, Dictionary<int, Session>> s_Sessions = new ConditionalWeakTable<State, Dictionary<int, Session>>();
