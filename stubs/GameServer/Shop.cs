@@ -109,7 +109,7 @@ namespace GameServer
 		/// Prices each shop row of the batch times its count; refuses the whole batch when a row sells nothing, the money
 		/// of either kind is short or the new items don't fit the bag; else takes the money and adds the items.
 		/// </summary>
-		private static ret_error_code Buy(Wallet w, ShopBatch batch)
+		internal static ret_error_code Buy(Wallet w, ShopBatch batch)
 		{
 			if (batch == null || batch.shopid.Count == 0 || batch.shopid.Count != batch.buycnt.Count)
 			{

@@ -1,4 +1,5 @@
-// Stand-in for the game's server: chat (relayed to the other players' sessions), friends and the black list.
+// Stand-in for the game's server: chat (relayed to the other players' sessions), friends and the black list; mail is
+// Mail.cs's, asked first.
 // Keeps the sessions that are connected (Online/Offline, from Program.Serve) to deliver to other clients, and per
 // role (by usersn) who it follows and whom it black-lists.
 using System;
@@ -128,6 +129,11 @@ namespace GameServer
 			if (acc == null)
 			{
 				return null;
+			}
+			object mail = Mail.Build(session, id2, body);
+			if (mail != null)
+			{
+				return mail;
 			}
 			SocialData mine = Of(state, acc.Usersn);
 			switch (id2)
