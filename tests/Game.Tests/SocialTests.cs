@@ -166,4 +166,39 @@ public class SocialTests
         _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn && f.isfriend));
         UIManager.CloseWindow("SocialSystemWindow");
     }
+
+    [Fact]
+    public void AMailsAttachmentTakenLandsInTheBagAndTheMailIsMarkedThenGone()
+    {
+        const string mails = "NormalUI/Email/Board/Grid/", gift = "NormalUI/EmailGiftWindow/Container/Mask/EmailAera/Box/InBox/EmailContent/";
+        Peer peer = new Peer(_h.Port, "mailpeer", _h);
+        int me = RoleManager.Instance.SelfData.ID, horns = BagDataManager.Instance.GetItemNum(100004);
+        GameServer.Wallet payer = GameServer.Shop.Of(_h.Server, peer.Usersn);
+        int money = payer.Gold + payer.Diamond;
+        // The other player pays two horns (shop row 1100004, 10 each) for the player: they come as a mail.
+        ShopBatch batch = new ShopBatch();
+        batch.shopid.Add(1100004);
+        batch.buycnt.Add(2);
+        peer.Send(new CS_PacketItemShopSendReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_SEND, targetsn = me, shopbatch = batch, content = "for you" });
+        Assert.Equal(ret_error_code.SUCCEED, peer.Next<CS_PacketItemShopSendRes>(PacketID2.ITEM_SHOP_SEND, _h).res);
+        Assert.Equal(money - 20, payer.Gold + payer.Diamond);
+
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnEmail") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnEmail");
+        _h.Until(() => PlayerInput.Lookup(mails + "Mail0") != null);
+        Assert.Equal("A gift from mailpeer", PlayerInput.Lookup(mails + "Mail0/Title").GetComponent<UILabel>().text);
+        Assert.True(PlayerInput.Lookup(mails + "Mail0/New").activeSelf);
+
+        // Opened, it is marked read and shows the sender's words; its attachment taken, it is gone and the bag holds it.
+        _h.Click(mails + "Mail0");
+        _h.Until(() => PlayerInput.Lookup(gift + "RewardNomalContainer/btnOk") != null);
+        Assert.True(GameServer.Mail.Of(_h.Server, me)[0].Info.readflag);
+        Assert.Equal("for you", PlayerInput.Lookup(gift + "RewardNomalContainer/Content/contentlab").GetComponent<UILabel>().text);
+        _h.Click(gift + "RewardNomalContainer/btnOk");
+        _h.Until(() => BagDataManager.Instance.GetItemNum(100004) == horns + 2);
+        Assert.Empty(EmailManager.Ins.PacketNoteList);
+        Assert.Empty(GameServer.Mail.Of(_h.Server, me));
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
 }
