@@ -110,6 +110,7 @@ public class SocialTests
         peer.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_LOBBY, content = "hi back" });
         _h.Until(() => Lines().Contains("chatpeer[-]: hi back"));
         Assert.Contains(_nick + "[-]: hello hall", Lines());
+        UIManager.CloseWindow("ChatWindow");
     }
 
     [Fact]
@@ -127,6 +128,7 @@ public class SocialTests
         _h.Until(() => Lines().Contains("can you see me"));
         _h.Wait(0.5f);
         Assert.Empty(peer.All<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY));
+        UIManager.CloseWindow("ChatWindow");
     }
 
     [Fact]
@@ -172,16 +174,16 @@ public class SocialTests
     {
         const string mails = "NormalUI/Email/Board/Grid/", gift = "NormalUI/EmailGiftWindow/Container/Mask/EmailAera/Box/InBox/EmailContent/";
         Peer peer = new Peer(_h.Port, "mailpeer", _h);
-        int me = RoleManager.Instance.SelfData.ID, horns = BagDataManager.Instance.GetItemNum(100004);
+        int me = RoleManager.Instance.SelfData.ID, cards = BagDataManager.Instance.GetItemNum(100008);
         GameServer.Wallet payer = GameServer.Shop.Of(_h.Server, peer.Usersn);
         int money = payer.Gold + payer.Diamond;
-        // The other player pays two horns (shop row 1100004, 10 each) for the player: they come as a mail.
+        // The other player pays two bag extension cards (shop row 1100008, 20 each) for the player: they come as a mail.
         ShopBatch batch = new ShopBatch();
-        batch.shopid.Add(1100004);
+        batch.shopid.Add(1100008);
         batch.buycnt.Add(2);
         peer.Send(new CS_PacketItemShopSendReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_SEND, targetsn = me, shopbatch = batch, content = "for you" });
         Assert.Equal(ret_error_code.SUCCEED, peer.Next<CS_PacketItemShopSendRes>(PacketID2.ITEM_SHOP_SEND, _h).res);
-        Assert.Equal(money - 20, payer.Gold + payer.Diamond);
+        Assert.Equal(money - 40, payer.Gold + payer.Diamond);
 
         _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
         _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnEmail") != null);
@@ -196,7 +198,7 @@ public class SocialTests
         Assert.True(GameServer.Mail.Of(_h.Server, me)[0].Info.readflag);
         Assert.Equal("for you", PlayerInput.Lookup(gift + "RewardNomalContainer/Content/contentlab").GetComponent<UILabel>().text);
         _h.Click(gift + "RewardNomalContainer/btnOk");
-        _h.Until(() => BagDataManager.Instance.GetItemNum(100004) == horns + 2);
+        _h.Until(() => BagDataManager.Instance.GetItemNum(100008) == cards + 2);
         Assert.Empty(EmailManager.Ins.PacketNoteList);
         Assert.Empty(GameServer.Mail.Of(_h.Server, me));
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
