@@ -8,7 +8,8 @@ using UnityEngine;
 /// account. The new role stands on a RoleBoardWindow in its create layout; the player picks the sex, the
 /// look (each part's starter items from RoleInitial, and the skin colour), the nick (typed, or drawn
 /// from the NickName table), the birthday (its constellation follows) and the city. Create sends
-/// GAME_CREATE_CHAR; an empty nick is not sent.
+/// GAME_CREATE_CHAR; an empty nick is not sent. The screen closes when the server has made the role
+/// (the game then goes on to the hall from FirstWindow).
 /// </summary>
 public class CreateRoleWindow : UIWindow
 {
@@ -23,6 +24,24 @@ public class CreateRoleWindow : UIWindow
     UILabel m_LabelBirth;
     UILabel m_LabelConstell;
     UILabel m_LabelCity;
+
+    protected override void OnInit()
+    {
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Register(PacketID.GAME_PROTOCOL, PacketID2.GAME_CREATE_CHAR, CreateRoleRes);
+    }
+
+    protected override void OnDestroy()
+    {
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Unregister(PacketID.GAME_PROTOCOL, PacketID2.GAME_CREATE_CHAR, CreateRoleRes);
+    }
+
+    void CreateRoleRes(System.IO.MemoryStream ms)
+    {
+        if (ProtoBuf.Serializer.Deserialize<CS_PacketCreateCharRes>(ms).res == ret_error_code.SUCCEED)
+        {
+            UIManager.CloseWindow(ConfigData.winName);
+        }
+    }
 
     protected override void OnOpen(params object[] pars)
     {

@@ -57,7 +57,7 @@ namespace BELROREN
                     UIWindow last = GetWindow(_openStack[_openStack.Count - 1].name);
                     if (last != null && last.IsOpen())
                     {
-                        last.Close();
+                        CloseWindow(last.ConfigData.winName);
                     }
                 }
                 OpenRecord record = new OpenRecord();
