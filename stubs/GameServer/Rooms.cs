@@ -191,6 +191,8 @@ namespace GameServer
 			room.Info.maxuser = Seats;
 			room.Info.maxaudience = room.Slots.Length - Seats;
 			room.Info.state = FIELD_STATE.FIELD_STATE_WAIT;
+			// A KTV room's 4 seats (the screens) by the slot in each, all empty (255) until its master takes the first.
+			if (req.roomkind == ROOMKIND.ROOMKIND_KTV) room.Info.ktvpos.AddRange(new[] { 255, 255, 255, 255 });
 			for (int i = 0; i < room.Slots.Length; i++)
 			{
 				room.Slots[i] = new PacketSlotUserInfo();
@@ -241,6 +243,7 @@ namespace GameServer
 				user.ismaster = true;
 				room.Info.mastersn = acc.Usersn;
 				room.Info.masternick = acc.Nick;
+				if (room.Info.ktvpos.Count > 0) room.Info.ktvpos[0] = slot;
 			}
 			Count(room);
 			CS_PacketEnterRoomNoticeRes notice = new CS_PacketEnterRoomNoticeRes();
@@ -359,6 +362,8 @@ namespace GameServer
 			room.Sessions[slot] = null;
 			room.Slots[slot] = new PacketSlotUserInfo();
 			room.Slots[slot].slotstate = SLOT_STATE.STATE_OPEN;
+			int seat = room.Info.ktvpos.IndexOf(slot);
+			if (seat >= 0) room.Info.ktvpos[seat] = 255;
 			CS_PacketRoomLeaveNoticeRes notice = new CS_PacketRoomLeaveNoticeRes();
 			notice.slot = slot;
 			notice.nick = user.baseinfo.nick;
@@ -378,6 +383,13 @@ namespace GameServer
 				room.Slots[next].ready = false;
 				room.Info.mastersn = room.Slots[next].baseinfo.usersn;
 				room.Info.masternick = room.Slots[next].baseinfo.nick;
+				// The new master of a KTV room moves to the first seat, as its clients read the change.
+				if (room.Info.ktvpos.Count > 0)
+				{
+					seat = room.Info.ktvpos.IndexOf(next);
+					if (seat >= 0) room.Info.ktvpos[seat] = 255;
+					room.Info.ktvpos[0] = next;
+				}
 			}
 			Count(room);
 			Updated(room);

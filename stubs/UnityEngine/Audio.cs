@@ -153,7 +153,8 @@ namespace UnityEngine
 			return clip;
 		}
 
-		public static void End(string deviceName) { s_Recordings.Remove(deviceName ?? ""); }
+		// What was sung until the end is in the clip.
+		public static void End(string deviceName) { GetPosition(deviceName); s_Recordings.Remove(deviceName ?? ""); }
 		public static bool IsRecording(string deviceName) { return s_Recordings.ContainsKey(deviceName ?? ""); }
 
 		public static int GetPosition(string deviceName)

@@ -77,6 +77,7 @@ public static class Player
 			SceneController controller = Serialized(scene.AddComponent<SceneController>());
 			controller.sceneCamera = controller.fixCamera = controller.sceneCameraTeam = controller.fixCameraTeam = controller.singCamera = controller.singFixCamera = new GameObject("Camera").AddComponent<Camera>();
 			controller.sceneCamera.transform.SetParent(scene.transform);
+			SingPrefabs.Stage(controller);
 			DancePrefabs.Stage(controller);
 			scene.SetActive(true);
 		};

@@ -1,7 +1,8 @@
 // Stand-in for the singing windows' prefabs (art the project does not hold): the sing game window's lyric
 // controller with the objects its inspector fields name (the note lanes from the silent row up, the note bar, the
 // three lyric rows, the count-down digits and the judgement marks by DanceScore), and the song picker with its
-// first list (hot songs) chosen.
+// first list (hot songs) chosen; a stage's singing spots (the four seats' and the singer's) and its four seats with
+// their state marks.
 using UnityEngine;
 
 public static class SingPrefabs
@@ -53,6 +54,26 @@ public static class SingPrefabs
 		{
 			Child(root.transform, "ToggleHot").gameObject.AddComponent<UIToggle>().value = true;
 		});
+	}
+
+	/// <summary>A stage's spots of a KTV room: the seats' four and the singer's, and the four seats (SingRoomPosition)
+	/// with a mark for each of their states 1..8.</summary>
+	public static void Stage(SceneController stage)
+	{
+		stage.singPositions = new Transform[5];
+		for (int i = 0; i < stage.singPositions.Length; i++)
+		{
+			stage.singPositions[i] = Child(stage.transform, "singPositions/" + i);
+		}
+		for (int i = 0; i < 4; i++)
+		{
+			SingRoomPosition seat = Child(stage.transform, "Seats/" + i).gameObject.AddComponent<SingRoomPosition>();
+			seat._effects = new EffectTarget[8];
+			for (int k = 0; k < seat._effects.Length; k++)
+			{
+				seat._effects[k] = Child(seat.transform, "State" + (k + 1)).gameObject.AddComponent<EffectTarget>();
+			}
+		}
 	}
 
 	private static SingLyric Row(Transform parent, string name, float y)
