@@ -1,8 +1,8 @@
 // Stand-in for the game's server: a KTV room's song queue and its sing game. A song chosen goes to the queue of
 // the room (everyone in it is told); when the room is not singing, the head of the queue starts for everyone; each
 // lyric line's judgement the singer sends adds to the score the room is told; the singer's end gives everyone the
-// song's record, takes the song off the queue and starts the next one. The singer's mixer settings are kept for
-// the listeners, and the room's likes and dislikes are told to everyone (the room's members: Rooms.All).
+// song's record, takes the song off the queue, gives everyone the queue anew and starts the next one. The singer's mixer settings are kept for
+// the listeners, and the singer's delay level, the room's likes and dislikes are told to everyone (the room's members: Rooms.All).
 using System.Collections.Generic;
 using System.IO;
 using BELROREN;
@@ -111,6 +111,13 @@ namespace GameServer
 						// The listener's window reads the singer's settings as the singer's own request carries them.
 						Rooms.Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SET_SONG, Settings(ktv));
 						return true;
+					case PacketID2.ROOM_IAM_KA:
+						// The singer's network delay level, for the room to show.
+						CS_PacketIAMKARes delay = new CS_PacketIAMKARes();
+						delay.usersn = acc.Usersn;
+						delay.level = Read<CS_PacketIAMKAReq>(body).level;
+						Tell(room, id2, delay);
+						return true;
 					case PacketID2.ROOM_PRAISE:
 					case PacketID2.ROOM_NEGATIVE:
 						if (!ktv.Singing) return null;
@@ -189,7 +196,14 @@ namespace GameServer
 			end.record.Add(record);
 			Tell(room, PacketID2.ROOM_GAMEEND, end);
 			ktv.Singing = false;
-			Delete(room, ktv, singer.Usersn, singer.Usersn, 0);
+			// The song leaves the queue unannounced (the result reads it as the room's first song), then the room is given
+			// its list anew before the next song starts.
+			ktv.Singers.RemoveAt(0);
+			ktv.Songs.RemoveAt(0);
+			CS_PacketRoomSonglistRes list = new CS_PacketRoomSonglistRes();
+			list.usersn.AddRange(ktv.Singers);
+			list.musicid.AddRange(ktv.Songs);
+			Tell(room, PacketID2.ROOM_SONG_LIST, list);
 			Start(room, ktv);
 		}
 

@@ -23,7 +23,10 @@ public static class Avatars
 				root.SetParent(go.transform);
 				GameObject mesh = new GameObject("Mesh");
 				mesh.transform.SetParent(go.transform);
-				mesh.AddComponent<SkinnedMeshRenderer>().rootBone = root;
+				SkinnedMeshRenderer skin = mesh.AddComponent<SkinnedMeshRenderer>();
+				skin.rootBone = root;
+				// Its material, whose texture a face changes for its expression and mouth.
+				skin.material = new Material((Shader)null);
 			}
 		});
 	}

@@ -146,6 +146,8 @@ public static class Player
 		main.tag = "MainCamera";
 		main.SetActive(false);
 		main.AddComponent<Camera>();
+		// The camera's animator plays the stage's opening shots.
+		main.AddComponent<Animator>();
 		main.AddComponent<Overlook>().root = root;
 		main.SetActive(true);
 	}

@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Singing: the mixer through the start (from the hall), then the rules the sing game rests on: a lyric file's
+// Singing: a KTV room's song and the mixer through the start (from the hall), then the rules the sing game rests on: a lyric file's
 // parsing, the shipped song's chart and lyric agreeing, and the pitch a microphone's samples give against a note.
 [Collection("Start")]
 public class SingTests
@@ -24,6 +24,54 @@ public class SingTests
     private static bool On()
     {
         return GameObject.Find("NormalUI/SingMixerWindow").transform.Find("On").gameObject.activeSelf;
+    }
+
+    private const string Waiting = "NormalUI/SingWattingWindow/Container/";
+
+    [Fact]
+    public void AQueuedSongStartsWithItsLyricsInTimeAndIsScored()
+    {
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
+        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Karaoke");
+        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+        // The master sits on the first seat; the other seats are free.
+        Room room = Room.CurrentRoom;
+        Assert.Equal(new[] { 0, 255, 255, 255 }, room.RoomInfo.ktvpos);
+
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => _h.Windows.Contains("SingSelectSongWindow") && PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29996") != null);
+        _h.Click("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29996");
+        // The permission check hears the voice; the first two lines are sung on their notes' pitch, the rest silent.
+        Microphone.Sing(0.1f);
+        _h.Click("NormalUI/SingSelectSongWindow/OK");
+        _h.Until(() => _h.Windows.Contains("SingGameWindow"));
+        Assert.Equal(20004, room.Songs[0]);
+        Assert.Equal(RoleManager.Instance.UID, room.Singers[0]);
+
+        // The line shown at a time is the lyric file's line of that time.
+        SingController c = At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
+        Lyric lyric = Lyric.Parse(File.ReadAllText(Path.Combine(PlayerLoop.DataRoot, "Optional", "SingSongs", "20004-lrc.txt")));
+        _h.Until(() => c.musicTime > 10f);
+        Assert.Equal("Shine on the road", lyric[lyric.CheckCurrentLyric(c.musicTime)]);
+        Assert.Equal(lyric[lyric.CheckCurrentLyric(c.musicTime)], c._curLyric._lyric1.text);
+        _h.Until(() => c.musicTime > 12.5f);
+        Microphone.Sing(0f);
+
+        // The song's record: the lines sung on pitch scored, the silent ones missed.
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow"), 30f);
+        BELROREN.PacketRecord record = ((SingGameRecorder)GameRecordManager.Instance.CurRecorder)._ktvGameRecord.results[0];
+        Assert.True(record.perfect + record.great + record.cool > 0);
+        Assert.True(record.miss > 0);
+        Assert.True(record.score > 0);
+
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
     [Fact]
