@@ -78,6 +78,7 @@ public static class Player
 			SceneController controller = Serialized(scene.AddComponent<SceneController>());
 			controller.sceneCamera = controller.fixCamera = controller.sceneCameraTeam = controller.fixCameraTeam = controller.singCamera = controller.singFixCamera = new GameObject("Camera").AddComponent<Camera>();
 			controller.sceneCamera.transform.SetParent(scene.transform);
+			SingPrefabs.Stage(controller);
 			DancePrefabs.Stage(controller);
 			scene.SetActive(true);
 		};
@@ -148,6 +149,8 @@ public static class Player
 		main.tag = "MainCamera";
 		main.SetActive(false);
 		main.AddComponent<Camera>();
+		// The camera's animator plays the stage's opening shots.
+		main.AddComponent<Animator>();
 		main.AddComponent<Overlook>().root = root;
 		main.SetActive(true);
 	}
