@@ -80,8 +80,17 @@ namespace TableView
         {
         }
 
+        /// <summary>
+        /// A plain row is filled by the list's first parameter, an Action given the row (as GuildWindow's
+        /// setData passes it); rows of their own class override this.
+        /// </summary>
         public virtual void update()
         {
+            System.Action<ElementBase> fill = extParam.Length > 0 ? extParam[0] as System.Action<ElementBase> : null;
+            if (fill != null)
+            {
+                fill(this);
+            }
         }
     }
 }

@@ -564,6 +564,8 @@ namespace BELROREN
 		GUILD_SIGN = 727,
 		[ProtoEnum(Name=@"GUILD_CREATE", Value=728)]
 		GUILD_CREATE = 728,
+		[ProtoEnum(Name=@"GUILD_MODIFY_NAME", Value=729)]
+		GUILD_MODIFY_NAME = 729,
 		[ProtoEnum(Name=@"MEDIA_MEDIACOMMENT_GET", Value=801)]
 		MEDIA_MEDIACOMMENT_GET = 801,
 		[ProtoEnum(Name=@"MEDIA_MEDIAINFO_GET", Value=802)]
@@ -1214,10 +1216,10 @@ namespace BELROREN
 		GUILD_DUTY_NONE = 0,
 		[ProtoEnum(Name=@"GUILD_DUTY_NORMAL", Value=1)]
 		GUILD_DUTY_NORMAL = 1,
-		[ProtoEnum(Name=@"GUILD_DUTY_CP", Value=2)]
-		GUILD_DUTY_CP = 2,
-		[ProtoEnum(Name=@"GUILD_DUTY_SHAIKH", Value=3)]
-		GUILD_DUTY_SHAIKH = 3,
+		[ProtoEnum(Name=@"GUILD_DUTY_CP", Value=254)]
+		GUILD_DUTY_CP = 254,
+		[ProtoEnum(Name=@"GUILD_DUTY_SHAIKH", Value=255)]
+		GUILD_DUTY_SHAIKH = 255,
 	}
 
 	[ProtoContract(Name=@"GUILD_OPER")]

@@ -6929,6 +6929,34 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"GuildOperLog")]
 	public partial class GuildOperLog : IExtensible
 	{
+		private GUILD_OPER _oper;
+		[ProtoMember(1, IsRequired=false, Name=@"oper", DataFormat=DataFormat.TwosComplement)]
+		public GUILD_OPER oper
+		{
+			get { return this._oper; }
+			set { this._oper = value; }
+		}
+		private string _nick = "";
+		[ProtoMember(2, IsRequired=false, Name=@"nick", DataFormat=DataFormat.Default)]
+		public string nick
+		{
+			get { return this._nick; }
+			set { this._nick = value; }
+		}
+		private string _target = "";
+		[ProtoMember(3, IsRequired=false, Name=@"target", DataFormat=DataFormat.Default)]
+		public string target
+		{
+			get { return this._target; }
+			set { this._target = value; }
+		}
+		private int _sec;
+		[ProtoMember(4, IsRequired=false, Name=@"sec", DataFormat=DataFormat.TwosComplement)]
+		public int sec
+		{
+			get { return this._sec; }
+			set { this._sec = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{

@@ -1,10 +1,13 @@
 // Stand-in for the game's server: the guilds (name, badge, notice, level, members with their duties and
-// contribution, applications) shared by every session of a state, and the guild requests' answers; the
-// applicant whose application is taken gets the guild notice (GUILD_NOTICE) on its own connection.
+// contribution, applications, the log of what was done) shared by every session of a state, and the guild
+// requests' answers; what a duty may do is its row of the guildright table; the applicant whose application
+// is taken and the member kicked out get the guild notice (GUILD_NOTICE) on their own connections.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.Json;
 using BELROREN;
 using ProtoBuf;
 
@@ -32,6 +35,7 @@ namespace GameServer
 		public string CreateDate;
 		public List<GuildMember> Members = new List<GuildMember>();
 		public List<int> Apps = new List<int>();
+		public List<GuildOperLog> Logs = new List<GuildOperLog>();
 	}
 
 	public class GuildState
@@ -46,6 +50,41 @@ namespace GameServer
 		// Not SUCCEED: no such guild or applicant, a name taken, a role already in a guild, a duty without the right.
 		private const ret_error_code Refused = ret_error_code.NONE;
 		private static readonly ConditionalWeakTable<State, GuildState> s_Data = new ConditionalWeakTable<State, GuildState>();
+		private static readonly Lazy<Dictionary<int, GuildRight>> s_Rights = new Lazy<Dictionary<int, GuildRight>>(() => Rows<GuildRight>("guildright").ToDictionary(r => r.duty));
+
+		private static List<T> Rows<T>(string table)
+		{
+			JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true };
+			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", table + ".json")), json);
+		}
+
+		/// <summary>The guildright row of a duty (an empty one, no right, for a duty without a row).</summary>
+		private static GuildRight Right(GUILDDUTY duty)
+		{
+			GuildRight r;
+			return s_Rights.Value.TryGetValue((int)duty, out r) ? r : new GuildRight();
+		}
+
+		private static void Log(State state, GuildData g, GUILD_OPER oper, int usersn, int target)
+		{
+			GuildOperLog log = new GuildOperLog();
+			log.oper = oper;
+			log.nick = Nick(state, usersn);
+			log.target = target == 0 ? "" : Nick(state, target);
+			log.sec = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			g.Logs.Add(log);
+		}
+
+		private static void Notify(GuildState all, int usersn, GUILD_UPDATE_TYPE type)
+		{
+			Session to;
+			if (all.Sessions.TryGetValue(usersn, out to))
+			{
+				CS_PacketGuildNotcieRes notice = new CS_PacketGuildNotcieRes();
+				notice.type = type;
+				Rooms.Push(to, PacketID.GUILD_PROTOCOL, PacketID2.GUILD_NOTICE, notice);
+			}
+		}
 
 		public static GuildState Of(State state)
 		{
@@ -171,6 +210,7 @@ namespace GameServer
 			res.join_date = self.JoinDate;
 			foreach (GuildMember m in g.Members) res.memberlist.Add(Member(state, m.Usersn, m));
 			foreach (int sn in g.Apps) res.appuser.Add(Member(state, sn, null));
+			res.operlog.AddRange(g.Logs);
 			return res;
 		}
 
@@ -211,6 +251,7 @@ namespace GameServer
 						g.Icon = req.icon;
 						g.CreateDate = DateTime.Now.ToString("yyyy-MM-dd");
 						Join(g, acc.Usersn, GUILDDUTY.GUILD_DUTY_SHAIKH);
+						Log(state, g, GUILD_OPER.GUILD_OPER_CREATE, acc.Usersn, 0);
 						all.Guilds[g.Id] = g;
 						foreach (GuildData x in all.Guilds.Values) x.Apps.Remove(acc.Usersn);
 						res.res = ret_error_code.SUCCEED;
@@ -254,6 +295,7 @@ namespace GameServer
 						{
 							Join(g, acc.Usersn, GUILDDUTY.GUILD_DUTY_NORMAL);
 							foreach (GuildData x in all.Guilds.Values) x.Apps.Remove(acc.Usersn);
+							Log(state, g, GUILD_OPER.GUILD_OPER_ENTER, acc.Usersn, 0);
 							res.guildinfo = Info(state, acc.Usersn);
 							res.res = ret_error_code.error_succeed;
 						}
@@ -279,29 +321,112 @@ namespace GameServer
 				}
 				case PacketID2.GUILD_ACP:
 				{
-					// Only the leader and the elders (the duties whose guildright row has JoinPermission) take applicants.
+					// Only the duties whose guildright row has JoinPermission (the leader and the elders) take applicants.
 					CS_PacketGuildAcpReq req = Serializer.Deserialize<CS_PacketGuildAcpReq>(new MemoryStream(body));
 					CS_PacketGuildAcpRes res = new CS_PacketGuildAcpRes();
 					res.targetsn = req.targetsn;
 					res.acp = req.acp;
 					res.res = Refused;
 					GuildMember other;
-					if (mine != null && self.Duty >= GUILDDUTY.GUILD_DUTY_CP && mine.Apps.Remove(req.targetsn))
+					if (mine != null && Right(self.Duty).JoinPermission && mine.Apps.Remove(req.targetsn))
 					{
 						res.res = ret_error_code.SUCCEED;
 						if (req.acp && MemberOf(state, req.targetsn, out other) == null && mine.Members.Count < mine.MaxUser)
 						{
 							Join(mine, req.targetsn, GUILDDUTY.GUILD_DUTY_NORMAL);
 							foreach (GuildData x in all.Guilds.Values) x.Apps.Remove(req.targetsn);
-							Session to;
-							if (all.Sessions.TryGetValue(req.targetsn, out to))
-							{
-								CS_PacketGuildNotcieRes notice = new CS_PacketGuildNotcieRes();
-								notice.type = GUILD_UPDATE_TYPE.GUILD_UPDATE_ACP;
-								Rooms.Push(to, PacketID.GUILD_PROTOCOL, PacketID2.GUILD_NOTICE, notice);
-							}
+							Log(state, mine, GUILD_OPER.GUILD_OPER_ENTER, req.targetsn, 0);
+							Notify(all, req.targetsn, GUILD_UPDATE_TYPE.GUILD_UPDATE_ACP);
 						}
 					}
+					return res;
+				}
+				case PacketID2.GUILD_APPOINTMENT:
+				{
+					// Up needs the duty's Promotion right, down its Demotion, and the target's duty below one's own;
+					// a member raised to the leader's duty takes the lead over, the leader steps down to elder.
+					CS_PacketGuildAppointMentReq req = Serializer.Deserialize<CS_PacketGuildAppointMentReq>(new MemoryStream(body));
+					CS_PacketGuildAppointMentRes res = new CS_PacketGuildAppointMentRes();
+					res.res = Refused;
+					res.targetsn = req.targetsn;
+					GuildMember target = mine == null ? null : mine.Members.Find(m => m.Usersn == req.targetsn);
+					if (target != null && target != self && self.Duty > target.Duty && req.duty != target.Duty && s_Rights.Value.ContainsKey((int)req.duty)
+						&& (req.duty > target.Duty ? Right(self.Duty).Promotion : Right(self.Duty).Demotion) && req.duty <= self.Duty)
+					{
+						Log(state, mine, req.duty > target.Duty ? GUILD_OPER.GUILD_OPER_APPOINTMENT_UP : GUILD_OPER.GUILD_OPER_APPOINTMENT_DOWN, acc.Usersn, target.Usersn);
+						target.Duty = req.duty;
+						if (req.duty == GUILDDUTY.GUILD_DUTY_SHAIKH) self.Duty = GUILDDUTY.GUILD_DUTY_CP;
+						res.res = ret_error_code.SUCCEED;
+					}
+					res.targetduty = target == null ? GUILDDUTY.GUILD_DUTY_NONE : target.Duty;
+					res.myduty = self == null ? GUILDDUTY.GUILD_DUTY_NONE : self.Duty;
+					return res;
+				}
+				case PacketID2.GUILD_KICK:
+				{
+					CS_PacketGuildKickReq req = Serializer.Deserialize<CS_PacketGuildKickReq>(new MemoryStream(body));
+					CS_PacketGuildKickRes res = new CS_PacketGuildKickRes();
+					res.res = Refused;
+					GuildMember target = mine == null ? null : mine.Members.Find(m => m.Usersn == req.targetsn);
+					if (target != null && target != self && self.Duty > target.Duty && Right(self.Duty).Expel)
+					{
+						mine.Members.Remove(target);
+						Log(state, mine, GUILD_OPER.GUILD_OPER_KICK, acc.Usersn, target.Usersn);
+						Notify(all, target.Usersn, GUILD_UPDATE_TYPE.GUILD_UPDATE_KICK);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.GUILD_QUIT:
+				{
+					// The leader leaves only a guild of one, which goes with it.
+					CS_PacketGuildQuitRes res = new CS_PacketGuildQuitRes();
+					res.res = Refused;
+					if (mine != null && (self.Duty != GUILDDUTY.GUILD_DUTY_SHAIKH || mine.Members.Count == 1))
+					{
+						mine.Members.Remove(self);
+						Log(state, mine, GUILD_OPER.GUILD_OPER_LEAVE, acc.Usersn, 0);
+						if (mine.Members.Count == 0) all.Guilds.Remove(mine.Id);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.GUILD_MODIFY_NEEDACP:
+				{
+					CS_PacketGuildModifyNeedAcpReq req = Serializer.Deserialize<CS_PacketGuildModifyNeedAcpReq>(new MemoryStream(body));
+					CS_PacketGuildModifyNeedAcpRes res = new CS_PacketGuildModifyNeedAcpRes();
+					res.res = Refused;
+					if (mine != null && Right(self.Duty).nochecked)
+					{
+						mine.NeedAcp = req.needacp;
+						res.res = ret_error_code.SUCCEED;
+					}
+					res.needacp = mine != null && mine.NeedAcp;
+					return res;
+				}
+				case PacketID2.GUILD_MODIFY_NOTICE:
+				{
+					CS_PacketGuildSettingReq req = Serializer.Deserialize<CS_PacketGuildSettingReq>(new MemoryStream(body));
+					CS_PacketGuildSettingRes res = new CS_PacketGuildSettingRes();
+					res.res = Refused;
+					if (mine != null && Right(self.Duty).notice)
+					{
+						mine.Notice = req.notice ?? "";
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.GUILD_MODIFY_NAME:
+				{
+					CS_PacketGuildModifyNameReq req = Serializer.Deserialize<CS_PacketGuildModifyNameReq>(new MemoryStream(body));
+					CS_PacketGuildModifyNameRes res = new CS_PacketGuildModifyNameRes();
+					res.res = Refused;
+					if (mine != null && Right(self.Duty).rename && !string.IsNullOrEmpty(req.name) && !all.Guilds.Values.Any(x => x.Name == req.name))
+					{
+						mine.Name = req.name;
+						res.res = ret_error_code.SUCCEED;
+					}
+					res.name = mine == null ? "" : mine.Name;
 					return res;
 				}
 			}

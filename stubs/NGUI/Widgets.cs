@@ -126,9 +126,17 @@ public class UIPanel : UIRect
 	public RenderQueue renderQueue;
 	public int startingRenderQueue = 3000;
 
+	// A panel that clips nothing (no region set) covers the screen, as NGUI's does.
 	public Vector4 finalClipRegion
 	{
-		get { return new Vector4(this.baseClipRegion.x + this.clipOffset.x, this.baseClipRegion.y + this.clipOffset.y, this.baseClipRegion.z, this.baseClipRegion.w); }
+		get
+		{
+			if (this.baseClipRegion.z <= 0f || this.baseClipRegion.w <= 0f)
+			{
+				return new Vector4(this.clipOffset.x, this.clipOffset.y, Screen.width, Screen.height);
+			}
+			return new Vector4(this.baseClipRegion.x + this.clipOffset.x, this.baseClipRegion.y + this.clipOffset.y, this.baseClipRegion.z, this.baseClipRegion.w);
+		}
 	}
 
 	public Vector3[] worldCorners

@@ -44,9 +44,13 @@ public static class PlayerInput
 	{
 		GameObject go = Find(path);
 		if (!Takes(go, "OnClick") && !Takes(go, "OnPress")) throw new ArgumentException(path + " takes no tap");
+		// The touch is current while its events run, on the object tapped (a popup reads where it was).
+		UICamera.currentTouch = UICamera.GetTouch(0);
+		UICamera.currentTouch.current = go;
 		go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
 		go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
 		go.SendMessage("OnClick", null, SendMessageOptions.DontRequireReceiver);
+		UICamera.currentTouch = null;
 	}
 
 	/// <summary>Text typed into the object's UIInput (its onChange runs), then submitted (its onSubmit runs).</summary>
