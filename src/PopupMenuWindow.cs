@@ -19,7 +19,7 @@ public class PopupMenuWindow : UIWindow
         UIGrid grid = GetChildComponent<UIGrid>("Mask/Board/Grid");
         foreach (GameObject row in rows)
         {
-            GameObject.Destroy(row);
+            GameObject.DestroyImmediate(row);
         }
         rows.Clear();
         for (int i = 0; i < buttons.Count; i++)

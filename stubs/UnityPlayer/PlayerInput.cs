@@ -15,7 +15,8 @@ public static class PlayerInput
 	/// <summary>Every window that opened since the start, in order (a window opened again is listed again).</summary>
 	public static readonly List<string> Opened = new List<string>();
 
-	/// <summary>The active object at a path under the scene roots ("NormalUI/LoginWindow/Mask/..."); unlike
+	/// <summary>The active object at a path under the scene roots ("NormalUI/LoginWindow/Mask/..."), each name the
+	/// first active child so named (a hidden row of a list left beside a new one is passed over); unlike
 	/// Transform.Find it adds no child to a blank object. Null when there is none.</summary>
 	public static GameObject Lookup(string path)
 	{
@@ -26,7 +27,7 @@ public static class PlayerInput
 			Transform t = go.transform;
 			go = null;
 			for (int c = 0; c < t.childCount && go == null; c++)
-				if (t.GetChild(c).name == parts[i]) go = t.GetChild(c).gameObject;
+				if (t.GetChild(c).name == parts[i] && t.GetChild(c).gameObject.activeSelf) go = t.GetChild(c).gameObject;
 		}
 		return go != null && go.activeInHierarchy ? go : null;
 	}

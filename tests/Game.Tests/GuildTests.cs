@@ -98,7 +98,8 @@ public class GuildTests
             _h.Type("NormalUI/CreateGuildWindow/Mask/Board/input_guild_name", "Moonlight");
             _h.Click("NormalUI/CreateGuildWindow/Mask/Board/btn_create");
         }
-        _h.Until(() => PlayerInput.Lookup(Guild + "MyGuildActive") != null && Text(Guild + "MyGuildActive/Right/Info/lab_my_guild_name") == "Moonlight");
+        _h.Until(() => PlayerInput.Lookup(Guild + "MyGuildActive") != null && GuildManager.Instance.SelfGuildInfoDetail != null
+            && Text(Guild + "MyGuildActive/Right/Info/lab_my_guild_name") == GuildManager.Instance.SelfGuildInfoDetail.name);
     }
 
     private void CloseGuild()
@@ -120,6 +121,67 @@ public class GuildTests
         _h.Click(Apps + "btn_close");
     }
 
+    /// <summary>The member's row of the guild window's list, by the nick it shows.</summary>
+    private string MemberRow(string nick)
+    {
+        string row = null;
+        _h.Until(() => (row = Enumerable.Range(0, GuildManager.Instance.members.Count).Select(i => Guild + "MyGuildActive/My_Guild_Member_List/Grid/member_" + i)
+            .FirstOrDefault(r => PlayerInput.Lookup(r) != null && Text(r + "/Content/lab_name") == nick)) != null);
+        return row;
+    }
+
+    /// <summary>The entry of the member's popup menu (1 detail, 2 promotion, 3 kick for a plain member), confirmed.</summary>
+    private void MenuOnMember(string nick, int entry)
+    {
+        _h.Click(MemberRow(nick));
+        _h.Until(() => _h.Windows.Contains("PopupMenuWindow"));
+        _h.Click("NormalUI/PopupMenuWindow/Mask/Board/Grid/btn_" + entry);
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+    }
+
+    [Fact]
+    public void ALeaderPromotesAMemberSetsTheNoticeRenamesTheGuildAndTheLogTellsIt()
+    {
+        OpenOwnGuild();
+        Peer peer = new Peer(_h, "guildelder");
+        peer.Apply(GuildManager.Instance.SelfGuildId, _h);
+        Accept(peer);
+        GameServer.GuildData guild = GameServer.Guild.Of(_h.Server).Guilds[GuildManager.Instance.SelfGuildId];
+
+        // A plain member promoted goes up to the elder's duty, the one above the guildright table's plain duties.
+        MenuOnMember("guildelder", 2);
+        _h.Until(() => GuildManager.Instance.members.Single(m => m.usersn == peer.Usersn).duty == GUILDDUTY.GUILD_DUTY_CP);
+        Assert.Equal(GUILDDUTY.GUILD_DUTY_CP, guild.Members.Single(m => m.Usersn == peer.Usersn).Duty);
+        Assert.Equal("Elder", Text(MemberRow("guildelder") + "/Content/lab_job"));
+
+        const string Set = "NormalUI/GuildSetWindow/Mask/Board/";
+        _h.Click(Guild + "MyGuildActive/Right/buttons/btn_setting");
+        _h.Until(() => _h.Windows.Contains("GuildSetWindow"));
+        _h.Type(Set + "Modify/Information/input_guild_info", "Dance every night");
+        _h.Click(Set + "Modify/Information/btn_modify_name");
+        _h.Until(() => _h.Windows.Contains("GuildModifyNameWindow"));
+        string name = "Star" + guild.Id + guild.Logs.Count;
+        _h.Type("NormalUI/GuildModifyNameWindow/Mask/Board/input_guild_name", name);
+        _h.Click("NormalUI/GuildModifyNameWindow/Mask/Board/btn_ok");
+        _h.Until(() => !_h.Windows.Contains("GuildModifyNameWindow"));
+        Assert.Equal(name, Text(Set + "Modify/Information/lab_guild_name"));
+        _h.Click(Set + "Left/Background/btn_close");
+        _h.Until(() => !_h.Windows.Contains("GuildSetWindow") && GuildManager.Instance.SelfGuildInfoDetail.notice == "Dance every night");
+        Assert.Equal(name, guild.Name);
+        Assert.Equal(name, GuildManager.Instance.SelfGuildInfoDetail.name);
+
+        _h.Click(Guild + "MyGuildActive/Right/Info/btn_log");
+        _h.Until(() => _h.Windows.Contains("GuildLogWindow"));
+        string log = "NormalUI/GuildLogWindow/Mask/Board/log_list/Grid/log_" + guild.Logs.Count;
+        Assert.Equal(RoleManager.Instance.SelfData.Name, Text(log + "/lab_nick"));
+        Assert.Equal("GUILD_OPER_APPOINTMENT_UP", Text(log + "/lab_oper"));
+        Assert.Equal("guildelder", Text(log + "/lab_target"));
+        _h.Click("NormalUI/GuildLogWindow/Mask/Board/btn_ok");
+        _h.Until(() => !_h.Windows.Contains("GuildLogWindow"));
+        CloseGuild();
+    }
+
     [Fact]
     public void AGuildFoundedListsItsLeaderAndAnAcceptedApplicantJoins()
     {
@@ -138,7 +200,7 @@ public class GuildTests
         _h.Until(() => Text(Guild + "MyGuildActive/Right/Info/lab_my_guild_member_count") == GuildManager.Instance.members.Count + "/20");
         // The one taken in is a member for the server too: its own guild info names the guild.
         peer.Send(new CS_PacketGuildMyInfoReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_MYINFO });
-        Assert.Equal("Moonlight", peer.Next<CS_PacketGuildMyInfoRes>(PacketID2.GUILD_MYINFO, _h).guildinfo.name);
+        Assert.Equal(GuildManager.Instance.SelfGuildInfoDetail.name, peer.Next<CS_PacketGuildMyInfoRes>(PacketID2.GUILD_MYINFO, _h).guildinfo.name);
         CloseGuild();
     }
 
@@ -156,7 +218,14 @@ public class GuildTests
         // refuses its acceptance, and the guild window opens neither window for that duty.
         member.Send(new CS_PacketGuildAcpReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_ACP, targetsn = applicant.Usersn, acp = true });
         Assert.NotEqual(ret_error_code.SUCCEED, member.Next<CS_PacketGuildAcpRes>(PacketID2.GUILD_ACP, _h).res);
-        Assert.Contains(GameServer.Guild.Of(_h.Server).Guilds[GuildManager.Instance.SelfGuildId].Apps, sn => sn == applicant.Usersn);
+        GameServer.GuildData guild = GameServer.Guild.Of(_h.Server).Guilds[GuildManager.Instance.SelfGuildId];
+        Assert.Contains(guild.Apps, sn => sn == applicant.Usersn);
+        // Nor may it raise or put out anyone (no Promotion, no Expel), let alone one of a duty above its own.
+        member.Send(new CS_PacketGuildAppointMentReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_APPOINTMENT, targetsn = member.Usersn, duty = GUILDDUTY.GUILD_DUTY_SHAIKH });
+        Assert.NotEqual(ret_error_code.SUCCEED, member.Next<CS_PacketGuildAppointMentRes>(PacketID2.GUILD_APPOINTMENT, _h).res);
+        member.Send(new CS_PacketGuildKickReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_KICK, targetsn = RoleManager.Instance.SelfData.ID });
+        Assert.NotEqual(ret_error_code.SUCCEED, member.Next<CS_PacketGuildKickRes>(PacketID2.GUILD_KICK, _h).res);
+        Assert.Equal(GUILDDUTY.GUILD_DUTY_NORMAL, guild.Members.Single(m => m.Usersn == member.Usersn).Duty);
 
         GUILDDUTY duty = GuildManager.Instance.Duty;
         GuildManager.Instance.Duty = GUILDDUTY.GUILD_DUTY_NORMAL;
@@ -172,6 +241,12 @@ public class GuildTests
         {
             GuildManager.Instance.Duty = duty;
         }
+
+        // The leader has the right: the member put out from its row's menu is told so and is out of the guild.
+        MenuOnMember("guildmember", 3);
+        Assert.Equal(GUILD_UPDATE_TYPE.GUILD_UPDATE_KICK, member.Next<CS_PacketGuildNotcieRes>(PacketID2.GUILD_NOTICE, _h).type);
+        _h.Until(() => GuildManager.Instance.members.All(m => m.usersn != member.Usersn));
+        Assert.DoesNotContain(guild.Members, m => m.Usersn == member.Usersn);
         CloseGuild();
     }
 }
