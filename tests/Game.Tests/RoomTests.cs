@@ -21,15 +21,19 @@ public class RoomTests
 		return ((IPEndPoint)listener.LocalEndpoint).Port;
 	}
 
-	private sealed class Player
+	internal sealed class Player
 	{
 		private readonly NetworkStream _stream;
 		private readonly BlockingCollection<byte[]> _got = new BlockingCollection<byte[]>();
 
-		public Player(string name)
+		public Player(string name) : this(Port, name)
+		{
+		}
+
+		public Player(int port, string name)
 		{
 			TcpClient tcp = new TcpClient();
-			tcp.Connect(IPAddress.Loopback, Port);
+			tcp.Connect(IPAddress.Loopback, port);
 			_stream = tcp.GetStream();
 			Thread reader = new Thread(() =>
 			{
@@ -132,6 +136,25 @@ public class RoomTests
 	}
 
 	[Fact]
+	public void TheMastersSongReachesTheRoomAndAClosedSeatPutsItsPlayerOutAndTakesNoOne()
+	{
+		Player a = new Player("roomA4"), b = new Player("roomB4");
+		PacketRoomInfo made = a.Create("");
+		b.Enter(made.roomno, "");
+		a.Send(new CS_PacketChangeMusicReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CHANGE_MUSIC, musicid = 10002, diff = 1 });
+		Assert.Equal(10002, b.Expect<CS_PacketChangeMusicRes>(PacketID2.ROOM_CHANGE_MUSIC).musicid);
+		Assert.Equal(10002, a.Expect<CS_PacketChangeMusicRes>(PacketID2.ROOM_CHANGE_MUSIC).musicid);
+
+		a.Send(new CS_PacketOperateSlotReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SLOT_OPERATE, slot = 1, operate = (int)SLOT_STATE.STATE_CLOSE });
+		Assert.Equal(ret_error_code.SUCCEED, a.Expect<CS_PacketOperateSlotRes>(PacketID2.ROOM_SLOT_OPERATE).res);
+		Assert.Equal(1, b.Expect<CS_PacketOperateSlotRes>(PacketID2.ROOM_SLOT_OPERATE).slot);
+		Assert.Equal(ret_error_code.SUCCEED, new Player("roomC4").Enter(made.roomno, "").res);
+		List<PacketSlotUserInfo> slots = a.Slots();
+		Assert.Equal(SLOT_STATE.STATE_CLOSE, slots[1].slotstate);
+		Assert.Equal("roomC4", slots[2].baseinfo.nick);
+	}
+
+	[Fact]
 	public void AFullRoomRefusesTheNextPlayer()
 	{
 		Player a = new Player("roomA3");
@@ -141,5 +164,113 @@ public class RoomTests
 			Assert.Equal(ret_error_code.SUCCEED, new Player("roomF3" + i).Enter(made.roomno, "").res);
 		}
 		Assert.NotEqual(ret_error_code.SUCCEED, new Player("roomG3").Enter(made.roomno, "").res);
+	}
+}
+
+// The rooms' jobs as the user does them from the hall (the start harness), with a second player as a plain client.
+[Collection("Start")]
+public class RoomJobTests
+{
+	private const string Waiting = "NormalUI/DanceWaitingWindow/Container/";
+	private readonly StartHarness _h;
+
+	public RoomJobTests(StartHarness h)
+	{
+		_h = h;
+		_h.EnterHall("roomjob");
+	}
+
+	private static string Label(string path)
+	{
+		return PlayerInput.Lookup(path).GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void ADanceRoomMadeInTheHallShowsItsPlayersAndWhoIsReady()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Lounge");
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.DoesNotContain("DanceHallWindow", _h.Windows);
+		int roomno = Room.CurrentRoom.RoomInfo.roomno;
+		Assert.Equal(roomno.ToString("000") + " Lounge", Label(Waiting + "TopLeft/LabelRoomName"));
+		Assert.Equal("Neon Heartbeat", Label(Waiting + "Top/Clip/LabelSongName"));
+		// The master starts the game; the others get ready.
+		Assert.NotNull(PlayerInput.Lookup(Waiting + "BottomRight/Begin"));
+		Assert.Null(PlayerInput.Lookup(Waiting + "BottomRight/Ready"));
+		// The players' list is open as the window opens; its dancers' tab shows the 4 seats.
+		_h.Click(Waiting + "TopRight/PlayersContainer/BG/ToggleWuChi");
+		string grid = Waiting + "TopRight/PlayersContainer/BG/Scroll View/Grid/";
+		Assert.Equal(RoleManager.Instance.SelfData.Name, Label(grid + "player_0_00/Name"));
+
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobB");
+		Assert.Equal(ret_error_code.SUCCEED, b.Enter(roomno, "").res);
+		_h.Until(() => PlayerInput.Lookup(grid + "player_1_01") != null);
+		Assert.Equal("roomjobB", Label(grid + "player_1_01/Name"));
+		Assert.Null(PlayerInput.Lookup(grid + "player_1_01/Ready"));
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => PlayerInput.Lookup(grid + "player_1_01/Ready") != null);
+
+		// The master renames the room; the name comes back from the server to both.
+		_h.Click(Waiting + "TopLeft/BG");
+		_h.Until(() => _h.Windows.Contains("ModifyRoomName"));
+		_h.Type("NormalUI/ModifyRoomName/Mask/Background/InputName", "Ballroom");
+		_h.Click("NormalUI/ModifyRoomName/Mask/Background/OK");
+		_h.Until(() => Label(Waiting + "TopLeft/LabelRoomName") == roomno.ToString("000") + " Ballroom");
+		Assert.Equal("Ballroom", b.Expect<CS_PacketRoomModifyRes>(PacketID2.ROOM_MODIFY).name);
+
+		// Leaving goes back to the dance hall, where the room (now b's) is listed.
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		Assert.DoesNotContain("DanceWaitingWindow", _h.Windows);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
+	public void ARoomIsFoundByItsNumberBehindItsPasswordAndFastJoinSeatsThePlayer()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		PacketRoomInfo locked = new RoomTests.Player(_h.Port, "roomjobC").Create("123");
+		// The lobby hears of the room made while it is open: its row is in the hall's list.
+		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + locked.roomno.ToString("00")) != null);
+
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/SearchRoom");
+		_h.Until(() => _h.Windows.Contains("SearchRoomWindow"));
+		_h.Type("NormalUI/SearchRoomWindow/RoomNumber", locked.roomno.ToString());
+		_h.Click("NormalUI/SearchRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("PasswordWindow"));
+		_h.Type("NormalUI/PasswordWindow/InputPassword", "999");
+		_h.Click("NormalUI/PasswordWindow/ButtonOK");
+		_h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+		Assert.Null(Room.CurrentRoom);
+		_h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+		_h.Type("NormalUI/PasswordWindow/InputPassword", "123");
+		_h.Click("NormalUI/PasswordWindow/ButtonOK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.Equal(locked.roomno, Room.CurrentRoom.RoomInfo.roomno);
+		Assert.Equal(SLOT_STATE.STATE_EXIST, Room.CurrentRoom.Players[1].slotstate);
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+
+		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + open.roomno.ToString("00")) != null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/FastJoin");
+		_h.Until(() => _h.Windows.Contains("FastJoinWindow"));
+		_h.Click("NormalUI/FastJoinWindow/SelectRoot/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.DoesNotContain("FastJoinWindow", _h.Windows);
+		// The first waiting room without a password and with a free seat.
+		Assert.Equal("", Room.CurrentRoom.RoomInfo.passwdstr);
+		Assert.True(Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 }
