@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// One leaderboard row. SetData fills in the name, the score and the rank-change icon.
 /// </summary>
-public class DanceRankInfo
+public class DanceRankInfo : MonoBehaviour
 {
     public UISprite m_RankIndex;
     public GameObject m_Background;

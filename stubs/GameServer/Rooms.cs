@@ -181,7 +181,7 @@ namespace GameServer
 			room.Info.roomkind = req.roomkind;
 			room.Info.gamemode = req.gamemode == GAMEMODE.GAMEMODE_ALL ? GAMEMODE.GAMEMODE_CLASSICS : req.gamemode;
 			room.Info.musicid = req.musicid != 0 ? req.musicid : 10001;
-			room.Info.diff = req.musicdiff;
+			room.Info.diff = req.musicdiff != 0 ? req.musicdiff : 1;
 			room.Info.randmusic = req.randmusic;
 			room.Info.stageid = req.stage;
 			room.Info.randstage = req.randstage;

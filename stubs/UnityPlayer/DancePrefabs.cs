@@ -15,6 +15,11 @@ public static class DancePrefabs
 		{ "m_Scores", 5 }, { "m_btnExpresssions", 4 }, { "m_ScoreEffects", 6 },
 		{ "m_ControlButtons", 3 }, { "m_ControlEffect", 3 }, { "m_NotesSpriteLight", 2 },
 	};
+	// The objects whose parent the game shows, hides or reads a script of sit in a container of their own.
+	private static readonly Dictionary<string, string> Places = new Dictionary<string, string>
+	{
+		{ "m_ArrowGrid", "Arrows" }, { "_replayBack", "Replay" }, { "m_ShowTime", "ShowTime" },
+	};
 
 	public static void Register()
 	{
@@ -29,9 +34,18 @@ public static class DancePrefabs
 		PlayerLoop.RegisterPrefab(name, root =>
 		{
 			DanceGame g = (DanceGame)root.AddComponent(game);
-			g.m_Controller = (DanceController)root.transform.Find("m_Controller").gameObject.AddComponent(controller);
+			// The placeholder's controller is the mode's own.
+			GameObject c = g.m_Controller.gameObject;
+			UnityEngine.Object.DestroyImmediate(g.m_Controller);
+			g.m_Controller = (DanceController)c.AddComponent(controller);
 			Wire(g);
 			Wire(g.m_Controller);
+			foreach (KeyValuePair<string, string> place in Places)
+			{
+				Transform t = ((Component)g.GetType().GetField(place.Key).GetValue(g)).transform;
+				t.SetParent(Child(root.transform, place.Value), false);
+			}
+			root.transform.Find("ShowTime").gameObject.AddComponent<EffectTarget>();
 		});
 	}
 

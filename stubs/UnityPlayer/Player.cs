@@ -145,6 +145,7 @@ public static class Player
 		main.tag = "MainCamera";
 		main.SetActive(false);
 		main.AddComponent<Camera>();
+		main.AddComponent<Animator>();
 		main.AddComponent<Overlook>().root = root;
 		main.SetActive(true);
 	}
