@@ -141,6 +141,16 @@ public static class Player
 		boards.transform.SetParent(ui.transform);
 		boards.AddComponent<NameBoradController2>();
 		boards.AddComponent<NameBoardController>();
+		// The 3D interface pieces' root and its camera, which a dance's hits shake.
+		GameObject ui3d = new GameObject("3DUI");
+		ui3d.SetActive(false);
+		ui3d.transform.SetParent(ui.transform);
+		GameObject camera3d = new GameObject("Camera");
+		camera3d.transform.SetParent(ui3d.transform);
+		camera3d.AddComponent<Camera>();
+		camera3d.AddComponent<Animation>();
+		ui3d.AddComponent<ThreeDUI>();
+		ui3d.SetActive(true);
 		GameObject main = new GameObject("Main Camera");
 		main.tag = "MainCamera";
 		main.SetActive(false);
