@@ -187,7 +187,7 @@ namespace GameServer
 				r.level = user.baseinfo.level;
 				r.team = user.teamidx;
 				r.score = p.Score;
-				r.combo = p.MaxCombo;
+				r.combo = r.max_combo = p.MaxCombo;
 				r.miss = p.Counts[0];
 				r.bad = p.Counts[1];
 				r.cool = p.Counts[2];

@@ -176,3 +176,81 @@ public class DanceTests
 		Assert.Equal(records[0].base_gcash + records[0].bonus_gcash, again.before_gcash);
 	}
 }
+
+// The dance modes as the user plays them from the hall (the start harness), with a second dancer as a plain client.
+[Collection("Start")]
+public class DanceJobTests
+{
+	private const string Waiting = "NormalUI/DanceWaitingWindow/Container/";
+	private const string Keys = "NormalUI/ClassicsDanceWindow/m_Controller/";
+	private readonly StartHarness _h;
+
+	public DanceJobTests(StartHarness h)
+	{
+		_h = h;
+		_h.EnterHall("dancejob");
+	}
+
+	/// <summary>The text of a label of the result window, shown or not yet (its rows show one after another).</summary>
+	private static string Label(string path)
+	{
+		return BELROREN.UIManager.GetWindow("DanceResultWindow").Root.transform.Find(path).GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void AClassicDanceWithItsNotesHitOutscoresTheMissesAndTheResultShowsTheServersAnswer()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Steps");
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobB");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+
+		_h.Click(Waiting + "BottomRight/Begin");
+		Assert.Equal(ret_error_code.SUCCEED, b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		_h.Until(() => PlayerInput.Lookup(Keys + "m_ButtonBeat") != null);
+		DanceController dance = PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Controller").GetComponent<DanceController>();
+		// The song's steps (music/Classic/10001-1): keys 1 and 2 on the first note's line, 3, 1 and 2 on the second's;
+		// the keys are pressed as the notes show, the beat as the line reaches the note.
+		int[][] steps = { new[] { 0, 1 }, new[] { 2, 0, 1 } };
+		for (int i = 0; i < steps.Length; i++)
+		{
+			int line = (4 + (i + 1) * 8) * 8;
+			_h.Until(() => dance.m_JudgeLine >= line - 16);
+			foreach (int key in steps[i]) _h.Click(Keys + "m_ControlButtons/" + key);
+			_h.Until(() => dance.m_JudgeLine >= line - 0.5f);
+			_h.Click(Keys + "m_ButtonBeat");
+		}
+		// The other dancer misses both notes.
+		for (int i = 0; i < 2; i++)
+		{
+			PacketInGameEcho miss = new PacketInGameEcho { ismiss = true };
+			miss.panding.Add((PANJUNG)0);
+			b.Send(new CS_PacketGameInGameReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_INGAME, echo = miss });
+		}
+		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		List<PacketRecord> records = b.Expect<CS_PacketGameEndRes>(PacketID2.ROOM_GAMEEND).record;
+
+		// Two perfect notes: the hits outscore the misses, and the window shows the server's records in its order.
+		PacketRecord self = records[0];
+		Assert.Equal(RoleManager.Instance.SelfData.Name, self.nick);
+		Assert.Equal(2, self.perfect);
+		Assert.True(self.score > records[1].score);
+		Assert.Equal(self.score.ToString(), Label("SelfResult/LabelScore"));
+		Assert.Equal("+" + self.base_exp, Label("SelfResult/Grid/2exp/anim/LabelExp"));
+		Assert.Equal("+" + self.base_gcash, Label("SelfResult/Grid/1coin/anim/LabelCoin"));
+		Assert.Equal("dancejobB", Label("Grid/1/lab_name"));
+		Assert.Equal("0", Label("Grid/1/lab_score"));
+		Assert.Equal("2", Label("Grid/0/lab_combo"));
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+}
