@@ -74,6 +74,7 @@ namespace GameServer
 				lock (this._state)
 				{
 					res = this.Build((PacketID2)id2, body);
+					Saved.Keep(this._state);
 				}
 				if (res == null)
 				{
@@ -184,6 +185,7 @@ namespace GameServer
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
 					Roles.Fill(this._state, this._account, res.userinfo.baseinfo);
+					Couple.Fill(this._state, this._account, res.userinfo.baseinfo);
 					res.userinfo.guildinfo = Guild.Info(this._state, this._account.Usersn);
 					Shop.Fill(this._state, this._account.Usersn, res.userinfo);
 					return res;
@@ -230,7 +232,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Media.Build(this, id2, body) ?? Couple.Build(this, id2, body);
 			}
 		}
 	}
