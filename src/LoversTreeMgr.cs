@@ -77,6 +77,11 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_CONFESSION, OnConfessionRes);
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_REPLY, OnReplyRes);
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_BREAK, OnBreakRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_MARRIAGE, OnMarriageRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, OnMarriageReplyRes);
+        // The rings on sale: the worn items of the ring site (small type 2xx is site 7 + xx) that the shop sells.
+        List<Item> rings = ItemDataManager.Instance.GetItems((int)ItemType.Clothing, 200 + (int)IndependentPart.Ring);
+        ringShopList = rings == null ? new List<Item>() : rings.FindAll(r => ShopDataManager.Instance.GetItemShops(r.ID).Count > 0);
     }
 
     /// <summary>
@@ -395,6 +400,36 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         if (res.res == ret_error_code.SUCC)
         {
             ToSingleDog();
+            Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        }
+    }
+
+    /// <summary>
+    /// A proposal: to the partner it is the notice NoticeMsgMgr shows (the couple, come before it, names the
+    /// proposer the applicant); either way the couple is asked again.
+    /// </summary>
+    void OnMarriageRes(MemoryStream _ms)
+    {
+        _ms.Position = 0;
+        CS_PacketCoupleMarriageRes res = Serializer.Deserialize<CS_PacketCoupleMarriageRes>(_ms);
+        if (Helper.CheckServerErrorCode(res.res) && coupleInfo != null && coupleInfo.appmarriagesn != RoleManager.Instance.SelfData.ID)
+        {
+            NoticeMsgMgr.Ins.add(NoticeClassName.CS_PacketCoupleMarriageRes, res);
+            NoticeMsgMgr.Ins.ExcuteMsg(NoticeClassName.CS_PacketCoupleMarriageRes);
+        }
+        SendCoupleInfoReq();
+    }
+
+    /// <summary>
+    /// A proposal answered, to both: the couple (and the role's couple status) asked again.
+    /// </summary>
+    void OnMarriageReplyRes(MemoryStream _ms)
+    {
+        _ms.Position = 0;
+        CS_PacketCoupleMarriageReplyRes res = Serializer.Deserialize<CS_PacketCoupleMarriageReplyRes>(_ms);
+        if (Helper.CheckServerErrorCode(res.res))
+        {
+            SendCoupleInfoReq();
             Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
         }
     }

@@ -1,8 +1,11 @@
 // Stand-in for the game's server: couples. A confession (a love letter) to a single role is kept in its letters
 // and goes to it as a notice; its accept makes the two a couple, told to both; a break asked by one ends it, told
-// to both. Couples and letters are kept per State, by the roles' usersn.
+// to both. A ring bought from the shop (its price and the bag are Shop's) is the couple's; a proposal with one of its
+// rings makes the proposer the applicant, told to the partner, whose accept sets the couple to wedding status.
+// Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using BELROREN;
 using ProtoBuf;
@@ -17,6 +20,8 @@ namespace GameServer
 		public string Name = "";
 		public string Notice = "";
 		public int Ring;
+		public List<int> Rings = new List<int>();
+		public int Applicant;
 		public COUPLE_STATUS Status = COUPLE_STATUS.COUPLE_STATUS_LOVER;
 		public int Bless;
 		public System.DateTime Since = System.DateTime.UtcNow;
@@ -34,6 +39,8 @@ namespace GameServer
 	{
 		// Not SUCC: no such role, a role already in a couple, or no letter to answer (ret_error_code names none).
 		private const ret_error_code Refused = ret_error_code.NONE;
+		// What Helper.CheckServerErrorCode takes for success (the ring, marriage and wedding answers).
+		private const ret_error_code Done = ret_error_code.SUCCEED;
 		private static readonly ConditionalWeakTable<State, CoupleBook> s_Data = new ConditionalWeakTable<State, CoupleBook>();
 
 		public static CoupleBook Of(State state)
@@ -188,8 +195,99 @@ namespace GameServer
 					Social.Push(state, notice, a => a.Usersn == partner);
 					return res;
 				}
+				case PacketID2.SOCIAL_COUPLE_BUY_RING:
+				{
+					// The ring's shop row priced against the buyer's money into its bag (Shop); the couple then holds it.
+					CS_PacketCoupleBuyRingReq req = Serializer.Deserialize<CS_PacketCoupleBuyRingReq>(new MemoryStream(body));
+					CS_PacketCoupleBuyRingRes res = new CS_PacketCoupleBuyRingRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					ShopDetail row = Shop.s_Rows.Value.Values.FirstOrDefault(r => r.cid == req.itemcode && r.sale);
+					if (c == null || row == null || c.Rings.Contains(req.itemcode))
+					{
+						return res;
+					}
+					ShopBatch batch = new ShopBatch();
+					batch.shopid.Add(row.shopid);
+					batch.buycnt.Add(1);
+					res.res = Shop.Buy(Shop.Of(state, acc.Usersn), batch);
+					if (res.res != ret_error_code.SUCCESS)
+					{
+						return res;
+					}
+					c.Rings.Add(req.itemcode);
+					Shop.BagChanged(session);
+					Changed(state, c);
+					res.res = Done;
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_MARRIAGE:
+				{
+					// A lover couple's proposal with a ring it holds: the proposer is the applicant; the partner hears it.
+					CS_PacketCoupleMarriageReq req = Serializer.Deserialize<CS_PacketCoupleMarriageReq>(new MemoryStream(body));
+					CS_PacketCoupleMarriageRes res = new CS_PacketCoupleMarriageRes();
+					res.itemcode = req.itemcode;
+					res.type = req.type;
+					res.content = req.content ?? "";
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null || c.Status != COUPLE_STATUS.COUPLE_STATUS_LOVER || c.Applicant != 0 || !c.Rings.Contains(req.itemcode))
+					{
+						return res;
+					}
+					c.Ring = req.itemcode;
+					c.Applicant = acc.Usersn;
+					// The couple first, so that each client knows who proposed when the proposal comes.
+					Changed(state, c);
+					res.res = Done;
+					CS_PacketCoupleMarriageRes notice = Serializer.DeepClone(res);
+					notice.id1 = PacketID.SOCIAL_PROTOCOL;
+					notice.id2 = PacketID2.SOCIAL_COUPLE_MARRIAGE;
+					Social.Push(state, notice, a => a.Usersn == Partner(c, acc.Usersn));
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY:
+				{
+					// The partner's answer to the proposal: an accept makes the couple a wedding couple; both hear it.
+					CS_PacketCoupleMarriageReplyReq req = Serializer.Deserialize<CS_PacketCoupleMarriageReplyReq>(new MemoryStream(body));
+					CS_PacketCoupleMarriageReplyRes res = new CS_PacketCoupleMarriageReplyRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null || c.Applicant == 0 || c.Applicant == acc.Usersn)
+					{
+						return res;
+					}
+					int applicant = c.Applicant;
+					c.Applicant = 0;
+					if (req.accept)
+					{
+						c.Status = COUPLE_STATUS.COUPLE_STATUS_WEDDING;
+					}
+					res.res = Done;
+					res.accept = req.accept;
+					CS_PacketCoupleMarriageReplyRes notice = Serializer.DeepClone(res);
+					notice.id1 = PacketID.SOCIAL_PROTOCOL;
+					notice.id2 = PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY;
+					Social.Push(state, notice, a => a.Usersn == applicant);
+					return res;
+				}
 			}
 			return null;
+		}
+
+		private static int Partner(CoupleState c, int usersn)
+		{
+			return c.Male == usersn ? c.Female : c.Male;
+		}
+
+		/// <summary>The couple as it is now, to both of its roles (LoversTreeMgr takes it as its couple).</summary>
+		private static void Changed(State state, CoupleState c)
+		{
+			CS_PacketCoupleInfoRes info = new CS_PacketCoupleInfoRes();
+			info.id1 = PacketID.SOCIAL_PROTOCOL;
+			info.id2 = PacketID2.SOCIAL_COUPLE_INFO;
+			info.coupleinfo = Info(state, c);
+			Social.Push(state, info, a => a.Usersn == c.Male || a.Usersn == c.Female);
 		}
 
 		private static List<CS_PacketCoupleConfessionRes> Letters(CoupleBook data, int usersn)
@@ -233,6 +331,8 @@ namespace GameServer
 			info.couplestatus = c.Status;
 			info.closelevel = 1;
 			info.ringcode = c.Ring;
+			info.ringid.AddRange(c.Rings);
+			info.appmarriagesn = c.Applicant;
 			info.couplesec = (int)(System.DateTime.UtcNow - c.Since).TotalSeconds;
 			info.bless = c.Bless;
 			return info;

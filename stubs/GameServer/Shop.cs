@@ -29,7 +29,7 @@ namespace GameServer
 		private const ret_error_code Refused = ret_error_code.NONE;
 		private const int Forever = 20 * 365 * 86400;
 		private static readonly ConditionalWeakTable<State, Dictionary<int, Wallet>> s_Data = new ConditionalWeakTable<State, Dictionary<int, Wallet>>();
-		private static readonly Lazy<Dictionary<int, ShopDetail>> s_Rows = new Lazy<Dictionary<int, ShopDetail>>(() => Rows<ShopDetail>("shop").ToDictionary(r => r.shopid));
+		internal static readonly Lazy<Dictionary<int, ShopDetail>> s_Rows = new Lazy<Dictionary<int, ShopDetail>>(() => Rows<ShopDetail>("shop").ToDictionary(r => r.shopid));
 		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() => Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
 
 		private static List<T> Rows<T>(string table)
@@ -109,7 +109,7 @@ namespace GameServer
 		/// Prices each shop row of the batch times its count; refuses the whole batch when a row sells nothing, the money
 		/// of either kind is short or the new items don't fit the bag; else takes the money and adds the items.
 		/// </summary>
-		private static ret_error_code Buy(Wallet w, ShopBatch batch)
+		public static ret_error_code Buy(Wallet w, ShopBatch batch)
 		{
 			if (batch == null || batch.shopid.Count == 0 || batch.shopid.Count != batch.buycnt.Count)
 			{
@@ -171,7 +171,7 @@ namespace GameServer
 			return ret_error_code.SUCCESS;
 		}
 
-		private static void BagChanged(Session session)
+		public static void BagChanged(Session session)
 		{
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
 		}

@@ -110,6 +110,63 @@ public class CoupleTests
         UIManager.CloseWindow("LoversTreeWindow");
     }
 
+    /// <summary>A couple made with the peer: its letter to the player, accepted from the rose.</summary>
+    private SocialTests.Peer Couple(string name)
+    {
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, name, _h);
+        peer.Send(Letter(_me, "Be mine"));
+        _h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
+        _h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonAccept");
+        peer.Next<CS_PacketCoupleReplynRes>(PacketID2.SOCIAL_COUPLE_REPLY, _h);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.couplesn == peer.Usersn && RoleManager.Instance.SelfData.CoupleID != 0);
+        UIManager.CloseWindow("ConfessOKJumpWindow");
+        return peer;
+    }
+
+    [Fact]
+    public void ARingBoughtProposesAndTheAcceptMakesAWeddingCouple()
+    {
+        SocialTests.Peer peer = Couple("ringpeer");
+        const string info = "NormalUI/LoversTreeWindow/Mask/Info/br/";
+        const string ring = "NormalUI/CoupleChangeRingWindow/Mask/BottomRight/Scroll View/Container/RingElement(Clone)/";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(info + "ButtonReq") != null);
+        // Without a ring the proposal opens the ring shop; the first ring bought (gold) is the couple's.
+        _h.Click(info + "ButtonReq");
+        _h.Until(() => PlayerInput.Lookup(ring + "NoHas/ButtonBuy") != null);
+        Assert.Equal("Silver Promise Ring", Label(ring + "LabelItemName"));
+        GameServer.Wallet wallet = GameServer.Shop.Of(_h.Server, _me);
+        int gold = wallet.Gold += 1000;
+        _h.Click(ring + "NoHas/ButtonBuy");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => PlayerInput.Lookup(ring + "Has/ButtonMarriage") != null);
+        Assert.Equal(gold - 1000, wallet.Gold);
+        Assert.True(wallet.Bag.ContainsKey(200701));
+        _h.Wait(1); // the bag's change has the hall entered again (FirstWindow's userinfo handler): let it settle
+
+        // The ring's marriage button: the proposal with its words goes to the partner.
+        _h.Click(ring + "Has/ButtonMarriage");
+        _h.Until(() => _h.Windows.Contains("CoupleProposeWindow"));
+        _h.Type("NormalUI/CoupleProposeWindow/Mask/Background/Board/Input", "Marry me");
+        _h.Click("NormalUI/CoupleProposeWindow/Mask/Background/OK");
+        CS_PacketCoupleMarriageRes proposal = peer.Next<CS_PacketCoupleMarriageRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE, _h);
+        Assert.Equal(200701, proposal.itemcode);
+        Assert.Equal("Marry me", proposal.content);
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Courting/br/wait") != null);
+
+        // The partner accepts: both are a wedding couple with the ring.
+        peer.Send(new CS_PacketCoupleMarriageReplyReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, accept = true });
+        Assert.Equal(ret_error_code.SUCCEED, peer.Next<CS_PacketCoupleMarriageReplyRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, _h).res);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.couplestatus == COUPLE_STATUS.COUPLE_STATUS_WEDDING);
+        Assert.Equal(200701, Singleton<LoversTreeMgr>.Instance.coupleInfo.ringcode);
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Courting/br/create") != null);
+        UIManager.CloseWindow("LoversTreeWindow");
+        peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null);
+    }
+
     [Fact]
     public void ALoveLetterSentIsReceivedAndRefused()
     {
