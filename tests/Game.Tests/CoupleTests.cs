@@ -208,4 +208,56 @@ public class CoupleTests
         Assert.DoesNotContain("RecvConfessionWindow", _h.Windows);
         Assert.Null(GameServer.Couple.Find(_h.Server, _me));
     }
+
+    private static CS_PacketCoupleBuyRingReq BuyRing(int ring)
+    {
+        return new CS_PacketCoupleBuyRingReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BUY_RING, itemcode = ring };
+    }
+
+    private static CS_PacketCoupleMarriageReq Propose(int ring)
+    {
+        return new CS_PacketCoupleMarriageReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_MARRIAGE, itemcode = ring, content = "yes?" };
+    }
+
+    private static CS_PacketCoupleMarriageReplyReq Answer(bool accept)
+    {
+        return new CS_PacketCoupleMarriageReplyReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, accept = accept };
+    }
+
+    [Fact]
+    public void NoRingForOneSingleNorAProposalWithoutARingAndOnlyThePartnerAnswers()
+    {
+        SocialTests.Peer a = new SocialTests.Peer(_h.Port, "ringa", _h);
+        SocialTests.Peer b = new SocialTests.Peer(_h.Port, "ringb", _h);
+        a.Send(BuyRing(200701));
+        Assert.Equal(ret_error_code.NONE, a.Next<CS_PacketCoupleBuyRingRes>(PacketID2.SOCIAL_COUPLE_BUY_RING, _h).res);
+        a.Send(Letter(b.Usersn, "hi"));
+        b.Next<CS_PacketCoupleConfessionRes>(PacketID2.SOCIAL_COUPLE_CONFESSION, _h);
+        b.Send(Reply(a.Usersn, true));
+        b.Next<CS_PacketCoupleReplynRes>(PacketID2.SOCIAL_COUPLE_REPLY, _h);
+
+        // A ring not held proposes nothing; one bought does, once; a proposal pending takes no other.
+        a.Send(Propose(200701));
+        Assert.Equal(ret_error_code.NONE, a.Next<CS_PacketCoupleMarriageRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE, _h).res);
+        a.Send(BuyRing(200701));
+        Assert.Equal(ret_error_code.SUCCEED, a.Next<CS_PacketCoupleBuyRingRes>(PacketID2.SOCIAL_COUPLE_BUY_RING, _h).res);
+        a.Send(BuyRing(200701));
+        Assert.Equal(ret_error_code.NONE, a.Next<CS_PacketCoupleBuyRingRes>(PacketID2.SOCIAL_COUPLE_BUY_RING, _h).res);
+        b.Send(Answer(true));
+        Assert.Equal(ret_error_code.NONE, b.Next<CS_PacketCoupleMarriageReplyRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, _h).res);
+        a.Send(Propose(200701));
+        Assert.Equal(ret_error_code.SUCCEED, a.Next<CS_PacketCoupleMarriageRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE, _h).res);
+        Assert.Equal("yes?", b.Next<CS_PacketCoupleMarriageRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE, _h).content);
+        b.Send(Propose(200701));
+        Assert.Equal(ret_error_code.NONE, b.Next<CS_PacketCoupleMarriageRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE, _h).res);
+
+        // The proposer can't answer itself; the partner's refusal leaves them lovers, free to propose again.
+        a.Send(Answer(true));
+        Assert.Equal(ret_error_code.NONE, a.Next<CS_PacketCoupleMarriageReplyRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, _h).res);
+        b.Send(Answer(false));
+        Assert.False(a.Next<CS_PacketCoupleMarriageReplyRes>(PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, _h).accept);
+        GameServer.CoupleState c = GameServer.Couple.Find(_h.Server, a.Usersn);
+        Assert.Equal(COUPLE_STATUS.COUPLE_STATUS_LOVER, c.Status);
+        Assert.Equal(0, c.Applicant);
+    }
 }
