@@ -100,7 +100,7 @@ public class CoupleTests
         _h.Click(info + "ButtonReq");
         _h.Until(() => _h.Windows.Contains("CoupleChangeRingWindow"));
         Assert.Equal(0, Singleton<LoversTreeMgr>.Instance.coupleInfo.appmarriagesn);
-        UIManager.CloseWindow("CoupleChangeRingWindow");
+        UIManager.CloseWindow("CoupleChangeRingWindow", true); // its rows would stay beside the next opening's
         _h.Click(info + "ButtonSeparate");
         _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
         _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
