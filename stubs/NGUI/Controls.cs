@@ -42,33 +42,51 @@ public class UIToggle : UIWidgetContainer
 
 	public int group;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
+	// As NGUI's: before its Start a toggle only keeps the value it starts with; its Start sets that value and calls
+	// onChange, when the scripts around it have added their callbacks.
+	public bool startsActive;
 	private bool mIsActive;
+	private bool mStarted;
 
 	public bool value
 	{
-		get { return this.mIsActive; }
-		set
+		get { return this.mStarted ? this.mIsActive : this.startsActive; }
+		set { this.Set(value); }
+	}
+
+	private void Set(bool state)
+	{
+		if (!this.mStarted)
 		{
-			if (this.mIsActive == value)
+			this.startsActive = state;
+			return;
+		}
+		if (this.mIsActive == state)
+		{
+			return;
+		}
+		if (state && this.group != 0)
+		{
+			foreach (UIToggle t in list.ToArray())
 			{
-				return;
-			}
-			if (value && this.group != 0)
-			{
-				foreach (UIToggle t in list.ToArray())
+				if (t != this && t.group == this.group && t.value)
 				{
-					if (t != this && t.group == this.group && t.mIsActive)
-					{
-						t.value = false;
-					}
+					t.Set(false);
 				}
 			}
-			this.mIsActive = value;
-			UIToggle prev = current;
-			current = this;
-			try { EventDelegate.Execute(this.onChange); }
-			finally { current = prev; }
 		}
+		this.mIsActive = state;
+		UIToggle prev = current;
+		current = this;
+		try { EventDelegate.Execute(this.onChange); }
+		finally { current = prev; }
+	}
+
+	private void Start()
+	{
+		this.mIsActive = !this.startsActive;
+		this.mStarted = true;
+		this.Set(this.startsActive);
 	}
 
 	private void Awake() { list.Add(this); }
@@ -84,7 +102,7 @@ public class UIToggle : UIWidgetContainer
 
 	public static UIToggle GetActiveToggle(int group)
 	{
-		return list.Find(t => t.group == group && t.mIsActive);
+		return list.Find(t => t.group == group && t.value);
 	}
 }
 

@@ -93,6 +93,7 @@ public static class Player
 		fade.duration = 1f;
 		start.AddComponent<GameStart>();
 		SingPrefabs.Register();
+		ShopPrefabs.Register();
 	}
 
 	// A component as a scene holds it: its public array fields empty, not null.

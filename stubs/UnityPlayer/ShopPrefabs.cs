@@ -1,0 +1,45 @@
+// Stand-in for the shop window's prefab (art the project does not hold): its three shop pages (normal, boutique,
+// sale), each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked,
+// each page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view.
+// A page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The bag window's
+// first tabs (the first, all, starts checked) and its pooled sub tab, each a group.
+using UnityEngine;
+
+public static class ShopPrefabs
+{
+	public static void Register()
+	{
+		PlayerLoop.RegisterPrefab("ShopWindow", root =>
+		{
+			Page<ShopNormal>(root.transform, "ShopNormal", 10);
+			Page<ShopBoutique>(root.transform, "ShopBoutique", 20);
+			Page<ShopSale>(root.transform, "ShopSale", 30);
+		});
+		PlayerLoop.RegisterPrefab("BagWindow", root =>
+		{
+			foreach (string tab in new[] { "ToggleAll", "ToggleClothes", "ToggleDecorations", "ToggleItems" })
+			{
+				root.transform.Find("Mask/BottomRight/Background/FirstClassification/" + tab).GetComponent<UIToggle>().group = 40;
+			}
+			root.transform.Find("Mask/BottomRight/Background/FirstClassification/ToggleAll").GetComponent<UIToggle>().startsActive = true;
+			root.transform.Find("Mask/BottomRight/Background/SecondClassification/Scroll View/Grid/Toggle").GetComponent<UIToggle>().group = 41;
+		});
+	}
+
+	private static void Page<T>(Transform window, string name, int group) where T : ShopNormal
+	{
+		T page = window.Find("Mask/BottomRight/" + name).gameObject.AddComponent<T>();
+		page._Gender = Gender.Common;
+		page.firstClassification = new UIToggle[4];
+		for (int i = 0; i < page.firstClassification.Length; i++)
+		{
+			page.firstClassification[i] = page.transform.Find("firstClassification/" + i).GetComponent<UIToggle>();
+			page.firstClassification[i].group = group;
+		}
+		page.firstClassification[0].startsActive = true;
+		page.secondClassificationPfb.GetComponent<UIToggle>().group = group + 1;
+		Object.DestroyImmediate(page.secondClassificationGrid.gameObject);
+		page.scrollAdjust.transform.SetParent(page.secondClassificationScroll.transform, false);
+		page.secondClassificationGrid = page.scrollAdjust.GetComponent<UIGrid>();
+	}
+}
