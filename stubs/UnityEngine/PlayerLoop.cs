@@ -91,12 +91,7 @@ namespace UnityEngine
 		{
 			Time.Advance(deltaTime);
 			MonoBehaviour[] all = s_Behaviours.ToArray();
-			foreach (MonoBehaviour b in all)
-				if (b.m_Running && !b.m_Started && !b.m_Destroyed)
-				{
-					b.m_Started = true;
-					b.Send("Start");
-				}
+			RunStarts();
 			Run(all, "FixedUpdate");
 			Run(all, "Update");
 			RunInvokes();
@@ -105,6 +100,18 @@ namespace UnityEngine
 			RunCoroutines(true);
 			RunDestroys();
 			RunScenes();
+		}
+
+		// The Start of each behaviour enabled since the last: at the top of a frame, and before the input that a frame's
+		// Update takes (a tap reaches objects that have started).
+		public static void RunStarts()
+		{
+			foreach (MonoBehaviour b in s_Behaviours.ToArray())
+				if (b.m_Running && !b.m_Started && !b.m_Destroyed)
+				{
+					b.m_Started = true;
+					b.Send("Start");
+				}
 		}
 
 		private static void Run(MonoBehaviour[] all, string message)

@@ -42,6 +42,7 @@ public static class PlayerInput
 	/// UIButton, UIToggle, UIEventListener and scripts take.</summary>
 	public static void Click(string path)
 	{
+		PlayerLoop.RunStarts();
 		GameObject go = Find(path);
 		if (!Takes(go, "OnClick") && !Takes(go, "OnPress")) throw new ArgumentException(path + " takes no tap");
 		go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
@@ -52,6 +53,7 @@ public static class PlayerInput
 	/// <summary>Text typed into the object's UIInput (its onChange runs), then submitted (its onSubmit runs).</summary>
 	public static void Type(string path, string text)
 	{
+		PlayerLoop.RunStarts();
 		// GetComponents, as GetComponent would add an empty one to a blank object.
 		UIInput[] input = Find(path).GetComponents<UIInput>();
 		if (input.Length == 0) throw new ArgumentException("no UIInput at " + path);
