@@ -3,9 +3,10 @@ using UnityEngine;
 
 /// <summary>
 /// A scroll view over a long list that builds item objects only for the lines its panel shows
-/// (plus one) and, as it scrolls, moves the items that leave the view to the lines that enter it
-/// and fills them again with the entry of their new index. Items sit itemGap apart, maxPerLine to
-/// a line, lines running down (Vertical) or to the right (Horizontal).
+/// (plus one), named item_00, item_01 ... by their place, and, as it scrolls, moves the items that
+/// leave the view to the lines that enter it and fills them again with the entry of their new index.
+/// Items sit itemGap apart, maxPerLine to a line, lines running down (Vertical) or to the right
+/// (Horizontal).
 /// </summary>
 public class UIScrollViewLoop : UIScrollView
 {
@@ -76,6 +77,7 @@ public class UIScrollViewLoop : UIScrollView
 		{
 			LoopItemInfo item = new LoopItemInfo();
 			item.itemObj = GameObject.Instantiate(itemPrefab) as GameObject;
+			item.itemObj.name = "item_" + this.itemsList.Count.ToString("00");
 			item.itemObj.transform.parent = parent;
 			item.itemObj.transform.localScale = itemPrefab.transform.localScale;
 			this.itemsList.Add(item);

@@ -97,7 +97,8 @@ namespace GameServer
 						{
 							w.Bag.Remove(use.itemcode);
 						}
-						used.res = ret_error_code.SUCCESS;
+						// SUCCEED: BagWindow reads it through Helper.CheckServerErrorCode (UsePropInfo, in a room, reads 0).
+						used.res = ret_error_code.SUCCEED;
 						BagChanged(session);
 					}
 					return used;

@@ -2,7 +2,7 @@
 // sale), each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked,
 // each page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view.
 // A page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The bag window's
-// first tabs (the first, all, starts checked) and its pooled sub tab, each a group.
+// first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group.
 using UnityEngine;
 
 public static class ShopPrefabs
@@ -22,7 +22,9 @@ public static class ShopPrefabs
 				root.transform.Find("Mask/BottomRight/Background/FirstClassification/" + tab).GetComponent<UIToggle>().group = 40;
 			}
 			root.transform.Find("Mask/BottomRight/Background/FirstClassification/ToggleAll").GetComponent<UIToggle>().startsActive = true;
-			root.transform.Find("Mask/BottomRight/Background/SecondClassification/Scroll View/Grid/Toggle").GetComponent<UIToggle>().group = 41;
+			GameObject sub = root.transform.Find("Mask/BottomRight/Background/SecondClassification/Scroll View/Grid/Toggle").gameObject;
+			sub.GetComponent<UIToggle>().group = 41;
+			sub.SetActive(false);
 		});
 	}
 

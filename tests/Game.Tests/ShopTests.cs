@@ -1,12 +1,18 @@
+using BELROREN;
 using GameServer;
 using Xunit;
 
-// The shop from the hall: the lobby menu opens the shop; the cart's two items are paid at once (ITEM_SHOP_BUY),
-// the server takes the money and the bag shows them; a cart the money doesn't cover is refused and changes nothing.
+// The shop from the hall: the lobby menu opens the shop on its first tab; an item tried on is worn by the preview; the
+// buy buttons of two items fill the cart, whose pay is refused while the money is short (nothing taken, the cart stays)
+// and then takes the money and puts both in the bag. The bag from the hall: an item of it used from its tip is gone
+// and its use shown.
 [Collection("Start")]
 public class ShopTests
 {
-    private const int Horn = 100004, RenameCard = 100033;   // shop rows 1100004 (10 diamonds), 1100033 (50 diamonds)
+    private const int Potion = 100306;   // shop row 1100306: 200 gold, the fourth of the function tab
+    private const string Page = "NormalUI/ShopWindow/Mask/BottomRight/ShopNormal/";
+    private const string Cells = Page + "loopSrollView/itemParent/";
+    private const string Bag = "NormalUI/BagWindow/Mask/BottomRight/Background/";
     private readonly StartHarness _h;
     private readonly Wallet _wallet;
 
@@ -17,44 +23,80 @@ public class ShopTests
         _wallet = Shop.Of(_h.Server, RoleManager.Instance.UID);
     }
 
-    // The two items as the shop's buy buttons leave them (ShopItemInfo.OnBuy), then the cart as the shop's cart button
-    // opens it (the shop's own tabs need its prefab: see the report) and its pay button.
-    private void PayCart()
+    private void Menu(string button, string window)
     {
-        RoleManager.Instance.Cart.AddCartItem(Horn);
-        RoleManager.Instance.Cart.AddCartItem(RenameCard);
-        BELROREN.UIManager.OpenWindow("CartWindow", 0);
-        _h.Until(() => _h.Windows.Contains("CartWindow"));
-        _h.Click("NormalUI/CartWindow/Mask/Button/Pay");
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/" + button);
+        _h.Until(() => _h.Windows.Contains(window));
     }
 
-    private void BackToHall()
+    private void BackToHall(string window, string back)
     {
-        if (_h.Windows.Contains("CartWindow")) _h.Click("NormalUI/CartWindow/Mask/Button/Close");
-        _h.Until(() => !_h.Windows.Contains("CartWindow"));
-        RoleManager.Instance.Cart.CartItems.Clear();
+        if (_h.Windows.Contains(window)) _h.Click(back);
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
     [Fact]
-    public void ACartOfTwoIsPaidAtOnceAndTheBagHoldsBoth()
+    public void ACartOfTwoIsRefusedWhileTheMoneyIsShortThenPaidIntoTheBag()
     {
-        _wallet.Diamond = 100;
-        PayCart();
-        _h.Until(() => BagDataManager.Instance.GetItemNum(RenameCard) == 1);
-        Assert.Equal(1, BagDataManager.Instance.GetItemNum(Horn));
-        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 40);
-        Assert.Equal(40, _wallet.Diamond);
-        Assert.Empty(RoleManager.Instance.Cart.CartItems);
-        Assert.DoesNotContain("CartWindow", _h.Windows);
+        Menu("BtnShop", "ShopWindow");
+        // The first tab lists the hairs of the role's gender; the first of them is 800 gold.
+        _h.Until(() => PlayerInput.Lookup(Cells + "item_00") != null);
+        Item hair = PlayerInput.Lookup(Cells + "item_00").GetComponent<ShopItemInfo>()._ItemData;
+        _h.Click(Cells + "item_00");
+        Assert.Equal(hair.ID, RoleManager.Instance.Extra.Data.Avatar[hair.Site]);
+        _h.Click(Page + "refresh");
+        _h.Click(Cells + "item_00/buy");
+        _h.Click(Page + "firstClassification/1");
+        _h.Click(Page + "secondClassificationScroll/scrollAdjust/item_01");
+        _h.Click(Cells + "item_03/buy");
+        Assert.Equal(new[] { hair.ID, Potion }, RoleManager.Instance.Cart.CartItems.ToArray());
+        int potions = BagDataManager.Instance.GetItemNum(Potion);
 
-        // The same cart again with 30 diamonds: refused, nothing taken, the cart stays to be paid.
-        _wallet.Diamond = 30;
-        PayCart();
+        _wallet.Gold = 999;
+        _h.Click("NormalUI/ShopWindow/Mask/LeftBottom/Cart");
+        _h.Until(() => _h.Windows.Contains("CartWindow"));
+        _h.Click("NormalUI/CartWindow/Mask/Button/Pay");
         _h.Wait(1);
-        Assert.Equal(30, _wallet.Diamond);
-        Assert.Equal(1, BagDataManager.Instance.GetItemNum(Horn));
+        Assert.Equal(999, _wallet.Gold);
+        Assert.Equal(potions, BagDataManager.Instance.GetItemNum(Potion));
         Assert.Equal(2, RoleManager.Instance.Cart.CartItems.Count);
         Assert.Contains("CartWindow", _h.Windows);
-        BackToHall();
+
+        _wallet.Gold = 1000;
+        _h.Click("NormalUI/CartWindow/Mask/Button/Pay");
+        _h.Until(() => BagDataManager.Instance.GetItemNum(Potion) == potions + 1);
+        Assert.True(BagDataManager.Instance.CheckHasItem(hair.ID));
+        _h.Until(() => RoleManager.Instance.SelfData.Gold == 0);
+        Assert.Equal(0, _wallet.Gold);
+        Assert.Empty(RoleManager.Instance.Cart.CartItems);
+        Assert.DoesNotContain("CartWindow", _h.Windows);
+        BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
+    }
+
+    [Fact]
+    public void AnItemUsedFromItsTipIsGoneFromTheBag()
+    {
+        // The role holds two potions and nothing else of the items tab (the server's bag, told to the client).
+        _wallet.Bag.Clear();
+        _wallet.Bag[Potion] = new PacketItemInfo { itemcode = Potion, itemcnt = 2, in_intime = true };
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => BagDataManager.Instance.GetItemNum(Potion) == 2);
+        // (The userinfo's answer also takes the game into the hall again: FirstWindow's handler, see the report.)
+        _h.Wait(3);
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+        Menu("BtnBag", "BagWindow");
+        _h.Click(Bag + "FirstClassification/ToggleItems");
+        _h.Click(Bag + "Board/DragablePanel/itemParent/b");
+        _h.Until(() => _h.Windows.Contains("ItemTip"));
+        Assert.Equal("Blush Potion", PlayerInput.Lookup("NormalUI/ItemTip/Tip/Sprite/LabName").GetComponent<UILabel>().text);
+        _h.Click("NormalUI/ItemTip/Tip/Sprite/BtnUse");
+        _h.Until(() => _wallet.Bag[Potion].itemcnt == 1);
+        _h.Until(() => BagDataManager.Instance.GetItemNum(Potion) == 1);
+        // Its use told as the item's use tip says (its value, 5).
+        Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "Shyness +5");
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
 }
