@@ -74,6 +74,7 @@ namespace GameServer
 				lock (this._state)
 				{
 					res = this.Build((PacketID2)id2, body);
+					Saved.Keep(this._state);
 				}
 				if (res == null)
 				{
@@ -174,6 +175,7 @@ namespace GameServer
 					{
 						return null;
 					}
+					Rooms.EnterChannel(this);
 					res = New("CS_PacketUserinfoSelfRes");
 					res.userinfo = New("PacketUserInfo");
 					res.userinfo.baseinfo = New("PacketBaseInfo");
@@ -183,7 +185,7 @@ namespace GameServer
 					res.userinfo.baseinfo.level = 1;
 					res.userinfo.baseinfo.headmd5 = "";
 					Roles.Fill(this._state, this._account, res.userinfo.baseinfo);
-					res.userinfo.guildinfo = New("PacketGuildInfo");
+					res.userinfo.guildinfo = Guild.Info(this._state, this._account.Usersn);
 					Shop.Fill(this._state, this._account.Usersn, res.userinfo);
 					return res;
 				case PacketID2.GAME_INTRO_INFO:
@@ -209,15 +211,11 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no pet, quest progress or song stars yet: these lists stay empty (friends: Social.cs).
+				// The role has no pet, achievement or song stars yet: these lists stay empty (friends: Social.cs; quests: Tasks.cs).
 				case PacketID2.ITEM_PET_INFO:
 					return New("CS_PacketPetInfoRes");
 				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
 					return New("CS_PacketBabyInfoRes");
-				case PacketID2.QUEST_INFO:
-					return New("CS_PacketQuestInfoRes");
-				case PacketID2.GAME_GROWTASK_INFO:
-					return New("CS_PacketGrowTaskInfoRes");
 				case PacketID2.QUEST_ACH_INFO:
 					return New("CS_PacketAchInfoRes");
 				case PacketID2.ROOM_STARINFO:
@@ -233,7 +231,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Media.Build(this, id2, body);
 			}
 		}
 	}
