@@ -9,7 +9,7 @@ using Xunit;
 [Collection("Start")]
 public class ShopTests
 {
-    private const int Potion = 100306;   // shop row 1100306: 200 gold, the fourth of the function tab
+    private const int Potion = 100306;   // shop row 1100306: 200 gold, on the function tab
     private const string Page = "NormalUI/ShopWindow/Mask/BottomRight/ShopNormal/";
     private const string Cells = Page + "loopSrollView/itemParent/";
     private const string Bag = "NormalUI/BagWindow/Mask/BottomRight/Background/";
@@ -31,6 +31,14 @@ public class ShopTests
         _h.Until(() => _h.Windows.Contains(window));
     }
 
+    // The shop's cell that shows the item.
+    private static string Cell(int item)
+    {
+        for (int i = 0; PlayerInput.Lookup(Cells + "item_" + i.ToString("00")) != null; i++)
+            if (PlayerInput.Lookup(Cells + "item_" + i.ToString("00")).GetComponent<ShopItemInfo>()._ItemData.ID == item) return Cells + "item_" + i.ToString("00");
+        return null;
+    }
+
     private void BackToHall(string window, string back)
     {
         if (_h.Windows.Contains(window)) _h.Click(back);
@@ -50,7 +58,7 @@ public class ShopTests
         _h.Click(Cells + "item_00/buy");
         _h.Click(Page + "firstClassification/1");
         _h.Click(Page + "secondClassificationScroll/scrollAdjust/item_01");
-        _h.Click(Cells + "item_03/buy");
+        _h.Click(Cell(Potion) + "/buy");
         Assert.Equal(new[] { hair.ID, Potion }, RoleManager.Instance.Cart.CartItems.ToArray());
         int potions = BagDataManager.Instance.GetItemNum(Potion);
 
