@@ -43,6 +43,7 @@ public static class Player
 		{
 			DancePrefabs.Wire(root.transform.Find("TrottingHorseLamp").gameObject.AddComponent<TrottingHorseLamp>());
 			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
+			TopUIPrefab.Parts(root);
 		});
 		// A role's object moves by the character controller on it.
 		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());
@@ -83,11 +84,11 @@ public static class Player
 		PlayerLoop.RegisterScene("*", stage);
 		// The empty scene that the return to the login passes through holds its EmptyScene object.
 		PlayerLoop.RegisterScene("Empty", () => new GameObject("EmptyScene").AddComponent<EmptyScene>());
-		// The community's stage holds the buildings whose taps open the halls (their BuildingName).
+		// The community's stage holds the buildings whose taps open the halls and the lovers' tree (their BuildingName).
 		PlayerLoop.RegisterScene("Community2", () =>
 		{
 			stage();
-			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow, UINames.GuildWindow })
+			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow, UINames.GuildWindow, UINames.LoversTreeWindow })
 			{
 				GameObject building = new GameObject(hall.ToString().Replace("Window", ""));
 				building.SetActive(false);
