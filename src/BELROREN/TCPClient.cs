@@ -74,9 +74,17 @@ namespace BELROREN
 			{
 				return false;
 			}
+			// Each handler on its own, as ClientMsgDispatcher does: one that throws is logged and the rest still run.
 			foreach (Delegate d in handlers.GetInvocationList())
 			{
-				((HandleMsgCallback)d)(new MemoryStream(body, false));
+				try
+				{
+					((HandleMsgCallback)d)(new MemoryStream(body, false));
+				}
+				catch (Exception e)
+				{
+					Debugger.LogError(e);
+				}
 			}
 			return true;
 		}

@@ -39,10 +39,19 @@ public class ShopTests
         return null;
     }
 
+    // A userinfo answer also takes the game into the hall again (FirstWindow's handler stays registered): the hall,
+    // once that is over.
+    private void Settle()
+    {
+        _h.Wait(2);
+        _h.Until(() => !SceneManager.Instance.startLoad && _h.Windows.Contains("CommunityWindow"));
+    }
+
     private void BackToHall(string window, string back)
     {
+        _h.Wait(2);
         if (_h.Windows.Contains(window)) _h.Click(back);
-        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        Settle();
     }
 
     [Fact]
@@ -87,13 +96,12 @@ public class ShopTests
     public void AnItemUsedFromItsTipIsGoneFromTheBag()
     {
         // The role holds two potions and nothing else of the items tab (the server's bag, told to the client).
-        _wallet.Bag.Clear();
+        foreach (int code in new System.Collections.Generic.List<int>(_wallet.Bag.Keys))
+            if (ItemDataManager.Instance.GetItem(code).Type != 0) _wallet.Bag.Remove(code);
         _wallet.Bag[Potion] = new PacketItemInfo { itemcode = Potion, itemcnt = 2, in_intime = true };
         Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
         _h.Until(() => BagDataManager.Instance.GetItemNum(Potion) == 2);
-        // (The userinfo's answer also takes the game into the hall again: FirstWindow's handler, see the report.)
-        _h.Wait(3);
-        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        Settle();
 
         Menu("BtnBag", "BagWindow");
         _h.Click(Bag + "FirstClassification/ToggleItems");
