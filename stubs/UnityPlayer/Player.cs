@@ -114,6 +114,7 @@ public static class Player
 		fade.duration = 1f;
 		start.AddComponent<GameStart>();
 		SingPrefabs.Register();
+		ShopPrefabs.Register();
 		TaskPrefabs.Register();
 	}
 
