@@ -2,7 +2,9 @@
 // tasks, the daily sign and the rankings. Kept per role (by usersn): the quests done and the points and chests taken
 // today, the days signed this month and the day of the last, the growth tasks claimed, the rankings looked at today
 // and the rewards given. A quest's progress is read from that state by the window its trace leads to (none: logged
-// in today; the sign window: signed today; a ranking: looked at one today); a growth task's from the days signed.
+// in today; the sign window: signed today; a ranking: looked at one today; the activities: took a tier today); a
+// growth task's from the days signed. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
+// activities (Activities.cs).
 // The quest, growtask, dailysign and config rows are the server's tables (Tables/<key>.json). Rankings list every
 // role of the server in the server's order (level, then who came first).
 using System;
@@ -62,7 +64,7 @@ namespace GameServer
 		}
 
 		/// <summary>The quest's progress, from what the server holds of the role today.</summary>
-		private static int Progress(TaskData data, QuestInfo quest)
+		private static int Progress(Session session, TaskData data, QuestInfo quest)
 		{
 			TraceWindowType trace = (TraceWindowType)quest.traceid;
 			if (trace == TraceWindowType.NONE)
@@ -76,6 +78,10 @@ namespace GameServer
 			if (trace >= TraceWindowType.Ranking_Window && trace <= TraceWindowType.RankLevel)
 			{
 				return data.SawRanking ? 1 : 0;
+			}
+			if (trace == TraceWindowType.ACTIVITY_WINDOW)
+			{
+				return Activities.Of(session.State, session.Account.Usersn).LastGot == DateTime.Today ? 1 : 0;
 			}
 			return 0;
 		}
@@ -101,7 +107,7 @@ namespace GameServer
 						{
 							QuestProcessInfo info = new QuestProcessInfo();
 							info.id = quest.id;
-							info.process = Progress(data, quest);
+							info.process = Progress(session, data, quest);
 							res.process_info.Add(info);
 						}
 					}
@@ -116,7 +122,7 @@ namespace GameServer
 					res.questid = req.questid;
 					res.res = Refused;
 					QuestInfo quest = Rows<QuestInfo>("quest").Find(q => q.id == req.questid);
-					if (quest != null && !data.Done.Contains(quest.id) && Progress(data, quest) >= quest.val1)
+					if (quest != null && !data.Done.Contains(quest.id) && Progress(session, data, quest) >= quest.val1)
 					{
 						data.Done.Add(quest.id);
 						data.Points += quest.pointreward;
@@ -203,7 +209,7 @@ namespace GameServer
 					return Ranking(session.State, acc, req.type);
 				}
 			}
-			return null;
+			return Activities.Build(session, id2, body);
 		}
 
 		/// <summary>The days signed this month: a sign of an earlier month counts none.</summary>
@@ -227,7 +233,7 @@ namespace GameServer
 			return 0;
 		}
 
-		/// <summary>The reward for the role's gender, kept with the role's rewards.</summary>
+		/// <summary>The reward for the role's gender, kept with the role's rewards and put into its money or bag.</summary>
 		private static void Give(Session session, TaskData data, int male, int female, int count)
 		{
 			RoleState role = Roles.Of(session.State, session.Account.Usersn);
@@ -235,7 +241,35 @@ namespace GameServer
 			if (item != 0)
 			{
 				data.Rewards.Add(new KeyValuePair<int, int>(item, count));
+				Give(session, item, count);
 			}
+		}
+
+		/// <summary>An item into the role's wallet (Shop.cs): 700000 its diamonds, 700001 its gold (as the client reads
+		/// them), any other the bag's count; the client told of the change (GAME_UPDATE_BAG).</summary>
+		public static void Give(Session session, int item, int count)
+		{
+			Wallet w = Shop.Of(session.State, session.Account.Usersn);
+			if (item == 700000)
+			{
+				w.Diamond += count;
+			}
+			else if (item == 700001)
+			{
+				w.Gold += count;
+			}
+			else
+			{
+				PacketItemInfo held;
+				if (!w.Bag.TryGetValue(item, out held))
+				{
+					w.Bag[item] = held = new PacketItemInfo();
+					held.itemcode = item;
+					held.in_intime = true;
+				}
+				held.itemcnt += count;
+			}
+			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
 		}
 
 		/// <summary>Every role of the server in the server's order: the higher level first, then who came first;

@@ -55,11 +55,13 @@ public class TaskTests
         OpenDailyTasks();
         string login = Task + "DailyTaskBoard/DragablePanel/Grid/71001";
         Assert.Equal("1/1", PlayerInput.Lookup(login + "/background/Progress/LabProgress").GetComponent<UILabel>().text);
+        int gold = RoleManager.Instance.SelfData.Gold;
         _h.Click(login + "/background/btnGetTaskReward");
-        // The list comes again with the quest taken and the points it gave.
+        // The list comes again with the quest taken and the points it gave; its gold is the role's.
         _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/CurJiFen/LabJiFen").GetComponent<UILabel>().text == "30");
         Assert.Equal(new List<int> { 71001 }, Mine.Done);
         Assert.Equal(new[] { new KeyValuePair<int, int>(700001, 200) }, Mine.Rewards.FindAll(r => r.Value == 200));
+        _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 200);
         BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
@@ -148,6 +150,6 @@ public class TaskTests
         CS_PacketQuestInfoRes info = p.Ask<CS_PacketQuestInfoRes>(new CS_PacketQuestInfoReq(), PacketID2.QUEST_INFO);
         Assert.Equal(new List<int> { 71001, 71003 }, info.done_id);
         Assert.Equal(70, info.activitypoint);
-        Assert.Equal(71002, Assert.Single(info.process_info).id);
+        Assert.Equal(new List<int> { 71002, 71004 }, info.process_info.ConvertAll(q => q.id));
     }
 }
