@@ -28,6 +28,11 @@ public class TaskTests
         get { lock (_h.Server) return Tasks.Of(_h.Server, RoleManager.Instance.SelfData.ID); }
     }
 
+    private int Gold
+    {
+        get { lock (_h.Server) return Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID).Gold; }
+    }
+
     private void OpenDailyTasks()
     {
         _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
@@ -55,12 +60,13 @@ public class TaskTests
         OpenDailyTasks();
         string login = Task + "DailyTaskBoard/DragablePanel/Grid/71001";
         Assert.Equal("1/1", PlayerInput.Lookup(login + "/background/Progress/LabProgress").GetComponent<UILabel>().text);
-        int gold = RoleManager.Instance.SelfData.Gold;
+        int gold = Gold;
         _h.Click(login + "/background/btnGetTaskReward");
         // The list comes again with the quest taken and the points it gave; its gold is the role's.
         _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/CurJiFen/LabJiFen").GetComponent<UILabel>().text == "30");
         Assert.Equal(new List<int> { 71001 }, Mine.Done);
         Assert.Equal(new[] { new KeyValuePair<int, int>(700001, 200) }, Mine.Rewards.FindAll(r => r.Value == 200));
+        Assert.Equal(gold + 200, Gold);
         _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 200);
         BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
@@ -92,6 +98,46 @@ public class TaskTests
         _h.Until(() => PlayerInput.Lookup(Rank + "Title/LabMyRankLv").GetComponent<UILabel>().text == mine.ToString());
         Assert.True(mine < server.myrank);
         BackToHall("NormalUI/RankingWindow/Mask/TopLeft/ButtonBack", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    [Fact]
+    public void ActivityTierTakenFromTheTaskTrace()
+    {
+        const string Board = "NormalUI/ActivityNewWindow/Mask/BoardRight/BoardOnLine/DragablePanel/Grid/";
+        OpenDailyTasks();
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71004/background/btnGetTaskReward");
+        string entry = "NormalUI/ActivityNewWindow/Mask/BoardLeft/DragablePanel/Grid/2001";
+        _h.Until(() => PlayerInput.Lookup(entry) != null);
+        // The list's first entry is on without its board; a tap turns it off, the next shows the level activity.
+        _h.Click(entry);
+        _h.Click(entry);
+        _h.Until(() => PlayerInput.Lookup(Board + "1/BtnGet") != null);
+        Assert.NotNull(PlayerInput.Lookup(Board + "2/BtnGoto"));
+        int gold = Gold;
+        _h.Click(Board + "1/BtnGet");
+        _h.Until(() => PlayerInput.Lookup(Board + "1/SprFinish") != null);
+        lock (_h.Server) Assert.Equal(1, Activities.Of(_h.Server, RoleManager.Instance.SelfData.ID).GotMask[2001]);
+        Assert.Equal(gold + 500, Gold);
+        _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 500);
+        BackToHall("NormalUI/ActivityNewWindow/Mask/TopLeft/Return", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    [Fact]
+    public void ActivityTiersAreTakenOnceAndAtTheirGoal()
+    {
+        Peer p = new Peer(new State(), "actp");
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71004 }, PacketID2.QUEST_GET).res);
+        // Level 1: the second tier (level 5) is refused, the first taken once.
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 2 }, PacketID2.GAME_ACTIVITY_GET).res);
+        CS_PacketActivityGetRes got = p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 1 }, PacketID2.GAME_ACTIVITY_GET);
+        Assert.Equal(ret_error_code.SUCCEED, got.res);
+        Assert.Equal(1, got.gotmask);
+        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 1 }, PacketID2.GAME_ACTIVITY_GET).res);
+        Activity_Process process = Assert.Single(p.Ask<CS_PacketActivityInfoRes>(new CS_PacketActivityInfoReq(), PacketID2.GAME_ACTIVITY_INFO).activityprocess);
+        Assert.Equal(1, process.gotmask);
+        Assert.Equal(1, process.process);
+        // The day's activity quest is done now.
+        Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71004 }, PacketID2.QUEST_GET).res);
     }
 
     // A player on the server stand-in through a session of its own: registered, logged in, its role made.
