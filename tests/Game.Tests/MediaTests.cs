@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+// Issue 24's jobs: the guide, GM, photos and videos, uploads and shares, reconnecting. They run in the order of
+// their names: the relogin resets the game (its guide too), so it goes last.
+[Collection("Start")]
+[TestCaseOrderer("ByName", "Game.Tests")]
+public class MediaTests
+{
+    private readonly StartHarness _game;
+
+    public MediaTests(StartHarness game)
+    {
+        _game = game;
+        _game.EnterHall("media");
+    }
+
+    [Fact]
+    public void A_TheGuideGoesOnAsThePlayerDoesItsStepsAndTheServerKeepsItDone()
+    {
+        // (The menu may be left open by a test before; the hall's scene may be still loading.)
+        BELROREN.UIManager.CloseWindow("HallMenuWindow");
+        _game.Wait(1);
+        _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        // The first time the menu opens the guide offers its walk-through.
+        _game.Until(() => _game.Windows.Contains("GuideStartWindow"));
+        _game.Click("NormalUI/GuideStartWindow/Mask/BtnStart");
+        _game.Until(() => _game.Windows.Contains("GuideWindow"));
+        Assert.Equal("The menu holds your shop, tasks, friends, bag and settings.", GameObject.Find("NormalUI/GuideWindow/Mask/Content").GetComponent<UILabel>().text);
+        _game.Click("NormalUI/GuideWindow/Mask");
+        _game.Until(() => _game.Windows.Contains("Guide2Window"));
+        Assert.True(Singleton<GuideManager>.Instance.IsGuiding);
+
+        // The finger's step is done by tapping what it points at.
+        _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSys");
+        GameServer.Account self = _game.Server.Accounts.Values.First(a => a.Nick == RoleManager.Instance.SelfData.Name);
+        _game.Until(() => self.Intros.Contains(1));
+        Assert.False(Singleton<GuideManager>.Instance.IsGuiding);
+        Assert.DoesNotContain("Guide2Window", _game.Windows);
+        _game.Click("NormalUI/SysSet/Mask/BtnClose");
+    }
+
+    // The web services' stand-in, once for the tests, at the customer service's address of the game's settings.
+    private static readonly string Web = StartWeb();
+
+    private static string StartWeb()
+    {
+        System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        free.Start();
+        string root = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+        free.Stop();
+        GameServer.Web.Start(root);
+        GameServer.Web.State = null;
+        return root;
+    }
+
+    [Fact]
+    public void B_AQuestionToTheCustomerServiceIsAnsweredAndTheAnswerRated()
+    {
+        Singleton<ClientConfigs>.Instance.gamemsgurl = Web + "gm/";
+        BELROREN.UIManager.CloseWindow("HallMenuWindow");
+        _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _game.Until(() => _game.Windows.Contains("HallMenuWindow"));
+        _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSys");
+        _game.Until(() => _game.Windows.Contains("SysSet"));
+        _game.Click("NormalUI/SysSet/Mask/BtnGM");
+        _game.Until(() => _game.Windows.Contains("GMWindow"));
+        // The window asks for the player's questions first (its list, gmDatas); with none, one may be asked.
+        System.Reflection.FieldInfo list = typeof(GMWindow).GetField("gmDatas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        _game.Until(() => list.GetValue(BELROREN.UIManager.GetWindow("GMWindow")) != null);
+        // An empty question is refused before it leaves (its label turns red).
+        int before = GameServer.Web.Records.Count;
+        _game.Click("NormalUI/GMWindow/Ask/ButtonOK");
+        Assert.Equal(Color.red, GameObject.Find("NormalUI/GMWindow/Ask/LabelInfo").GetComponent<UILabel>().color);
+        _game.Wait(0.5f);
+        Assert.Equal(before, GameServer.Web.Records.Count);
+        _game.Type("NormalUI/GMWindow/Ask/InputInfo", "My dress is gone");
+        _game.Click("NormalUI/GMWindow/Ask/ButtonOK");
+        string uid = RoleManager.Instance.SelfData.ID.ToString();
+        _game.Until(() => ((GMGetUserRecords)list.GetValue(BELROREN.UIManager.GetWindow("GMWindow"))).userRecordList.Count > 0);
+        Assert.Contains(GameServer.Web.Records, r => r.Uid == uid && r.Content == "My dress is gone");
+
+        _game.Click("NormalUI/GMWindow/ToggleAnswer");
+        Assert.Equal("My dress is gone", GameObject.Find("NormalUI/GMWindow/Answer/LabelQuestion").GetComponent<UILabel>().text);
+        Assert.Contains("we have your question (My dress is gone)", GameObject.Find("NormalUI/GMWindow/Answer/LabelReply").GetComponent<UILabel>().text);
+
+        // An answer not rated yet is rated before the window closes.
+        _game.Click("NormalUI/GMWindow/ButtonClose");
+        Assert.Contains("GMWindow", _game.Windows);
+        _game.Click("NormalUI/GMWindow/PingJia/Star5");
+        Assert.DoesNotContain("GMWindow", _game.Windows);
+        _game.Click("NormalUI/SysSet/Mask/BtnClose");
+    }
+
+    [Fact]
+    public void C_APhotoUploadedReachesTheMediaServerAndIsKeptForTheRole()
+    {
+        // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up).
+        GameServer.Web.State = _game.Server;
+        Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
+        _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web + "upload.php");
+
+        // The device's picker is the platform's: its answer comes to the window by name (MobileMessageAcceptor).
+        string photo = System.IO.Path.Combine(Application.persistentDataPath, "picked.jpg");
+        byte[] bytes = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 };
+        System.IO.File.WriteAllBytes(photo, bytes);
+        BELROREN.UIManager.OpenWindow("UploadPhotoWindow");
+        ((UploadPhotoWindow)BELROREN.UIManager.GetWindow("UploadPhotoWindow")).GetPhotoPath(photo);
+        _game.Click("NormalUI/UploadPhotoWindow/Mask/Board/BtnUpload");
+        _game.Until(() => !_game.Windows.Contains("UploadPhotoWindow"));
+
+        List<BELROREN.MEDIA_INFO> mine = GameServer.Media.Of(_game.Server, RoleManager.Instance.SelfData.ID);
+        Assert.Single(mine);
+        Assert.Equal(bytes, GameServer.Web.Files[new System.Uri(mine[0].url).AbsolutePath]);
+    }
+
+    [Fact]
+    public void D_APictureSharedReachesTheShareServer()
+    {
+        Singleton<ClientConfigs>.Instance.shareUrl = Web + "share.php";
+        string picture = System.IO.Path.Combine(Application.persistentDataPath, "Screenshot.jpg");
+        byte[] bytes = { 0xFF, 0xD8, 0xFF, 0xE0, 9, 8, 7 };
+        System.IO.File.WriteAllBytes(picture, bytes);
+        ImageShareTool.getInstance().StartWork(picture, url => { });
+        _game.Until(() => GameServer.Web.Files.Any(f => f.Key.StartsWith("/share/") && f.Value.SequenceEqual(bytes)));
+    }
+
+    [Fact]
+    public void Z_ADroppedConnectionIsFoundAndTheGameLogsInAgain()
+    {
+        Singleton<Client>.Instance._tcpClient.Close();
+        // The game looks every 5 seconds once in the game.
+        _game.Until(() => _game.Windows.Contains("ReconnectServerWindow"));
+        _game.Click("NormalUI/ReconnectServerWindow/Mask/Background/OK");
+        _game.Until(() => _game.Windows.Contains("LoginWindow"));
+        _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
+        // The server is chosen once its list has come (its name shown).
+        _game.Until(() => _game.Windows.Contains("FirstWindow") && GameObject.Find("NormalUI/FirstWindow/Mask/Right/Server/Label_Server").GetComponent<UILabel>().text != "");
+        _game.Click("NormalUI/FirstWindow/Mask/Right/Button_Start");
+        _game.Until(() => _game.Windows.Contains("CommunityWindow"));
+        Assert.True(Singleton<Client>.Instance._tcpClient.Connected);
+        Assert.False(string.IsNullOrEmpty(RoleManager.Instance.SelfData.Name));
+    }
+}
+
+public class ByName : ITestCaseOrderer
+{
+    public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+    {
+        return testCases.OrderBy(t => t.TestMethod.Method.Name);
+    }
+}
