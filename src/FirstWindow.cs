@@ -218,6 +218,9 @@ public class FirstWindow : UIWindow
     void GetSelfUserInfoRes(MemoryStream ms)
     {
         Singleton<GameNetHandler>.Instance.EnterToLobby(true);
+        // The game is entered: the window goes with its handlers (made anew at the next login), so a later userinfo
+        // (after a change of the bag) does not enter the lobby again.
+        UIManager.CloseWindow(UINames.FirstWindow.ToString(), true);
     }
 
     public void ChooseServer(params object[] ob)
