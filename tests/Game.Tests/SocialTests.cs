@@ -201,6 +201,7 @@ public class SocialTests
         _h.Until(() => BagDataManager.Instance.GetItemNum(100008) == cards + 2);
         Assert.Empty(EmailManager.Ins.PacketNoteList);
         Assert.Empty(GameServer.Mail.Of(_h.Server, me));
+        _h.Click("NormalUI/Email/Close");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 }
