@@ -7800,6 +7800,13 @@ namespace BELROREN
 			get { return this._type; }
 			set { this._type = value; }
 		}
+		private int _itemcode;
+		[ProtoMember(9, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		public int itemcode
+		{
+			get { return this._itemcode; }
+			set { this._itemcode = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -7924,6 +7931,13 @@ namespace BELROREN
 		{
 			get { return this._mcash; }
 			set { this._mcash = value; }
+		}
+		private int _evol;
+		[ProtoMember(7, IsRequired=false, Name=@"evol", DataFormat=DataFormat.TwosComplement)]
+		public int evol
+		{
+			get { return this._evol; }
+			set { this._evol = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
