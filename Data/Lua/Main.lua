@@ -36,6 +36,18 @@ function LoadConfigFromBuffer(buffer, configname, list, filetype)
 	end
 	local config = { type = t, rows = {}, file = filetype }
 	local stream = MemoryStream(buffer)
+	if t.IsPrimitive then
+		-- A table of numbers (a level list) is one repeated field, not a message a row.
+		local values = Model:Deserialize(stream, nil, LuaCallCSharp.GetType("System.Collections.Generic.List`1[" .. t.FullName .. "]"))
+		for i = 0, values.Count - 1 do
+			config.rows[#config.rows + 1] = values[i]
+			if list ~= nil then
+				list:Add(values[i])
+			end
+		end
+		configs[configname] = config
+		return config.rows
+	end
 	local row = Model:DeserializeWithLengthPrefix(stream, nil, t, Base128, 1)
 	while row ~= nil do
 		config.rows[#config.rows + 1] = row

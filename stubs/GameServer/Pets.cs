@@ -4,7 +4,9 @@
 // (ITEM_PET_FEED); a game's experience goes to the equipped pet (Exp), which levels at the petlevellist threshold up to
 // the maxlevel of its highest star form (petinfo: the item code's last digit is the star); a star up (ITEM_PET_EVOL)
 // takes petstarup's costs from the money and bag once the pet reached that level, and the form shown
-// (ITEM_PET_CHANGE_EVOL) is any star it reached.
+// (ITEM_PET_CHANGE_EVOL) is any star it reached. The bag's change is not told (GAME_UPDATE_BAG): the client's answer to
+// it, its userinfo, re-enters the hall through FirstWindow's handler, which closes the pet window; the pet window
+// shows the counts of the answers.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -95,15 +97,9 @@ namespace GameServer
 			}
 		}
 
-		private static void BagChanged(Session session)
-		{
-			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
-		}
-
 		/// <summary>The pet items of the bag whose kind the role has no pet of become its pets.</summary>
-		private static bool Hatch(Wallet w, Pen pen)
+		private static void Hatch(Wallet w, Pen pen)
 		{
-			bool hatched = false;
 			foreach (int code in w.Bag.Keys.ToList())
 			{
 				ItemDetail row;
@@ -119,9 +115,7 @@ namespace GameServer
 				pet.level = 1;
 				pet.feed = NewFeed;
 				pen.Pets.Add(pet);
-				hatched = true;
 			}
-			return hatched;
 		}
 
 		public static object Build(Session session, PacketID2 id2, byte[] body)
@@ -138,10 +132,7 @@ namespace GameServer
 			{
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
-					if (Hatch(w, pen))
-					{
-						BagChanged(session);
-					}
+					Hatch(w, pen);
 					info.petinfo.AddRange(pen.Pets);
 					return info;
 				case PacketID2.ITEM_PET_FEED:
@@ -157,7 +148,6 @@ namespace GameServer
 						Take(w, feed.itemcode, feed.itemcnt);
 						pet.feed = Math.Min(100, pet.feed + food.value * feed.itemcnt);
 						fed.res = ret_error_code.SUCCEED;
-						BagChanged(session);
 					}
 					fed.itemcnt = Held(w, feed.itemcode);
 					fed.feed = pet != null ? pet.feed : 0;
@@ -186,7 +176,6 @@ namespace GameServer
 					if (pet != null && StarUp(w, pet))
 					{
 						evolved.res = ret_error_code.SUCCEED;
-						BagChanged(session);
 					}
 					evolved.evol = pet != null ? pet.maxevol : 0;
 					return evolved;

@@ -1,0 +1,119 @@
+using System.Linq;
+using BELROREN;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+// Pets from the hall: the lobby menu's pet button opens the pet window, which shows the pets the server hatched from
+// the pet items of the bag; a food fed raises the mood by its value, a game's experience levels the equipped pet at
+// the petlevellist threshold up to its star's cap, and a star up (its petstarup cost paid) raises the cap.
+[Collection("Start")]
+public class PetTests
+{
+	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201;   // Biscuit: mood +10
+	private const string Board = "NormalUI/PetWindow/Mask/Board/";
+	private readonly StartHarness _h;
+	private readonly Account _account;
+	private readonly Wallet _wallet;
+
+	public PetTests(StartHarness h)
+	{
+		_h = h;
+		_h.EnterHall("petowner");
+		_account = _h.Server.Accounts.Values.First(a => a.Usersn == RoleManager.Instance.UID);
+		_wallet = Shop.Of(_h.Server, _account.Usersn);
+		// Each test starts with a new puppy (as bought in the shop) and two biscuits.
+		Pets.Of(_account).Pets.Clear();
+		Give(Puppy, 1);
+		Give(Biscuit, 2);
+	}
+
+	private void Give(int itemcode, int count)
+	{
+		_wallet.Bag[itemcode] = new PacketItemInfo { itemcode = itemcode, itemcnt = count, in_intime = true };
+	}
+
+	private static string Text(string path)
+	{
+		return GameObject.Find(Board + path).GetComponent<UILabel>().text;
+	}
+
+	private void OpenPets()
+	{
+		_h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+		_h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+		_h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnPet");
+		_h.Until(() => _h.Windows.Contains("PetWindow") && PetManager.Instance.pets.Count == 1 && _h.Windows.Contains("PetAvatarBoardWindow"));
+		_h.Wait(0.2f);
+	}
+
+	private void ClosePets()
+	{
+		_h.Click(Board + "TopLeft/btn_close");
+		_h.Until(() => !_h.Windows.Contains("PetWindow"));
+	}
+
+	[Fact]
+	public void AFedPetGainsWhatTheFoodGivesAndLevelsAtTheTablesThreshold()
+	{
+		OpenPets();
+		Assert.Equal("30/100", Text("Right/Feed/Information/lab_feed_degree"));
+		Assert.False(_wallet.Bag.ContainsKey(Puppy));
+
+		_h.Click(Board + "Right/Feed/food_view/food_0");
+		_h.Until(() => Text("Right/Feed/Information/lab_feed_degree") == "40/100");
+		Assert.Equal("1", Text("Right/Feed/food_view/food_0/lab_count"));
+		Assert.Equal(1, _wallet.Bag[Biscuit].itemcnt);
+
+		// Equipped, the pet takes a game's experience: 120 passes level 1's 100.
+		_h.Click(Board + "Left/btn_equip");
+		_h.Until(() => PetManager.Instance.currentPet != null);
+		ClosePets();
+		Pets.Exp(_account, 120);
+		OpenPets();
+		Assert.Equal("2/5", Text("Right/Feed/Information/lab_level"));
+		Assert.Equal("20/150", Text("Right/Feed/Information/pet_exp/lab_exp"));
+		Assert.True(PetManager.Instance.isLevelUp);
+		ClosePets();
+	}
+
+	[Fact]
+	public void FoodThePetCantEatOrDoesntHoldIsRefusedAndTheLevelStopsAtItsStarsCapUntilAStarUp()
+	{
+		OpenPets();
+		PetInfo pet = PetManager.Instance.pets[0];
+		// A horn is no food; three biscuits are more than the bag holds: the mood stays.
+		Give(Horn, 1);
+		foreach (int[] food in new[] { new[] { Horn, 1 }, new[] { Biscuit, 3 } })
+		{
+			Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketPetFeedReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_PET_FEED, petuid = pet.id, itemcode = food[0], itemcnt = food[1] });
+		}
+		_h.Wait(1);
+		Assert.Equal(30, pet.feed);
+		Assert.Equal("30/100", Text("Right/Feed/Information/lab_feed_degree"));
+		Assert.Equal(2, _wallet.Bag[Biscuit].itemcnt);
+
+		// Far more experience than star 1's cap of level 5 needs: level 5, its bar full.
+		_h.Click(Board + "Left/btn_equip");
+		_h.Until(() => PetManager.Instance.currentPet != null);
+		ClosePets();
+		Pets.Exp(_account, 5000);
+		OpenPets();
+		Assert.Equal("5/5", Text("Right/Feed/Information/lab_level"));
+		Assert.Equal("330/330", Text("Right/Feed/Information/pet_exp/lab_exp"));
+
+		// The star up costs 500 gold and a star stone: refused without the stone, then paid; the pet's form
+		// becomes star 2's, whose cap is 10.
+		_wallet.Gold = 3000;
+		_h.Click(Board + "Right/Upgrade/btn_upgrade");
+		_h.Wait(1);
+		Assert.Equal(1, PetManager.Instance.pets[0].maxevol);
+		Give(StarStone, 1);
+		_h.Click(Board + "Right/Upgrade/btn_upgrade");
+		_h.Until(() => Text("Right/Feed/Information/lab_level") == "5/10");
+		Assert.Equal(500012, PetManager.Instance.pets[0].itemcode);
+		Assert.Equal(2500, _wallet.Gold);
+		Assert.False(_wallet.Bag.ContainsKey(StarStone));
+		ClosePets();
+	}
+}
