@@ -209,7 +209,9 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no quest progress or song stars yet: these lists stay empty (friends: Social.cs, pets: Pets.cs).
+				// The role has no baby, quest progress or song stars yet: these lists stay empty (friends: Social.cs, pets: Pets.cs).
+				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
+					return New("CS_PacketBabyInfoRes");
 				case PacketID2.QUEST_INFO:
 					return New("CS_PacketQuestInfoRes");
 				case PacketID2.GAME_GROWTASK_INFO:
