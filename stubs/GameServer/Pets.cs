@@ -6,7 +6,7 @@
 // takes petstarup's costs from the money and bag once the pet reached that level, and the form shown
 // (ITEM_PET_CHANGE_EVOL) is any star it reached. The bag's change is not told (GAME_UPDATE_BAG): the client's answer to
 // it, its userinfo, re-enters the hall through FirstWindow's handler, which closes the pet window; the pet window
-// shows the counts of the answers.
+// shows the counts of the answers. A ride or throne item of the bag is put in use (ITEM_EQUIP).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,7 +28,7 @@ namespace GameServer
 	{
 		// Not SUCCESS: no such pet, food the pet can't eat or doesn't hold, a star not reached (ret_error_code names none).
 		private const ret_error_code Refused = ret_error_code.NONE;
-		private const int PetType = 15, FoodType = 1, FoodSubType = 324;
+		private const int PetType = 15, FoodType = 1, FoodSubType = 324, MountType = 13;
 		// A new pet's mood, below the 40 at which the pet window shows it content.
 		private const int NewFeed = 30;
 		private static readonly ConditionalWeakTable<Account, Pen> s_Pens = new ConditionalWeakTable<Account, Pen>();
@@ -194,6 +194,32 @@ namespace GameServer
 					}
 					changed.itemcode = pet != null ? pet.itemcode : 0;
 					return changed;
+				case PacketID2.ITEM_EQUIP:
+					// A ride or a throne (bigtype 13) of the bag is in use or not, one of its small type at a time; the
+					// userinfo's items tell the role's mount (RoleData).
+					CS_PacketItemEquipReq ride = Serializer.Deserialize<CS_PacketItemEquipReq>(new MemoryStream(body));
+					ItemDetail row;
+					if (!s_Items.Value.TryGetValue(ride.itemcode, out row) || (int)row.bigtype != MountType)
+					{
+						return null;
+					}
+					CS_PacketItemEquipRes rode = new CS_PacketItemEquipRes();
+					rode.itemcode = ride.itemcode;
+					rode.inuse = ride.inuse;
+					rode.res = Refused;
+					if (w.Bag.ContainsKey(ride.itemcode))
+					{
+						foreach (PacketItemInfo item in w.Bag.Values)
+						{
+							ItemDetail other;
+							if (s_Items.Value.TryGetValue(item.itemcode, out other) && (int)other.bigtype == MountType && other.smalltype == row.smalltype)
+							{
+								item.inuse = ride.inuse && item.itemcode == ride.itemcode;
+							}
+						}
+						rode.res = ret_error_code.SUCCEED;
+					}
+					return rode;
 				case PacketID2.ITEM_PET_RENAME:
 					CS_PacketPetRenameReq rename = Serializer.Deserialize<CS_PacketPetRenameReq>(new MemoryStream(body));
 					CS_PacketPetRenameRes renamed = new CS_PacketPetRenameRes();

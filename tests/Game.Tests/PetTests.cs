@@ -10,7 +10,7 @@ using Xunit;
 [Collection("Start")]
 public class PetTests
 {
-	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201;   // Biscuit: mood +10
+	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001;   // Biscuit: mood +10
 	private const string Board = "NormalUI/PetWindow/Mask/Board/";
 	private readonly StartHarness _h;
 	private readonly Account _account;
@@ -115,5 +115,29 @@ public class PetTests
 		Assert.Equal(2500, _wallet.Gold);
 		Assert.False(_wallet.Bag.ContainsKey(StarStone));
 		ClosePets();
+	}
+
+	[Fact]
+	public void AMountRiddenShowsOnTheRole()
+	{
+		// The scooter as the shop's purchase leaves it, then put in use as the bag's slot does (BagItem.OnUse: the
+		// bag window's list shows no slots yet, issue 21); the userinfo that follows tells the role its mount.
+		Give(Scooter, 1);
+		_wallet.Bag[Scooter].expireddate = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 7 * 86400;
+		Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketItemEquipReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_EQUIP, itemcode = Scooter, inuse = true });
+		_h.Until(() => _wallet.Bag[Scooter].inuse);
+		// Its answer enters the hall again (FirstWindow's handler): the hall's scene loads anew.
+		Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+		_h.Until(() => RoleManager.Instance.SelfData.MountID == Scooter);
+		_h.Wait(2);
+		// The bag's role board shows the role as it is: on its scooter.
+		_h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+		_h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+		_h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnBag");
+		_h.Until(() => _h.Windows.Contains("BagWindow") && RoleManager.Instance.Extra != null);
+		Assert.Equal(Scooter, RoleManager.Instance.Extra.MountID);
+		Assert.Equal(RoleManager.Instance.Extra.transform, RoleManager.Instance.Extra.GetComponentInChildren<Mount>().transform.parent);
+		_h.Click("NormalUI/BagWindow/Mask/TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 }
