@@ -495,6 +495,13 @@ namespace BELROREN
 			get { return this._time; }
 			set { this._time = value; }
 		}
+		private int _id;
+		[ProtoMember(14, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{
@@ -570,6 +577,13 @@ namespace BELROREN
 		{
 			get { return this._happy; }
 			set { this._happy = value; }
+		}
+		private int _level;
+		[ProtoMember(5, IsRequired=false, Name=@"level", DataFormat=DataFormat.TwosComplement)]
+		public int level
+		{
+			get { return this._level; }
+			set { this._level = value; }
 		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
