@@ -36,10 +36,10 @@ function LoadConfigFromBuffer(buffer, configname, list, filetype)
 	end
 	local config = { type = t, rows = {}, file = filetype }
 	local stream = MemoryStream(buffer)
+	-- A table of plain values (List<int>) is its values as repeated field 1, not rows with a length each.
 	if t.IsPrimitive then
-		-- A table of numbers (a level list) is one repeated field, not a message a row.
-		local values = Model:Deserialize(stream, nil, LuaCallCSharp.GetType("System.Collections.Generic.List`1[" .. t.FullName .. "]"))
-		for i = 0, values.Count - 1 do
+		local values = Model:Deserialize(stream, nil, t:MakeArrayType())
+		for i = 0, values.Length - 1 do
 			config.rows[#config.rows + 1] = values[i]
 			if list ~= nil then
 				list:Add(values[i])
