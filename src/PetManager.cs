@@ -118,7 +118,7 @@ public class PetManager
     {
         ms.Position = 0;
         CS_PacketPetEvolRes res = ProtoBuf.Serializer.Deserialize<CS_PacketPetEvolRes>(ms);
-        if (res.res == 0)//success
+        if (res.res == ret_error_code.SUCCEED)//success
         {
             // Assumes the pet is already in the list; an unknown petuid makes info null and the
             // next line throws.
@@ -170,7 +170,7 @@ public class PetManager
     {
         ms.Position = 0;
         CS_PacketPetFeedRes res = ProtoBuf.Serializer.Deserialize<CS_PacketPetFeedRes>(ms);
-        if (res.res == 0)//success
+        if (res.res == ret_error_code.SUCCEED)//success
         {
             Item itemInfo = ItemDataManager.Instance.GetItem(res.itemcode);
             PetInfo info = pets.Find(pet => pet.id == res.petuid);

@@ -213,6 +213,7 @@ namespace GameServer
 				r.bonus_gcash = r.bonus_exp;
 				purse[0] += r.base_exp + r.bonus_exp;
 				purse[1] += r.base_gcash + r.bonus_gcash;
+				Pets.Exp(accounts[r], r.base_exp + r.bonus_exp);
 			}
 			return records;
 		}

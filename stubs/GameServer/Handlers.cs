@@ -212,9 +212,7 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no pet, achievement or song stars yet: these lists stay empty (friends: Social.cs; quests: Tasks.cs).
-				case PacketID2.ITEM_PET_INFO:
-					return New("CS_PacketPetInfoRes");
+				// The role has no baby, achievement or song stars yet: these lists stay empty (friends: Social.cs; quests: Tasks.cs; pets: Pets.cs).
 				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
 					return New("CS_PacketBabyInfoRes");
 				case PacketID2.QUEST_ACH_INFO:
@@ -232,7 +230,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Media.Build(this, id2, body) ?? Couple.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Media.Build(this, id2, body) ?? Couple.Build(this, id2, body) ?? Pets.Build(this, id2, body);
 			}
 		}
 	}

@@ -147,7 +147,7 @@ namespace GameServer
 					}
 					return modRes;
 				case PacketID2.ITEM_EQUIP:
-					// An item of the role's bag (Shop.cs) put on or taken off; one worn item a part: putting one on takes
+					// An item of the role's bag (Shop.cs) put on or taken off; one worn item (or ride, or throne) a part: putting one on takes
 					// off what the role wore there. An item not in the bag is refused.
 					CS_PacketItemEquipReq equipReq = Serializer.Deserialize<CS_PacketItemEquipReq>(new MemoryStream(body));
 					CS_PacketItemEquipRes equipRes = new CS_PacketItemEquipRes();
@@ -216,7 +216,7 @@ namespace GameServer
 		private static bool SamePart(int a, int b)
 		{
 			ItemDetail x, y;
-			return s_Items.Value.TryGetValue(a, out x) && s_Items.Value.TryGetValue(b, out y) && (int)x.bigtype == 0 && (int)y.bigtype == 0 && x.smalltype == y.smalltype;
+			return s_Items.Value.TryGetValue(a, out x) && s_Items.Value.TryGetValue(b, out y) && ((int)x.bigtype == 0 || (int)x.bigtype == 13) && x.bigtype == y.bigtype && x.smalltype == y.smalltype;
 		}
 
 		/// <summary>The account of that usersn; null when none.</summary>

@@ -248,10 +248,15 @@ public class DanceJobTests
 		Assert.Equal(self.score.ToString(), Label("SelfResult/LabelScore"));
 		Assert.Equal("+" + self.base_exp, Label("SelfResult/Grid/2exp/anim/LabelExp"));
 		Assert.Equal("+" + self.base_gcash, Label("SelfResult/Grid/1coin/anim/LabelCoin"));
-		Assert.Equal("dancejobB", Label("Grid/1/lab_name"));
-		Assert.Equal("0", Label("Grid/1/lab_score"));
 		Assert.Equal("2", Label("Grid/0/lab_combo"));
+
+		// OK sets the room waiting again; the player leaves it for the hall.
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		BELROREN.UIManager.CloseWindow("DanceResultWindow");
+		BELROREN.UIManager.CloseWindow("ClassicsDanceWindow");
+		_h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 }

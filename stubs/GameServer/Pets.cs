@@ -1,0 +1,243 @@
+// Stand-in for the game's server: pets. Keeps per role (by account) its pets (PetInfo); a pet item (bigtype 15) the
+// role holds in its bag (Shop's Wallet) whose kind (petinfo's type) it has no pet of becomes its pet when the pet list
+// is asked for (ITEM_PET_INFO). Pet food (smalltype 324) from the bag raises the pet's mood by the item's value
+// (ITEM_PET_FEED); a game's experience goes to the equipped pet (Exp), which levels at the petlevellist threshold up to
+// the maxlevel of its highest star form (petinfo: the item code's last digit is the star); a star up (ITEM_PET_EVOL)
+// takes petstarup's costs from the money and bag once the pet reached that level, and the form shown
+// (ITEM_PET_CHANGE_EVOL) is any star it reached. The bag's change is not told (GAME_UPDATE_BAG): the client's answer to
+// it, its userinfo, re-enters the hall through FirstWindow's handler, which closes the pet window; the pet window
+// shows the counts of the answers.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text.Json;
+using BELROREN;
+using ProtoBuf;
+
+namespace GameServer
+{
+	public class Pen
+	{
+		public List<PetInfo> Pets = new List<PetInfo>();
+		public uint NextId = 1;
+	}
+
+	public static class Pets
+	{
+		// Not SUCCESS: no such pet, food the pet can't eat or doesn't hold, a star not reached (ret_error_code names none).
+		private const ret_error_code Refused = ret_error_code.NONE;
+		private const int PetType = 15, FoodType = 1, FoodSubType = 324;
+		// A new pet's mood, below the 40 at which the pet window shows it content.
+		private const int NewFeed = 30;
+		private static readonly ConditionalWeakTable<Account, Pen> s_Pens = new ConditionalWeakTable<Account, Pen>();
+		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() => Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
+		private static readonly Lazy<Dictionary<int, PetDetail>> s_Details = new Lazy<Dictionary<int, PetDetail>>(() => Rows<PetDetail>("petinfo").ToDictionary(r => r.itemcode));
+		private static readonly Lazy<Dictionary<int, PetStarUp>> s_StarUps = new Lazy<Dictionary<int, PetStarUp>>(() => Rows<PetStarUp>("petstarup").ToDictionary(r => r.evol));
+		private static readonly Lazy<List<int>> s_Levels = new Lazy<List<int>>(() => Rows<int>("petlevellist"));
+
+		private static List<T> Rows<T>(string table)
+		{
+			JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true };
+			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", table + ".json")), json);
+		}
+
+		public static Pen Of(Account acc)
+		{
+			return s_Pens.GetOrCreateValue(acc);
+		}
+
+		/// <summary>Experience from a game to the role's equipped pet, levelling it at each threshold up to its cap.</summary>
+		public static void Exp(Account acc, int exp)
+		{
+			PetInfo pet = Of(acc).Pets.Find(p => p.equiped);
+			if (pet == null || exp <= 0)
+			{
+				return;
+			}
+			int cap = s_Details.Value[Form(pet, pet.maxevol)].maxlevel;
+			pet.exp += exp;
+			while (pet.level < cap && pet.level - 1 < s_Levels.Value.Count && pet.exp >= s_Levels.Value[pet.level - 1])
+			{
+				pet.exp -= s_Levels.Value[pet.level - 1];
+				pet.level++;
+			}
+			if (pet.level >= cap && pet.level - 1 < s_Levels.Value.Count)
+			{
+				pet.exp = Math.Min(pet.exp, s_Levels.Value[pet.level - 1]);
+			}
+		}
+
+		// The item code of the pet's form at that star.
+		private static int Form(PetInfo pet, int evol)
+		{
+			return pet.itemcode / 10 * 10 + evol;
+		}
+
+		private static int Kind(int itemcode)
+		{
+			PetDetail d;
+			return s_Details.Value.TryGetValue(itemcode, out d) ? d.type : -1;
+		}
+
+		private static int Held(Wallet w, int itemcode)
+		{
+			PacketItemInfo item;
+			return w.Bag.TryGetValue(itemcode, out item) ? item.itemcnt : 0;
+		}
+
+		private static void Take(Wallet w, int itemcode, int count)
+		{
+			PacketItemInfo item = w.Bag[itemcode];
+			item.itemcnt -= count;
+			if (item.itemcnt <= 0)
+			{
+				w.Bag.Remove(itemcode);
+			}
+		}
+
+		/// <summary>The pet items of the bag whose kind the role has no pet of become its pets.</summary>
+		private static void Hatch(Wallet w, Pen pen)
+		{
+			foreach (int code in w.Bag.Keys.ToList())
+			{
+				ItemDetail row;
+				if (!s_Items.Value.TryGetValue(code, out row) || (int)row.bigtype != PetType || Kind(code) < 0 || pen.Pets.Exists(p => Kind(p.itemcode) == Kind(code)))
+				{
+					continue;
+				}
+				Take(w, code, 1);
+				PetInfo pet = new PetInfo();
+				pet.id = pen.NextId++;
+				pet.itemcode = code;
+				pet.curevol = pet.maxevol = code % 10;
+				pet.level = 1;
+				pet.feed = NewFeed;
+				pen.Pets.Add(pet);
+			}
+		}
+
+		public static object Build(Session session, PacketID2 id2, byte[] body)
+		{
+			Account acc = session.Account;
+			if (acc == null)
+			{
+				return null;
+			}
+			Pen pen = Of(acc);
+			Wallet w = Shop.Of(session.State, acc.Usersn);
+			PetInfo pet;
+			switch (id2)
+			{
+				case PacketID2.ITEM_PET_INFO:
+					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
+					Hatch(w, pen);
+					info.petinfo.AddRange(pen.Pets);
+					return info;
+				case PacketID2.ITEM_PET_FEED:
+					CS_PacketPetFeedReq feed = Serializer.Deserialize<CS_PacketPetFeedReq>(new MemoryStream(body));
+					CS_PacketPetFeedRes fed = new CS_PacketPetFeedRes();
+					fed.petuid = feed.petuid;
+					fed.itemcode = feed.itemcode;
+					fed.res = Refused;
+					pet = pen.Pets.Find(p => p.id == feed.petuid);
+					ItemDetail food;
+					if (pet != null && feed.itemcnt > 0 && s_Items.Value.TryGetValue(feed.itemcode, out food) && (int)food.bigtype == FoodType && (int)food.smalltype == FoodSubType && Held(w, feed.itemcode) >= feed.itemcnt)
+					{
+						Take(w, feed.itemcode, feed.itemcnt);
+						pet.feed = Math.Min(100, pet.feed + food.value * feed.itemcnt);
+						fed.res = ret_error_code.SUCCEED;
+					}
+					fed.itemcnt = Held(w, feed.itemcode);
+					fed.feed = pet != null ? pet.feed : 0;
+					return fed;
+				case PacketID2.ITEM_PET_EQUIP:
+					CS_PacketPetEquipReq equip = Serializer.Deserialize<CS_PacketPetEquipReq>(new MemoryStream(body));
+					CS_PacketPetEquipRes equipped = new CS_PacketPetEquipRes();
+					equipped.petuid = equip.petuid;
+					equipped.equip = equip.equip;
+					equipped.res = Refused;
+					if (pen.Pets.Exists(p => p.id == equip.petuid))
+					{
+						foreach (PetInfo p in pen.Pets)
+						{
+							p.equiped = equip.equip && p.id == equip.petuid;
+						}
+						equipped.res = ret_error_code.SUCCEED;
+					}
+					return equipped;
+				case PacketID2.ITEM_PET_EVOL:
+					CS_PacketPetEvolReq evol = Serializer.Deserialize<CS_PacketPetEvolReq>(new MemoryStream(body));
+					CS_PacketPetEvolRes evolved = new CS_PacketPetEvolRes();
+					evolved.petuid = evol.petuid;
+					evolved.res = Refused;
+					pet = pen.Pets.Find(p => p.id == evol.petuid);
+					if (pet != null && StarUp(w, pet))
+					{
+						evolved.res = ret_error_code.SUCCEED;
+					}
+					evolved.evol = pet != null ? pet.maxevol : 0;
+					return evolved;
+				case PacketID2.ITEM_PET_CHANGE_EVOL:
+					CS_PacketPetChangeEvolReq change = Serializer.Deserialize<CS_PacketPetChangeEvolReq>(new MemoryStream(body));
+					CS_PacketPetChangeEvolRes changed = new CS_PacketPetChangeEvolRes();
+					changed.petuid = change.petuid;
+					changed.evol = change.evol;
+					changed.res = Refused;
+					pet = pen.Pets.Find(p => p.id == change.petuid);
+					if (pet != null && change.evol >= 1 && change.evol <= pet.maxevol && s_Details.Value.ContainsKey(Form(pet, change.evol)))
+					{
+						pet.curevol = change.evol;
+						pet.itemcode = Form(pet, change.evol);
+						changed.res = ret_error_code.SUCCESS;
+					}
+					changed.itemcode = pet != null ? pet.itemcode : 0;
+					return changed;
+				case PacketID2.ITEM_PET_RENAME:
+					CS_PacketPetRenameReq rename = Serializer.Deserialize<CS_PacketPetRenameReq>(new MemoryStream(body));
+					CS_PacketPetRenameRes renamed = new CS_PacketPetRenameRes();
+					renamed.petuid = rename.petuid;
+					renamed.res = Refused;
+					pet = pen.Pets.Find(p => p.id == (uint)rename.petuid);
+					if (pet != null && !string.IsNullOrWhiteSpace(rename.name))
+					{
+						pet.name = rename.name;
+						renamed.res = ret_error_code.SUCCESS;
+					}
+					renamed.name = pet != null ? pet.name : "";
+					return renamed;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The next star, when the table has a cost for the pet's star and a form above it, the pet reached the level cap
+		/// of its star, and the money and items of the cost are there: they are taken.
+		/// </summary>
+		private static bool StarUp(Wallet w, PetInfo pet)
+		{
+			PetStarUp cost;
+			if (!s_StarUps.Value.TryGetValue(pet.maxevol, out cost) || !s_Details.Value.ContainsKey(Form(pet, pet.maxevol + 1)) || pet.level < s_Details.Value[Form(pet, pet.maxevol)].maxlevel)
+			{
+				return false;
+			}
+			if (w.Gold < cost.gcash || w.Diamond < cost.mcash || (cost.itemcnt1 > 0 && Held(w, cost.itemcode1) < cost.itemcnt1) || (cost.itemcnt2 > 0 && Held(w, cost.itemcode2) < cost.itemcnt2))
+			{
+				return false;
+			}
+			w.Gold -= cost.gcash;
+			w.Diamond -= cost.mcash;
+			if (cost.itemcnt1 > 0)
+			{
+				Take(w, cost.itemcode1, cost.itemcnt1);
+			}
+			if (cost.itemcnt2 > 0)
+			{
+				Take(w, cost.itemcode2, cost.itemcnt2);
+			}
+			pet.maxevol++;
+			return true;
+		}
+	}
+}
