@@ -2,7 +2,8 @@
 // to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's rows
 // (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
 // the bag. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
-// the money and the bag (Fill).
+// the money and the bag (Fill). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
+// which goes to the platform SDK stand-in and is never paid.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,6 +22,10 @@ namespace GameServer
 		public int Diamond = 100;
 		public int BagLimit = 100;
 		public Dictionary<int, PacketItemInfo> Bag = new Dictionary<int, PacketItemInfo>();
+		// Recharge orders asked for (GAME_GET_CPORDERID), by order id to the recharge table's pid; the SDK stand-in never
+		// pays one, so the money recharged stays 0 and no pid is ever recharged.
+		public Dictionary<string, string> Orders = new Dictionary<string, string>();
+		public int Recharged;
 	}
 
 	public static class Shop
@@ -102,6 +107,18 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return used;
+				case PacketID2.GAME_RECHARGE_INFO:
+					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
+					info.recharge = w.Recharged;
+					return info;
+				case PacketID2.GAME_GET_CPORDERID:
+					CS_PacketCPOrderIDReq ask = Serializer.Deserialize<CS_PacketCPOrderIDReq>(new MemoryStream(body));
+					CS_PacketCPOrderIDRes order = new CS_PacketCPOrderIDRes();
+					order.pid = ask.pid;
+					order.cporderid = session.Account.Usersn + "-" + (w.Orders.Count + 1);
+					order.respcode = 0;
+					w.Orders[order.cporderid] = ask.pid;
+					return order;
 			}
 			return null;
 		}
