@@ -115,4 +115,32 @@ public class ShopTests
         Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "Shyness +5");
         BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
+
+    private static string Label(string path)
+    {
+        return PlayerInput.Lookup(path).GetComponent<UILabel>().text;
+    }
+
+    // The VIP button opens the VIP window on the role's level and the level table; its recharge panel's first item asks
+    // the server for an order, which goes to the platform SDK stand-in and is never paid: nothing recharged or given.
+    [Fact]
+    public void ARechargeFromTheVipWindowIsOrderedButStaysUnpaid()
+    {
+        const string Vip = "NormalUI/Vip/Mask/Board/";
+        int diamonds = _wallet.Diamond;
+        _h.Click("NormalUI/CommunityWindow/FunctionTR/BtnVip");
+        _h.Until(() => _h.Windows.Contains("Vip") && Label(Vip + "Information/lab_vip_level") == "VIP 0");
+        Assert.Equal("0/60", Label(Vip + "Information/bar_exp/lab_exp"));
+        Assert.Equal("VIP1", Label(Vip + "VipPanel/VipLevel/lab_desc_level"));
+        Assert.Equal("Gold pen and more guild contribution.", Label(Vip + "VipPanel/vip_list/Twn/table_2/vip_0/lab_desc"));
+
+        _h.Click(Vip + "VipPanel/btn_recharge");
+        _h.Click(Vip + "RechargePanel/item_list/Grid/item_0");
+        _h.Until(() => _wallet.Orders.ContainsValue("diamond_60"));
+        _h.Wait(1);
+        Assert.Equal(diamonds, _wallet.Diamond);
+        Assert.Equal(0, _wallet.Recharged);
+        _h.Click(Vip + "TopLeft/btn_close");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
 }
