@@ -1,12 +1,15 @@
 // Stand-in for the game's server: chat (relayed to the other players' sessions), friends and the black list; mail is
 // Mail.cs's, asked first.
 // Keeps the sessions that are connected (Online/Offline, from Program.Serve) to deliver to other clients, and per
-// role (by usersn) who it follows and whom it black-lists.
+// role (by usersn) who it follows and whom it black-lists. A horn (small or big) spends one horn item of its kind from the
+// sender's bag (Shop's wallet) and is refused without one; a big horn also goes to every client as the banner
+// (CHAT_DALABA_HENGFU) that SuperHorn / SuperHorn2 show.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using System.Text.Json;
 using BELROREN;
 using ProtoBuf;
 
@@ -22,6 +25,7 @@ namespace GameServer
 	{
 		private static readonly Dictionary<Session, NetworkStream> s_Online = new Dictionary<Session, NetworkStream>();
 		private static readonly ConditionalWeakTable<State, Dictionary<int, SocialData>> s_Data = new ConditionalWeakTable<State, Dictionary<int, SocialData>>();
+		private static readonly Lazy<List<ItemDetail>> s_Items = new Lazy<List<ItemDetail>>(() => JsonSerializer.Deserialize<List<ItemDetail>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "item.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }));
 
 		public static void Online(Session session, NetworkStream stream)
 		{
@@ -145,7 +149,7 @@ namespace GameServer
 				case PacketID2.CHAT_XIAOLABA:
 				case PacketID2.CHAT_DALABA:
 				case PacketID2.CHAT_PRIVATE:
-					return Chat(state, acc, id2, Serializer.Deserialize<CS_PacketChatPrivateReq>(new MemoryStream(body)));
+					return Chat(session, id2, Serializer.Deserialize<CS_PacketChatPrivateReq>(new MemoryStream(body)));
 				case PacketID2.SOCIAL_FRIEND_LIST:
 				{
 					CS_PacketFriendListRes res = new CS_PacketFriendListRes();
@@ -265,8 +269,10 @@ namespace GameServer
 		/// A line to the lobby (every role), a horn (every role) or one role (private): each that has not
 		/// black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer.
 		/// </summary>
-		private static object Chat(State state, Account acc, PacketID2 id2, CS_PacketChatPrivateReq req)
+		private static object Chat(Session session, PacketID2 id2, CS_PacketChatPrivateReq req)
 		{
+			State state = session.State;
+			Account acc = session.Account;
 			string name = id2 == PacketID2.CHAT_LOBBY ? "Lobby" : id2 == PacketID2.CHAT_XIAOLABA ? "Xiaolaba" : id2 == PacketID2.CHAT_DALABA ? "Dalaba" : "Private";
 			dynamic res = Activator.CreateInstance(typeof(TCPClient).Assembly.GetType("BELROREN.CS_PacketChat" + name + "Res"));
 			res.id1 = PacketID.CHAT_PROTOCOL;
@@ -275,6 +281,22 @@ namespace GameServer
 			{
 				res.res = ret_error_code.NONE;
 				return res;
+			}
+			if (id2 == PacketID2.CHAT_XIAOLABA || id2 == PacketID2.CHAT_DALABA)
+			{
+				SMALLTYPE kind = id2 == PacketID2.CHAT_DALABA ? SMALLTYPE.SMALLTYPE_DALABA : SMALLTYPE.SMALLTYPE_XIAOLABA;
+				Wallet w = Shop.Of(state, acc.Usersn);
+				ItemDetail horn = s_Items.Value.Find(r => r.smalltype == kind && w.Bag.ContainsKey(r.itemcode) && w.Bag[r.itemcode].itemcnt > 0);
+				if (horn == null)
+				{
+					res.res = ret_error_code.NONE;
+					return res;
+				}
+				if (--w.Bag[horn.itemcode].itemcnt == 0)
+				{
+					w.Bag.Remove(horn.itemcode);
+				}
+				Shop.BagChanged(session);
 			}
 			res.res = ret_error_code.ERROR_CHAT_NOTICE;
 			res.content = req.content;
@@ -285,6 +307,14 @@ namespace GameServer
 			res.url = "";
 			res.urlmd5 = "";
 			Push(state, res, (Func<Account, bool>)(a => a != acc && !Of(state, a.Usersn).Black.Contains(acc.Usersn) && (id2 != PacketID2.CHAT_PRIVATE || a.Usersn == req.targetsn)));
+			if (id2 == PacketID2.CHAT_DALABA)
+			{
+				// The banner: the same line under CHAT_DALABA_HENGFU, read when SUCCESS.
+				CS_PacketChatDalabaRes banner = Serializer.DeepClone((CS_PacketChatDalabaRes)res);
+				banner.id2 = PacketID2.CHAT_DALABA_HENGFU;
+				banner.res = ret_error_code.SUCCESS;
+				Push(state, banner, (Func<Account, bool>)(a => !Of(state, a.Usersn).Black.Contains(acc.Usersn)));
+			}
 			return res;
 		}
 	}

@@ -204,4 +204,30 @@ public class SocialTests
         _h.Click("NormalUI/Email/Close");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
+
+    [Fact]
+    public void ABigHornSpendsItsItemAndReachesEveryClientAsLineAndBannerButNotWithoutOne()
+    {
+        Peer peer = new Peer(_h.Port, "hornpeer", _h);
+        GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID);
+        mine.Bag.Remove(100004);
+        // The world channel, as SuperHorn2's banner opens it: a line there is a big horn (CHAT_DALABA).
+        UIManager.OpenWindow(UINames.ChatWindow.ToString(), ChatChannel.World);
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
+
+        Say("no horn here");
+        _h.Wait(0.5f);
+        Assert.Empty(peer.All<CS_PacketChatDalabaRes>(PacketID2.CHAT_DALABA));
+
+        mine.Bag[100004] = new PacketItemInfo { itemcode = 100004, itemcnt = 1 };
+        Say("big news");
+        Assert.Equal("big news", peer.Next<CS_PacketChatDalabaRes>(PacketID2.CHAT_DALABA, _h).content);
+        CS_PacketChatDalabaRes banner = peer.Next<CS_PacketChatDalabaRes>(PacketID2.CHAT_DALABA_HENGFU, _h);
+        Assert.Equal(ret_error_code.SUCCESS, banner.res);
+        Assert.Equal(_nick, banner.sourcenick);
+        _h.Until(() => Lines().Contains("big news"));
+        Assert.DoesNotContain("no horn here", Lines());
+        Assert.False(mine.Bag.ContainsKey(100004));
+        UIManager.CloseWindow("ChatWindow");
+    }
 }
