@@ -3,7 +3,8 @@
 // (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
 // the bag. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
 // the money and the bag (Fill). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
-// which goes to the platform SDK stand-in and is never paid.
+// which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
+// gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,6 +27,7 @@ namespace GameServer
 		// pays one, so the money recharged stays 0 and no pid is ever recharged.
 		public Dictionary<string, string> Orders = new Dictionary<string, string>();
 		public int Recharged;
+		public List<LotteryLog> Draws = new List<LotteryLog>();
 	}
 
 	public static class Shop
@@ -36,6 +38,11 @@ namespace GameServer
 		private static readonly ConditionalWeakTable<State, Dictionary<int, Wallet>> s_Data = new ConditionalWeakTable<State, Dictionary<int, Wallet>>();
 		internal static readonly Lazy<Dictionary<int, ShopDetail>> s_Rows = new Lazy<Dictionary<int, ShopDetail>>(() => Rows<ShopDetail>("shop").ToDictionary(r => r.shopid));
 		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() => Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
+
+		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Rows<LotteryInfo>("lotterypool"));
+		// A draw's price in diamonds: one, or a batch of five.
+		public const int DrawCost = 20, DrawCost5 = 90;
+		private static readonly Random Rng = new Random();
 
 		private static List<T> Rows<T>(string table)
 		{
@@ -107,6 +114,20 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return used;
+				case PacketID2.ITEM_LOTTERY_INFO:
+					CS_PacketLotteryInfoRes pool = new CS_PacketLotteryInfoRes();
+					pool.lotteryid.AddRange(Pool(session).Select(r => r.id));
+					pool.lotterylog.AddRange(w.Draws);
+					return pool;
+				case PacketID2.ITEM_LOTTERY:
+					CS_PacketLotteryReq draw = Serializer.Deserialize<CS_PacketLotteryReq>(new MemoryStream(body));
+					CS_PacketLotteryRes drawn = new CS_PacketLotteryRes();
+					drawn.res = Draw(session, w, draw.batch ? 5 : 1, drawn.lotteryid);
+					if (drawn.res == ret_error_code.SUCCEED)
+					{
+						BagChanged(session);
+					}
+					return drawn;
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
@@ -187,6 +208,60 @@ namespace GameServer
 				}
 			}
 			return ret_error_code.SUCCESS;
+		}
+
+		private static List<LotteryInfo> Pool(Session session)
+		{
+			byte gender = (byte)Roles.Of(session.State, session.Account.Usersn).Gender;
+			return s_Pool.Value.Where(r => r.gender == gender).ToList();
+		}
+
+		/// <summary>Draws count rows of the role's pool: refused when the diamonds are short or the items don't fit the bag;
+		/// else takes the price and adds each row's items (a time item its itemcnt days, -1 for ever).</summary>
+		internal static ret_error_code Draw(Session session, Wallet w, int count, List<int> ids)
+		{
+			List<LotteryInfo> pool = Pool(session);
+			int cost = count == 5 ? DrawCost5 : DrawCost;
+			if (pool.Count == 0)
+			{
+				return Refused;
+			}
+			if (cost > w.Diamond)
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			if (w.Bag.Count + count > w.BagLimit)
+			{
+				return Refused;
+			}
+			w.Diamond -= cost;
+			for (int i = 0; i < count; i++)
+			{
+				LotteryInfo row = pool[Rng.Next(pool.Count)];
+				ids.Add(row.id);
+				PacketItemInfo item;
+				if (!w.Bag.TryGetValue(row.itemcode, out item))
+				{
+					w.Bag[row.itemcode] = item = new PacketItemInfo();
+					item.itemcode = row.itemcode;
+					item.in_intime = true;
+				}
+				if ((int)s_Items.Value[row.itemcode].numtype == 2)
+				{
+					item.expireddate = row.itemcnt < 0 ? Now + Forever : Math.Max(item.expireddate, Now) + (uint)(row.itemcnt * 86400);
+					item.itemcnt = 1;
+				}
+				else
+				{
+					item.itemcnt += Math.Max(1, row.itemcnt);
+				}
+				LotteryLog log = new LotteryLog();
+				log.itemcode = row.itemcode;
+				log.nick = session.Account.Nick;
+				w.Draws.Insert(0, log);
+			}
+			// SUCCEED: LotteryWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
 		}
 
 		internal static void BagChanged(Session session)

@@ -2,7 +2,8 @@
 // sale), each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked,
 // each page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view.
 // A page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The bag window's
-// first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group.
+// first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group. The lottery
+// window's route (two laps over its 19 cells, LotteryRoutine's inspector array) and its horse lamp.
 using UnityEngine;
 
 public static class ShopPrefabs
@@ -25,6 +26,15 @@ public static class ShopPrefabs
 			GameObject sub = root.transform.Find("Mask/BottomRight/Background/SecondClassification/Scroll View/Grid/Toggle").gameObject;
 			sub.GetComponent<UIToggle>().group = 41;
 			sub.SetActive(false);
+		});
+		PlayerLoop.RegisterPrefab("LotteryWindow", root =>
+		{
+			LotteryRoutine path = root.transform.Find("Mask/LuckyItemContainer").gameObject.AddComponent<LotteryRoutine>();
+			for (int i = 0; i < path.Routine.Length; i++)
+			{
+				path.Routine[i] = path.transform.Find((i % 19 + 1) + "/SprBg").gameObject;
+			}
+			root.transform.Find("Mask/HorseLamp").gameObject.AddComponent<LotteryHorseLamp>();
 		});
 	}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using BELROREN;
 using GameServer;
 using Xunit;
@@ -142,5 +143,36 @@ public class ShopTests
         Assert.Equal(0, _wallet.Recharged);
         _h.Click(Vip + "TopLeft/btn_close");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    // The lottery from the daily task's trace: a draw is refused while the diamonds are short (nothing taken), then
+    // takes its cost and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
+    [Fact]
+    public void ALotteryDrawIsRefusedWhileTheDiamondsAreShortThenGivesAPoolItem()
+    {
+        const string Lottery = "NormalUI/LotteryWindow/Mask/";
+        const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
+        Menu("BtnTask", "TaskWindow");
+        _h.Click(Task + "Title/DailyTog");
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71005") != null);
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward");
+        _h.Until(() => _h.Windows.Contains("LotteryWindow"));
+        int bag;
+        lock (_h.Server) { _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; }
+        _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
+        _h.Wait(1);
+        lock (_h.Server) { Assert.Equal(Shop.DrawCost - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); }
+        lock (_h.Server) _wallet.Diamond = 100;
+        _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
+        _h.Until(() => _h.Windows.Contains("CommonRewardWindow"));
+        byte gender = (byte)RoleManager.Instance.SelfData.Gender;
+        lock (_h.Server)
+        {
+            Assert.Equal(100 - Shop.DrawCost, _wallet.Diamond);
+            Assert.Contains(_wallet.Bag.Keys, code => Singleton<DataManager>.Instance._lotteryInfoDatas.GetUnits().Values.Any(r => r.gender == gender && r.itemcode == code));
+        }
+        _h.Click("NormalUI/CommonRewardWindow/Mask/BtnOk");
+        _h.Click(Lottery + "TopLeft/Return");
+        BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 }
