@@ -137,6 +137,7 @@ public class DanceTests
 	{
 		Dancer[] d = Room("danceA2", "danceB2");
 		d[1].Send(PacketID2.ROOM_READY, new CS_PacketRoomReadyReq { ready = true });
+		d[0].Expect<CS_PacketRoomReadyRes>(PacketID2.ROOM_READY);
 		d[0].Send(PacketID2.ROOM_GAME_START, new CS_PacketGameStartReq());
 		d[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
 
