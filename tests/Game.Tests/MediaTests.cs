@@ -126,7 +126,8 @@ public class MediaTests
         byte[] bytes = { 0xFF, 0xD8, 0xFF, 0xE0, 9, 8, 7 };
         System.IO.File.WriteAllBytes(picture, bytes);
         ImageShareTool.getInstance().StartWork(picture, url => { });
-        _game.Until(() => GameServer.Web.Files.Any(f => f.Key.StartsWith("/share/") && f.Value.SequenceEqual(bytes)));
+        // The web stand-in writes its files under the lock of its records.
+        _game.Until(() => { lock (GameServer.Web.Records) return GameServer.Web.Files.Any(f => f.Key.StartsWith("/share/") && f.Value.SequenceEqual(bytes)); });
     }
 
     [Fact]
