@@ -572,7 +572,7 @@ public class BagWindow : UIWindow
             _SelectItem.UnSelect();
         }
         _SelectItem = info;
-        Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_BagItemEquip, MsgAction.MA_BagItemEquip);
+        Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_BagItemEquip, MsgAction.MA_BagItemEquip, null);
         times++;
         // Every 10 selections, unused assets are unloaded, to limit the memory built up from
         // previewing many outfits.

@@ -494,9 +494,14 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
         CS_PacketUserinfoSelfRes res = Serializer.Deserialize<CS_PacketUserinfoSelfRes>(ms);
         RoleManager.Instance.SetSelf((int)res.userinfo.baseinfo.usersn, null);
         RoleData oldSelfData = RoleData.Create(RoleManager.Instance.SelfData);
+        string oldHead = oldSelfData != null ? RoleManager.Instance.SelfData.HeadIconMd5 : null;
 
         RoleManager.Instance.CheckRoleData(res.userinfo);
         RoleManager.Instance.SelfData.UpdateData(res.userinfo);
+        if (oldHead != RoleManager.Instance.SelfData.HeadIconMd5)
+        {
+            Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Person, MsgAction.MA_PersonIcon);
+        }
 
         if (oldSelfData != null && res.userinfo.baseinfo.coupleinfo != null)
         {

@@ -1,6 +1,6 @@
 // Stand-in for the game's server, the media part: the address of the media (php) server that the game uploads its
 // photos and videos to (the web services' stand-in, Web.cs, on the address of the game's settings), and each role's
-// uploaded media, listed by MEDIA_MEDIAINFO_GET.
+// uploaded media, listed by MEDIA_MEDIAINFO_GET; its last head picture is its head (Roles.Fill).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,7 +78,9 @@ namespace GameServer
 					list.info.AddRange(Of(session.State, get.usersn).FindAll(m => m.type == get.type));
 					return list;
 				case PacketID2.GAME_PHOTOS_MEDIAS_UPDATE:
-					// The game tells of an upload done; the list is already the web stand-in's.
+					// The game tells of an upload done (the list is already the web stand-in's): its role's info is told
+					// again, for a new head picture.
+					Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
 					return true;
 			}
 			return null;

@@ -267,6 +267,12 @@ namespace GameServer
 			info.sign = role.Sign;
 			info.skin = role.Skin;
 			info.defaultavatar.AddRange(role.Avatar);
+			MEDIA_INFO head = Media.Of(state, acc.Usersn).FindLast(m => m.type == MEDIA_TYPE.MEDIA_HEADICON);
+			if (head != null)
+			{
+				info.headurl = head.url;
+				info.headmd5 = head.md5;
+			}
 		}
 	}
 }

@@ -209,8 +209,8 @@ namespace UnityEngine
 				{
 					Dictionary<string, string> hs = new Dictionary<string, string>();
 					hs["STATUS"] = "HTTP/1.1 " + (int)response.StatusCode + " " + response.ReasonPhrase;
-					foreach (KeyValuePair<string, IEnumerable<string>> h in response.Headers) hs[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
-					foreach (KeyValuePair<string, IEnumerable<string>> h in response.Content.Headers) hs[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
+					foreach (KeyValuePair<string, IEnumerable<string>> h in response.Headers) hs[h.Key] = string.Join(", ", h.Value);
+					foreach (KeyValuePair<string, IEnumerable<string>> h in response.Content.Headers) hs[h.Key] = string.Join(", ", h.Value);
 					m_Headers = hs;
 					m_Bytes = await response.Content.ReadAsByteArrayAsync();
 					if (!response.IsSuccessStatusCode) m_Error = (int)response.StatusCode + " " + response.ReasonPhrase;

@@ -96,18 +96,36 @@ public class MediaTests
         _game.Click("NormalUI/SysSet/Mask/BtnClose");
     }
 
-    [Fact]
-    public void C_APhotoUploadedReachesTheMediaServerAndIsKeptForTheRole()
+    // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up); a picture
+    // the device's picker gave (the platform's: its answer comes to a window by name, MobileMessageAcceptor).
+    private string MediaServerAndPicture(string name, byte[] bytes)
     {
-        // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up).
         GameServer.Web.State = _game.Server;
         Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
         _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web + "upload.php");
+        string picture = System.IO.Path.Combine(Application.persistentDataPath, name);
+        System.IO.File.WriteAllBytes(picture, bytes);
+        return picture;
+    }
 
-        // The device's picker is the platform's: its answer comes to the window by name (MobileMessageAcceptor).
-        string photo = System.IO.Path.Combine(Application.persistentDataPath, "picked.jpg");
-        byte[] bytes = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 };
-        System.IO.File.WriteAllBytes(photo, bytes);
+    private const string Card = "NormalUI/PersonalWindow/Mask/Board/personal_normal(Clone)/";
+
+    // A picture's bytes (a JPEG's start and enough after it for the texture to take it), and whether a texture shows them.
+    private static byte[] Jpeg(byte mark)
+    {
+        return new byte[] { 0xFF, 0xD8, 0xFF, 0xE0 }.Concat(Enumerable.Repeat(mark, 40)).ToArray();
+    }
+
+    private static bool Shows(UITexture texture, byte[] bytes)
+    {
+        return texture.mainTexture is Texture2D tex && tex.EncodeToJPG().SequenceEqual(bytes);
+    }
+
+    [Fact]
+    public void C_APhotoUploadedReachesTheMediaServerAndIsShownOnTheRolesPhotoPage()
+    {
+        byte[] bytes = Jpeg(1);
+        string photo = MediaServerAndPicture("picked.jpg", bytes);
         BELROREN.UIManager.OpenWindow("UploadPhotoWindow");
         ((UploadPhotoWindow)BELROREN.UIManager.GetWindow("UploadPhotoWindow")).GetPhotoPath(photo);
         _game.Click("NormalUI/UploadPhotoWindow/Mask/Board/BtnUpload");
@@ -116,6 +134,11 @@ public class MediaTests
         List<BELROREN.MEDIA_INFO> mine = GameServer.Media.Of(_game.Server, RoleManager.Instance.SelfData.ID);
         Assert.Single(mine);
         Assert.Equal(bytes, GameServer.Web.Files[new System.Uri(mine[0].url).AbsolutePath]);
+
+        // The role's page on its photo tab lists it and shows its picture, fetched from the media server.
+        BELROREN.UIManager.OpenWindow("PersonalWindow", RoleManager.Instance.SelfData, 1);
+        _game.Until(() => GameObject.Find(Card + "Photo") != null && GameObject.Find(Card + "Photo").GetComponentsInChildren<UITexture>().Any(t => Shows(t, bytes)));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
     }
 
     [Fact]
@@ -125,9 +148,34 @@ public class MediaTests
         string picture = System.IO.Path.Combine(Application.persistentDataPath, "Screenshot.jpg");
         byte[] bytes = { 0xFF, 0xD8, 0xFF, 0xE0, 9, 8, 7 };
         System.IO.File.WriteAllBytes(picture, bytes);
-        ImageShareTool.getInstance().StartWork(picture, url => { });
+        string shared = null;
+        ImageShareTool.getInstance().StartWork(picture, url => shared = url);
+        // The game reads the shared picture's address from the answer's "url" header.
+        _game.Until(() => shared != null);
         // The web stand-in writes its files under the lock of its records.
-        _game.Until(() => { lock (GameServer.Web.Records) return GameServer.Web.Files.Any(f => f.Key.StartsWith("/share/") && f.Value.SequenceEqual(bytes)); });
+        lock (GameServer.Web.Records) Assert.Equal(bytes, GameServer.Web.Files[new System.Uri(shared).AbsolutePath]);
+    }
+
+    [Fact]
+    public void E_AHeadPictureUploadedFromTheRolesPageIsItsHead()
+    {
+        byte[] bytes = Jpeg(2);
+        string picture = MediaServerAndPicture("head.jpg", bytes);
+        RoleData self = RoleManager.Instance.SelfData;
+        BELROREN.UIManager.OpenWindow("PersonalWindow", self);
+        _game.Until(() => PlayerInput.Lookup(Card + "Base/mine/ButtonIcon") != null);
+        _game.Click(Card + "Base/mine/ButtonIcon");
+        _game.Until(() => _game.Windows.Contains("HeadPortraitWindow"));
+        ((HeadPortraitWindow)BELROREN.UIManager.GetWindow("HeadPortraitWindow")).getPhoto(picture);
+        _game.Until(() => !_game.Windows.Contains("HeadPortraitWindow"));
+
+        // The server keeps it as the role's head and tells the role; the page's head shows it.
+        string md5 = System.Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLowerInvariant();
+        _game.Until(() => self.HeadIconMd5 == md5);
+        Assert.DoesNotContain(GameServer.Media.Of(_game.Server, self.ID), m => m.md5 == md5 && m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO);
+        UITexture head = GameObject.Find(Card + "Base/head/TextureIcon").GetComponent<UITexture>();
+        _game.Until(() => Shows(head, bytes));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
     }
 
     [Fact]

@@ -190,6 +190,31 @@ public class RoleTests
     }
 
     [Fact]
+    public void AnItemTappedInTheBagIsPutOnTheRoleAndTheServerKeepsItWorn()
+    {
+        RoleData self = RoleManager.Instance.SelfData;
+        Item shoes = ItemDataManager.Instance.GetItem(self.Gender == Gender.Boy ? 300401 : 200401);
+        // The role holds the shoes and nothing else it does not wear (the server's bag, told to the client).
+        Wallet wallet = Shop.Of(_game.Server, self.ID);
+        foreach (PacketItemInfo item in wallet.Bag.Values.ToList())
+            if (!item.inuse) wallet.Bag.Remove(item.itemcode);
+        wallet.Bag[shoes.ID] = new PacketItemInfo { itemcode = shoes.ID, itemcnt = 1, in_intime = true, expireddate = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400 };
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _game.Until(() => BagDataManager.Instance.CheckHasItem(shoes.ID));
+
+        _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnBag");
+        _game.Until(() => _game.Windows.Contains("BagWindow"));
+        // An item not worn is named "b" in the bag's list; tapped, it goes on.
+        _game.Click("NormalUI/BagWindow/Mask/BottomRight/Background/Board/DragablePanel/itemParent/b");
+        _game.Until(() => wallet.Bag[shoes.ID].inuse);
+        Assert.Equal(shoes.ID, self.Avatar[shoes.Site]);
+        Assert.Equal(shoes.ID, RoleManager.Instance.Extra.Data.Avatar[shoes.Site]);
+        _game.Click("NormalUI/BagWindow/Mask/TopLeft/Return");
+        _game.Until(() => _game.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
     public void AnOwnedItemPutOnShowsOnTheRolesPageAndOneNotOwnedIsRefused()
     {
         NetworkStream peer = new TcpClient("127.0.0.1", _game.Port).GetStream();
