@@ -27,12 +27,12 @@ namespace GameServer
 			return list;
 		}
 
-		/// <summary>A file the web stand-in took for the account of that nick; false when no role has the nick.</summary>
-		public static bool Add(State state, string nick, MEDIA_TYPE type, string url, string md5, string name)
+		/// <summary>A file the web stand-in took for the role of that usersn; false when there is no such role.</summary>
+		public static bool Add(State state, int usersn, MEDIA_TYPE type, string url, string md5, string name)
 		{
 			foreach (Account acc in state.Accounts.Values)
 			{
-				if (acc.Nick == nick)
+				if (acc.Usersn == usersn && Roles.Of(state, usersn) != null)
 				{
 					MEDIA_INFO info = new MEDIA_INFO();
 					info.usersn = acc.Usersn;
@@ -77,6 +77,14 @@ namespace GameServer
 					list.res = ret_error_code.SUCCEED;
 					list.info.AddRange(Of(session.State, get.usersn).FindAll(m => m.type == get.type));
 					return list;
+				case PacketID2.MEDIA_MEDIALIST_GET:
+					// A role's videos (its page's video tab): its uploaded dance, song and video recordings.
+					CS_PacketMediaListReq videosReq = Serializer.Deserialize<CS_PacketMediaListReq>(new MemoryStream(body));
+					CS_PacketMediaListRes videos = new CS_PacketMediaListRes();
+					videos.usersn = videosReq.usersn;
+					videos.res = ret_error_code.SUCCEED;
+					videos.info.AddRange(Of(session.State, videosReq.usersn).FindAll(m => m.type == MEDIA_TYPE.MEDIA_DANCE || m.type == MEDIA_TYPE.MEDIA_KTV || m.type == MEDIA_TYPE.MEDIA_VIDEO));
+					return videos;
 				case PacketID2.GAME_PHOTOS_MEDIAS_UPDATE:
 					// The game tells of an upload done (the list is already the web stand-in's): its role's info is told
 					// again, for a new head picture.

@@ -152,15 +152,18 @@ namespace GameServer
 					res["record_id"] = last;
 					return Json(res);
 				// The media server (the address MEDIA_PHPSVRINFO_GET gives): a photo, video or head picture uploaded for
-				// the role of the form's name; its type comes confused as the game's httpconfuse sends it, read back by it.
+				// the role of the form's usersn, under the form's name; the usersn and type come confused as the game's
+				// httpconfuse sends them, read back by it.
 				case "upload.php":
 					string media = "/media/" + (Files.Count + 1) + ".jpg";
 					byte[] bytes = files["upfile"];
 					string md5 = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLowerInvariant();
-					string type = (string)typeof(BELROREN.MEDIA_TYPE).Assembly.GetType("httpconfuse").GetMethod("rc4converBack", new[] { typeof(string) }).Invoke(null, new object[] { fields["type"] });
+					System.Reflection.MethodInfo back = typeof(BELROREN.MEDIA_TYPE).Assembly.GetType("httpconfuse").GetMethod("rc4converBack", new[] { typeof(string) });
+					int usersn = int.Parse((string)back.Invoke(null, new object[] { fields["usersn"] }));
+					BELROREN.MEDIA_TYPE type = (BELROREN.MEDIA_TYPE)int.Parse((string)back.Invoke(null, new object[] { fields["type"] }));
 					lock (State)
 					{
-						if (!Media.Add(State, fields["name"], (BELROREN.MEDIA_TYPE)int.Parse(type), s_Root.TrimEnd('/') + media, md5, fields["name"]))
+						if (!Media.Add(State, usersn, type, s_Root.TrimEnd('/') + media, md5, fields["name"]))
 						{
 							res["status"] = "100001";
 							return Json(res);

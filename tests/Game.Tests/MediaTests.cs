@@ -179,6 +179,22 @@ public class MediaTests
     }
 
     [Fact]
+    public void F_ARecordingUploadedFromTheMuseumIsListedOnTheRolesVideoPage()
+    {
+        RoleData self = RoleManager.Instance.SelfData;
+        string file = MediaServerAndPicture("dance.replay", Jpeg(3));
+        // A dance recorded on the device, as the museum's upload takes it (MuseumMgr.UpMineFile), with its song's name.
+        LocalRecord record = new LocalRecord { filepath = file, md5 = "dance3", type = BELROREN.MEDIA_TYPE.MEDIA_DANCE, upname = "Moonlight Step", date = "1" };
+        Singleton<MuseumMgr>.Instance.UpMineFile(new MyMedia_Info { localRecord = record });
+        _game.Until(() => { lock (_game.Server) return GameServer.Media.Of(_game.Server, self.ID).Any(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_DANCE); });
+        _game.Until(() => !_game.Windows.Contains("UpFileProgress"));
+
+        BELROREN.UIManager.OpenWindow("PersonalWindow", self, 2);
+        _game.Until(() => GameObject.Find(Card + "Video") != null && GameObject.Find(Card + "Video").GetComponentsInChildren<UILabel>().Any(l => l.text == "Moonlight Step"));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+    }
+
+    [Fact]
     public void Z_ADroppedConnectionIsFoundAndTheGameLogsInAgain()
     {
         Singleton<Client>.Instance._tcpClient.Close();
