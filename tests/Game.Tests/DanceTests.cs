@@ -1,10 +1,5 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using BELROREN;
 using ProtoBuf;
 using Xunit;
@@ -13,56 +8,10 @@ using Xunit;
 // places, experience and money), seen by plain clients that speak TCPClient's framing.
 public class DanceTests
 {
-	private static readonly int Port = StartServer();
-
-	private static int StartServer()
+	private sealed class Dancer : RoomTests.Player
 	{
-		TcpListener listener = GameServer.Program.Start(0);
-		Thread accept = new Thread(() => GameServer.Program.Accept(listener, new GameServer.State()));
-		accept.IsBackground = true;
-		accept.Start();
-		return ((IPEndPoint)listener.LocalEndpoint).Port;
-	}
-
-	private sealed class Dancer
-	{
-		private readonly NetworkStream _stream;
-		private readonly BlockingCollection<byte[]> _got = new BlockingCollection<byte[]>();
-
-		public Dancer(string name)
+		public Dancer(string name) : base(name)
 		{
-			TcpClient tcp = new TcpClient();
-			tcp.Connect(IPAddress.Loopback, Port);
-			_stream = tcp.GetStream();
-			Thread reader = new Thread(() =>
-			{
-				byte[] head = new byte[4];
-				while (Read(head))
-				{
-					byte[] body = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
-					if (!Read(body)) break;
-					_got.Add(body);
-				}
-			});
-			reader.IsBackground = true;
-			reader.Start();
-			Send(new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = name, passwd = "pw" });
-			Send(new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = name, passwd = "pw" });
-			Expect<CS_PacketLoginLoginRes>(PacketID2.LOGIN_LOGIN);
-		}
-
-		private bool Read(byte[] buf)
-		{
-			for (int got = 0, n; got < buf.Length; got += n)
-			{
-				if ((n = _stream.Read(buf, got, buf.Length - got)) <= 0) return false;
-			}
-			return true;
-		}
-
-		public void Send(object msg)
-		{
-			GameServer.Rooms.Write(_stream, msg);
 		}
 
 		public void Send(PacketID2 id2, dynamic msg)
@@ -70,17 +19,6 @@ public class DanceTests
 			msg.id1 = PacketID.ROOM_PROTOCOL;
 			msg.id2 = id2;
 			Send((object)msg);
-		}
-
-		/// <summary>The next message of that id, skipping the others.</summary>
-		public T Expect<T>(PacketID2 id2, int timeout = 5000)
-		{
-			byte[] body;
-			while (_got.TryTake(out body, timeout))
-			{
-				if (Serializer.Deserialize<GameServer.Head>(new MemoryStream(body)).id2 == (int)id2) return Serializer.Deserialize<T>(new MemoryStream(body));
-			}
-			throw new TimeoutException("no " + id2);
 		}
 
 		public bool Got(PacketID2 id2)

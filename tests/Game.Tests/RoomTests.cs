@@ -10,7 +10,7 @@ using Xunit;
 // (the game's own frame loop is one a process, so the other players are these).
 public class RoomTests
 {
-	private static readonly int Port = StartServer();
+	internal static readonly int Port = StartServer();
 
 	private static int StartServer()
 	{
@@ -21,7 +21,7 @@ public class RoomTests
 		return ((IPEndPoint)listener.LocalEndpoint).Port;
 	}
 
-	internal sealed class Player
+	internal class Player
 	{
 		private readonly NetworkStream _stream;
 		private readonly BlockingCollection<byte[]> _got = new BlockingCollection<byte[]>();
@@ -67,10 +67,10 @@ public class RoomTests
 		}
 
 		/// <summary>The next message of that id, skipping the others.</summary>
-		public T Expect<T>(PacketID2 id2)
+		public T Expect<T>(PacketID2 id2, int timeout = 5000)
 		{
 			byte[] body;
-			while (_got.TryTake(out body, 5000))
+			while (_got.TryTake(out body, timeout))
 			{
 				if (Serializer.Deserialize<GameServer.Head>(new MemoryStream(body)).id2 == (int)id2) return Serializer.Deserialize<T>(new MemoryStream(body));
 			}
