@@ -39,8 +39,7 @@ namespace GameServer
 		/// <summary>The tiers of each activity in getid order, by activity id.</summary>
 		private static Dictionary<int, List<ActivityInfo>> Rows()
 		{
-			JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true, ReadCommentHandling = JsonCommentHandling.Skip, PreferredObjectCreationHandling = System.Text.Json.Serialization.JsonObjectCreationHandling.Populate };
-			List<ActivityInfo> rows = JsonSerializer.Deserialize<List<ActivityInfo>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "activity.json")), json);
+			List<ActivityInfo> rows = Tables.Rows<ActivityInfo>("activity");
 			return rows.GroupBy(r => r.id).ToDictionary(g => g.Key, g => g.OrderBy(r => r.getid).ToList());
 		}
 

@@ -50,13 +50,7 @@ namespace GameServer
 		// Not SUCCEED: no such guild or applicant, a name taken, a role already in a guild, a duty without the right.
 		private const ret_error_code Refused = ret_error_code.NONE;
 		private static readonly ConditionalWeakTable<State, GuildState> s_Data = new ConditionalWeakTable<State, GuildState>();
-		private static readonly Lazy<Dictionary<int, GuildRight>> s_Rights = new Lazy<Dictionary<int, GuildRight>>(() => Rows<GuildRight>("guildright").ToDictionary(r => r.duty));
-
-		private static List<T> Rows<T>(string table)
-		{
-			JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true };
-			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", table + ".json")), json);
-		}
+		private static readonly Lazy<Dictionary<int, GuildRight>> s_Rights = new Lazy<Dictionary<int, GuildRight>>(() => Tables.Rows<GuildRight>("guildright").ToDictionary(r => r.duty));
 
 		/// <summary>The guildright row of a duty (an empty one, no right, for a duty without a row).</summary>
 		private static GuildRight Right(GUILDDUTY duty)

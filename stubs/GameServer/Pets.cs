@@ -32,16 +32,9 @@ namespace GameServer
 		// A new pet's mood, below the 40 at which the pet window shows it content.
 		private const int NewFeed = 30;
 		private static readonly ConditionalWeakTable<Account, Pen> s_Pens = new ConditionalWeakTable<Account, Pen>();
-		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() => Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
-		private static readonly Lazy<Dictionary<int, PetDetail>> s_Details = new Lazy<Dictionary<int, PetDetail>>(() => Rows<PetDetail>("petinfo").ToDictionary(r => r.itemcode));
-		private static readonly Lazy<Dictionary<int, PetStarUp>> s_StarUps = new Lazy<Dictionary<int, PetStarUp>>(() => Rows<PetStarUp>("petstarup").ToDictionary(r => r.evol));
-		private static readonly Lazy<List<int>> s_Levels = new Lazy<List<int>>(() => Rows<int>("petlevellist"));
-
-		private static List<T> Rows<T>(string table)
-		{
-			JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true };
-			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", table + ".json")), json);
-		}
+		private static readonly Lazy<Dictionary<int, PetDetail>> s_Details = new Lazy<Dictionary<int, PetDetail>>(() => Tables.Rows<PetDetail>("petinfo").ToDictionary(r => r.itemcode));
+		private static readonly Lazy<Dictionary<int, PetStarUp>> s_StarUps = new Lazy<Dictionary<int, PetStarUp>>(() => Tables.Rows<PetStarUp>("petstarup").ToDictionary(r => r.evol));
+		private static readonly Lazy<List<int>> s_Levels = new Lazy<List<int>>(() => Tables.Rows<int>("petlevellist"));
 
 		public static Pen Of(Account acc)
 		{
@@ -103,7 +96,7 @@ namespace GameServer
 			foreach (int code in w.Bag.Keys.ToList())
 			{
 				ItemDetail row;
-				if (!s_Items.Value.TryGetValue(code, out row) || (int)row.bigtype != PetType || Kind(code) < 0 || pen.Pets.Exists(p => Kind(p.itemcode) == Kind(code)))
+				if (!Shop.Items.Value.TryGetValue(code, out row) || (int)row.bigtype != PetType || Kind(code) < 0 || pen.Pets.Exists(p => Kind(p.itemcode) == Kind(code)))
 				{
 					continue;
 				}
@@ -143,7 +136,7 @@ namespace GameServer
 					fed.res = Refused;
 					pet = pen.Pets.Find(p => p.id == feed.petuid);
 					ItemDetail food;
-					if (pet != null && feed.itemcnt > 0 && s_Items.Value.TryGetValue(feed.itemcode, out food) && (int)food.bigtype == FoodType && (int)food.smalltype == FoodSubType && Held(w, feed.itemcode) >= feed.itemcnt)
+					if (pet != null && feed.itemcnt > 0 && Shop.Items.Value.TryGetValue(feed.itemcode, out food) && (int)food.bigtype == FoodType && (int)food.smalltype == FoodSubType && Held(w, feed.itemcode) >= feed.itemcnt)
 					{
 						Take(w, feed.itemcode, feed.itemcnt);
 						pet.feed = Math.Min(100, pet.feed + food.value * feed.itemcnt);

@@ -71,7 +71,6 @@ namespace GameServer
 			{
 				NetworkStream stream = client.GetStream();
 				Rooms.Live(session, stream);
-				Social.Online(session, stream);
 				byte[] head = new byte[4];
 				try
 				{
@@ -96,7 +95,6 @@ namespace GameServer
 				}
 			}
 			Rooms.Live(session, null);
-			Social.Offline(session);
 			Console.WriteLine("client disconnected");
 		}
 

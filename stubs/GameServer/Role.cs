@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using BELROREN;
@@ -45,18 +46,20 @@ namespace GameServer
 			return s_Roles.GetOrCreateValue(state);
 		}
 
-		// Each role's connection, as it last asked the server anything the areas before the role's leave to it (the
-		// hall's entry does), for the notices of its level.
-		private static readonly ConditionalWeakTable<State, Dictionary<int, Session>> s_Sessions = new ConditionalWeakTable<State, Dictionary<int, Session>>();
-
+		/// <summary>The connected session that plays the role; null when it is offline.</summary>
 		public static Session SessionOf(State state, int usersn)
 		{
-			Session session;
-			s_Sessions.GetOrCreateValue(state).TryGetValue(usersn, out session);
-			return session;
+			foreach (KeyValuePair<Session, NetworkStream> s in Rooms.Connected())
+			{
+				if (s.Key.State == state && s.Key.Account != null && s.Key.Account.Usersn == usersn)
+				{
+					return s.Key;
+				}
+			}
+			return null;
 		}
 
-		private static readonly Lazy<List<PlayerLevelInfo>> s_Levels = new Lazy<List<PlayerLevelInfo>>(() => JsonSerializer.Deserialize<List<PlayerLevelInfo>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "playerlevellist.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }));
+		private static readonly Lazy<List<PlayerLevelInfo>> s_Levels = new Lazy<List<PlayerLevelInfo>>(() => Tables.Rows<PlayerLevelInfo>("playerlevellist"));
 
 		/// <summary>Experience the role gained (a game's): its exp is the progress in its level, which rises past each
 		/// level's exp (playerlevellist, row level - 1) until the last; the role's client is told (GAME_UPDATE_INFO),
@@ -91,10 +94,6 @@ namespace GameServer
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
 			Account acc = session.Account;
-			if (acc != null)
-			{
-				s_Sessions.GetOrCreateValue(session.State)[acc.Usersn] = session;
-			}
 			switch (id2)
 			{
 				case PacketID2.GAME_CREATE_CHAR:
@@ -202,21 +201,11 @@ namespace GameServer
 			return null;
 		}
 
-		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() =>
-		{
-			Dictionary<int, ItemDetail> items = new Dictionary<int, ItemDetail>();
-			foreach (ItemDetail row in JsonSerializer.Deserialize<List<ItemDetail>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "item.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }))
-			{
-				items[row.itemcode] = row;
-			}
-			return items;
-		});
-
 		/// <summary>Two pieces of clothing (big type 0, as the client reads Type 0) for one part of the role (the item table's small type).</summary>
 		private static bool SamePart(int a, int b)
 		{
 			ItemDetail x, y;
-			return s_Items.Value.TryGetValue(a, out x) && s_Items.Value.TryGetValue(b, out y) && ((int)x.bigtype == 0 || (int)x.bigtype == 13) && x.bigtype == y.bigtype && x.smalltype == y.smalltype;
+			return Shop.Items.Value.TryGetValue(a, out x) && Shop.Items.Value.TryGetValue(b, out y) && ((int)x.bigtype == 0 || (int)x.bigtype == 13) && x.bigtype == y.bigtype && x.smalltype == y.smalltype;
 		}
 
 		/// <summary>The account of that usersn; null when none.</summary>

@@ -45,6 +45,12 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>The connected clients' sessions and connections, as they are now.</summary>
+		public static List<KeyValuePair<Session, NetworkStream>> Connected()
+		{
+			lock (s_Live) return new List<KeyValuePair<Session, NetworkStream>>(s_Live);
+		}
+
 		/// <summary>One message to a client, framed as TCPClient reads it.</summary>
 		public static void Push(Session session, PacketID id1, PacketID2 id2, dynamic msg)
 		{

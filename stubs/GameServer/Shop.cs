@@ -36,19 +36,14 @@ namespace GameServer
 		private const ret_error_code Refused = ret_error_code.NONE;
 		private const int Forever = 20 * 365 * 86400;
 		private static readonly ConditionalWeakTable<State, Dictionary<int, Wallet>> s_Data = new ConditionalWeakTable<State, Dictionary<int, Wallet>>();
-		internal static readonly Lazy<Dictionary<int, ShopDetail>> s_Rows = new Lazy<Dictionary<int, ShopDetail>>(() => Rows<ShopDetail>("shop").ToDictionary(r => r.shopid));
-		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() => Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
+		internal static readonly Lazy<Dictionary<int, ShopDetail>> s_Rows = new Lazy<Dictionary<int, ShopDetail>>(() => Tables.Rows<ShopDetail>("shop").ToDictionary(r => r.shopid));
+		/// <summary>The item table's rows by item code.</summary>
+		public static readonly Lazy<Dictionary<int, ItemDetail>> Items = new Lazy<Dictionary<int, ItemDetail>>(() => Tables.Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
 
-		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Rows<LotteryInfo>("lotterypool"));
+		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Tables.Rows<LotteryInfo>("lotterypool"));
 		// A draw's price in diamonds: one, or a batch of five.
 		public const int DrawCost = 20, DrawCost5 = 90;
 		private static readonly Random Rng = new Random();
-
-		private static List<T> Rows<T>(string table)
-		{
-			JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true };
-			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", table + ".json")), json);
-		}
 
 		public static Wallet Of(State state, int usersn)
 		{
@@ -158,7 +153,7 @@ namespace GameServer
 			for (int i = 0; i < batch.shopid.Count; i++)
 			{
 				ShopDetail row;
-				if (!s_Rows.Value.TryGetValue(batch.shopid[i], out row) || !row.sale || batch.buycnt[i] <= 0 || !s_Items.Value.ContainsKey(row.cid))
+				if (!s_Rows.Value.TryGetValue(batch.shopid[i], out row) || !row.sale || batch.buycnt[i] <= 0 || !Items.Value.ContainsKey(row.cid))
 				{
 					return Refused;
 				}
@@ -196,7 +191,7 @@ namespace GameServer
 					item.in_intime = true;
 				}
 				// numtype 2: a time item, its cnt the days each unit lasts (-1 for ever); else a count of cnt a unit.
-				if ((int)s_Items.Value[row.cid].numtype == 2)
+				if ((int)Items.Value[row.cid].numtype == 2)
 				{
 					uint from = Math.Max(item.expireddate, Now);
 					item.expireddate = row.cnt < 0 ? Now + Forever : from + (uint)(row.cnt * 86400 * batch.buycnt[i]);
@@ -246,7 +241,7 @@ namespace GameServer
 					item.itemcode = row.itemcode;
 					item.in_intime = true;
 				}
-				if ((int)s_Items.Value[row.itemcode].numtype == 2)
+				if ((int)Items.Value[row.itemcode].numtype == 2)
 				{
 					item.expireddate = row.itemcnt < 0 ? Now + Forever : Math.Max(item.expireddate, Now) + (uint)(row.itemcnt * 86400);
 					item.itemcnt = 1;

@@ -1,12 +1,13 @@
 // Stand-in for the game's server: chat (relayed to the other players' sessions), friends and the black list; mail is
 // Mail.cs's, asked first.
-// Keeps the sessions that are connected (Online/Offline, from Program.Serve) to deliver to other clients, and per
+// Delivers to the other clients through the connected sessions Rooms keeps, and keeps per
 // role (by usersn) who it follows and whom it black-lists. A horn (small or big) spends one horn item of its kind from the
 // sender's bag (Shop's wallet) and is refused without one; a big horn also goes to every client as the banner
 // (CHAT_DALABA_HENGFU) that SuperHorn / SuperHorn2 show.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
@@ -23,19 +24,7 @@ namespace GameServer
 
 	public static class Social
 	{
-		private static readonly Dictionary<Session, NetworkStream> s_Online = new Dictionary<Session, NetworkStream>();
 		private static readonly ConditionalWeakTable<State, Dictionary<int, SocialData>> s_Data = new ConditionalWeakTable<State, Dictionary<int, SocialData>>();
-		private static readonly Lazy<List<ItemDetail>> s_Items = new Lazy<List<ItemDetail>>(() => JsonSerializer.Deserialize<List<ItemDetail>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "item.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }));
-
-		public static void Online(Session session, NetworkStream stream)
-		{
-			lock (s_Online) s_Online[session] = stream;
-		}
-
-		public static void Offline(Session session)
-		{
-			lock (s_Online) s_Online.Remove(session);
-		}
 
 		public static SocialData Of(State state, int usersn)
 		{
@@ -61,14 +50,11 @@ namespace GameServer
 			frame[2] = (byte)(len >> 8);
 			frame[3] = (byte)len;
 			List<NetworkStream> streams = new List<NetworkStream>();
-			lock (s_Online)
+			foreach (KeyValuePair<Session, NetworkStream> s in Rooms.Connected())
 			{
-				foreach (KeyValuePair<Session, NetworkStream> s in s_Online)
+				if (s.Key.State == state && s.Key.Account != null && to(s.Key.Account))
 				{
-					if (s.Key.State == state && s.Key.Account != null && to(s.Key.Account))
-					{
-						streams.Add(s.Value);
-					}
+					streams.Add(s.Value);
 				}
 			}
 			foreach (NetworkStream stream in streams)
@@ -99,17 +85,7 @@ namespace GameServer
 		/// <summary>Online while a connected session plays the role, else offline.</summary>
 		private static USER_STATUS Status(State state, int usersn)
 		{
-			lock (s_Online)
-			{
-				foreach (Session s in s_Online.Keys)
-				{
-					if (s.State == state && s.Account != null && s.Account.Usersn == usersn)
-					{
-						return USER_STATUS.USER_STATUS_ONLINE;
-					}
-				}
-			}
-			return USER_STATUS.USER_STATUS_OFFLINE;
+			return Roles.SessionOf(state, usersn) != null ? USER_STATUS.USER_STATUS_ONLINE : USER_STATUS.USER_STATUS_OFFLINE;
 		}
 
 		private static FriendInfo Info(State state, int self, Account of)
@@ -286,7 +262,7 @@ namespace GameServer
 			{
 				SMALLTYPE kind = id2 == PacketID2.CHAT_DALABA ? SMALLTYPE.SMALLTYPE_DALABA : SMALLTYPE.SMALLTYPE_XIAOLABA;
 				Wallet w = Shop.Of(state, acc.Usersn);
-				ItemDetail horn = s_Items.Value.Find(r => r.smalltype == kind && w.Bag.ContainsKey(r.itemcode) && w.Bag[r.itemcode].itemcnt > 0);
+				ItemDetail horn = Shop.Items.Value.Values.FirstOrDefault(r => r.smalltype == kind && w.Bag.ContainsKey(r.itemcode) && w.Bag[r.itemcode].itemcnt > 0);
 				if (horn == null)
 				{
 					res.res = ret_error_code.NONE;

@@ -96,6 +96,12 @@ namespace GameServer
 		// The server's files, compressed on the first ask.
 		private static readonly Lazy<Dictionary<UPDATE_CONFIG, CS_PacketBinFileRes>> Files = new Lazy<Dictionary<UPDATE_CONFIG, CS_PacketBinFileRes>>(Pack);
 
+		/// <summary>The rows of a server table's JSON source, for the areas' answers.</summary>
+		public static List<T> Rows<T>(string table)
+		{
+			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(Dir, table + ".json")), Json);
+		}
+
 		/// <summary>
 		/// protobuf-net's List of the rows of a JSON source.
 		/// </summary>

@@ -58,11 +58,6 @@ namespace GameServer
 			return data;
 		}
 
-		private static List<T> Rows<T>(string key)
-		{
-			return JsonSerializer.Deserialize<List<T>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", key + ".json")), Json);
-		}
-
 		/// <summary>The quest's progress, from what the server holds of the role today.</summary>
 		private static int Progress(Session session, TaskData data, QuestInfo quest)
 		{
@@ -101,7 +96,7 @@ namespace GameServer
 				{
 					CS_PacketQuestInfoRes res = new CS_PacketQuestInfoRes();
 					res.done_id.AddRange(data.Done);
-					foreach (QuestInfo quest in Rows<QuestInfo>("quest"))
+					foreach (QuestInfo quest in Tables.Rows<QuestInfo>("quest"))
 					{
 						if (quest.type == 1 && !data.Done.Contains(quest.id))
 						{
@@ -121,7 +116,7 @@ namespace GameServer
 					CS_PacketQuestGetRes res = new CS_PacketQuestGetRes();
 					res.questid = req.questid;
 					res.res = Refused;
-					QuestInfo quest = Rows<QuestInfo>("quest").Find(q => q.id == req.questid);
+					QuestInfo quest = Tables.Rows<QuestInfo>("quest").Find(q => q.id == req.questid);
 					if (quest != null && !data.Done.Contains(quest.id) && Progress(session, data, quest) >= quest.val1)
 					{
 						data.Done.Add(quest.id);
@@ -151,7 +146,7 @@ namespace GameServer
 					CS_PacketGrowTaskInfoRes res = new CS_PacketGrowTaskInfoRes();
 					// Each task type shows its first task not yet claimed; a type all claimed is left out.
 					List<int> types = new List<int>();
-					foreach (GrowTaskInfo task in Rows<GrowTaskInfo>("growtask"))
+					foreach (GrowTaskInfo task in Tables.Rows<GrowTaskInfo>("growtask"))
 					{
 						if (!types.Contains(task.tasktype) && !data.GrowDone.Contains(task.id) && (task.preid == 0 || data.GrowDone.Contains(task.preid)))
 						{
@@ -168,7 +163,7 @@ namespace GameServer
 					CS_PacketGrowTaskGetRes res = new CS_PacketGrowTaskGetRes();
 					res.taskid = req.taskid;
 					res.res = Refused;
-					GrowTaskInfo task = Rows<GrowTaskInfo>("growtask").Find(t => t.id == req.taskid);
+					GrowTaskInfo task = Tables.Rows<GrowTaskInfo>("growtask").Find(t => t.id == req.taskid);
 					if (task != null && !data.GrowDone.Contains(task.id) && (task.preid == 0 || data.GrowDone.Contains(task.preid)) && data.SignDays >= task.goal)
 					{
 						data.GrowDone.Add(task.id);
@@ -190,7 +185,7 @@ namespace GameServer
 					CS_PacketSignGetRes res = new CS_PacketSignGetRes();
 					res.res = Refused;
 					// The day's row is the one after the days signed this month (DailySign's cells, sorted by id).
-					List<SignInfo> days = Rows<SignInfo>("dailysign");
+					List<SignInfo> days = Tables.Rows<SignInfo>("dailysign");
 					days.Sort((a, b) => a.id.CompareTo(b.id));
 					int signed = SignDays(data);
 					if (data.LastSign != DateTime.Today && signed < days.Count)
@@ -222,7 +217,7 @@ namespace GameServer
 		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
 		private static int Config(string key)
 		{
-			foreach (JsonElement row in Rows<JsonElement>("config"))
+			foreach (JsonElement row in Tables.Rows<JsonElement>("config"))
 			{
 				JsonElement type, value;
 				if (row.TryGetProperty("configtype", out type) && type.ToString() == key && row.TryGetProperty("value", out value))
