@@ -40,15 +40,6 @@ namespace GameServer
 		/// <summary>Sends a message to every connected role of the state that the filter takes.</summary>
 		public static void Push(State state, object msg, Func<Account, bool> to)
 		{
-			MemoryStream ms = new MemoryStream();
-			ms.Position = 4;
-			Serializer.NonGeneric.Serialize(ms, msg);
-			byte[] frame = ms.ToArray();
-			int len = frame.Length - 4;
-			frame[0] = (byte)(len >> 24);
-			frame[1] = (byte)(len >> 16);
-			frame[2] = (byte)(len >> 8);
-			frame[3] = (byte)len;
 			List<NetworkStream> streams = new List<NetworkStream>();
 			foreach (KeyValuePair<Session, NetworkStream> s in Rooms.Connected())
 			{
@@ -61,7 +52,7 @@ namespace GameServer
 			{
 				try
 				{
-					lock (stream) stream.Write(frame, 0, frame.Length);
+					Rooms.Write(stream, msg);
 				}
 				catch (Exception e)
 				{

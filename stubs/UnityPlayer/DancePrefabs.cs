@@ -99,7 +99,8 @@ public static class DancePrefabs
 		return c;
 	}
 
-	private static Transform Child(Transform parent, string path)
+	/// <summary>The blank object at a path below a parent, made where it is not yet.</summary>
+	internal static Transform Child(Transform parent, string path)
 	{
 		foreach (string part in path.Split('/'))
 		{

@@ -97,16 +97,6 @@ public static class SingPrefabs
 
 	private static Transform Child(Transform parent, string path)
 	{
-		foreach (string part in path.Split('/'))
-		{
-			Transform next = parent.Find(part);
-			if (next == null)
-			{
-				next = new GameObject(part).transform;
-				next.SetParent(parent, false);
-			}
-			parent = next;
-		}
-		return parent;
+		return DancePrefabs.Child(parent, path);
 	}
 }
