@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// A photo of the player card's photo page: the picture, its praise and comment counts, and a
-/// delete button for the owner's manage mode. A click opens the photo viewer; an empty cell
-/// (no photo) shows nothing.
+/// delete button for the owner's manage mode. A click opens the photo viewer; the owner's empty cell
+/// (no photo) asks to add one (PhotoOpType.ReqAdd).
 /// </summary>
 public class PhotoItem
 {
@@ -16,10 +16,12 @@ public class PhotoItem
     private UITexture mPhoto;
     private UILabel mPraise;
     private UILabel mComments;
+    private bool mIsMine;
 
     public PhotoItem(GameObject go, MEDIA_INFO info, bool isMine)
     {
         mRoot = go;
+        mIsMine = isMine;
         mediaInfo = info;
         mPhoto = Helper.GetElement<UITexture>(go, "Texture");
         mPraise = Helper.GetElement<UILabel>(go, "LabPraise");
@@ -52,6 +54,10 @@ public class PhotoItem
         if (mediaInfo != null)
         {
             UIManager.OpenWindow("PhotoViewWindow", mediaInfo, mPhoto.mainTexture);
+        }
+        else if (mIsMine)
+        {
+            Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Person, MsgAction.MA_PersonPhoto, PersonalPhoto.PhotoOpType.ReqAdd);
         }
     }
 }

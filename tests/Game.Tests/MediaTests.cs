@@ -122,11 +122,16 @@ public class MediaTests
     }
 
     [Fact]
-    public void C_APhotoUploadedReachesTheMediaServerAndIsShownOnTheRolesPhotoPage()
+    public void C_APhotoAddedOnTheRolesPhotoPageReachesTheMediaServerAndIsShownThere()
     {
         byte[] bytes = Jpeg(1);
         string photo = MediaServerAndPicture("picked.jpg", bytes);
-        BELROREN.UIManager.OpenWindow("UploadPhotoWindow");
+        // The owner's photo page ends in an empty cell that adds a photo.
+        BELROREN.UIManager.OpenWindow("PersonalWindow", RoleManager.Instance.SelfData, 1);
+        string cells = Card + "Photo/HasPhoto/Board/Scroll View/Grid/UserDetailOtherPhotoItem(Clone)/photo1";
+        _game.Until(() => PlayerInput.Lookup(cells) != null);
+        _game.Click(cells);
+        _game.Until(() => _game.Windows.Contains("UploadPhotoWindow"));
         ((UploadPhotoWindow)BELROREN.UIManager.GetWindow("UploadPhotoWindow")).GetPhotoPath(photo);
         _game.Click("NormalUI/UploadPhotoWindow/Mask/Board/BtnUpload");
         _game.Until(() => !_game.Windows.Contains("UploadPhotoWindow"));
@@ -134,10 +139,12 @@ public class MediaTests
         List<BELROREN.MEDIA_INFO> mine = GameServer.Media.Of(_game.Server, RoleManager.Instance.SelfData.ID);
         Assert.Single(mine);
         Assert.Equal(bytes, GameServer.Web.Files[new System.Uri(mine[0].url).AbsolutePath]);
-
-        // The role's page on its photo tab lists it and shows its picture, fetched from the media server.
-        BELROREN.UIManager.OpenWindow("PersonalWindow", RoleManager.Instance.SelfData, 1);
-        _game.Until(() => GameObject.Find(Card + "Photo") != null && GameObject.Find(Card + "Photo").GetComponentsInChildren<UITexture>().Any(t => Shows(t, bytes)));
+        // The page lists it and shows its picture, fetched from the media server; tapped, it is viewed large.
+        _game.Until(() => GameObject.Find(Card + "Photo").GetComponentsInChildren<UITexture>().Any(t => Shows(t, bytes)));
+        _game.Click(cells);
+        _game.Until(() => _game.Windows.Contains("PhotoViewWindow"));
+        Assert.Equal(RoleManager.Instance.SelfData.Name, GameObject.Find("NormalUI/PhotoViewWindow/Mask/Board/LabName").GetComponent<UILabel>().text);
+        BELROREN.UIManager.CloseWindow("PhotoViewWindow");
         _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
     }
 
