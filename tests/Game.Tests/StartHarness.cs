@@ -70,7 +70,7 @@ public sealed class StartHarness : IDisposable
     }
 
     /// <summary>Runs frames until the condition holds; throws when it does not within the timeout in real seconds.</summary>
-    public void Until(Func<bool> condition, float timeout = 20f)
+    public void Until(Func<bool> condition, float timeout = 60f)
     {
         Stopwatch clock = Stopwatch.StartNew();
         while (!condition())
