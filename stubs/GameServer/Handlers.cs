@@ -214,7 +214,7 @@ namespace GameServer
 					return res;
 				// The role has no baby, achievement or song stars yet: these lists stay empty (friends: Social.cs; quests: Tasks.cs; pets: Pets.cs).
 				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
-					return New("CS_PacketBabyInfoRes");
+					return Pets.BabyInfo(this);
 				case PacketID2.QUEST_ACH_INFO:
 					return New("CS_PacketAchInfoRes");
 				case PacketID2.ROOM_STARINFO:

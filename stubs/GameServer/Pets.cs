@@ -7,6 +7,10 @@
 // (ITEM_PET_CHANGE_EVOL) is any star it reached. The bag's change is not told (GAME_UPDATE_BAG): the client's answer to
 // it, its userinfo, re-enters the hall through FirstWindow's handler, which closes the pet window; the pet window
 // shows the counts of the answers.
+// Babies: kept per couple (Couple's id). A married couple's role enters its house (SOCIAL_COUPLE_BABY_INROOM); the
+// couple adopts up to two babies (SOCIAL_COUPLE_BABY_ADOPT, a random gender when none is asked); food from a partner's
+// bag (any item, its value) feeds a baby up to the babylevellist feed of its level and is its growth experience, which
+// levels it at that row's exp (SOCIAL_COUPLE_BABY_FEED, told to both partners).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,8 +28,19 @@ namespace GameServer
 		public uint NextId = 1;
 	}
 
+	public class Nursery
+	{
+		public List<BabyInfo> Babies = new List<BabyInfo>();
+	}
+
 	public static class Pets
 	{
+		// The babies' answers' success (what BabyManager reads) and their refusal.
+		private const ret_error_code BabyDone = ret_error_code.ERROR_SUCCESS;
+		private const int NewBabyFeed = 30, MaxBabies = 2;
+		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
+		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Rows<BabylevelInfo>("babylevellist"));
+		private static int s_NextBaby = 1;
 		// Not SUCCESS: no such pet, food the pet can't eat or doesn't hold, a star not reached (ret_error_code names none).
 		private const ret_error_code Refused = ret_error_code.NONE;
 		private const int PetType = 15, FoodType = 1, FoodSubType = 324;
@@ -130,6 +145,10 @@ namespace GameServer
 			PetInfo pet;
 			switch (id2)
 			{
+				case PacketID2.SOCIAL_COUPLE_BABY_INROOM:
+				case PacketID2.SOCIAL_COUPLE_BABY_ADOPT:
+				case PacketID2.SOCIAL_COUPLE_BABY_FEED:
+					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
 					Hatch(w, pen);
@@ -209,6 +228,128 @@ namespace GameServer
 					return renamed;
 			}
 			return null;
+		}
+
+		/// <summary>The couple's babies (SOCIAL_COUPLE_BABY_INFO); none for a role in no couple.</summary>
+		public static CS_PacketBabyInfoRes BabyInfo(Session session)
+		{
+			CS_PacketBabyInfoRes info = new CS_PacketBabyInfoRes();
+			CoupleState c = session.Account != null ? Couple.Find(session.State, session.Account.Usersn) : null;
+			if (c != null)
+			{
+				info.babyinfo.AddRange(Nursery(c).Babies);
+			}
+			return info;
+		}
+
+		private static Nursery Nursery(CoupleState c)
+		{
+			lock (s_Nurseries)
+			{
+				Nursery n;
+				if (!s_Nurseries.TryGetValue(c.Id, out n))
+				{
+					s_Nurseries[c.Id] = n = new Nursery();
+				}
+				return n;
+			}
+		}
+
+		private static object Babies(Session session, Account acc, PacketID2 id2, byte[] body)
+		{
+			CoupleState c = Couple.Find(session.State, acc.Usersn);
+			switch (id2)
+			{
+				case PacketID2.SOCIAL_COUPLE_BABY_INROOM:
+					CS_PacketBabyInRoomReq enter = Serializer.Deserialize<CS_PacketBabyInRoomReq>(new MemoryStream(body));
+					CS_PacketBabyInRoomRes entered = new CS_PacketBabyInRoomRes();
+					entered.usersn = acc.Usersn;
+					// Only a married couple has a house (the building's own check); others stay out.
+					entered.inRoom = enter.inRoom && c != null && c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+					if (entered.inRoom)
+					{
+						PacketSlotUserInfo user = new PacketSlotUserInfo();
+						user.baseinfo = new PacketBaseInfo();
+						user.baseinfo.usersn = acc.Usersn;
+						user.baseinfo.nick = acc.Nick;
+						user.baseinfo.username = acc.Nick;
+						user.baseinfo.level = 1;
+						user.baseinfo.headmd5 = "";
+						Roles.Fill(session.State, acc, user.baseinfo);
+						user.posx = enter.posx;
+						user.posy = enter.posy;
+						user.posz = enter.posz;
+						entered.userinfo.Add(user);
+					}
+					return entered;
+				case PacketID2.SOCIAL_COUPLE_BABY_ADOPT:
+					CS_PacketBabyAdoptReq adopt = Serializer.Deserialize<CS_PacketBabyAdoptReq>(new MemoryStream(body));
+					CS_PacketBabyAdoptRes adopted = new CS_PacketBabyAdoptRes();
+					adopted.gender = adopt.gender;
+					adopted.res = Refused;
+					if (c != null && c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && Nursery(c).Babies.Count < MaxBabies)
+					{
+						BabyInfo baby = new BabyInfo();
+						baby.id = s_NextBaby++;
+						baby.gender = adopt.gender != GENDER.GENDER_NONE ? adopt.gender : (baby.id % 2 == 1 ? GENDER.GENDER_MALE : GENDER.GENDER_FEMALE);
+						baby.name = baby.gender == GENDER.GENDER_MALE ? "Little Star" : "Little Moon";
+						baby.firstname = true;
+						baby.level = 1;
+						baby.evol = 1;
+						baby.feed = NewBabyFeed;
+						Nursery(c).Babies.Add(baby);
+						adopted.babyinfo = baby;
+						adopted.res = BabyDone;
+					}
+					return adopted;
+				case PacketID2.SOCIAL_COUPLE_BABY_FEED:
+					CS_PacketBabyFeedReq feed = Serializer.Deserialize<CS_PacketBabyFeedReq>(new MemoryStream(body));
+					CS_PacketBabyFeedRes fed = new CS_PacketBabyFeedRes();
+					fed.babyid = feed.babyid;
+					fed.itemcode = feed.itemcode;
+					fed.itemcnt = feed.itemcnt;
+					fed.usersn = acc.Usersn;
+					fed.res = Refused;
+					Wallet w = Shop.Of(session.State, acc.Usersn);
+					BabyInfo b = c != null ? Nursery(c).Babies.Find(x => x.id == feed.babyid) : null;
+					ItemDetail food;
+					if (b != null && feed.itemcnt > 0 && s_Items.Value.TryGetValue(feed.itemcode, out food) && Held(w, feed.itemcode) >= feed.itemcnt)
+					{
+						Take(w, feed.itemcode, feed.itemcnt);
+						int before = b.feed;
+						Grow(b, food.value * feed.itemcnt);
+						fed.addfeed = b.feed - before;
+						fed.res = BabyDone;
+						fed.feed = b.feed;
+						// The partner hears it too (BabyManager spends the item only for the one who fed).
+						int partner = c.Male == acc.Usersn ? c.Female : c.Male;
+						Social.Push(session.State, Framed(fed), a => a.Usersn == partner);
+					}
+					fed.feed = b != null ? b.feed : 0;
+					return fed;
+			}
+			return null;
+		}
+
+		private static CS_PacketBabyFeedRes Framed(CS_PacketBabyFeedRes res)
+		{
+			res.id1 = PacketID.SOCIAL_PROTOCOL;
+			res.id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED;
+			return res;
+		}
+
+		/// <summary>Food's value fills the baby up to its level's feed and is its experience, levelling it at the row's exp.</summary>
+		private static void Grow(BabyInfo b, int value)
+		{
+			BabylevelInfo row = s_BabyLevels.Value.Find(r => r.level == b.level);
+			b.feed = row != null ? Math.Min(row.feed, b.feed + value) : b.feed + value;
+			b.exp += value;
+			while (row != null && b.exp >= row.exp && s_BabyLevels.Value.Exists(r => r.level == b.level + 1))
+			{
+				b.exp -= row.exp;
+				b.level++;
+				row = s_BabyLevels.Value.Find(r => r.level == b.level);
+			}
 		}
 
 		/// <summary>
