@@ -83,6 +83,19 @@ public static class Player
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);
+		// The couple house's stage holds its chairs and bed, found by name by the house's window.
+		PlayerLoop.RegisterScene("home01", () =>
+		{
+			stage();
+			Transform scene = UnityEngine.Object.FindObjectOfType<SceneController>().transform;
+			foreach (string furniture in new[] { "yizi/yizi1", "yizi/yizi2", "yizi/yizi3", "bed/bed1" })
+			{
+				string[] names = furniture.Split('/');
+				Transform parent = scene.Find(names[0]) ?? new GameObject(names[0]).transform;
+				parent.SetParent(scene);
+				new GameObject(names[1]).transform.SetParent(parent);
+			}
+		});
 		// The empty scene that the return to the login passes through holds its EmptyScene object.
 		PlayerLoop.RegisterScene("Empty", () => new GameObject("EmptyScene").AddComponent<EmptyScene>());
 		// The community's stage holds the buildings whose taps open the halls and the lovers' tree (their BuildingName).

@@ -140,4 +140,49 @@ public class PetTests
 		_h.Click("NormalUI/BagWindow/Mask/TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	[Fact]
+	public void AMarriedCoupleAdoptsABabyInItsHouseWhichGrowsWithFeeding()
+	{
+		// A couple with a peer (its letter accepted from the rose), married on the server (no wedding is held here).
+		int me = _account.Usersn;
+		SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "babypeer", _h);
+		peer.Send(new CS_PacketCoupleConfessionReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_CONFESSION, targetsn = me, content = "Be mine" });
+		_h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
+		_h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonAccept");
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleID != 0);
+		UIManager.CloseWindow("ConfessOKJumpWindow");
+		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+		GameNetHandler.Instance.GetSelfUserInfoReq();
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
+
+		// The couple house: with no baby its adopt window opens; a boy is adopted.
+		_h.Until(() => PlayerInput.Lookup("CoupleHouse") != null);
+		_h.Click("CoupleHouse");
+		_h.Until(() => _h.Windows.Contains("BabyAdoptWindow") && _h.Windows.Contains("CoupleHouseWindow"));
+		_h.Click("NormalUI/BabyAdoptWindow/Container/NewBaby/Boy/BtnAdopt");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo.Count == 1);
+		BabyInfo baby = BabyManager.Instance.MyBabyInfo[0];
+		Assert.Equal(GENDER.GENDER_MALE, baby.gender);
+		Assert.Equal(30, baby.feed);
+
+		// The partner feeds it four cakes (30 each): full at its level's 100, and their 120 growth make it level 2.
+		Shop.Of(_h.Server, peer.Usersn).Bag[100102] = new PacketItemInfo { itemcode = 100102, itemcnt = 4, in_intime = true };
+		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 4 });
+		Assert.Equal(ret_error_code.ERROR_SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].feed == 100);
+		BabyManager.GetBabyInfo();
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].level == 2);
+		Assert.Equal(20, BabyManager.Instance.MyBabyInfo[0].exp);
+		// No food left: refused.
+		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 1 });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
+
+		// Back to the community: the house window's return leaves the house.
+		UIManager.CloseWindow("BabyAdoptWindow", true);
+		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
+		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
+		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
+	}
 }
