@@ -237,6 +237,7 @@ namespace GameServer
 			CoupleState c = session.Account != null ? Couple.Find(session.State, session.Account.Usersn) : null;
 			if (c != null)
 			{
+				Nursery(c).Babies.ForEach(b => Mirror(b, c));
 				info.babyinfo.AddRange(Nursery(c).Babies);
 			}
 			return info;
@@ -298,6 +299,7 @@ namespace GameServer
 						baby.evol = 1;
 						baby.feed = NewBabyFeed;
 						Nursery(c).Babies.Add(baby);
+						Mirror(baby, c);
 						adopted.babyinfo = baby;
 						adopted.res = BabyDone;
 					}
@@ -318,6 +320,7 @@ namespace GameServer
 						Take(w, feed.itemcode, feed.itemcnt);
 						int before = b.feed;
 						Grow(b, food.value * feed.itemcnt);
+						Mirror(b, c);
 						fed.addfeed = b.feed - before;
 						fed.res = BabyDone;
 						fed.feed = b.feed;
@@ -329,6 +332,24 @@ namespace GameServer
 					return fed;
 			}
 			return null;
+		}
+
+		// BabyInfo carries a baby twice: under its plain names (BabyManager, the windows) and its m-names (BabyData, the
+		// house's babies); both say the same.
+		private static void Mirror(BabyInfo b, CoupleState c)
+		{
+			b.mBabyId = b.id;
+			b.mCoupleId = c.Id;
+			b.mBabyName = b.name;
+			b.mFirstName = b.firstname;
+			b.mUserNum = b.usersn;
+			b.mGender = b.gender;
+			b.mGrowIndex = b.evol;
+			b.mGrowLv = b.level;
+			b.mGrowExp = b.exp;
+			b.mFeedValue = b.feed;
+			b.mFunValue = b.happy;
+			b.mActivityValue = b.activity;
 		}
 
 		private static CS_PacketBabyFeedRes Framed(CS_PacketBabyFeedRes res)
