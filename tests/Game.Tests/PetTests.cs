@@ -182,6 +182,7 @@ public class PetTests
 		UIManager.CloseWindow("BabyAdoptWindow", true);
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
 		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
+		UIManager.CloseWindow("CoupleHouseWindow", true);
 		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
 	}
