@@ -102,9 +102,10 @@ public class PetTests
 		Assert.Equal("5/5", Text("Right/Feed/Information/lab_level"));
 		Assert.Equal("330/330", Text("Right/Feed/Information/pet_exp/lab_exp"));
 
-		// The star up costs 500 gold and a star stone: refused without the stone, then paid; the pet's form
-		// becomes star 2's, whose cap is 10.
+		// The star up costs 500 gold and a star stone: refused without the stone (a lottery draw may have left
+		// some in the bag), then paid; the pet's form becomes star 2's, whose cap is 10.
 		_wallet.Gold = 3000;
+		_wallet.Bag.Remove(StarStone);
 		_h.Click(Board + "Right/Upgrade/btn_upgrade");
 		_h.Wait(1);
 		Assert.Equal(1, PetManager.Instance.pets[0].maxevol);
