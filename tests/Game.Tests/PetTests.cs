@@ -10,7 +10,7 @@ using Xunit;
 [Collection("Start")]
 public class PetTests
 {
-	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001;   // Biscuit: mood +10
+	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101;   // Biscuit: mood +10
 	private const string Board = "NormalUI/PetWindow/Mask/Board/";
 	private readonly StartHarness _h;
 	private readonly Account _account;
@@ -118,28 +118,50 @@ public class PetTests
 		ClosePets();
 	}
 
-	[Fact]
-	public void AMountRiddenShowsOnTheRole()
+	// An item as the shop's purchase leaves it, put in use or taken off as the bag's slot does (BagItem.OnUse: the bag
+	// window's list shows no slots yet, issue 21); the userinfo that follows tells the role.
+	private void Use(int itemcode, bool inuse)
 	{
-		// The scooter as the shop's purchase leaves it, then put in use as the bag's slot does (BagItem.OnUse: the
-		// bag window's list shows no slots yet, issue 21); the userinfo that follows tells the role its mount.
-		Give(Scooter, 1);
-		_wallet.Bag[Scooter].expireddate = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 7 * 86400;
-		Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketItemEquipReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_EQUIP, itemcode = Scooter, inuse = true });
-		_h.Until(() => _wallet.Bag[Scooter].inuse);
-		// Its answer enters the hall again (FirstWindow's handler): the hall's scene loads anew.
+		Give(itemcode, 1);
+		_wallet.Bag[itemcode].expireddate = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 7 * 86400;
+		Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketItemEquipReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_EQUIP, itemcode = itemcode, inuse = inuse });
+		_h.Until(() => _wallet.Bag[itemcode].inuse == inuse);
 		Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
-		_h.Until(() => RoleManager.Instance.SelfData.MountID == Scooter);
+	}
+
+	// The bag's role board shows the role as it is.
+	private Role BagBoard()
+	{
 		_h.Wait(2);
-		// The bag's role board shows the role as it is: on its scooter.
 		_h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
 		_h.Until(() => _h.Windows.Contains("HallMenuWindow"));
 		_h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnBag");
 		_h.Until(() => _h.Windows.Contains("BagWindow") && RoleManager.Instance.Extra != null);
-		Assert.Equal(Scooter, RoleManager.Instance.Extra.MountID);
-		Assert.Equal(RoleManager.Instance.Extra.transform, RoleManager.Instance.Extra.GetComponentInChildren<Mount>().transform.parent);
+		return RoleManager.Instance.Extra;
+	}
+
+	[Fact]
+	public void AMountRiddenAndAThroneSatOnShowOnTheRole()
+	{
+		Use(Scooter, true);
+		_h.Until(() => RoleManager.Instance.SelfData.MountID == Scooter);
+		Role board = BagBoard();
+		Assert.Equal(Scooter, board.MountID);
+		Assert.Equal(board.transform, board.GetComponentInChildren<Mount>().transform.parent);
 		_h.Click("NormalUI/BagWindow/Mask/TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+		// A throne sat on puts the scooter away on the board, the role at three quarters of its size; then taken off.
+		Use(Throne, true);
+		_h.Until(() => RoleManager.Instance.SelfData.BaozuoID == Throne);
+		board = BagBoard();
+		Assert.Equal(Throne, board.BaozuoID);
+		Assert.Equal(0, board.MountID);
+		Assert.Equal(0.75f, board.transform.localScale.x);
+		_h.Click("NormalUI/BagWindow/Mask/TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		Use(Throne, false);
+		RoleManager.Instance.SelfData.BaozuoID = 0;   // as BagItem's take-off does
 	}
 
 	[Fact]
