@@ -48,6 +48,29 @@ namespace GameServer
 			return s_Data.GetOrCreateValue(state);
 		}
 
+		/// <summary>A married couple's break is the forced separation (SeparateLetter): its card (100007) is spent, or else
+		/// the card's shop price in diamonds; false (refused) without either.</summary>
+		private static bool ForcedSeparation(Wallet w)
+		{
+			const int Card = 100007;
+			PacketItemInfo card;
+			if (w.Bag.TryGetValue(Card, out card) && card.itemcnt > 0)
+			{
+				if (--card.itemcnt == 0)
+				{
+					w.Bag.Remove(Card);
+				}
+				return true;
+			}
+			ShopDetail row = Shop.s_Rows.Value.Values.FirstOrDefault(r => r.cid == Card);
+			if (row == null || w.Diamond < row.price)
+			{
+				return false;
+			}
+			w.Diamond -= row.price;
+			return true;
+		}
+
 		public static CoupleState Find(State state, int usersn)
 		{
 			CoupleState c;
@@ -180,7 +203,7 @@ namespace GameServer
 					CS_PacketCoupleBreakRes res = new CS_PacketCoupleBreakRes();
 					res.res = Refused;
 					CoupleState c = Find(state, acc.Usersn);
-					if (c == null)
+					if (c == null || (c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && !ForcedSeparation(Shop.Of(state, acc.Usersn))))
 					{
 						return res;
 					}

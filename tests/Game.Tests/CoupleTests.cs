@@ -110,6 +110,44 @@ public class CoupleTests
         UIManager.CloseWindow("LoversTreeWindow");
     }
 
+    [Fact]
+    public void AMarriedCouplesForcedSeparationIsPaidInDiamondsAndEndsItForBoth()
+    {
+        SocialTests.Peer peer = Couple("wifepeer");
+        GameServer.Couple.Find(_h.Server, _me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+        GameServer.Wallet wallet = GameServer.Shop.Of(_h.Server, _me);
+        wallet.Diamond = 10;
+        Singleton<LoversTreeMgr>.Instance.SendCoupleInfoReq();
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.couplestatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && RoleManager.Instance.SelfData.Diamond == 10);
+
+        // Married, the separate button opens the separate window; forcing it wants a card or its price (52 diamonds).
+        const string info = "NormalUI/LoversTreeWindow/Mask/Info/br/";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(info + "ButtonSeparate") != null);
+        _h.Click(info + "ButtonSeparate");
+        _h.Until(() => _h.Windows.Contains("SeparateWindow"));
+        _h.Click("NormalUI/SeparateWindow/ButtonForce");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        Assert.DoesNotContain("SeparateLetter", _h.Windows);
+        UIManager.CloseWindow("MessageBoxWindow");
+
+        // With 60 diamonds the letter is written and sent: the diamonds are paid and both are single.
+        wallet.Diamond = 60;
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 60);
+        _h.Click("NormalUI/SeparateWindow/ButtonForce");
+        _h.Until(() => _h.Windows.Contains("SeparateLetter"));
+        _h.Type("NormalUI/SeparateLetter/Input", "Farewell");
+        _h.Click("NormalUI/SeparateLetter/ButtonOK");
+        Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
+        Assert.Equal(8, wallet.Diamond);
+        UIManager.CloseWindow("SeparateWindow");
+        UIManager.CloseWindow("LoversTreeWindow");
+    }
+
     /// <summary>A couple made with the peer: its letter to the player, accepted from the rose.</summary>
     private SocialTests.Peer Couple(string name)
     {
