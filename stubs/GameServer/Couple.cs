@@ -2,6 +2,8 @@
 // and goes to it as a notice; its accept makes the two a couple, told to both; a break asked by one ends it, told
 // to both. A ring bought from the shop (its price and the bag are Shop's) is the couple's; a proposal with one of its
 // rings makes the proposer the applicant, told to the partner, whose accept sets the couple to wedding status.
+// A married couple's break is the forced separation, paid with a separation card or its price. The couple's name,
+// declaration and ring are changed by either partner, told to both.
 // Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;
@@ -216,6 +218,24 @@ namespace GameServer
 					notice.id2 = PacketID2.SOCIAL_COUPLE_BREAK;
 					notice.res = ret_error_code.SUCC;
 					Social.Push(state, notice, a => a.Usersn == partner);
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_MODIFY:
+				{
+					// The couple's name, declaration and worn ring (one of its rings), told to both as the couple.
+					CS_PacketCoupleModifyReq req = Serializer.Deserialize<CS_PacketCoupleModifyReq>(new MemoryStream(body));
+					CS_PacketCoupleModifyRes res = new CS_PacketCoupleModifyRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null || string.IsNullOrWhiteSpace(req.name) || (req.ring != 0 && !c.Rings.Contains(req.ring)))
+					{
+						return res;
+					}
+					res.name = c.Name = req.name;
+					res.notice = c.Notice = req.notice ?? "";
+					res.ring = c.Ring = req.ring;
+					res.res = Done;
+					Changed(state, c);
 					return res;
 				}
 				case PacketID2.SOCIAL_COUPLE_BUY_RING:

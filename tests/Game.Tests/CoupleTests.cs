@@ -148,6 +148,39 @@ public class CoupleTests
         UIManager.CloseWindow("LoversTreeWindow");
     }
 
+    [Fact]
+    public void TheCouplesDeclarationAndNameAreChangedForBothButNotToABlankName()
+    {
+        SocialTests.Peer peer = Couple("namepeer");
+        // The declaration typed on the lovers' tree is the couple's, told to both.
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Info/br/InputManifesto") != null);
+        _h.Type("NormalUI/LoversTreeWindow/Mask/Info/br/InputManifesto", "Two hearts");
+        Assert.Equal("Two hearts", peer.Next<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO, _h).coupleinfo.notice);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.notice == "Two hearts");
+        UIManager.CloseWindow("LoversTreeWindow");
+
+        // The couple's name board (as a couple board shows it): its name renamed; a blank one is not sent.
+        const string board = "NormalUI/CoupleNameWindow/Container/BottomLeft/Container/Anchor/LabelCoupleName";
+        const string rename = "NormalUI/CoupleModiyNameWindow/Mask/";
+        Singleton<LoversTreeMgr>.Instance.OpenCoupleNameBoard();
+        _h.Until(() => _h.Windows.Contains("CoupleNameWindow"));
+        _h.Click(board + "/Sprite");
+        _h.Until(() => _h.Windows.Contains("CoupleModiyNameWindow"));
+        _h.Type(rename + "InputCoupleName", "  ");
+        _h.Click(rename + "ButtonOK");
+        Assert.Contains("CoupleModiyNameWindow", _h.Windows);
+        _h.Type(rename + "InputCoupleName", "Sun and Moon");
+        _h.Click(rename + "ButtonOK");
+        Assert.Equal("SunandMoon", peer.Next<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO, _h).coupleinfo.name);
+        _h.Until(() => Label(board) == "SunandMoon");
+        Assert.Equal("Two hearts", Singleton<LoversTreeMgr>.Instance.coupleInfo.notice);
+        UIManager.CloseWindow("CoupleNameWindow");
+        peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null);
+    }
+
     /// <summary>A couple made with the peer: its letter to the player, accepted from the rose.</summary>
     private SocialTests.Peer Couple(string name)
     {
