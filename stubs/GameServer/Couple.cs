@@ -2,6 +2,8 @@
 // and goes to it as a notice; its accept makes the two a couple, told to both; a break asked by one ends it, told
 // to both. A ring bought from the shop (its price and the bag are Shop's) is the couple's; a proposal with one of its
 // rings makes the proposer the applicant, told to the partner, whose accept sets the couple to wedding status.
+// A married couple's break is the forced separation, paid with a separation card or its price. The couple's name,
+// declaration and ring are changed by either partner, told to both.
 // Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;
@@ -46,6 +48,29 @@ namespace GameServer
 		public static CoupleBook Of(State state)
 		{
 			return s_Data.GetOrCreateValue(state);
+		}
+
+		/// <summary>A married couple's break is the forced separation (SeparateLetter): its card (100007) is spent, or else
+		/// the card's shop price in diamonds; false (refused) without either.</summary>
+		private static bool ForcedSeparation(Wallet w)
+		{
+			const int Card = 100007;
+			PacketItemInfo card;
+			if (w.Bag.TryGetValue(Card, out card) && card.itemcnt > 0)
+			{
+				if (--card.itemcnt == 0)
+				{
+					w.Bag.Remove(Card);
+				}
+				return true;
+			}
+			ShopDetail row = Shop.s_Rows.Value.Values.FirstOrDefault(r => r.cid == Card);
+			if (row == null || w.Diamond < row.price)
+			{
+				return false;
+			}
+			w.Diamond -= row.price;
+			return true;
 		}
 
 		public static CoupleState Find(State state, int usersn)
@@ -180,7 +205,7 @@ namespace GameServer
 					CS_PacketCoupleBreakRes res = new CS_PacketCoupleBreakRes();
 					res.res = Refused;
 					CoupleState c = Find(state, acc.Usersn);
-					if (c == null)
+					if (c == null || (c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && !ForcedSeparation(Shop.Of(state, acc.Usersn))))
 					{
 						return res;
 					}
@@ -193,6 +218,24 @@ namespace GameServer
 					notice.id2 = PacketID2.SOCIAL_COUPLE_BREAK;
 					notice.res = ret_error_code.SUCC;
 					Social.Push(state, notice, a => a.Usersn == partner);
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_MODIFY:
+				{
+					// The couple's name, declaration and worn ring (one of its rings), told to both as the couple.
+					CS_PacketCoupleModifyReq req = Serializer.Deserialize<CS_PacketCoupleModifyReq>(new MemoryStream(body));
+					CS_PacketCoupleModifyRes res = new CS_PacketCoupleModifyRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null || string.IsNullOrWhiteSpace(req.name) || (req.ring != 0 && !c.Rings.Contains(req.ring)))
+					{
+						return res;
+					}
+					res.name = c.Name = req.name;
+					res.notice = c.Notice = req.notice ?? "";
+					res.ring = c.Ring = req.ring;
+					res.res = Done;
+					Changed(state, c);
 					return res;
 				}
 				case PacketID2.SOCIAL_COUPLE_BUY_RING:

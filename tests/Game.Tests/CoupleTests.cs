@@ -110,6 +110,77 @@ public class CoupleTests
         UIManager.CloseWindow("LoversTreeWindow");
     }
 
+    [Fact]
+    public void AMarriedCouplesForcedSeparationIsPaidInDiamondsAndEndsItForBoth()
+    {
+        SocialTests.Peer peer = Couple("wifepeer");
+        GameServer.Couple.Find(_h.Server, _me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+        GameServer.Wallet wallet = GameServer.Shop.Of(_h.Server, _me);
+        wallet.Diamond = 10;
+        Singleton<LoversTreeMgr>.Instance.SendCoupleInfoReq();
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.couplestatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && RoleManager.Instance.SelfData.Diamond == 10);
+
+        // Married, the separate button opens the separate window; forcing it wants a card or its price (52 diamonds).
+        const string info = "NormalUI/LoversTreeWindow/Mask/Info/br/";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(info + "ButtonSeparate") != null);
+        _h.Click(info + "ButtonSeparate");
+        _h.Until(() => _h.Windows.Contains("SeparateWindow"));
+        _h.Click("NormalUI/SeparateWindow/ButtonForce");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        Assert.DoesNotContain("SeparateLetter", _h.Windows);
+        UIManager.CloseWindow("MessageBoxWindow");
+
+        // With 60 diamonds the letter is written and sent: the diamonds are paid and both are single.
+        wallet.Diamond = 60;
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 60);
+        _h.Click("NormalUI/SeparateWindow/ButtonForce");
+        _h.Until(() => _h.Windows.Contains("SeparateLetter"));
+        _h.Type("NormalUI/SeparateLetter/Input", "Farewell");
+        _h.Click("NormalUI/SeparateLetter/ButtonOK");
+        Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
+        Assert.Equal(8, wallet.Diamond);
+        UIManager.CloseWindow("SeparateWindow");
+        UIManager.CloseWindow("LoversTreeWindow");
+    }
+
+    [Fact]
+    public void TheCouplesDeclarationAndNameAreChangedForBothButNotToABlankName()
+    {
+        SocialTests.Peer peer = Couple("namepeer");
+        // The declaration typed on the lovers' tree is the couple's, told to both.
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Info/br/InputManifesto") != null);
+        _h.Type("NormalUI/LoversTreeWindow/Mask/Info/br/InputManifesto", "Two hearts");
+        Assert.Equal("Two hearts", peer.Next<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO, _h).coupleinfo.notice);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.notice == "Two hearts");
+        UIManager.CloseWindow("LoversTreeWindow");
+
+        // The couple's name board (as a couple board shows it): its name renamed; a blank one is not sent.
+        const string board = "NormalUI/CoupleNameWindow/Container/BottomLeft/Container/Anchor/LabelCoupleName";
+        const string rename = "NormalUI/CoupleModiyNameWindow/Mask/";
+        Singleton<LoversTreeMgr>.Instance.OpenCoupleNameBoard();
+        _h.Until(() => _h.Windows.Contains("CoupleNameWindow"));
+        _h.Click(board + "/Sprite");
+        _h.Until(() => _h.Windows.Contains("CoupleModiyNameWindow"));
+        _h.Type(rename + "InputCoupleName", "  ");
+        _h.Click(rename + "ButtonOK");
+        Assert.Contains("CoupleModiyNameWindow", _h.Windows);
+        _h.Type(rename + "InputCoupleName", "Sun and Moon");
+        _h.Click(rename + "ButtonOK");
+        Assert.Equal("SunandMoon", peer.Next<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO, _h).coupleinfo.name);
+        _h.Until(() => Label(board) == "SunandMoon");
+        Assert.Equal("Two hearts", Singleton<LoversTreeMgr>.Instance.coupleInfo.notice);
+        UIManager.CloseWindow("CoupleNameWindow");
+        peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null);
+    }
+
     /// <summary>A couple made with the peer: its letter to the player, accepted from the rose.</summary>
     private SocialTests.Peer Couple(string name)
     {

@@ -10,7 +10,7 @@ using Xunit;
 [Collection("Start")]
 public class PetTests
 {
-	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001;   // Biscuit: mood +10
+	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101;   // Biscuit: mood +10
 	private const string Board = "NormalUI/PetWindow/Mask/Board/";
 	private readonly StartHarness _h;
 	private readonly Account _account;
@@ -102,9 +102,10 @@ public class PetTests
 		Assert.Equal("5/5", Text("Right/Feed/Information/lab_level"));
 		Assert.Equal("330/330", Text("Right/Feed/Information/pet_exp/lab_exp"));
 
-		// The star up costs 500 gold and a star stone: refused without the stone, then paid; the pet's form
-		// becomes star 2's, whose cap is 10.
+		// The star up costs 500 gold and a star stone: refused without the stone (a lottery draw may have left
+		// some in the bag), then paid; the pet's form becomes star 2's, whose cap is 10.
 		_wallet.Gold = 3000;
+		_wallet.Bag.Remove(StarStone);
 		_h.Click(Board + "Right/Upgrade/btn_upgrade");
 		_h.Wait(1);
 		Assert.Equal(1, PetManager.Instance.pets[0].maxevol);
@@ -117,27 +118,95 @@ public class PetTests
 		ClosePets();
 	}
 
-	[Fact]
-	public void AMountRiddenShowsOnTheRole()
+	// An item as the shop's purchase leaves it, put in use or taken off as the bag's slot does (BagItem.OnUse: the bag
+	// window's list shows no slots yet, issue 21); the userinfo that follows tells the role.
+	private void Use(int itemcode, bool inuse)
 	{
-		// The scooter as the shop's purchase leaves it, then put in use as the bag's slot does (BagItem.OnUse: the
-		// bag window's list shows no slots yet, issue 21); the userinfo that follows tells the role its mount.
-		Give(Scooter, 1);
-		_wallet.Bag[Scooter].expireddate = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 7 * 86400;
-		Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketItemEquipReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_EQUIP, itemcode = Scooter, inuse = true });
-		_h.Until(() => _wallet.Bag[Scooter].inuse);
-		// Its answer enters the hall again (FirstWindow's handler): the hall's scene loads anew.
+		Give(itemcode, 1);
+		_wallet.Bag[itemcode].expireddate = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 7 * 86400;
+		Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketItemEquipReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_EQUIP, itemcode = itemcode, inuse = inuse });
+		_h.Until(() => _wallet.Bag[itemcode].inuse == inuse);
 		Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
-		_h.Until(() => RoleManager.Instance.SelfData.MountID == Scooter);
+	}
+
+	// The bag's role board shows the role as it is.
+	private Role BagBoard()
+	{
 		_h.Wait(2);
-		// The bag's role board shows the role as it is: on its scooter.
 		_h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
 		_h.Until(() => _h.Windows.Contains("HallMenuWindow"));
 		_h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnBag");
 		_h.Until(() => _h.Windows.Contains("BagWindow") && RoleManager.Instance.Extra != null);
-		Assert.Equal(Scooter, RoleManager.Instance.Extra.MountID);
-		Assert.Equal(RoleManager.Instance.Extra.transform, RoleManager.Instance.Extra.GetComponentInChildren<Mount>().transform.parent);
+		return RoleManager.Instance.Extra;
+	}
+
+	[Fact]
+	public void AMountRiddenAndAThroneSatOnShowOnTheRole()
+	{
+		Use(Scooter, true);
+		_h.Until(() => RoleManager.Instance.SelfData.MountID == Scooter);
+		Role board = BagBoard();
+		Assert.Equal(Scooter, board.MountID);
+		Assert.Equal(board.transform, board.GetComponentInChildren<Mount>().transform.parent);
 		_h.Click("NormalUI/BagWindow/Mask/TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+		// A throne sat on puts the scooter away on the board, the role at three quarters of its size; then taken off.
+		Use(Throne, true);
+		_h.Until(() => RoleManager.Instance.SelfData.BaozuoID == Throne);
+		board = BagBoard();
+		Assert.Equal(Throne, board.BaozuoID);
+		Assert.Equal(0, board.MountID);
+		Assert.Equal(0.75f, board.transform.localScale.x);
+		_h.Click("NormalUI/BagWindow/Mask/TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		Use(Throne, false);
+		RoleManager.Instance.SelfData.BaozuoID = 0;   // as BagItem's take-off does
+	}
+
+	[Fact]
+	public void AMarriedCoupleAdoptsABabyInItsHouseWhichGrowsWithFeeding()
+	{
+		// A couple with a peer (its letter accepted from the rose), married on the server (no wedding is held here).
+		int me = _account.Usersn;
+		SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "babypeer", _h);
+		peer.Send(new CS_PacketCoupleConfessionReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_CONFESSION, targetsn = me, content = "Be mine" });
+		_h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
+		_h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonAccept");
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleID != 0);
+		UIManager.CloseWindow("ConfessOKJumpWindow");
+		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+		GameNetHandler.Instance.GetSelfUserInfoReq();
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
+
+		// The couple house: with no baby its adopt window opens; a boy is adopted.
+		_h.Until(() => PlayerInput.Lookup("CoupleHouse") != null);
+		_h.Click("CoupleHouse");
+		_h.Until(() => _h.Windows.Contains("BabyAdoptWindow") && _h.Windows.Contains("CoupleHouseWindow"));
+		_h.Click("NormalUI/BabyAdoptWindow/Container/NewBaby/Boy/BtnAdopt");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo.Count == 1);
+		BabyInfo baby = BabyManager.Instance.MyBabyInfo[0];
+		Assert.Equal(GENDER.GENDER_MALE, baby.gender);
+		Assert.Equal(30, baby.feed);
+
+		// The partner feeds it four cakes (30 each): full at its level's 100, and their 120 growth make it level 2.
+		Shop.Of(_h.Server, peer.Usersn).Bag[100102] = new PacketItemInfo { itemcode = 100102, itemcnt = 4, in_intime = true };
+		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 4 });
+		Assert.Equal(ret_error_code.ERROR_SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].feed == 100);
+		BabyManager.GetBabyInfo();
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].level == 2);
+		Assert.Equal(20, BabyManager.Instance.MyBabyInfo[0].exp);
+		// No food left: refused.
+		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 1 });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
+
+		// Back to the community: the house window's return leaves the house.
+		UIManager.CloseWindow("BabyAdoptWindow", true);
+		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
+		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
+		UIManager.CloseWindow("CoupleHouseWindow", true);
+		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
 	}
 }
