@@ -39,7 +39,7 @@ namespace GameServer
 		private const ret_error_code BabyDone = ret_error_code.ERROR_SUCCESS;
 		private const int NewBabyFeed = 30, MaxBabies = 2;
 		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
-		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Rows<BabylevelInfo>("babylevellist"));
+		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Tables.Rows<BabylevelInfo>("babylevellist"));
 		private static int s_NextBaby = 1;
 		// Not SUCCESS: no such pet, food the pet can't eat or doesn't hold, a star not reached (ret_error_code names none).
 		private const ret_error_code Refused = ret_error_code.NONE;
@@ -308,7 +308,7 @@ namespace GameServer
 					Wallet w = Shop.Of(session.State, acc.Usersn);
 					BabyInfo b = c != null ? Nursery(c).Babies.Find(x => x.id == feed.babyid) : null;
 					ItemDetail food;
-					if (b != null && feed.itemcnt > 0 && s_Items.Value.TryGetValue(feed.itemcode, out food) && Held(w, feed.itemcode) >= feed.itemcnt)
+					if (b != null && feed.itemcnt > 0 && Shop.Items.Value.TryGetValue(feed.itemcode, out food) && Held(w, feed.itemcode) >= feed.itemcnt)
 					{
 						Take(w, feed.itemcode, feed.itemcnt);
 						int before = b.feed;
