@@ -693,8 +693,8 @@ public static class Helper
             {
                 continue;
             }
-            // On a match ParseIllegalWorld has already moved i to just past the word. The loop's
-            // ++i then adds one more step.
+            // On a match ParseIllegalWorld has moved i to the word's last character; the loop's ++i
+            // then steps past it.
             int len = ParseIllegalWorld(text, ref i);
             if (len != 0)
             {
@@ -715,8 +715,8 @@ public static class Helper
     }
     /// <summary>
     /// Tries each banned word in table order starting at text[offset] and takes the first that
-    /// matches, not the longest. On a match, offset is moved past the word, so the caller's loop
-    /// index now points beyond it. Returns the matched length, or 0 when nothing matches or the
+    /// matches, not the longest. On a match, offset is moved to the word's last character, so the
+    /// caller's loop step goes on just after it. Returns the matched length, or 0 when nothing matches or the
     /// table is empty.
     /// </summary>
     private static int ParseIllegalWorld(string text, ref int offset)
@@ -761,7 +761,7 @@ public static class Helper
             }
             if (match)
             {
-                offset += len;
+                offset += len - 1;
                 return len;
             }
         }

@@ -102,14 +102,15 @@ public class SocialTests
         UIManager.OpenWindow(UINames.ChatWindow.ToString());
         _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
 
-        Say("hello hall");
+        // A word of the IllegalWord table goes out masked, the rest of the line as typed.
+        Say("hello idiot hall");
         CS_PacketChatLobbyRes got = peer.Next<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY, _h);
-        Assert.Equal("hello hall", got.content);
+        Assert.Equal("hello ***** hall", got.content);
         Assert.Equal(_nick, got.sourcenick);
 
         peer.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_LOBBY, content = "hi back" });
         _h.Until(() => Lines().Contains("chatpeer[-]: hi back"));
-        Assert.Contains(_nick + "[-]: hello hall", Lines());
+        Assert.Contains(_nick + "[-]: hello ***** hall", Lines());
         UIManager.CloseWindow("ChatWindow");
     }
 
