@@ -3,10 +3,13 @@
 // Keeps the sessions that are connected (Online/Offline, from Program.Serve) to deliver to other clients, and per
 // role (by usersn) who it follows and whom it black-lists. A horn (small or big) spends one horn item of its kind from the
 // sender's bag (Shop's wallet) and is refused without one; a big horn also goes to every client as the banner
-// (CHAT_DALABA_HENGFU) that SuperHorn / SuperHorn2 show.
+// (CHAT_DALABA_HENGFU) that SuperHorn / SuperHorn2 show. A present (ITEM_SEND_PRESENT) leaves the sender's bag (what
+// it lacks bought at its shop row), goes to the target's bag and present log (ITEM_PRESENT_LOG) and to the target's
+// client as the notice code.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
@@ -19,6 +22,8 @@ namespace GameServer
 	{
 		public List<int> Friends = new List<int>();
 		public List<int> Black = new List<int>();
+		// The presents the role received, by item code to the count (its present log).
+		public Dictionary<int, int> Presents = new Dictionary<int, int>();
 	}
 
 	public static class Social
@@ -142,6 +147,18 @@ namespace GameServer
 			SocialData mine = Of(state, acc.Usersn);
 			switch (id2)
 			{
+				case PacketID2.ITEM_SEND_PRESENT:
+					return Present(session, Serializer.Deserialize<CS_PacketItemSendPresentReq>(new MemoryStream(body)));
+				case PacketID2.ITEM_PRESENT_LOG:
+				{
+					CS_PacketItemPresentLogRes log = new CS_PacketItemPresentLogRes { id1 = PacketID.ITEM_PROTOCOL, id2 = id2 };
+					foreach (KeyValuePair<int, int> p in mine.Presents)
+					{
+						log.itemcode.Add(p.Key);
+						log.itemcnt.Add(p.Value);
+					}
+					return log;
+				}
 				case PacketID2.CHAT_LEAVEMSG:
 					// No private line is kept for a role that was away: nothing to send back.
 					return true;
@@ -269,6 +286,53 @@ namespace GameServer
 		/// A line to the lobby (every role), a horn (every role) or one role (private): each that has not
 		/// black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer.
 		/// </summary>
+		/// <summary>A present leaves the sender's bag for the target's present log; the target hears it as the notice code.</summary>
+		private static object Present(Session session, CS_PacketItemSendPresentReq req)
+		{
+			State state = session.State;
+			Account acc = session.Account, to = Find(state, req.targetsn);
+			Wallet w = Shop.Of(state, acc.Usersn);
+			CS_PacketItemSendPresentRes res = new CS_PacketItemSendPresentRes { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SEND_PRESENT, sourcesn = acc.Usersn, itemcode = req.itemcode, itemcnt = req.itemcnt, targetsn = req.targetsn, targetnick = to == null ? null : to.Nick };
+			PacketItemInfo have;
+			int lacking = req.itemcnt - (w.Bag.TryGetValue(req.itemcode, out have) ? have.itemcnt : 0);
+			ShopDetail row = Shop.s_Rows.Value.Values.FirstOrDefault(r => r.cid == req.itemcode);
+			if (to == null || req.itemcnt <= 0 || (lacking > 0 && row == null))
+			{
+				res.res = ret_error_code.NONE;
+				return res;
+			}
+			// What the bag lacks is bought at the present's shop row first (PresentWindow's shop tab).
+			if (lacking > 0)
+			{
+				ShopBatch batch = new ShopBatch();
+				batch.shopid.Add(row.shopid);
+				batch.buycnt.Add(lacking);
+				if ((res.res = Shop.Buy(w, batch)) != ret_error_code.SUCCESS)
+				{
+					return res;
+				}
+				have = w.Bag[req.itemcode];
+			}
+			if ((have.itemcnt -= req.itemcnt) == 0)
+			{
+				w.Bag.Remove(req.itemcode);
+			}
+			Shop.BagChanged(session);
+			Wallet theirs = Shop.Of(state, to.Usersn);
+			if (!theirs.Bag.ContainsKey(req.itemcode))
+			{
+				theirs.Bag[req.itemcode] = new PacketItemInfo { itemcode = req.itemcode, in_intime = true };
+			}
+			theirs.Bag[req.itemcode].itemcnt += req.itemcnt;
+			Dictionary<int, int> got = Of(state, to.Usersn).Presents;
+			got[req.itemcode] = (got.TryGetValue(req.itemcode, out int n) ? n : 0) + req.itemcnt;
+			res.res = ret_error_code.ERROR_SEND_PRESENT_NOTICE;
+			Push(state, res, a => a == to);
+			Push(state, new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_UPDATE_BAG }, a => a == to);
+			res.res = ret_error_code.SUCCESS;
+			return res;
+		}
+
 		private static object Chat(Session session, PacketID2 id2, CS_PacketChatPrivateReq req)
 		{
 			State state = session.State;

@@ -116,6 +116,7 @@ public static class Player
 		SingPrefabs.Register();
 		ShopPrefabs.Register();
 		TaskPrefabs.Register();
+		SocialPrefabs.Register();
 	}
 
 	// A component as a scene holds it: its public array fields empty, not null.

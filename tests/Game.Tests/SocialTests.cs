@@ -207,6 +207,60 @@ public class SocialTests
     }
 
     [Fact]
+    public void APresentSentFromTheSocialMenuMovesFromTheBagToTheOthersWhoHearsIt()
+    {
+        const int rose = 100501;
+        Peer peer = new Peer(_h.Port, "giftpeer", _h);
+        GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID);
+        mine.Bag[rose] = new PacketItemInfo { itemcode = rose, itemcnt = 3 };
+        const string page = "NormalUI/SocialSystemWindow/Mask/BottomRight/Bottom/";
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnSocial") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSocial");
+        _h.Until(() => PlayerInput.Lookup(page + "InputUserId") != null);
+        _h.Type(page + "InputUserId", peer.Usersn.ToString());
+        _h.Click(page + "BtnSearch");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/SocialSystemMenu/Mask/BottomLeft/Container/Anchor/SendGifts/Button") != null);
+
+        // The menu's present opens PresentWindow on the other player; the rose of its list opens the send step.
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/Container/Anchor/SendGifts/Button");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/PresentWindow/Mask/Board/item_list/item_0") != null);
+        _h.Click("NormalUI/PresentWindow/Mask/Board/item_list/item_0");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
+        _h.Type("NormalUI/PresentSendWindow/Mask/Board/Count_Input", "2");
+        _h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
+
+        CS_PacketItemSendPresentRes heard = peer.Next<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT, _h);
+        Assert.Equal(ret_error_code.ERROR_SEND_PRESENT_NOTICE, heard.res);
+        Assert.Equal(RoleManager.Instance.SelfData.ID, heard.sourcesn);
+        Assert.Equal(2, heard.itemcnt);
+        Assert.Equal(1, mine.Bag[rose].itemcnt);
+        Assert.Equal(2, GameServer.Shop.Of(_h.Server, peer.Usersn).Bag[rose].itemcnt);
+        // It is in the other's present log.
+        peer.Send(new CS_PacketItemPresentLogReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_PRESENT_LOG });
+        CS_PacketItemPresentLogRes log = peer.Next<CS_PacketItemPresentLogRes>(PacketID2.ITEM_PRESENT_LOG, _h);
+        Assert.Equal(new[] { rose }, log.itemcode.ToArray());
+        Assert.Equal(new[] { 2 }, log.itemcnt.ToArray());
+        UIManager.CloseWindow("PresentWindow");
+        UIManager.CloseWindow("SocialSystemWindow");
+        UIManager.CloseWindow("SocialSystemMenu");
+    }
+
+    [Fact]
+    public void APresentNeitherHeldNorPaidForIsRefusedAndNothingMoves()
+    {
+        Peer peer = new Peer(_h.Port, "poorgiver", _h);
+        GameServer.Wallet payer = GameServer.Shop.Of(_h.Server, peer.Usersn);
+        payer.Gold = 5;
+        int me = RoleManager.Instance.SelfData.ID, had = GameServer.Shop.Of(_h.Server, me).Bag.TryGetValue(100501, out PacketItemInfo r) ? r.itemcnt : 0;
+        // The rose's shop row is 10 gold: what the bag lacks can't be bought.
+        peer.Send(new CS_PacketItemSendPresentReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SEND_PRESENT, itemcode = 100501, itemcnt = 1, targetsn = me });
+        Assert.Equal(ret_error_code.ERROR_SHOP_BUY_NO_MONEY, peer.Next<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT, _h).res);
+        Assert.Equal(5, payer.Gold);
+        Assert.Equal(had, GameServer.Shop.Of(_h.Server, me).Bag.TryGetValue(100501, out r) ? r.itemcnt : 0);
+    }
+
+    [Fact]
     public void ABigHornSpendsItsItemAndReachesEveryClientAsLineAndBannerButNotWithoutOne()
     {
         Peer peer = new Peer(_h.Port, "hornpeer", _h);
