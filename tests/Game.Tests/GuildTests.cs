@@ -1,10 +1,5 @@
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Threading;
 using BELROREN;
-using ProtoBuf;
 using Xunit;
 
 // Guilds from the hall's guild building: the player's game (the start harness) founds one and takes in players
@@ -22,63 +17,10 @@ public class GuildTests
         _h.EnterHall("guildp");
     }
 
-    private sealed class Peer
+    private ret_error_code Apply(SocialTests.Peer peer, int guildid)
     {
-        private readonly NetworkStream _stream;
-        private readonly List<byte[]> _got = new List<byte[]>();
-        public readonly int Usersn;
-
-        public Peer(StartHarness h, string name)
-        {
-            _stream = new TcpClient("127.0.0.1", h.Port).GetStream();
-            new Thread(Read) { IsBackground = true }.Start();
-            Send(new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = name, passwd = "pw" });
-            Send(new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = name, passwd = "pw" });
-            Next<CS_PacketLoginLoginRes>(PacketID2.LOGIN_LOGIN, h);
-            Usersn = h.Server.Accounts[name].Usersn;
-        }
-
-        public void Send<T>(T msg)
-        {
-            MemoryStream body = new MemoryStream();
-            Serializer.Serialize(body, msg);
-            int len = (int)body.Length;
-            _stream.Write(new[] { (byte)(len >> 24), (byte)(len >> 16), (byte)(len >> 8), (byte)len }, 0, 4);
-            body.WriteTo(_stream);
-        }
-
-        private void Read()
-        {
-            byte[] head = new byte[4];
-            while (Full(head))
-            {
-                byte[] body = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
-                if (!Full(body)) return;
-                lock (_got) _got.Add(body);
-            }
-        }
-
-        private bool Full(byte[] buf)
-        {
-            for (int got = 0, n; got < buf.Length; got += n)
-                if ((n = _stream.Read(buf, got, buf.Length - got)) <= 0) return false;
-            return true;
-        }
-
-        /// <summary>The first frame of that id, waiting for it while the player's frames run.</summary>
-        public T Next<T>(PacketID2 id2, StartHarness h)
-        {
-            byte[] frame = null;
-            h.Until(() => { lock (_got) return (frame = _got.FirstOrDefault(b => Serializer.Deserialize<CS_PacketGuildMyInfoReq>(new MemoryStream(b)).id2 == id2)) != null; });
-            lock (_got) _got.Remove(frame);
-            return Serializer.Deserialize<T>(new MemoryStream(frame));
-        }
-
-        public ret_error_code Apply(int guildid, StartHarness h)
-        {
-            Send(new CS_PacketGuildAppReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_APP, guildid = guildid });
-            return Next<CS_PacketGuildAppRes>(PacketID2.GUILD_APP, h).res;
-        }
+        peer.Send(new CS_PacketGuildAppReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_APP, guildid = guildid });
+        return peer.Next<CS_PacketGuildAppRes>(PacketID2.GUILD_APP, _h).res;
     }
 
     private string Text(string path)
@@ -109,7 +51,7 @@ public class GuildTests
     }
 
     /// <summary>The leader takes the peer's pending application in the applications window.</summary>
-    private void Accept(Peer peer)
+    private void Accept(SocialTests.Peer peer)
     {
         int members = GuildManager.Instance.members.Count;
         _h.Click(Guild + "MyGuildActive/Right/buttons/btn_examine_application");
@@ -144,8 +86,8 @@ public class GuildTests
     public void ALeaderPromotesAMemberSetsTheNoticeRenamesTheGuildAndTheLogTellsIt()
     {
         OpenOwnGuild();
-        Peer peer = new Peer(_h, "guildelder");
-        peer.Apply(GuildManager.Instance.SelfGuildId, _h);
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "guildelder", _h);
+        Apply(peer, GuildManager.Instance.SelfGuildId);
         Accept(peer);
         GameServer.GuildData guild = GameServer.Guild.Of(_h.Server).Guilds[GuildManager.Instance.SelfGuildId];
 
@@ -190,10 +132,10 @@ public class GuildTests
         Assert.Equal(GUILDDUTY.GUILD_DUTY_SHAIKH, GuildManager.Instance.members.Single(m => m.usersn == self).duty);
         Assert.Equal(RoleManager.Instance.SelfData.Name, GuildManager.Instance.SelfGuildInfoDetail.shaikhnick);
 
-        Peer peer = new Peer(_h, "guildpeer");
-        Assert.Equal(ret_error_code.error_succeed, peer.Apply(GuildManager.Instance.SelfGuildId, _h));
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "guildpeer", _h);
+        Assert.Equal(ret_error_code.error_succeed, Apply(peer, GuildManager.Instance.SelfGuildId));
         // A second application to the same guild is still pending, not a new one.
-        Assert.Equal(ret_error_code.ERROR_GUILD_APP_APPING, peer.Apply(GuildManager.Instance.SelfGuildId, _h));
+        Assert.Equal(ret_error_code.ERROR_GUILD_APP_APPING, Apply(peer, GuildManager.Instance.SelfGuildId));
         Accept(peer);
 
         Assert.Equal(GUILDDUTY.GUILD_DUTY_NORMAL, GuildManager.Instance.members.Single(m => m.usersn == peer.Usersn).duty);
@@ -208,11 +150,11 @@ public class GuildTests
     public void AMemberWithoutTheRightIsRefused()
     {
         OpenOwnGuild();
-        Peer member = new Peer(_h, "guildmember");
-        member.Apply(GuildManager.Instance.SelfGuildId, _h);
+        SocialTests.Peer member = new SocialTests.Peer(_h.Port, "guildmember", _h);
+        Apply(member, GuildManager.Instance.SelfGuildId);
         Accept(member);
-        Peer applicant = new Peer(_h, "guildapplicant");
-        Assert.Equal(ret_error_code.error_succeed, applicant.Apply(GuildManager.Instance.SelfGuildId, _h));
+        SocialTests.Peer applicant = new SocialTests.Peer(_h.Port, "guildapplicant", _h);
+        Assert.Equal(ret_error_code.error_succeed, Apply(applicant, GuildManager.Instance.SelfGuildId));
 
         // A plain member's duty has neither JoinPermission nor FamSetting in the guildright table: the server
         // refuses its acceptance, and the guild window opens neither window for that duty.
