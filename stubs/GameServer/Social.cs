@@ -282,10 +282,6 @@ namespace GameServer
 			return null;
 		}
 
-		/// <summary>
-		/// A line to the lobby (every role), a horn (every role) or one role (private): each that has not
-		/// black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer.
-		/// </summary>
 		/// <summary>A present leaves the sender's bag for the target's present log; the target hears it as the notice code.</summary>
 		private static object Present(Session session, CS_PacketItemSendPresentReq req)
 		{
@@ -333,6 +329,10 @@ namespace GameServer
 			return res;
 		}
 
+		/// <summary>
+		/// A line to the lobby (every role), a horn (every role) or one role (private): each that has not
+		/// black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer.
+		/// </summary>
 		private static object Chat(Session session, PacketID2 id2, CS_PacketChatPrivateReq req)
 		{
 			State state = session.State;

@@ -146,8 +146,7 @@ public class SocialTests
         // A number no role has finds no one: the search list stays empty.
         _h.Type(page + "Bottom/InputUserId", "99999");
         _h.Click(page + "Bottom/BtnSearch");
-        _h.Wait(0.5f);
-        Assert.Empty(SocialSystemMgr.Ins.SearchList);
+        _h.Until(() => SocialSystemMgr.Ins.SearchList.Count == 0);
 
         // The other player found by number shows on the search page and the menu offers to add it.
         _h.Type(page + "Bottom/InputUserId", peer.Usersn.ToString());
