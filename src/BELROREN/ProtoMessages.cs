@@ -6252,6 +6252,13 @@ namespace BELROREN
 			get { return this._tips; }
 			set { this._tips = value; }
 		}
+		private int _itemcode;
+		[ProtoMember(5, IsRequired=false, Name=@"itemcode", DataFormat=DataFormat.TwosComplement)]
+		public int itemcode
+		{
+			get { return this._itemcode; }
+			set { this._itemcode = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{

@@ -5,6 +5,7 @@
 // the money and the bag (Fill). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
 // which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
 // gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
+// Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +40,7 @@ namespace GameServer
 		internal static readonly Lazy<Dictionary<int, ShopDetail>> s_Rows = new Lazy<Dictionary<int, ShopDetail>>(() => Rows<ShopDetail>("shop").ToDictionary(r => r.shopid));
 		private static readonly Lazy<Dictionary<int, ItemDetail>> s_Items = new Lazy<Dictionary<int, ItemDetail>>(() => Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
 
+		private static readonly Lazy<List<FragInfo>> s_Frags = new Lazy<List<FragInfo>>(() => Rows<FragInfo>("frag"));
 		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Rows<LotteryInfo>("lotterypool"));
 		// A draw's price in diamonds: one, or a batch of five.
 		public const int DrawCost = 20, DrawCost5 = 90;
@@ -128,6 +130,16 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return drawn;
+				case PacketID2.ITEM_FRAG_EXCHANGE:
+					CS_PacketFragExchangeReq frag = Serializer.Deserialize<CS_PacketFragExchangeReq>(new MemoryStream(body));
+					CS_PacketFragExchangeRes made = new CS_PacketFragExchangeRes();
+					made.itemcode = frag.itemcode;
+					made.res = Combine(w, frag.itemcode);
+					if (made.res == ret_error_code.SUCCEED)
+					{
+						BagChanged(session);
+					}
+					return made;
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
@@ -261,6 +273,41 @@ namespace GameServer
 				w.Draws.Insert(0, log);
 			}
 			// SUCCEED: LotteryWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>Takes the frag table's number of the fragment from the bag and gives its target item (a time item for
+		/// ever); refused when fewer are held or the fragment has no row.</summary>
+		internal static ret_error_code Combine(Wallet w, int fragment)
+		{
+			FragInfo row = s_Frags.Value.FirstOrDefault(r => r.itemcode == fragment);
+			PacketItemInfo held;
+			if (row == null || !w.Bag.TryGetValue(fragment, out held) || held.itemcnt < row.number)
+			{
+				return Refused;
+			}
+			held.itemcnt -= row.number;
+			if (held.itemcnt == 0)
+			{
+				w.Bag.Remove(fragment);
+			}
+			PacketItemInfo item;
+			if (!w.Bag.TryGetValue(row.targetid, out item))
+			{
+				w.Bag[row.targetid] = item = new PacketItemInfo();
+				item.itemcode = row.targetid;
+				item.in_intime = true;
+			}
+			if ((int)s_Items.Value[row.targetid].numtype == 2)
+			{
+				item.expireddate = Now + Forever;
+				item.itemcnt = 1;
+			}
+			else
+			{
+				item.itemcnt++;
+			}
+			// SUCCEED: BagWindow reads it through Helper.CheckServerErrorCode.
 			return ret_error_code.SUCCEED;
 		}
 

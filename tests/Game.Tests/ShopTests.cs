@@ -175,4 +175,35 @@ public class ShopTests
         _h.Click(Lottery + "TopLeft/Return");
         BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
+
+    // Fragments in the bag: a fragment with its frag row's number combines into the item (the ring), one with fewer
+    // shows no combine button.
+    [Fact]
+    public void FragmentsOfTheFragNumberCombineIntoTheItem()
+    {
+        const int Shard = 120702, Ring = 200702, Sneaker = 130401;
+        const string Frags = Bag + "Board/FragmentView/itemParent/";
+        lock (_h.Server)
+        {
+            _wallet.Bag.Remove(Ring);
+            _wallet.Bag[Shard] = new PacketItemInfo { itemcode = Shard, itemcnt = 6, in_intime = true };
+            _wallet.Bag[Sneaker] = new PacketItemInfo { itemcode = Sneaker, itemcnt = 3, in_intime = true };
+        }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => BagDataManager.Instance.GetAllFragmentItems().Count == 2);
+        Settle();
+
+        Menu("BtnBag", "BagWindow");
+        _h.Click(Bag + "btn_fragment");
+        string ring = PlayerInput.Lookup(Frags + "item_00").GetComponent<FragmentItem>().getItemId() == Shard ? "item_00" : "item_01";
+        Assert.Equal("6/5", Label(Frags + ring + "/Num"));
+        Assert.Null(PlayerInput.Lookup(Frags + (ring == "item_00" ? "item_01" : "item_00") + "/BtnSynthesis"));
+        _h.Click(Frags + ring + "/BtnSynthesis");
+        _h.Until(() => _h.Windows.Contains("FragmentSynthesisWindow"));
+        Assert.Equal("The fragments are combined into Rose Gold Ring.", Label("NormalUI/FragmentSynthesisWindow/Mask/Board/lab_tips1"));
+        Assert.Equal("1/5", Label(Frags + ring + "/Num"));
+        lock (_h.Server) { Assert.Equal(1, _wallet.Bag[Shard].itemcnt); Assert.True(_wallet.Bag.ContainsKey(Ring)); }
+        _h.Click("NormalUI/FragmentSynthesisWindow/Mask/Board/btn_ok");
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+    }
 }
