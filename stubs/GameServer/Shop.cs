@@ -6,6 +6,7 @@
 // which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
 // gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
 // Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
+// Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,6 +30,10 @@ namespace GameServer
 		public Dictionary<string, string> Orders = new Dictionary<string, string>();
 		public int Recharged;
 		public List<LotteryLog> Draws = new List<LotteryLog>();
+		// The mystery shop: the rows offered now (shenmishop pids), which of them are bought, the refreshes left.
+		public List<int> Mystery;
+		public List<bool> MysteryBought = new List<bool>();
+		public int MysteryRefreshes = Shop.MysteryRefreshes;
 	}
 
 	public static class Shop
@@ -44,6 +49,9 @@ namespace GameServer
 		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Rows<LotteryInfo>("lotterypool"));
 		// A draw's price in diamonds: one, or a batch of five.
 		public const int DrawCost = 20, DrawCost5 = 90;
+		private static readonly Lazy<List<ShenmiShopDetail>> s_Mystery = new Lazy<List<ShenmiShopDetail>>(() => Rows<ShenmiShopDetail>("shenmishop"));
+		// The mystery shop offers four rows at a time; a new four costs gold, a few times a day.
+		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
 		private static readonly Random Rng = new Random();
 
 		private static List<T> Rows<T>(string table)
@@ -140,6 +148,39 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return made;
+				case PacketID2.ITEM_MYSTERY_SHOP_INFO:
+					if (w.Mystery == null)
+					{
+						NewMystery(session, w);
+					}
+					CS_PacketMysteryShopInfoRes offer = new CS_PacketMysteryShopInfoRes();
+					offer.remaintimes = w.MysteryRefreshes;
+					offer.pid.AddRange(w.Mystery);
+					offer.bought.AddRange(w.MysteryBought);
+					offer.gcash = MysteryRefreshCost;
+					return offer;
+				case PacketID2.ITEM_MYSTERY_SHOP_REFRESH:
+					CS_PacketMysteryShopRefreshRes refreshed = new CS_PacketMysteryShopRefreshRes();
+					refreshed.nextgcash = MysteryRefreshCost;
+					refreshed.res = w.MysteryRefreshes <= 0 ? Refused : w.Gold < MysteryRefreshCost ? ret_error_code.ERROR_SHOP_BUY_NO_MONEY : ret_error_code.SUCCEED;
+					if (refreshed.res == ret_error_code.SUCCEED)
+					{
+						w.Gold -= MysteryRefreshCost;
+						w.MysteryRefreshes--;
+						NewMystery(session, w);
+						BagChanged(session);
+					}
+					return refreshed;
+				case PacketID2.ITEM_MYSTERY_SHOP_BUY:
+					CS_PacketMysteryShopBuyReq mbuy = Serializer.Deserialize<CS_PacketMysteryShopBuyReq>(new MemoryStream(body));
+					CS_PacketMysteryShopBuyRes mbought = new CS_PacketMysteryShopBuyRes();
+					mbought.pid = mbuy.pid;
+					mbought.res = BuyMystery(w, mbuy.pid);
+					if (mbought.res == ret_error_code.SUCCEED)
+					{
+						BagChanged(session);
+					}
+					return mbought;
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
@@ -308,6 +349,58 @@ namespace GameServer
 				item.itemcnt++;
 			}
 			// SUCCEED: BagWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>Four shenmishop rows of items for the role's gender, at random, none bought.</summary>
+		private static void NewMystery(Session session, Wallet w)
+		{
+			int gender = (int)Roles.Of(session.State, session.Account.Usersn).Gender;
+			w.Mystery = s_Mystery.Value.Where(r => (int)s_Items.Value[r.itemcode].gender == gender || s_Items.Value[r.itemcode].gender == GENDER.GENDER_BOTH)
+				.OrderBy(r => Rng.Next()).Take(MysteryOffer).Select(r => r.pid).ToList();
+			w.MysteryBought = w.Mystery.Select(pid => false).ToList();
+		}
+
+		/// <summary>A row offered and not yet bought, for its money: refused when not offered, bought or the money is short;
+		/// else takes the money and adds its items (a time item its itemcnt days).</summary>
+		internal static ret_error_code BuyMystery(Wallet w, int pid)
+		{
+			int at = w.Mystery == null ? -1 : w.Mystery.IndexOf(pid);
+			if (at < 0 || w.MysteryBought[at])
+			{
+				return Refused;
+			}
+			ShenmiShopDetail row = s_Mystery.Value.First(r => r.pid == pid);
+			if ((row.moneytype == MONEYTYPE.MCASH ? w.Diamond : w.Gold) < row.moneycost)
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			if (row.moneytype == MONEYTYPE.MCASH)
+			{
+				w.Diamond -= row.moneycost;
+			}
+			else
+			{
+				w.Gold -= row.moneycost;
+			}
+			w.MysteryBought[at] = true;
+			PacketItemInfo item;
+			if (!w.Bag.TryGetValue(row.itemcode, out item))
+			{
+				w.Bag[row.itemcode] = item = new PacketItemInfo();
+				item.itemcode = row.itemcode;
+				item.in_intime = true;
+			}
+			if ((int)s_Items.Value[row.itemcode].numtype == 2)
+			{
+				item.expireddate = Math.Max(item.expireddate, Now) + (uint)(row.itemcnt * 86400);
+				item.itemcnt = 1;
+			}
+			else
+			{
+				item.itemcnt += row.itemcnt;
+			}
+			// SUCCEED: MysteryShopWindow reads it through Helper.CheckServerErrorCode.
 			return ret_error_code.SUCCEED;
 		}
 

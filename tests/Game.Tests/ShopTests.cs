@@ -206,4 +206,46 @@ public class ShopTests
         _h.Click("NormalUI/FragmentSynthesisWindow/Mask/Board/btn_ok");
         BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
+
+    // The count of an item in the server's bag, or for a time item its expiry.
+    private long Held(int code)
+    {
+        lock (_h.Server) return _wallet.Bag.TryGetValue(code, out PacketItemInfo held) ? held.itemcnt + (long)held.expireddate : 0;
+    }
+
+    // The mystery shop from the shop: a row offered is bought for its money into the bag and shown sold; bought once,
+    // it is refused again (nothing taken); a refresh costs its gold and one of the refreshes left.
+    [Fact]
+    public void AMysteryShopRowIsBoughtOnceAndARefreshCostsGold()
+    {
+        const string Mystery = "NormalUI/MysteryShopWindow/Mask/BottomRight/Background/";
+        Menu("BtnShop", "ShopWindow");
+        lock (_h.Server) { _wallet.Gold = 1000; _wallet.Diamond = 100; }
+        _h.Click("NormalUI/ShopWindow/Mask/SelectShop/Left/LayerOtherShop/layer/BtnMysterious");
+        _h.Until(() => _h.Windows.Contains("MysteryShopWindow") && _wallet.Mystery != null && PlayerInput.Lookup(Mystery + "Board/DragablePanel/Grid/" + _wallet.Mystery[0]) != null);
+        int pid = _wallet.Mystery[0];
+        ShenmiShopDetail row = Singleton<DataManager>.Instance._mysteryShopDatas.GetUnit(pid);
+        long had = Held(row.itemcode);
+        _h.Click(Mystery + "Board/DragablePanel/Grid/" + pid + "/Button");
+        _h.Until(() => PlayerInput.Lookup(Mystery + "Board/DragablePanel/Grid/" + pid + "/sellOver") != null);
+        int gold = row.moneytype == MONEYTYPE.GCASH ? 1000 - row.moneycost : 1000;
+        lock (_h.Server) { Assert.Equal(gold, _wallet.Gold); Assert.Equal(row.moneytype == MONEYTYPE.MCASH ? 100 - row.moneycost : 100, _wallet.Diamond); }
+        Assert.True(Held(row.itemcode) > had);
+
+        _h.Click(Mystery + "Board/DragablePanel/Grid/" + pid + "/Button");
+        _h.Wait(1);
+        lock (_h.Server) Assert.Equal(gold, _wallet.Gold);
+
+        int left = int.Parse(Label(Mystery + "labRefreshCount"));
+        _h.Click(Mystery + "BtnRefresh");
+        _h.Until(() => Label(Mystery + "labRefreshCount") == (left - 1).ToString());
+        lock (_h.Server) Assert.Equal(gold - Shop.MysteryRefreshCost, _wallet.Gold);
+        _h.Click("NormalUI/MysteryShopWindow/Mask/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("ShopWindow"));
+        // A new role's money again, for the tests after.
+        lock (_h.Server) { _wallet.Gold = 3000; _wallet.Diamond = 100; }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Gold == 3000);
+        BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
+    }
 }
