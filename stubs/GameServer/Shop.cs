@@ -7,6 +7,7 @@
 // gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
 // Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
 // Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
+// Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, one got for each item drawn.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,6 +31,8 @@ namespace GameServer
 		public Dictionary<string, string> Orders = new Dictionary<string, string>();
 		public int Recharged;
 		public List<LotteryLog> Draws = new List<LotteryLog>();
+		// Lottery points: one for each item drawn, spent in the lottery's exchange shop (lotteryshop).
+		public int LotteryPoints;
 		// The mystery shop: the rows offered now (shenmishop pids), which of them are bought, the refreshes left.
 		public List<int> Mystery;
 		public List<bool> MysteryBought = new List<bool>();
@@ -49,6 +52,7 @@ namespace GameServer
 		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Rows<LotteryInfo>("lotterypool"));
 		// A draw's price in diamonds: one, or a batch of five.
 		public const int DrawCost = 20, DrawCost5 = 90;
+		private static readonly Lazy<List<LotteryShopInfo>> s_LotteryShop = new Lazy<List<LotteryShopInfo>>(() => Rows<LotteryShopInfo>("lotteryshop"));
 		private static readonly Lazy<List<ShenmiShopDetail>> s_Mystery = new Lazy<List<ShenmiShopDetail>>(() => Rows<ShenmiShopDetail>("shenmishop"));
 		// The mystery shop offers four rows at a time; a new four costs gold, a few times a day.
 		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
@@ -78,6 +82,7 @@ namespace GameServer
 			info.baseinfo.gcash = w.Gold;
 			info.baseinfo.mcash = w.Diamond;
 			info.baseinfo.baglimit = w.BagLimit;
+			info.baseinfo.lottery = w.LotteryPoints;
 			info.iteminfo.AddRange(w.Bag.Values);
 		}
 
@@ -148,6 +153,18 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return made;
+				case PacketID2.ITEM_LOTTERY_SHOP:
+					CS_PacketLotteryShopReq change = Serializer.Deserialize<CS_PacketLotteryShopReq>(new MemoryStream(body));
+					CS_PacketLotteryShopRes changed = new CS_PacketLotteryShopRes();
+					LotteryShopInfo wares = s_LotteryShop.Value.FirstOrDefault(r => r.id == change.shopid);
+					changed.res = wares == null || wares.cost > w.LotteryPoints ? Refused : ret_error_code.SUCCEED;
+					if (changed.res == ret_error_code.SUCCEED)
+					{
+						w.LotteryPoints -= wares.cost;
+						Give(w, wares.itemcode, wares.itemcnt);
+						BagChanged(session);
+					}
+					return changed;
 				case PacketID2.ITEM_MYSTERY_SHOP_INFO:
 					if (w.Mystery == null)
 					{
@@ -308,6 +325,7 @@ namespace GameServer
 				{
 					item.itemcnt += Math.Max(1, row.itemcnt);
 				}
+				w.LotteryPoints++;
 				LotteryLog log = new LotteryLog();
 				log.itemcode = row.itemcode;
 				log.nick = session.Account.Nick;
@@ -332,22 +350,7 @@ namespace GameServer
 			{
 				w.Bag.Remove(fragment);
 			}
-			PacketItemInfo item;
-			if (!w.Bag.TryGetValue(row.targetid, out item))
-			{
-				w.Bag[row.targetid] = item = new PacketItemInfo();
-				item.itemcode = row.targetid;
-				item.in_intime = true;
-			}
-			if ((int)s_Items.Value[row.targetid].numtype == 2)
-			{
-				item.expireddate = Now + Forever;
-				item.itemcnt = 1;
-			}
-			else
-			{
-				item.itemcnt++;
-			}
+			Give(w, row.targetid, -1);
 			// SUCCEED: BagWindow reads it through Helper.CheckServerErrorCode.
 			return ret_error_code.SUCCEED;
 		}
@@ -384,24 +387,30 @@ namespace GameServer
 				w.Gold -= row.moneycost;
 			}
 			w.MysteryBought[at] = true;
+			Give(w, row.itemcode, row.itemcnt);
+			// SUCCEED: MysteryShopWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>Adds cnt of the item to the bag: a count, or for a time item cnt days (-1 for ever).</summary>
+		private static void Give(Wallet w, int code, int cnt)
+		{
 			PacketItemInfo item;
-			if (!w.Bag.TryGetValue(row.itemcode, out item))
+			if (!w.Bag.TryGetValue(code, out item))
 			{
-				w.Bag[row.itemcode] = item = new PacketItemInfo();
-				item.itemcode = row.itemcode;
+				w.Bag[code] = item = new PacketItemInfo();
+				item.itemcode = code;
 				item.in_intime = true;
 			}
-			if ((int)s_Items.Value[row.itemcode].numtype == 2)
+			if ((int)s_Items.Value[code].numtype == 2)
 			{
-				item.expireddate = Math.Max(item.expireddate, Now) + (uint)(row.itemcnt * 86400);
+				item.expireddate = cnt < 0 ? Now + Forever : Math.Max(item.expireddate, Now) + (uint)(cnt * 86400);
 				item.itemcnt = 1;
 			}
 			else
 			{
-				item.itemcnt += row.itemcnt;
+				item.itemcnt += Math.Max(1, cnt);
 			}
-			// SUCCEED: MysteryShopWindow reads it through Helper.CheckServerErrorCode.
-			return ret_error_code.SUCCEED;
 		}
 
 		internal static void BagChanged(Session session)

@@ -145,20 +145,55 @@ public class ShopTests
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
-    // The lottery from the daily task's trace: a draw is refused while the diamonds are short (nothing taken), then
-    // takes its cost and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
-    [Fact]
-    public void ALotteryDrawIsRefusedWhileTheDiamondsAreShortThenGivesAPoolItem()
+    // The lottery's window from the daily task's trace.
+    private void OpenLottery()
     {
-        const string Lottery = "NormalUI/LotteryWindow/Mask/";
         const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
         Menu("BtnTask", "TaskWindow");
         _h.Click(Task + "Title/DailyTog");
         _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71005") != null);
         _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward");
         _h.Until(() => _h.Windows.Contains("LotteryWindow"));
-        int bag;
-        lock (_h.Server) { _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; }
+    }
+
+    // The lottery's exchange shop shows the role's lottery points; a row dearer than them is not asked for, one within
+    // them is exchanged, once confirmed, for its cost into the bag.
+    [Fact]
+    public void ALotteryShopRowIsExchangedForItsPoints()
+    {
+        const int Shard = 120702;
+        const string Grid = "NormalUI/LotteryShopWindow/Mask/Right/Board/DragablePanel/Grid/";
+        lock (_h.Server) _wallet.LotteryPoints = 4;
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.LotteryJiFen == 4);
+        Settle();
+        OpenLottery();
+        _h.Click("NormalUI/LotteryWindow/Mask/Panel/BtnShop");
+        _h.Until(() => _h.Windows.Contains("LotteryShopWindow"));
+        Assert.Equal("4", Label("NormalUI/LotteryShopWindow/Mask/Right/other/LabelFen"));
+        _h.Click(Grid + "3/Button");
+        Assert.DoesNotContain("MessageBoxWindow", _h.Windows);
+        long shards = Held(Shard);
+        _h.Click(Grid + "1/Button");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => Label("NormalUI/LotteryShopWindow/Mask/Right/other/LabelFen") == "1");
+        lock (_h.Server) Assert.Equal(1, _wallet.LotteryPoints);
+        Assert.Equal(shards + 1, Held(Shard));
+        _h.Click("NormalUI/LotteryShopWindow/Mask/Right/Sprite");
+        _h.Click("NormalUI/LotteryWindow/Mask/TopLeft/Return");
+        BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    // The lottery from the daily task's trace: a draw is refused while the diamonds are short (nothing taken), then
+    // takes its cost and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
+    [Fact]
+    public void ALotteryDrawIsRefusedWhileTheDiamondsAreShortThenGivesAPoolItem()
+    {
+        const string Lottery = "NormalUI/LotteryWindow/Mask/";
+        OpenLottery();
+        int bag, points;
+        lock (_h.Server) { _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints; }
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
         _h.Wait(1);
         lock (_h.Server) { Assert.Equal(Shop.DrawCost - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); }
@@ -169,6 +204,7 @@ public class ShopTests
         lock (_h.Server)
         {
             Assert.Equal(100 - Shop.DrawCost, _wallet.Diamond);
+            Assert.Equal(points + 1, _wallet.LotteryPoints);
             Assert.Contains(_wallet.Bag.Keys, code => Singleton<DataManager>.Instance._lotteryInfoDatas.GetUnits().Values.Any(r => r.gender == gender && r.itemcode == code));
         }
         _h.Click("NormalUI/CommonRewardWindow/Mask/BtnOk");
