@@ -212,11 +212,9 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no baby, achievement or song stars yet: these lists stay empty (friends: Social.cs; quests: Tasks.cs; pets: Pets.cs).
+				// The role has no baby or song stars yet: these lists stay empty (friends: Social.cs; quests, achievements: Tasks.cs; pets: Pets.cs).
 				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
 					return New("CS_PacketBabyInfoRes");
-				case PacketID2.QUEST_ACH_INFO:
-					return New("CS_PacketAchInfoRes");
 				case PacketID2.ROOM_STARINFO:
 					return New("CS_PacketStarInfoRes");
 				case PacketID2.SOCIAL_INVITE_MASK:

@@ -1,9 +1,11 @@
 // Stand-in for the game's server, the tasks' part: the daily quests and their activity-point chests, the growth
-// tasks, the daily sign and the rankings. Kept per role (by usersn): the quests done and the points and chests taken
-// today, the days signed this month and the day of the last, the growth tasks claimed, the rankings looked at today
-// and the rewards given. A quest's progress is read from that state by the window its trace leads to (none: logged
-// in today; the sign window: signed today; a ranking: looked at one today; the activities: took a tier today); a
-// growth task's from the days signed. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
+// tasks, the daily sign, the rankings and the achievements (quests of type 2) with the badges they give. Kept per
+// role (by usersn): the quests done and the points and chests taken today, the days signed this month and the day of
+// the last, the growth tasks claimed, the rankings and the badge factory looked at today, the achievements claimed and
+// the rewards given. A quest's progress is read from that state by the window its trace leads to (none: logged in
+// today; the sign window: signed today; a ranking: looked at one today; the activities: took a tier today; the badge
+// factory: looked at today); a growth task's from the days signed, an achievement's from the days signed or the
+// lottery's draws. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
 // activities (Activities.cs).
 // The quest, growtask, dailysign and config rows are the server's tables (Tables/<key>.json). Rankings list every
 // role of the server in the server's order (level, then who came first).
@@ -27,6 +29,10 @@ namespace GameServer
 		public int SignDays;
 		public DateTime LastSign;
 		public List<int> GrowDone = new List<int>();
+		// The badge factory looked at today; the achievements claimed and the badges they gave (none in use).
+		public bool SawBadges;
+		public List<int> AchDone = new List<int>();
+		public List<int> Badges = new List<int>();
 		/// <summary>Every reward given, as item code and count, in order.</summary>
 		public List<KeyValuePair<int, int>> Rewards = new List<KeyValuePair<int, int>>();
 	}
@@ -54,6 +60,7 @@ namespace GameServer
 				data.Points = 0;
 				data.GotPoints.Clear();
 				data.SawRanking = false;
+				data.SawBadges = false;
 			}
 			return data;
 		}
@@ -77,6 +84,26 @@ namespace GameServer
 			if (trace == TraceWindowType.ACTIVITY_WINDOW)
 			{
 				return Activities.Of(session.State, session.Account.Usersn).LastGot == DateTime.Today ? 1 : 0;
+			}
+			if (trace == TraceWindowType.BadgeFactory_Window)
+			{
+				return data.SawBadges ? 1 : 0;
+			}
+			return 0;
+		}
+
+		/// <summary>An achievement's progress (a quest of type 2), counted over all days: the days signed, the lottery's
+		/// items drawn.</summary>
+		private static int AchProgress(Session session, TaskData data, QuestInfo quest)
+		{
+			TraceWindowType trace = (TraceWindowType)quest.traceid;
+			if (trace == TraceWindowType.SIGN_WINDOW)
+			{
+				return SignDays(data);
+			}
+			if (trace == TraceWindowType.LOTTERY_WINDOW)
+			{
+				return Shop.Of(session.State, session.Account.Usersn).Draws.Count;
 			}
 			return 0;
 		}
@@ -122,6 +149,42 @@ namespace GameServer
 						data.Done.Add(quest.id);
 						data.Points += quest.pointreward;
 						Give(session, data, quest.malecode, quest.femalecode, quest.itemcnt);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.QUEST_BADGE_INFO:
+				{
+					CS_PacketBadgeInfoRes res = new CS_PacketBadgeInfoRes();
+					data.SawBadges = true;
+					res.badgeid.AddRange(data.Badges);
+					res.inuse.AddRange(data.Badges.ConvertAll(b => false));
+					return res;
+				}
+				case PacketID2.QUEST_ACH_INFO:
+				{
+					CS_PacketAchInfoRes res = new CS_PacketAchInfoRes();
+					res.done_id.AddRange(data.AchDone);
+					foreach (QuestInfo quest in Tables.Rows<QuestInfo>("quest").FindAll(q => q.type == 2 && !data.AchDone.Contains(q.id)))
+					{
+						QuestProcessInfo info = new QuestProcessInfo();
+						info.id = quest.id;
+						info.process = AchProgress(session, data, quest);
+						res.process_info.Add(info);
+					}
+					return res;
+				}
+				case PacketID2.QUEST_ACH_GET:
+				{
+					CS_PacketAchGetReq req = Serializer.Deserialize<CS_PacketAchGetReq>(new MemoryStream(body));
+					CS_PacketAchGetRes res = new CS_PacketAchGetRes();
+					res.achid = req.achid;
+					res.res = Refused;
+					QuestInfo quest = Tables.Rows<QuestInfo>("quest").Find(q => q.id == req.achid && q.type == 2);
+					if (quest != null && !data.AchDone.Contains(quest.id) && AchProgress(session, data, quest) >= quest.val1)
+					{
+						data.AchDone.Add(quest.id);
+						data.Badges.Add(quest.badgeid);
 						res.res = ret_error_code.SUCCEED;
 					}
 					return res;

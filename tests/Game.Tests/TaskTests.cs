@@ -7,7 +7,7 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// Tasks, the daily sign and the rankings: each job from the hall through the start harness, then their rules on
+// Tasks, the daily sign, the rankings and the badges: each job from the hall through the start harness, then their rules on
 // the server stand-in, asked by a session of its own (a second player).
 [Collection("Start")]
 public class TaskTests
@@ -196,6 +196,39 @@ public class TaskTests
         CS_PacketQuestInfoRes info = p.Ask<CS_PacketQuestInfoRes>(new CS_PacketQuestInfoReq(), PacketID2.QUEST_INFO);
         Assert.Equal(new List<int> { 71001, 71003 }, info.done_id);
         Assert.Equal(70, info.activitypoint);
-        Assert.Equal(new List<int> { 71002, 71004, 71005 }, info.process_info.ConvertAll(q => q.id));
+        Assert.Equal(new List<int> { 71002, 71004, 71005, 71006 }, info.process_info.ConvertAll(q => q.id));
+    }
+
+    // The badge factory from the daily task's trace: the lucky-hand achievement shows the items drawn against its five
+    // and only a way to the lottery while fewer; at five it is taken once and gives its badge.
+    [Fact]
+    public void AnAchievementAtItsGoalIsTakenOnceForItsBadge()
+    {
+        const string Factory = "NormalUI/BadgeFactoryWindow/Mask/Container/background/Board/DragablePanel/Grid/";
+        const string Row = "NormalUI/BadgeTaskWindow/Mask/TaskWidget/background/DailyTaskBoard/DragablePanel/Grid/72002/";
+        Wallet wallet;
+        lock (_h.Server)
+        {
+            wallet = Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID);
+            wallet.Draws = new List<LotteryLog> { new LotteryLog(), new LotteryLog(), new LotteryLog(), new LotteryLog() };
+        }
+        OpenDailyTasks();
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71006/background/btnGetTaskReward");
+        _h.Until(() => PlayerInput.Lookup(Factory + "3") != null);
+        _h.Click(Factory + "3");
+        _h.Until(() => PlayerInput.Lookup(Row + "btnGoto") != null);
+        Assert.Equal("4/5", PlayerInput.Lookup(Row + "Progress/LabProgress").GetComponent<UILabel>().text);
+        Assert.Null(PlayerInput.Lookup(Row + "btnGet"));
+
+        lock (_h.Server) wallet.Draws.Add(new LotteryLog());
+        _h.Click("NormalUI/BadgeTaskWindow/Mask/TopLeft/btnClose");
+        _h.Until(() => PlayerInput.Lookup(Factory + "3") != null);
+        _h.Click(Factory + "3");
+        _h.Until(() => PlayerInput.Lookup(Row + "btnGet") != null);
+        _h.Click(Row + "btnGet");
+        _h.Until(() => PlayerInput.Lookup(Row + "hasFinish") != null);
+        Assert.Equal(new List<int> { 3001 }, Mine.Badges);
+        Assert.Contains(72002, Mine.AchDone);
+        BackToHall("NormalUI/BadgeTaskWindow/Mask/TopLeft/btnClose", "NormalUI/BadgeFactoryWindow/Mask/TopLeft/btnClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 }
