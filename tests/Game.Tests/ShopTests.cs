@@ -193,7 +193,12 @@ public class ShopTests
         const string Lottery = "NormalUI/LotteryWindow/Mask/";
         OpenLottery();
         int bag, points;
-        lock (_h.Server) { _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints; }
+        System.Collections.Generic.Dictionary<int, PacketItemInfo> held;
+        lock (_h.Server)
+        {
+            _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints;
+            held = _wallet.Bag.ToDictionary(kv => kv.Key, kv => ProtoBuf.Serializer.DeepClone(kv.Value));
+        }
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
         _h.Wait(1);
         lock (_h.Server) { Assert.Equal(Shop.DrawCost - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); }
@@ -208,6 +213,8 @@ public class ShopTests
             Assert.Contains(_wallet.Bag.Keys, code => Singleton<DataManager>.Instance._lotteryInfoDatas.GetUnits().Values.Any(r => r.gender == gender && r.itemcode == code));
         }
         _h.Click("NormalUI/CommonRewardWindow/Mask/BtnOk");
+        // The bag as it was: a drawn pool item (a star stone) would change the tests after.
+        lock (_h.Server) _wallet.Bag = held;
         _h.Click(Lottery + "TopLeft/Return");
         BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
