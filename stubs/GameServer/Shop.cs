@@ -5,6 +5,9 @@
 // the money and the bag (Fill). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
 // which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
 // gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
+// Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
+// Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
+// Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, one got for each item drawn.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,6 +31,12 @@ namespace GameServer
 		public Dictionary<string, string> Orders = new Dictionary<string, string>();
 		public int Recharged;
 		public List<LotteryLog> Draws = new List<LotteryLog>();
+		// Lottery points: one for each item drawn, spent in the lottery's exchange shop (lotteryshop).
+		public int LotteryPoints;
+		// The mystery shop: the rows offered now (shenmishop pids), which of them are bought, the refreshes left.
+		public List<int> Mystery;
+		public List<bool> MysteryBought = new List<bool>();
+		public int MysteryRefreshes = Shop.MysteryRefreshes;
 	}
 
 	public static class Shop
@@ -40,9 +49,14 @@ namespace GameServer
 		/// <summary>The item table's rows by item code.</summary>
 		public static readonly Lazy<Dictionary<int, ItemDetail>> Items = new Lazy<Dictionary<int, ItemDetail>>(() => Tables.Rows<ItemDetail>("item").ToDictionary(r => r.itemcode));
 
+		private static readonly Lazy<List<FragInfo>> s_Frags = new Lazy<List<FragInfo>>(() => Tables.Rows<FragInfo>("frag"));
 		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Tables.Rows<LotteryInfo>("lotterypool"));
 		// A draw's price in diamonds: one, or a batch of five.
 		public const int DrawCost = 20, DrawCost5 = 90;
+		private static readonly Lazy<List<LotteryShopInfo>> s_LotteryShop = new Lazy<List<LotteryShopInfo>>(() => Tables.Rows<LotteryShopInfo>("lotteryshop"));
+		private static readonly Lazy<List<ShenmiShopDetail>> s_Mystery = new Lazy<List<ShenmiShopDetail>>(() => Tables.Rows<ShenmiShopDetail>("shenmishop"));
+		// The mystery shop offers four rows at a time; a new four costs gold, a few times a day.
+		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
 		private static readonly Random Rng = new Random();
 
 		public static Wallet Of(State state, int usersn)
@@ -63,6 +77,7 @@ namespace GameServer
 			info.baseinfo.gcash = w.Gold;
 			info.baseinfo.mcash = w.Diamond;
 			info.baseinfo.baglimit = w.BagLimit;
+			info.baseinfo.lottery = w.LotteryPoints;
 			info.iteminfo.AddRange(w.Bag.Values);
 		}
 
@@ -123,6 +138,61 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return drawn;
+				case PacketID2.ITEM_FRAG_EXCHANGE:
+					CS_PacketFragExchangeReq frag = Serializer.Deserialize<CS_PacketFragExchangeReq>(new MemoryStream(body));
+					CS_PacketFragExchangeRes made = new CS_PacketFragExchangeRes();
+					made.itemcode = frag.itemcode;
+					made.res = Combine(w, frag.itemcode);
+					if (made.res == ret_error_code.SUCCEED)
+					{
+						BagChanged(session);
+					}
+					return made;
+				case PacketID2.ITEM_LOTTERY_SHOP:
+					CS_PacketLotteryShopReq change = Serializer.Deserialize<CS_PacketLotteryShopReq>(new MemoryStream(body));
+					CS_PacketLotteryShopRes changed = new CS_PacketLotteryShopRes();
+					LotteryShopInfo wares = s_LotteryShop.Value.FirstOrDefault(r => r.id == change.shopid);
+					changed.res = wares == null || wares.cost > w.LotteryPoints ? Refused : ret_error_code.SUCCEED;
+					if (changed.res == ret_error_code.SUCCEED)
+					{
+						w.LotteryPoints -= wares.cost;
+						Give(w, wares.itemcode, wares.itemcnt);
+						BagChanged(session);
+					}
+					return changed;
+				case PacketID2.ITEM_MYSTERY_SHOP_INFO:
+					if (w.Mystery == null)
+					{
+						NewMystery(session, w);
+					}
+					CS_PacketMysteryShopInfoRes offer = new CS_PacketMysteryShopInfoRes();
+					offer.remaintimes = w.MysteryRefreshes;
+					offer.pid.AddRange(w.Mystery);
+					offer.bought.AddRange(w.MysteryBought);
+					offer.gcash = MysteryRefreshCost;
+					return offer;
+				case PacketID2.ITEM_MYSTERY_SHOP_REFRESH:
+					CS_PacketMysteryShopRefreshRes refreshed = new CS_PacketMysteryShopRefreshRes();
+					refreshed.nextgcash = MysteryRefreshCost;
+					refreshed.res = w.MysteryRefreshes <= 0 ? Refused : w.Gold < MysteryRefreshCost ? ret_error_code.ERROR_SHOP_BUY_NO_MONEY : ret_error_code.SUCCEED;
+					if (refreshed.res == ret_error_code.SUCCEED)
+					{
+						w.Gold -= MysteryRefreshCost;
+						w.MysteryRefreshes--;
+						NewMystery(session, w);
+						BagChanged(session);
+					}
+					return refreshed;
+				case PacketID2.ITEM_MYSTERY_SHOP_BUY:
+					CS_PacketMysteryShopBuyReq mbuy = Serializer.Deserialize<CS_PacketMysteryShopBuyReq>(new MemoryStream(body));
+					CS_PacketMysteryShopBuyRes mbought = new CS_PacketMysteryShopBuyRes();
+					mbought.pid = mbuy.pid;
+					mbought.res = BuyMystery(w, mbuy.pid);
+					if (mbought.res == ret_error_code.SUCCEED)
+					{
+						BagChanged(session);
+					}
+					return mbought;
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
@@ -250,6 +320,7 @@ namespace GameServer
 				{
 					item.itemcnt += Math.Max(1, row.itemcnt);
 				}
+				w.LotteryPoints++;
 				LotteryLog log = new LotteryLog();
 				log.itemcode = row.itemcode;
 				log.nick = session.Account.Nick;
@@ -257,6 +328,84 @@ namespace GameServer
 			}
 			// SUCCEED: LotteryWindow reads it through Helper.CheckServerErrorCode.
 			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>Takes the frag table's number of the fragment from the bag and gives its target item (a time item for
+		/// ever); refused when fewer are held or the fragment has no row.</summary>
+		internal static ret_error_code Combine(Wallet w, int fragment)
+		{
+			FragInfo row = s_Frags.Value.FirstOrDefault(r => r.itemcode == fragment);
+			PacketItemInfo held;
+			if (row == null || !w.Bag.TryGetValue(fragment, out held) || held.itemcnt < row.number)
+			{
+				return Refused;
+			}
+			held.itemcnt -= row.number;
+			if (held.itemcnt == 0)
+			{
+				w.Bag.Remove(fragment);
+			}
+			Give(w, row.targetid, -1);
+			// SUCCEED: BagWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>Four shenmishop rows of items for the role's gender, at random, none bought.</summary>
+		private static void NewMystery(Session session, Wallet w)
+		{
+			int gender = (int)Roles.Of(session.State, session.Account.Usersn).Gender;
+			w.Mystery = s_Mystery.Value.Where(r => (int)Items.Value[r.itemcode].gender == gender || Items.Value[r.itemcode].gender == GENDER.GENDER_BOTH)
+				.OrderBy(r => Rng.Next()).Take(MysteryOffer).Select(r => r.pid).ToList();
+			w.MysteryBought = w.Mystery.Select(pid => false).ToList();
+		}
+
+		/// <summary>A row offered and not yet bought, for its money: refused when not offered, bought or the money is short;
+		/// else takes the money and adds its items (a time item its itemcnt days).</summary>
+		internal static ret_error_code BuyMystery(Wallet w, int pid)
+		{
+			int at = w.Mystery == null ? -1 : w.Mystery.IndexOf(pid);
+			if (at < 0 || w.MysteryBought[at])
+			{
+				return Refused;
+			}
+			ShenmiShopDetail row = s_Mystery.Value.First(r => r.pid == pid);
+			if ((row.moneytype == MONEYTYPE.MCASH ? w.Diamond : w.Gold) < row.moneycost)
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			if (row.moneytype == MONEYTYPE.MCASH)
+			{
+				w.Diamond -= row.moneycost;
+			}
+			else
+			{
+				w.Gold -= row.moneycost;
+			}
+			w.MysteryBought[at] = true;
+			Give(w, row.itemcode, row.itemcnt);
+			// SUCCEED: MysteryShopWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>Adds cnt of the item to the bag: a count, or for a time item cnt days (-1 for ever).</summary>
+		private static void Give(Wallet w, int code, int cnt)
+		{
+			PacketItemInfo item;
+			if (!w.Bag.TryGetValue(code, out item))
+			{
+				w.Bag[code] = item = new PacketItemInfo();
+				item.itemcode = code;
+				item.in_intime = true;
+			}
+			if ((int)Items.Value[code].numtype == 2)
+			{
+				item.expireddate = cnt < 0 ? Now + Forever : Math.Max(item.expireddate, Now) + (uint)(cnt * 86400);
+				item.itemcnt = 1;
+			}
+			else
+			{
+				item.itemcnt += Math.Max(1, cnt);
+			}
 		}
 
 		internal static void BagChanged(Session session)

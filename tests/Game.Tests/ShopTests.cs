@@ -145,20 +145,60 @@ public class ShopTests
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
-    // The lottery from the daily task's trace: a draw is refused while the diamonds are short (nothing taken), then
-    // takes its cost and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
-    [Fact]
-    public void ALotteryDrawIsRefusedWhileTheDiamondsAreShortThenGivesAPoolItem()
+    // The lottery's window from the daily task's trace.
+    private void OpenLottery()
     {
-        const string Lottery = "NormalUI/LotteryWindow/Mask/";
         const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
         Menu("BtnTask", "TaskWindow");
         _h.Click(Task + "Title/DailyTog");
         _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71005") != null);
         _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward");
         _h.Until(() => _h.Windows.Contains("LotteryWindow"));
-        int bag;
-        lock (_h.Server) { _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; }
+    }
+
+    // The lottery's exchange shop shows the role's lottery points; a row dearer than them is not asked for, one within
+    // them is exchanged, once confirmed, for its cost into the bag.
+    [Fact]
+    public void ALotteryShopRowIsExchangedForItsPoints()
+    {
+        const int Shard = 120702;
+        const string Grid = "NormalUI/LotteryShopWindow/Mask/Right/Board/DragablePanel/Grid/";
+        lock (_h.Server) _wallet.LotteryPoints = 4;
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.LotteryJiFen == 4);
+        Settle();
+        OpenLottery();
+        _h.Click("NormalUI/LotteryWindow/Mask/Panel/BtnShop");
+        _h.Until(() => _h.Windows.Contains("LotteryShopWindow"));
+        Assert.Equal("4", Label("NormalUI/LotteryShopWindow/Mask/Right/other/LabelFen"));
+        _h.Click(Grid + "3/Button");
+        Assert.DoesNotContain("MessageBoxWindow", _h.Windows);
+        long shards = Held(Shard);
+        _h.Click(Grid + "1/Button");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => Label("NormalUI/LotteryShopWindow/Mask/Right/other/LabelFen") == "1");
+        lock (_h.Server) Assert.Equal(1, _wallet.LotteryPoints);
+        Assert.Equal(shards + 1, Held(Shard));
+        _h.Click("NormalUI/LotteryShopWindow/Mask/Right/Sprite");
+        _h.Click("NormalUI/LotteryWindow/Mask/TopLeft/Return");
+        BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    // The lottery from the daily task's trace: a draw is refused while the diamonds are short (nothing taken), then
+    // takes its cost and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
+    [Fact]
+    public void ALotteryDrawIsRefusedWhileTheDiamondsAreShortThenGivesAPoolItem()
+    {
+        const string Lottery = "NormalUI/LotteryWindow/Mask/";
+        OpenLottery();
+        int bag, points;
+        System.Collections.Generic.Dictionary<int, PacketItemInfo> held;
+        lock (_h.Server)
+        {
+            _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints;
+            held = _wallet.Bag.ToDictionary(kv => kv.Key, kv => ProtoBuf.Serializer.DeepClone(kv.Value));
+        }
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
         _h.Wait(1);
         lock (_h.Server) { Assert.Equal(Shop.DrawCost - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); }
@@ -169,10 +209,86 @@ public class ShopTests
         lock (_h.Server)
         {
             Assert.Equal(100 - Shop.DrawCost, _wallet.Diamond);
+            Assert.Equal(points + 1, _wallet.LotteryPoints);
             Assert.Contains(_wallet.Bag.Keys, code => Singleton<DataManager>.Instance._lotteryInfoDatas.GetUnits().Values.Any(r => r.gender == gender && r.itemcode == code));
         }
         _h.Click("NormalUI/CommonRewardWindow/Mask/BtnOk");
+        // The bag as it was: a drawn pool item (a star stone) would change the tests after.
+        lock (_h.Server) _wallet.Bag = held;
         _h.Click(Lottery + "TopLeft/Return");
         BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    // Fragments in the bag: a fragment with its frag row's number combines into the item (the ring), one with fewer
+    // shows no combine button.
+    [Fact]
+    public void FragmentsOfTheFragNumberCombineIntoTheItem()
+    {
+        const int Shard = 120702, Ring = 200702, Sneaker = 130401;
+        const string Frags = Bag + "Board/FragmentView/itemParent/";
+        lock (_h.Server)
+        {
+            _wallet.Bag.Remove(Ring);
+            _wallet.Bag[Shard] = new PacketItemInfo { itemcode = Shard, itemcnt = 6, in_intime = true };
+            _wallet.Bag[Sneaker] = new PacketItemInfo { itemcode = Sneaker, itemcnt = 3, in_intime = true };
+        }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => BagDataManager.Instance.GetAllFragmentItems().Count == 2);
+        Settle();
+
+        Menu("BtnBag", "BagWindow");
+        _h.Click(Bag + "btn_fragment");
+        string ring = PlayerInput.Lookup(Frags + "item_00").GetComponent<FragmentItem>().getItemId() == Shard ? "item_00" : "item_01";
+        Assert.Equal("6/5", Label(Frags + ring + "/Num"));
+        Assert.Null(PlayerInput.Lookup(Frags + (ring == "item_00" ? "item_01" : "item_00") + "/BtnSynthesis"));
+        _h.Click(Frags + ring + "/BtnSynthesis");
+        _h.Until(() => _h.Windows.Contains("FragmentSynthesisWindow"));
+        Assert.Equal("The fragments are combined into Rose Gold Ring.", Label("NormalUI/FragmentSynthesisWindow/Mask/Board/lab_tips1"));
+        Assert.Equal("1/5", Label(Frags + ring + "/Num"));
+        lock (_h.Server) { Assert.Equal(1, _wallet.Bag[Shard].itemcnt); Assert.True(_wallet.Bag.ContainsKey(Ring)); }
+        _h.Click("NormalUI/FragmentSynthesisWindow/Mask/Board/btn_ok");
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+    }
+
+    // The count of an item in the server's bag, or for a time item its expiry.
+    private long Held(int code)
+    {
+        lock (_h.Server) return _wallet.Bag.TryGetValue(code, out PacketItemInfo held) ? held.itemcnt + (long)held.expireddate : 0;
+    }
+
+    // The mystery shop from the shop: a row offered is bought for its money into the bag and shown sold; bought once,
+    // it is refused again (nothing taken); a refresh costs its gold and one of the refreshes left.
+    [Fact]
+    public void AMysteryShopRowIsBoughtOnceAndARefreshCostsGold()
+    {
+        const string Mystery = "NormalUI/MysteryShopWindow/Mask/BottomRight/Background/";
+        Menu("BtnShop", "ShopWindow");
+        lock (_h.Server) { _wallet.Gold = 1000; _wallet.Diamond = 100; }
+        _h.Click("NormalUI/ShopWindow/Mask/SelectShop/Left/LayerOtherShop/layer/BtnMysterious");
+        _h.Until(() => _h.Windows.Contains("MysteryShopWindow") && _wallet.Mystery != null && PlayerInput.Lookup(Mystery + "Board/DragablePanel/Grid/" + _wallet.Mystery[0]) != null);
+        int pid = _wallet.Mystery[0];
+        ShenmiShopDetail row = Singleton<DataManager>.Instance._mysteryShopDatas.GetUnit(pid);
+        long had = Held(row.itemcode);
+        _h.Click(Mystery + "Board/DragablePanel/Grid/" + pid + "/Button");
+        _h.Until(() => PlayerInput.Lookup(Mystery + "Board/DragablePanel/Grid/" + pid + "/sellOver") != null);
+        int gold = row.moneytype == MONEYTYPE.GCASH ? 1000 - row.moneycost : 1000;
+        lock (_h.Server) { Assert.Equal(gold, _wallet.Gold); Assert.Equal(row.moneytype == MONEYTYPE.MCASH ? 100 - row.moneycost : 100, _wallet.Diamond); }
+        Assert.True(Held(row.itemcode) > had);
+
+        _h.Click(Mystery + "Board/DragablePanel/Grid/" + pid + "/Button");
+        _h.Wait(1);
+        lock (_h.Server) Assert.Equal(gold, _wallet.Gold);
+
+        int left = int.Parse(Label(Mystery + "labRefreshCount"));
+        _h.Click(Mystery + "BtnRefresh");
+        _h.Until(() => Label(Mystery + "labRefreshCount") == (left - 1).ToString());
+        lock (_h.Server) Assert.Equal(gold - Shop.MysteryRefreshCost, _wallet.Gold);
+        _h.Click("NormalUI/MysteryShopWindow/Mask/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("ShopWindow"));
+        // A new role's money again, for the tests after.
+        lock (_h.Server) { _wallet.Gold = 3000; _wallet.Diamond = 100; }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Gold == 3000);
+        BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
     }
 }
