@@ -45,13 +45,14 @@ public class SingWattingWindow : UIWindow
         Room.LeaveRoomReq(null);
     }
 
-    // The window of the song before is made again for this one (its lyric controller reads the song as it wakes).
+    // The window of the song before is made again for this one (its lyric controller reads the song as it wakes), a
+    // frame later: the old controller's OnDestroy, at the frame's end, marks every controller's loads as stale.
     private void OnSongStart(params object[] pars)
     {
         if (Room.CurrentRoom == null || Room.CurrentRoom.RoomInfo.roomkind != ROOMKIND.ROOMKIND_KTV)
             return;
         UIManager.CloseWindow("SingGameWindow", true);
-        UIManager.OpenWindow("SingGameWindow");
+        Singleton<TimerManager>.Instance.AddFarmeTimer(1, p => UIManager.OpenWindow("SingGameWindow"));
     }
 
     public int getPresentTargetSn()
