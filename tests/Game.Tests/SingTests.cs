@@ -67,6 +67,60 @@ public class SingTests
         Assert.True(record.perfect + record.great + record.cool > 0);
         Assert.True(record.miss > 0);
         Assert.True(record.score > 0);
+        Assert.DoesNotContain("SingGameWindow", _h.Windows);
+
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow");
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    // A song chosen from the waiting window; the permission check hears a voice, then the singer is silent.
+    private SingController Choose(SingController before = null)
+    {
+        Microphone.Sing(0.1f);
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => _h.Windows.Contains("SingSelectSongWindow") && PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29996") != null);
+        _h.Click("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29996");
+        _h.Click("NormalUI/SingSelectSongWindow/OK");
+        _h.Until(() => !_h.Windows.Contains("SingSelectSongWindow") && PlayerInput.Lookup("NormalUI/SingGameWindow/Container/LyricController") != null
+            && At<SingController>("NormalUI/SingGameWindow/Container/LyricController") != before);
+        Microphone.Sing(0f);
+        return At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
+    }
+
+    private void Stop()
+    {
+        _h.Click("NormalUI/SingGameWindow/Container/BottomRight/Normal/StopSong");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        // The result takes the sing game window's place, and is closed.
+        _h.Until(() => Room.CurrentRoom.Songs.Count == 0 && _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow");
+    }
+
+    [Fact]
+    public void ASecondSongInARowStartsInANewSingGame()
+    {
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
+        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Encore");
+        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+
+        // The singer stops the first song; the next one chosen starts in a new sing game window and shows its lines in time.
+        SingController first = Choose();
+        _h.Until(() => first.musicTime > 0f);
+        Stop();
+        SingController next = Choose(first);
+        _h.Until(() => next.musicTime > 4.5f);
+        Assert.Equal("Little lantern", next._curLyric._lyric1.text);
+        Stop();
 
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
