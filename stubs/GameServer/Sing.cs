@@ -3,8 +3,14 @@
 // lyric line's judgement the singer sends adds to the score the room is told; the singer's end gives everyone the
 // song's record, takes the song off the queue, gives everyone the queue anew and starts the next one. The singer's mixer settings are kept for
 // the listeners, and the singer's delay level, the room's likes and dislikes are told to everyone (the room's members: Rooms.All).
+// The room's voice link is a UDP port of its own (ROOM_GET_UDP_ADDR names it, and a song's start tells the room): a
+// delay probe goes back to its sender, the singer's voice to the others of the room.
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using BELROREN;
 using ProtoBuf;
 
@@ -118,6 +124,8 @@ namespace GameServer
 						delay.level = Read<CS_PacketIAMKAReq>(body).level;
 						Tell(room, id2, delay);
 						return true;
+					case PacketID2.ROOM_GET_UDP_ADDR:
+						return Voice();
 					case PacketID2.ROOM_PRAISE:
 					case PacketID2.ROOM_NEGATIVE:
 						if (!ktv.Singing) return null;
@@ -169,7 +177,78 @@ namespace GameServer
 			CS_PacketGameStartRes start = new CS_PacketGameStartRes();
 			start.res = ret_error_code.SUCCEED;
 			start.gamemode = GAMEMODE.SINGLE_GAMEMODE_KSONG;
+			Tell(room, PacketID2.ROOM_GET_UDP_ADDR, Voice());
 			Tell(room, PacketID2.ROOM_GAME_START, start);
+		}
+
+		// Where each usersn's probes came from: there its room's voice is sent.
+		private static readonly Dictionary<int, IPEndPoint> s_Heard = new Dictionary<int, IPEndPoint>();
+		private static UdpClient s_Voice;
+
+		/// <summary>The voice link's address, its port opened on first use.</summary>
+		private static CS_PacketRoomGetUdpAddrRes Voice()
+		{
+			lock (s_Heard)
+			{
+				if (s_Voice == null)
+				{
+					s_Voice = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+					Thread relay = new Thread(Relay);
+					relay.IsBackground = true;
+					relay.Start();
+				}
+				CS_PacketRoomGetUdpAddrRes address = new CS_PacketRoomGetUdpAddrRes();
+				address.ip = "127.0.0.1";
+				address.port = ((IPEndPoint)s_Voice.Client.LocalEndPoint).Port;
+				return address;
+			}
+		}
+
+		// A 12-byte datagram is a delay probe (the sender's uid, then its send time): it goes back as it came. Any other
+		// is a singer's voice: it goes to the others of the sender's KTV room that were heard.
+		private static void Relay()
+		{
+			while (true)
+			{
+				IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+				try
+				{
+					byte[] data = s_Voice.Receive(ref from);
+					List<IPEndPoint> to = new List<IPEndPoint>();
+					lock (s_Heard)
+					{
+						if (data.Length == 12)
+						{
+							s_Heard[BitConverter.ToInt32(data, 0)] = from;
+							to.Add(from);
+						}
+						else
+						{
+							int sender = 0;
+							foreach (KeyValuePair<int, IPEndPoint> heard in s_Heard)
+							{
+								if (heard.Value.Equals(from)) sender = heard.Key;
+							}
+							lock (Rooms.All)
+							{
+								foreach (RoomState r in Rooms.All.Values)
+								{
+									if (r.Info.roomkind != ROOMKIND.ROOMKIND_KTV || !Array.Exists(r.Sessions, x => x != null && x.Account != null && x.Account.Usersn == sender)) continue;
+									foreach (Session x in r.Sessions)
+									{
+										IPEndPoint at;
+										if (x != null && x.Account != null && x.Account.Usersn != sender && s_Heard.TryGetValue(x.Account.Usersn, out at)) to.Add(at);
+									}
+								}
+							}
+						}
+					}
+					foreach (IPEndPoint at in to) s_Voice.Send(data, data.Length, at);
+				}
+				catch (SocketException)
+				{
+				}
+			}
 		}
 
 		/// <summary>The singer's end: everyone is given the song's record, the song leaves the queue and the next one

@@ -48,6 +48,7 @@ public static class SingPrefabs
 				c._rates[i].SetActive(false);
 			}
 			c.delayTip = Child(t, "DelayTip").gameObject;
+			c.delayTip.SetActive(false);
 			c.singerDelay = Child(t, "SingerDelay").gameObject.AddComponent<UISprite>();
 		});
 		PlayerLoop.RegisterPrefab("SingSelectSongWindow", root =>

@@ -56,6 +56,8 @@ public class SingTests
         SingController c = At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
         Lyric lyric = Lyric.Parse(File.ReadAllText(Path.Combine(PlayerLoop.DataRoot, "Optional", "SingSongs", "20004-lrc.txt")));
         _h.Until(() => c.musicTime > 10f);
+        // The delay probes come back over the room's voice link: no lag is shown.
+        Assert.False(c.delayTip.activeSelf);
         Assert.Equal("Shine on the road", lyric[lyric.CheckCurrentLyric(c.musicTime)]);
         Assert.Equal(lyric[lyric.CheckCurrentLyric(c.musicTime)], c._curLyric._lyric1.text);
         _h.Until(() => c.musicTime > 12.5f);
@@ -70,7 +72,7 @@ public class SingTests
         Assert.DoesNotContain("SingGameWindow", _h.Windows);
 
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-        BELROREN.UIManager.CloseWindow("DanceResultWindow");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
@@ -99,7 +101,7 @@ public class SingTests
         // The result takes the sing game window's place, and is closed.
         _h.Until(() => Room.CurrentRoom.Songs.Count == 0 && _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-        BELROREN.UIManager.CloseWindow("DanceResultWindow");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
     }
 
     [Fact]
