@@ -70,9 +70,12 @@ public class SingTests
         Assert.True(record.miss > 0);
         Assert.True(record.score > 0);
         Assert.DoesNotContain("SingGameWindow", _h.Windows);
+        // The result asks the room to pamper the singer with gifts.
+        _h.Until(() => _h.Windows.Contains("PamperKtvGiftWindow"));
 
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
@@ -102,6 +105,7 @@ public class SingTests
         _h.Until(() => Room.CurrentRoom.Songs.Count == 0 && _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
     }
 
     [Fact]
