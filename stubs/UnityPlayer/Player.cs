@@ -44,6 +44,7 @@ public static class Player
 			DancePrefabs.Wire(root.transform.Find("TrottingHorseLamp").gameObject.AddComponent<TrottingHorseLamp>());
 			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
 			TopUIPrefab.Parts(root);
+			SingPrefabs.MusicBox(root);
 		});
 		// A role's object moves by the character controller on it.
 		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());

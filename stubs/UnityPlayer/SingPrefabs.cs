@@ -2,7 +2,7 @@
 // controller with the objects its inspector fields name (the note lanes from the silent row up, the note bar, the
 // three lyric rows, the count-down digits and the judgement marks by DanceScore), and the song picker with its
 // first list (hot songs) chosen; a stage's singing spots (the four seats' and the singer's) and its four seats with
-// their state marks.
+// their state marks; TopUI's music box (its container, the name label, the buttons and the progress mark).
 using UnityEngine;
 
 public static class SingPrefabs
@@ -94,6 +94,26 @@ public static class SingPrefabs
 		go.AddComponent<UISprite>();
 		go.SetActive(false);
 		return go;
+	}
+
+	/// <summary>TopUI's music box: a container of its own, its script woken only when the container is shown.</summary>
+	public static void MusicBox(GameObject topUI)
+	{
+		GameObject container = Child(topUI.transform, "MusicBox").gameObject;
+		container.SetActive(false);
+		container.AddComponent<TopUIContainer>().uiName = TopName.MusicBox;
+		MusicBox box = Child(container.transform, "Box").gameObject.AddComponent<MusicBox>();
+		box.nameLabel = Child(box.transform, "Name").gameObject.AddComponent<UILabel>();
+		box.nameLabel.width = 160;
+		box.prevButton = Child(box.transform, "Prev").gameObject.AddComponent<UIButton>();
+		box.nextButton = Child(box.transform, "Next").gameObject.AddComponent<UIButton>();
+		box.playButton = Child(box.transform, "Play").gameObject.AddComponent<UIButton>();
+		box.pauseButton = Child(box.transform, "Pause").gameObject.AddComponent<UIButton>();
+		box.progressSprite = Child(box.transform, "Progress").gameObject.AddComponent<UISprite>();
+		box.musicButton = Child(box.transform, "Music").gameObject.AddComponent<ShiftButton>();
+		box.min = -80;
+		box.max = 80;
+		box.speed = 30f;
 	}
 
 	private static Transform Child(Transform parent, string path)

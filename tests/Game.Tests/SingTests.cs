@@ -1,8 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Singing: a KTV room's song and the mixer through the start (from the hall), then the rules the sing game rests on: a lyric file's
+// Singing: a KTV room's songs, the mixer and the music box through the start (from the hall), then the rules the sing game rests on: a lyric file's
 // parsing, the shipped song's chart and lyric agreeing, and the pitch a microphone's samples give against a note.
 [Collection("Start")]
 public class SingTests
@@ -131,6 +132,40 @@ public class SingTests
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void TheMusicBoxPlaysTheNextTrackAndShowsItsName()
+    {
+        _h.Click("DanceHall");
+        _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+        _h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+        _h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Tunes");
+        _h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+        // The waiting room shows TopUI's music box.
+        _h.Until(() => _h.Windows.Contains("DanceWaitingWindow") && MusicBox.Instance != null && MusicBox.Instance.gameObject.activeInHierarchy);
+        MusicBox box = MusicBox.Instance;
+        List<string> names = SoundController.Instance.mBgNames;
+        string now = SoundController.Instance.CurrBgMusicID;
+        string next = names[(names.IndexOf(now) + 1) % names.Count];
+
+        _h.Click("TopUI/MusicBox/Box/Next");
+        _h.Until(() => box.nameLabel.text == next);
+        Assert.Equal(next, SoundController.Instance.CurrBgMusicID);
+        _h.Click("TopUI/MusicBox/Box/Prev");
+        _h.Until(() => box.nameLabel.text == now);
+        // Paused, the box offers to play.
+        _h.Click("TopUI/MusicBox/Box/Pause");
+        Assert.True(box.playButton.gameObject.activeSelf);
+        Assert.False(box.pauseButton.gameObject.activeSelf);
+        _h.Click("TopUI/MusicBox/Box/Play");
+        Assert.True(box.pauseButton.gameObject.activeSelf);
+
+        _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+        _h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
