@@ -144,10 +144,74 @@ public class CommentAndPraiseLogWindow : UIWindow
 }
 
 /// <summary>
-/// The dance movie overlay of a game.
+/// The dance movie overlay of a game: the DanceMovie rows of the current movie type play one after
+/// another in the order of their time, each on the window's child of its uiname (talk, finger, ring).
 /// </summary>
 public class DanceMovieWindow : UIWindow
 {
+    private List<DanceMovieConfigCell> _cells = new List<DanceMovieConfigCell>();
+    private Dictionary<DanceMovieConfigCell.UIName, DanceMovieAction> _actions = new Dictionary<DanceMovieConfigCell.UIName, DanceMovieAction>();
+    private int _next;
+
+    protected override void OnOpen(params object[] pars)
+    {
+        base.OnOpen(pars);
+        if (_actions.Count == 0)
+        {
+            _actions[DanceMovieConfigCell.UIName.talk] = new DanceMovieTalk(GetChild("talk"), OnActionEnd);
+            _actions[DanceMovieConfigCell.UIName.finger] = new DanceMovieFinger(GetChild("finger"), OnActionEnd);
+            _actions[DanceMovieConfigCell.UIName.ring] = new DanceMovieRing(GetChild("ring"), OnActionEnd);
+        }
+        foreach (DanceMovieAction action in _actions.Values)
+        {
+            GetChild(action.uiname.ToString()).SetActive(false);
+        }
+        DanceMovieConfigCell.GameType type = Singleton<DanceMovieMgr>.Instance.gamemovietype;
+        _cells.Clear();
+        foreach (BELROREN.DanceMovie row in Singleton<DataManager>.Instance._DanceMovie.GetUnits())
+        {
+            if (row.mode != type.ToString())
+                continue;
+            DanceMovieConfigCell cell = new DanceMovieConfigCell();
+            cell.gametype = type;
+            cell.time = row.time;
+            cell.timelen = row.timelen;
+            cell.uiname = (DanceMovieConfigCell.UIName)Enum.Parse(typeof(DanceMovieConfigCell.UIName), row.uiname);
+            cell.movetrace = new List<Vector3>();
+            foreach (string point in row.movetrace.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] xyz = point.Split(',');
+                cell.movetrace.Add(new Vector3(float.Parse(xyz[0]), float.Parse(xyz[1]), xyz.Length > 2 ? float.Parse(xyz[2]) : 0));
+            }
+            cell.movetime = row.movetime;
+            cell.type = row.type;
+            cell.ext = row.ext;
+            cell.speed = row.speed > 0 ? row.speed : 1;
+            cell.voice = row.voice;
+            cell.close = row.close;
+            _cells.Add(cell);
+        }
+        _cells.Sort((a, b) => a.time.CompareTo(b.time));
+        _next = 0;
+        PlayNext();
+    }
+
+    private void PlayNext()
+    {
+        if (_next >= _cells.Count)
+            return;
+        DanceMovieConfigCell cell = _cells[_next++];
+        DanceMovieAction action = _actions[cell.uiname];
+        action.setCfg(cell);
+        action.beginMove();
+    }
+
+    private void OnActionEnd(DanceMovieAction action)
+    {
+        if (IsOpen())
+            PlayNext();
+    }
+
     /// <summary>
     /// Lets taps through to the window below: the overlay's colliders are turned off.
     /// </summary>
