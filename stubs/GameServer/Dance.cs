@@ -215,6 +215,7 @@ namespace GameServer
 				purse[1] += r.base_gcash + r.bonus_gcash;
 				Pets.Exp(accounts[r], r.base_exp + r.bonus_exp);
 			}
+			if (room.Info.roomkind == ROOMKIND.ROOMKIND_LADDER && records.Count > 0) Arena.Ladder(room.Sessions[records[0].slot].State, records);
 			return records;
 		}
 

@@ -267,6 +267,7 @@ namespace GameServer
 			info.sign = role.Sign;
 			info.skin = role.Skin;
 			info.defaultavatar.AddRange(role.Avatar);
+			info.ladderpoint = Arena.Points(state, acc.Usersn);
 		}
 	}
 }

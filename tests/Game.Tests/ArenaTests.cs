@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using BELROREN;
 using UnityEngine;
@@ -52,5 +53,49 @@ public class ArenaTests
         DanceMovieMgr.Instance.IsPlaying = false;
         SceneManager.Instance.ChangeScene("Community", () => BELROREN.UIManager.OpenWindow("CommunityWindow"), 1);
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    /// <summary>A 1v1 game in a ladder room between two players, the first hitting a perfect note, the other missing.</summary>
+    private List<PacketRecord> LadderGame(RoomTests.Player a, RoomTests.Player b)
+    {
+        a.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomname = "1v1", roomkind = ROOMKIND.ROOMKIND_LADDER, gamemode = GAMEMODE.GAMEMODE_CLASSICS, musicid = 10004, musicdiff = 1, stage = 1 });
+        int roomno = a.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).roominfo.roomno;
+        Assert.Equal(ret_error_code.SUCCEED, b.Enter(roomno, "").res);
+        b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+        a.Send(new CS_PacketGameStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_START });
+        Assert.Equal(ret_error_code.SUCCEED, a.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+        foreach (RoomTests.Player p in new[] { a, b })
+            p.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+        PacketInGameEcho hit = new PacketInGameEcho(), miss = new PacketInGameEcho { ismiss = true };
+        hit.panding.Add((PANJUNG)4);
+        miss.panding.Add((PANJUNG)0);
+        a.Send(new CS_PacketGameInGameReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_INGAME, echo = hit });
+        b.Send(new CS_PacketGameInGameReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_INGAME, echo = miss });
+        foreach (RoomTests.Player p in new[] { a, b })
+            p.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+        List<PacketRecord> records = a.Expect<CS_PacketGameEndRes>(PacketID2.ROOM_GAMEEND).record;
+        foreach (RoomTests.Player p in new[] { a, b })
+            p.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        return records;
+    }
+
+    [Fact]
+    public void ALadderWinRaisesThePointsAndTheTitleTheLossTakesPointsButNoneBelowNone()
+    {
+        RoomTests.Player a = new RoomTests.Player(_h.Port, "ladderA"), b = new RoomTests.Player(_h.Port, "ladderB");
+        List<PacketRecord> records = LadderGame(a, b);
+        // The winner gains, the loser with no points loses none.
+        Assert.Equal(new[] { 0, GameServer.Arena.WinPoints }, new[] { records[0].preladderpoint, records[0].ladderpoint });
+        Assert.Equal(0, records[1].ladderpoint);
+        // The title is the ladder level that the points reach (the game's own rule on the server's table).
+        LadderMgr ladder = Singleton<LadderMgr>.Instance;
+        Assert.Equal("Bronze Dancer", ladder.GetLadderLevelInfoByExp(records[0].preladderpoint).name);
+        Assert.Equal("Silver Dancer", ladder.GetLadderLevelInfoByExp(records[0].preladderpoint + records[0].ladderpoint).name);
+
+        // The next game shows the points in the base info; now the other wins and the first loses some.
+        List<PacketRecord> next = LadderGame(b, a);
+        Assert.Equal(GameServer.Arena.WinPoints, next.Find(r => r.nick == records[0].nick).preladderpoint);
+        Assert.Equal(-GameServer.Arena.LossPoints, next.Find(r => r.nick == records[0].nick).ladderpoint);
+        lock (_h.Server) Assert.Equal(GameServer.Arena.WinPoints - GameServer.Arena.LossPoints, GameServer.Arena.Points(_h.Server, records[0].usersn));
     }
 }
