@@ -98,4 +98,30 @@ public class ArenaTests
         Assert.Equal(-GameServer.Arena.LossPoints, next.Find(r => r.nick == records[0].nick).ladderpoint);
         lock (_h.Server) Assert.Equal(GameServer.Arena.WinPoints - GameServer.Arena.LossPoints, GameServer.Arena.Points(_h.Server, records[0].usersn));
     }
+
+    [Fact]
+    public void TheCrazyDanceActivityLeadsToTheDanceAndTheSingHalls()
+    {
+        const string Entry = "NormalUI/ActivityNewWindow/Mask/BoardLeft/DragablePanel/Grid/2002";
+        const string Board = "NormalUI/ActivityNewWindow/Mask/BoardRight/BoardDanceParty/";
+        // The activities open from the day's activity task (its trace).
+        const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
+        _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        _h.Click(Task + "Title/DailyTog");
+        _h.Until(() => Find(Task + "DailyTaskBoard/DragablePanel/Grid/71004/background/btnGetTaskReward") != null);
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71004/background/btnGetTaskReward");
+        _h.Until(() => Find(Entry) != null);
+        _h.Click(Entry);
+        if (Find(Board + "BtnDance") == null) _h.Click(Entry);
+        _h.Until(() => Find(Board + "BtnDance") != null);
+        _h.Click(Board + "BtnDance");
+        _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+        _h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+        _h.Until(() => Find("NormalUI/TaskWindow/Mask/TopLeft/btnClose") != null || _h.Windows.Contains("CommunityWindow"));
+        if (Find("NormalUI/TaskWindow/Mask/TopLeft/btnClose") != null) _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
 }

@@ -133,7 +133,7 @@ public class TaskTests
         Assert.Equal(ret_error_code.SUCCEED, got.res);
         Assert.Equal(1, got.gotmask);
         Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 1 }, PacketID2.GAME_ACTIVITY_GET).res);
-        Activity_Process process = Assert.Single(p.Ask<CS_PacketActivityInfoRes>(new CS_PacketActivityInfoReq(), PacketID2.GAME_ACTIVITY_INFO).activityprocess);
+        Activity_Process process = p.Ask<CS_PacketActivityInfoRes>(new CS_PacketActivityInfoReq(), PacketID2.GAME_ACTIVITY_INFO).activityprocess.Find(a => a.id == 2001);
         Assert.Equal(1, process.gotmask);
         Assert.Equal(1, process.process);
         // The day's activity quest is done now.
