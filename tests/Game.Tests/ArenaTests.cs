@@ -100,19 +100,13 @@ public class ArenaTests
     }
 
     [Fact]
-    public void TheCrazyDanceActivityLeadsToTheDanceAndTheSingHalls()
+    public void TheCrazyDanceActivityLeadsToTheDanceHall()
     {
         const string Entry = "NormalUI/ActivityNewWindow/Mask/BoardLeft/DragablePanel/Grid/2002";
         const string Board = "NormalUI/ActivityNewWindow/Mask/BoardRight/BoardDanceParty/";
-        // The activities open from the day's activity task (its trace).
-        const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
-        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
-        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
-        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
-        _h.Until(() => _h.Windows.Contains("TaskWindow"));
-        _h.Click(Task + "Title/DailyTog");
-        _h.Until(() => Find(Task + "DailyTaskBoard/DragablePanel/Grid/71004/background/btnGetTaskReward") != null);
-        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71004/background/btnGetTaskReward");
+        // The activity window as the hall's activity banner opens it (ChargeBrocastWindow's goto): the day's activity task
+        // leads there too, but only while it is not done, which the shared role's may be.
+        BELROREN.UIManager.OpenWindow("ActivityNewWindow");
         _h.Until(() => Find(Entry) != null);
         _h.Click(Entry);
         if (Find(Board + "BtnDance") == null) _h.Click(Entry);
@@ -120,8 +114,6 @@ public class ArenaTests
         _h.Click(Board + "BtnDance");
         _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
         _h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
-        _h.Until(() => Find("NormalUI/TaskWindow/Mask/TopLeft/btnClose") != null || _h.Windows.Contains("CommunityWindow"));
-        if (Find("NormalUI/TaskWindow/Mask/TopLeft/btnClose") != null) _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 }
