@@ -21,7 +21,7 @@ public class RoomAcceptInviteWindow : UIWindow
     void OnAcceptClick(GameObject go)
     {
         UIManager.CloseWindow(_configData.winName);
-        GameNetHandler.EnterRoomReq(_roomInfo.roomno, _roomInfo.passwdstr, true, _roomInfo.roomkind, _roomInfo.musicid);
+        GameNetHandler.EnterRoomReq(_roomInfo.roomno, _roomInfo.passwdstr, _roomInfo.roomkind, _roomInfo.musicid);
     }
 
     void OnRefuseClick(GameObject go)

@@ -1,6 +1,6 @@
 // Stand-in for the game's server: the one channel the roles are in, the rooms (their info, their 8 slots: 4 seats,
 // then the audience), who is in them and in the hall's lobby, and the room requests' answers (create, list, enter,
-// slots, ready, the master's song, stage, mode, name and seat changes, leave); notices go to every other client in
+// slots, ready, the master's song, stage, mode, name and seat changes, leave, invite); notices go to every other client in
 // the room (and the room list's updates to the clients in the lobby) through the registry of live sessions.
 using System;
 using System.Collections.Generic;
@@ -113,6 +113,8 @@ namespace GameServer
 						return Change(session, id2, body);
 					case PacketID2.ROOM_SLOT_OPERATE:
 						return OperateSlot(session, Read<CS_PacketOperateSlotReq>(body));
+					case PacketID2.ROOM_INVITE:
+						return Invite(session, Read<CS_PacketInviteReq>(body));
 					case PacketID2.ROOM_LEAVE:
 						CS_PacketRoomLeaveRes left = new CS_PacketRoomLeaveRes();
 						left.res = Leave(session) ? ret_error_code.SUCCEED : Refused;
@@ -349,6 +351,18 @@ namespace GameServer
 			if (taken != null && close) Leave(taken);
 			if (room.Sessions[req.slot] == null) room.Slots[req.slot].slotstate = close ? SLOT_STATE.STATE_CLOSE : SLOT_STATE.STATE_OPEN;
 			return res;
+		}
+
+		/// <summary>A player in a room invites roles by usersn: each invitee's client gets the room (channel and info) to accept;
+		/// the inviter is not answered.</summary>
+		private static object Invite(Session session, CS_PacketInviteReq req)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			if (room == null) return true;
+			CS_PacketInviteRes res = new CS_PacketInviteRes { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, channelno = Channel, roominfo = room.Info };
+			Social.Push(session.State, res, a => a != session.Account && req.targetsn.Contains(a.Usersn));
+			return true;
 		}
 
 		/// <summary>Takes the client out of its room: the others are told, the first one left becomes the master,

@@ -55,6 +55,8 @@ public static class Player
 			DancePrefabs.Wire(root.GetComponent<NameBoard>());
 			DancePrefabs.Wire(root.AddComponent<BuildingNameBoard>());
 		});
+		// The room invite window's friend list: its grid's first child is the row it clones (TableUISet).
+		PlayerLoop.RegisterPrefab("RoomInviteWindow", root => root.transform.Find("Mask/Board/Scroll View/Grid/Friend"));
 		Avatars.Register();
 		PlayerLoop.RegisterScene("Game", () =>
 		{

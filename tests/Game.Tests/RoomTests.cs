@@ -273,4 +273,23 @@ public class RoomJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	[Fact]
+	public void AnInviteFromAnotherPlayersRoomIsAcceptedAndPutsThePlayerInIt()
+	{
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobE");
+		PacketRoomInfo made = b.Create("42");
+		b.Send(new CS_PacketInviteReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, targetsn = { RoleManager.Instance.UID } });
+		_h.Until(() => _h.Windows.Contains("RoomAcceptInviteWindow"));
+		Assert.Equal("roomjobE : r", Label("NormalUI/RoomAcceptInviteWindow/Mask/Background/Label"));
+		// The password comes with the invitation: accepting enters without asking it.
+		_h.Click("NormalUI/RoomAcceptInviteWindow/Mask/Background/OK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.Equal(made.roomno, Room.CurrentRoom.RoomInfo.roomno);
+		Assert.Equal(RoleManager.Instance.UID, b.Expect<CS_PacketEnterRoomNoticeRes>(PacketID2.ROOM_ENTER_NOTICE).userinfo.baseinfo.usersn);
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }
