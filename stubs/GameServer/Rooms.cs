@@ -1,6 +1,6 @@
 // Stand-in for the game's server: the one channel the roles are in, the rooms (their info, their 8 slots: 4 seats,
 // then the audience), who is in them and in the hall's lobby, and the room requests' answers (create, list, enter,
-// slots, ready, the master's song, stage, mode, name and seat changes, leave, invite); notices go to every other client in
+// slots, ready, the master's song, stage, mode, name and seat changes, leave, invite, chat); notices go to every other client in
 // the room (and the room list's updates to the clients in the lobby) through the registry of live sessions.
 using System;
 using System.Collections.Generic;
@@ -113,6 +113,8 @@ namespace GameServer
 						return Change(session, id2, body);
 					case PacketID2.ROOM_SLOT_OPERATE:
 						return OperateSlot(session, Read<CS_PacketOperateSlotReq>(body));
+					case PacketID2.CHAT_ROOM:
+						return Chat(session, acc, Read<CS_PacketChatPrivateReq>(body));
 					case PacketID2.ROOM_INVITE:
 						return Invite(session, Read<CS_PacketInviteReq>(body));
 					case PacketID2.ROOM_LEAVE:
@@ -350,6 +352,22 @@ namespace GameServer
 			Session taken = room.Sessions[req.slot];
 			if (taken != null && close) Leave(taken);
 			if (room.Sessions[req.slot] == null) room.Slots[req.slot].slotstate = close ? SLOT_STATE.STATE_CLOSE : SLOT_STATE.STATE_OPEN;
+			return res;
+		}
+
+		/// <summary>A line said in the room comes back to its sayer and goes to everyone else in the room (the chat board and
+		/// the bubble over the sayer read it as a notice); an empty line or one from no room is refused.</summary>
+		private static object Chat(Session session, Account acc, CS_PacketChatPrivateReq req)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			CS_PacketChatRoomRes res = new CS_PacketChatRoomRes { res = ret_error_code.NONE };
+			if (room == null || string.IsNullOrEmpty(req.content)) return res;
+			res = new CS_PacketChatRoomRes { res = ret_error_code.ERROR_CHAT_NOTICE, content = req.content, type = req.type, sourcesn = acc.Usersn, sourcenick = acc.Nick, level = 1, url = "" };
+			foreach (Session s in room.Sessions)
+			{
+				if (s != null && s != session) Push(s, PacketID.CHAT_PROTOCOL, PacketID2.CHAT_ROOM, res);
+			}
 			return res;
 		}
 

@@ -292,4 +292,48 @@ public class RoomJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	// The text of the shown bubbles of the room's chat-bubble window.
+	private static List<string> Bubbles()
+	{
+		List<string> said = new List<string>();
+		foreach (UnityEngine.Transform t in PlayerInput.Lookup("NormalUI/WaitingRoomChatBubble/BottomLeft").transform)
+		{
+			if (t.gameObject.activeSelf) said.Add(t.Find("labelcc/LabelContent").GetComponent<UILabel>().text);
+		}
+		return said;
+	}
+
+	[Fact]
+	public void ALineSaidInTheWaitingRoomShowsAsABubbleOverItsSayerForBothClients()
+	{
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobF");
+		b.Create("");
+		b.Send(new CS_PacketInviteReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, targetsn = { RoleManager.Instance.UID } });
+		_h.Until(() => _h.Windows.Contains("RoomAcceptInviteWindow"));
+		_h.Click("NormalUI/RoomAcceptInviteWindow/Mask/Background/OK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow") && _h.Windows.Contains("WaitingRoomChatBubble"));
+
+		b.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_ROOM, content = "hello room" });
+		Assert.Equal(ret_error_code.ERROR_CHAT_NOTICE, b.Expect<CS_PacketChatRoomRes>(PacketID2.CHAT_ROOM).res);
+		_h.Until(() => Bubbles().Exists(t => t.Contains("hello room")));
+		// The room's chat line, sent from the chat window on the room's channel, reaches the other client as its sayer's.
+		UIManager.OpenWindow("ChatWindow", ChatChannel.Room);
+		_h.Type("NormalUI/ChatWindow/Bottom/Input", "hi there");
+		_h.Click("NormalUI/ChatWindow/Bottom/Send");
+		CS_PacketChatRoomRes heard = b.Expect<CS_PacketChatRoomRes>(PacketID2.CHAT_ROOM);
+		Assert.Equal(RoleManager.Instance.UID, heard.sourcesn);
+		Assert.Equal("hi there", heard.content);
+		_h.Until(() => Bubbles().Exists(t => t.Contains("hi there")));
+		UIManager.CloseWindow("ChatWindow");
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+		// Out of a room a line has no room to go to: refused.
+		b.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+		b.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_ROOM, content = "anyone?" });
+		Assert.Equal(ret_error_code.NONE, b.Expect<CS_PacketChatRoomRes>(PacketID2.CHAT_ROOM).res);
+	}
 }
