@@ -371,6 +371,22 @@ namespace GameServer
 			return res;
 		}
 
+		/// <summary>The room the role is in, for its status (Social's SOCIAL_USERSTATUS_GET).</summary>
+		public static void Where(int usersn, UserStatusInfo info)
+		{
+			lock (All)
+			{
+				foreach (RoomState r in All.Values)
+				{
+					int slot = Array.FindIndex(r.Slots, u => u.slotstate == SLOT_STATE.STATE_EXIST && u.baseinfo.usersn == usersn);
+					if (slot < 0) continue;
+					info.roomno = r.Info.roomno;
+					info.roomkind = r.Info.roomkind;
+					info.roomname = r.Info.roomname;
+				}
+			}
+		}
+
 		/// <summary>A player in a room invites roles by usersn: each invitee's client gets the room (channel and info) to accept;
 		/// the inviter is not answered.</summary>
 		private static object Invite(Session session, CS_PacketInviteReq req)

@@ -244,6 +244,7 @@ namespace GameServer
 						UserStatusInfo info = new UserStatusInfo();
 						info.usersn = sn;
 						info.status = Status(state, sn);
+						Rooms.Where(sn, info);
 						res.info.Add(info);
 					}
 					res.res = ret_error_code.SUCCESS;

@@ -234,10 +234,11 @@ public class RoomJobTests
 	[Fact]
 	public void ARoomIsFoundByItsNumberBehindItsPasswordAndFastJoinSeatsThePlayer()
 	{
+		// The rooms are made before the hall asks its list: one made between the list's request and the hall's
+		// in-lobby request would be in neither the list nor the lobby's updates.
+		PacketRoomInfo locked = new RoomTests.Player(_h.Port, "roomjobC").Create("123");
 		_h.Click("DanceHall");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-		PacketRoomInfo locked = new RoomTests.Player(_h.Port, "roomjobC").Create("123");
-		// The lobby hears of the room made while it is open: its row is in the hall's list.
 		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + locked.roomno.ToString("00")) != null);
 
 		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/SearchRoom");
@@ -255,10 +256,9 @@ public class RoomJobTests
 		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
 		Assert.Equal(locked.roomno, Room.CurrentRoom.RoomInfo.roomno);
 		Assert.Equal(SLOT_STATE.STATE_EXIST, Room.CurrentRoom.Players[1].slotstate);
+		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-
-		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
 		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + open.roomno.ToString("00")) != null);
 		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/FastJoin");
 		_h.Until(() => _h.Windows.Contains("FastJoinWindow"));
@@ -335,5 +335,28 @@ public class RoomJobTests
 		b.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
 		b.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_ROOM, content = "anyone?" });
 		Assert.Equal(ret_error_code.NONE, b.Expect<CS_PacketChatRoomRes>(PacketID2.CHAT_ROOM).res);
+	}
+
+	[Fact]
+	public void GoingToAFriendsRoomFindsItAndEntersWithItsPasswordAWrongOneKeepsTheWindow()
+	{
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobG");
+		PacketRoomInfo made = b.Create("77");
+		Singleton<GameNetHandler>.Instance.GoToPlayerRoom(true, _h.Server.Accounts["roomjobG"].Usersn);
+		_h.Until(() => _h.Windows.Contains("GoToFriendRoomWindow"));
+		_h.Type("NormalUI/GoToFriendRoomWindow/Mask/Board/InputPassword", "70");
+		_h.Click("NormalUI/GoToFriendRoomWindow/Mask/Board/BtnOK");
+		_h.Wait(0.5f);
+		Assert.Null(Room.CurrentRoom);
+		Assert.Contains("GoToFriendRoomWindow", _h.Windows);
+		_h.Type("NormalUI/GoToFriendRoomWindow/Mask/Board/InputPassword", "77");
+		_h.Click("NormalUI/GoToFriendRoomWindow/Mask/Board/BtnOK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.Equal(made.roomno, Room.CurrentRoom.RoomInfo.roomno);
+		Assert.DoesNotContain("GoToFriendRoomWindow", _h.Windows);
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 }
