@@ -187,7 +187,8 @@ namespace GameServer
 			room.Info.musicid = req.musicid != 0 ? req.musicid : 10001;
 			room.Info.diff = req.musicdiff != 0 ? req.musicdiff : 1;
 			room.Info.randmusic = req.randmusic;
-			room.Info.stageid = req.stage;
+			// A room asked without a stage (the carnival's) is given the first.
+			room.Info.stageid = req.stage != 0 ? req.stage : 1;
 			room.Info.randstage = req.randstage;
 			room.Info.wutai = req.wutai;
 			room.Info.teammode = req.teammode;

@@ -255,7 +255,8 @@ public class RoomJobTests
 		_h.Click("NormalUI/PasswordWindow/ButtonOK");
 		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
 		Assert.Equal(locked.roomno, Room.CurrentRoom.RoomInfo.roomno);
-		Assert.Equal(SLOT_STATE.STATE_EXIST, Room.CurrentRoom.Players[1].slotstate);
+		// The room's slots come after its enter answer, maybe after its window opens.
+		_h.Until(() => Room.CurrentRoom.Players != null && Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
 		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
@@ -267,7 +268,7 @@ public class RoomJobTests
 		Assert.DoesNotContain("FastJoinWindow", _h.Windows);
 		// The first waiting room without a password and with a free seat.
 		Assert.Equal("", Room.CurrentRoom.RoomInfo.passwdstr);
-		Assert.True(Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
+		_h.Until(() => Room.CurrentRoom.Players != null && Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
