@@ -1,6 +1,6 @@
 // Stand-in for the game's server: the one channel the roles are in, the rooms (their info, their 8 slots: 4 seats,
 // then the audience), who is in them and in the hall's lobby, and the room requests' answers (create, list, enter,
-// slots, ready, the master's song, stage, mode, name and seat changes, leave); notices go to every other client in
+// slots, ready, the master's song, stage, mode, name and seat changes, leave, invite, chat); notices go to every other client in
 // the room (and the room list's updates to the clients in the lobby) through the registry of live sessions.
 using System;
 using System.Collections.Generic;
@@ -119,6 +119,10 @@ namespace GameServer
 						return Change(session, id2, body);
 					case PacketID2.ROOM_SLOT_OPERATE:
 						return OperateSlot(session, Read<CS_PacketOperateSlotReq>(body));
+					case PacketID2.CHAT_ROOM:
+						return Chat(session, acc, Read<CS_PacketChatPrivateReq>(body));
+					case PacketID2.ROOM_INVITE:
+						return Invite(session, Read<CS_PacketInviteReq>(body));
 					case PacketID2.ROOM_LEAVE:
 						CS_PacketRoomLeaveRes left = new CS_PacketRoomLeaveRes();
 						left.res = Leave(session) ? ret_error_code.SUCCEED : Refused;
@@ -189,7 +193,8 @@ namespace GameServer
 			room.Info.musicid = req.musicid != 0 ? req.musicid : 10001;
 			room.Info.diff = req.musicdiff != 0 ? req.musicdiff : 1;
 			room.Info.randmusic = req.randmusic;
-			room.Info.stageid = req.stage;
+			// A room asked without a stage (the carnival's) is given the first.
+			room.Info.stageid = req.stage != 0 ? req.stage : 1;
 			room.Info.randstage = req.randstage;
 			room.Info.wutai = req.wutai;
 			room.Info.teammode = req.teammode;
@@ -355,6 +360,50 @@ namespace GameServer
 			if (taken != null && close) Leave(taken);
 			if (room.Sessions[req.slot] == null) room.Slots[req.slot].slotstate = close ? SLOT_STATE.STATE_CLOSE : SLOT_STATE.STATE_OPEN;
 			return res;
+		}
+
+		/// <summary>A line said in the room comes back to its sayer and goes to everyone else in the room (the chat board and
+		/// the bubble over the sayer read it as a notice); an empty line or one from no room is refused.</summary>
+		private static object Chat(Session session, Account acc, CS_PacketChatPrivateReq req)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			CS_PacketChatRoomRes res = new CS_PacketChatRoomRes { res = ret_error_code.NONE };
+			if (room == null || string.IsNullOrEmpty(req.content)) return res;
+			res = new CS_PacketChatRoomRes { res = ret_error_code.ERROR_CHAT_NOTICE, content = req.content, type = req.type, sourcesn = acc.Usersn, sourcenick = acc.Nick, level = 1, url = "" };
+			foreach (Session s in room.Sessions)
+			{
+				if (s != null && s != session) Push(s, PacketID.CHAT_PROTOCOL, PacketID2.CHAT_ROOM, res);
+			}
+			return res;
+		}
+
+		/// <summary>The room the role is in, for its status (Social's SOCIAL_USERSTATUS_GET).</summary>
+		public static void Where(int usersn, UserStatusInfo info)
+		{
+			lock (All)
+			{
+				foreach (RoomState r in All.Values)
+				{
+					int slot = Array.FindIndex(r.Slots, u => u.slotstate == SLOT_STATE.STATE_EXIST && u.baseinfo.usersn == usersn);
+					if (slot < 0) continue;
+					info.roomno = r.Info.roomno;
+					info.roomkind = r.Info.roomkind;
+					info.roomname = r.Info.roomname;
+				}
+			}
+		}
+
+		/// <summary>A player in a room invites roles by usersn: each invitee's client gets the room (channel and info) to accept;
+		/// the inviter is not answered.</summary>
+		private static object Invite(Session session, CS_PacketInviteReq req)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			if (room == null) return true;
+			CS_PacketInviteRes res = new CS_PacketInviteRes { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, channelno = Channel, roominfo = room.Info };
+			Social.Push(session.State, res, a => a != session.Account && req.targetsn.Contains(a.Usersn));
+			return true;
 		}
 
 		/// <summary>Takes the client out of its room: the others are told, the first one left becomes the master,

@@ -234,10 +234,11 @@ public class RoomJobTests
 	[Fact]
 	public void ARoomIsFoundByItsNumberBehindItsPasswordAndFastJoinSeatsThePlayer()
 	{
+		// The rooms are made before the hall asks its list: one made between the list's request and the hall's
+		// in-lobby request would be in neither the list nor the lobby's updates.
+		PacketRoomInfo locked = new RoomTests.Player(_h.Port, "roomjobC").Create("123");
 		_h.Click("DanceHall");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-		PacketRoomInfo locked = new RoomTests.Player(_h.Port, "roomjobC").Create("123");
-		// The lobby hears of the room made while it is open: its row is in the hall's list.
 		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + locked.roomno.ToString("00")) != null);
 
 		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/SearchRoom");
@@ -254,11 +255,11 @@ public class RoomJobTests
 		_h.Click("NormalUI/PasswordWindow/ButtonOK");
 		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
 		Assert.Equal(locked.roomno, Room.CurrentRoom.RoomInfo.roomno);
-		Assert.Equal(SLOT_STATE.STATE_EXIST, Room.CurrentRoom.Players[1].slotstate);
+		// The room's slots come after its enter answer, maybe after its window opens.
+		_h.Until(() => Room.CurrentRoom.Players != null && Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-
-		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
 		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + open.roomno.ToString("00")) != null);
 		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/FastJoin");
 		_h.Until(() => _h.Windows.Contains("FastJoinWindow"));
@@ -267,7 +268,93 @@ public class RoomJobTests
 		Assert.DoesNotContain("FastJoinWindow", _h.Windows);
 		// The first waiting room without a password and with a free seat.
 		Assert.Equal("", Room.CurrentRoom.RoomInfo.passwdstr);
-		Assert.True(Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
+		_h.Until(() => Room.CurrentRoom.Players != null && Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
+	public void AnInviteFromAnotherPlayersRoomIsAcceptedAndPutsThePlayerInIt()
+	{
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobE");
+		PacketRoomInfo made = b.Create("42");
+		b.Send(new CS_PacketInviteReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, targetsn = { RoleManager.Instance.UID } });
+		_h.Until(() => _h.Windows.Contains("RoomAcceptInviteWindow"));
+		Assert.Equal("roomjobE : r", Label("NormalUI/RoomAcceptInviteWindow/Mask/Background/Label"));
+		// The password comes with the invitation: accepting enters without asking it.
+		_h.Click("NormalUI/RoomAcceptInviteWindow/Mask/Background/OK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.Equal(made.roomno, Room.CurrentRoom.RoomInfo.roomno);
+		Assert.Equal(RoleManager.Instance.UID, b.Expect<CS_PacketEnterRoomNoticeRes>(PacketID2.ROOM_ENTER_NOTICE).userinfo.baseinfo.usersn);
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	// The text of the shown bubbles of the room's chat-bubble window.
+	private static List<string> Bubbles()
+	{
+		List<string> said = new List<string>();
+		foreach (UnityEngine.Transform t in PlayerInput.Lookup("NormalUI/WaitingRoomChatBubble/BottomLeft").transform)
+		{
+			if (t.gameObject.activeSelf) said.Add(t.Find("labelcc/LabelContent").GetComponent<UILabel>().text);
+		}
+		return said;
+	}
+
+	[Fact]
+	public void ALineSaidInTheWaitingRoomShowsAsABubbleOverItsSayerForBothClients()
+	{
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobF");
+		b.Create("");
+		b.Send(new CS_PacketInviteReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, targetsn = { RoleManager.Instance.UID } });
+		_h.Until(() => _h.Windows.Contains("RoomAcceptInviteWindow"));
+		_h.Click("NormalUI/RoomAcceptInviteWindow/Mask/Background/OK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow") && _h.Windows.Contains("WaitingRoomChatBubble"));
+
+		b.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_ROOM, content = "hello room" });
+		Assert.Equal(ret_error_code.ERROR_CHAT_NOTICE, b.Expect<CS_PacketChatRoomRes>(PacketID2.CHAT_ROOM).res);
+		_h.Until(() => Bubbles().Exists(t => t.Contains("hello room")));
+		// The room's chat line, sent from the chat window on the room's channel, reaches the other client as its sayer's.
+		UIManager.OpenWindow("ChatWindow", ChatChannel.Room);
+		_h.Type("NormalUI/ChatWindow/Bottom/Input", "hi there");
+		_h.Click("NormalUI/ChatWindow/Bottom/Send");
+		CS_PacketChatRoomRes heard = b.Expect<CS_PacketChatRoomRes>(PacketID2.CHAT_ROOM);
+		Assert.Equal(RoleManager.Instance.UID, heard.sourcesn);
+		Assert.Equal("hi there", heard.content);
+		_h.Until(() => Bubbles().Exists(t => t.Contains("hi there")));
+		UIManager.CloseWindow("ChatWindow");
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+		// Out of a room a line has no room to go to: refused.
+		b.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+		b.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_ROOM, content = "anyone?" });
+		Assert.Equal(ret_error_code.NONE, b.Expect<CS_PacketChatRoomRes>(PacketID2.CHAT_ROOM).res);
+	}
+
+	[Fact]
+	public void GoingToAFriendsRoomFindsItAndEntersWithItsPasswordAWrongOneKeepsTheWindow()
+	{
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobG");
+		PacketRoomInfo made = b.Create("77");
+		Singleton<GameNetHandler>.Instance.GoToPlayerRoom(true, _h.Server.Accounts["roomjobG"].Usersn);
+		_h.Until(() => _h.Windows.Contains("GoToFriendRoomWindow"));
+		_h.Type("NormalUI/GoToFriendRoomWindow/Mask/Board/InputPassword", "70");
+		_h.Click("NormalUI/GoToFriendRoomWindow/Mask/Board/BtnOK");
+		_h.Wait(0.5f);
+		Assert.Null(Room.CurrentRoom);
+		Assert.Contains("GoToFriendRoomWindow", _h.Windows);
+		_h.Type("NormalUI/GoToFriendRoomWindow/Mask/Board/InputPassword", "77");
+		_h.Click("NormalUI/GoToFriendRoomWindow/Mask/Board/BtnOK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		Assert.Equal(made.roomno, Room.CurrentRoom.RoomInfo.roomno);
+		Assert.DoesNotContain("GoToFriendRoomWindow", _h.Windows);
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
