@@ -669,7 +669,13 @@ public class DanceResultWindow : UIWindow
             }
 
             Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+            // The room waits again: the game's window goes, uncovering the waiting room.
+            if (Room.CurrentRoom != null && Room.CurrentRoom.Game != null)
+            {
+                UIManager.CloseWindow(Room.CurrentRoom.Game.name, true);
+            }
         }
+        UIManager.CloseWindow(ConfigData.winName, true);
     }
     private void ChangeSceneFinish()
     {

@@ -251,10 +251,10 @@ public class DanceJobTests
 		Assert.Equal("+" + self.base_gcash, Label("SelfResult/Grid/1coin/anim/LabelCoin"));
 		Assert.Equal("2", Label("Grid/0/lab_combo"));
 
-		// OK sets the room waiting again; the player leaves it for the hall.
+		// OK closes the result and the game, the room waits again; the player leaves it for the hall.
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-		BELROREN.UIManager.CloseWindow("DanceResultWindow");
-		BELROREN.UIManager.CloseWindow("ClassicsDanceWindow");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		Assert.Equal(FIELD_STATE.FIELD_STATE_WAIT, Room.CurrentRoom.RoomInfo.state);
 		_h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
