@@ -24,8 +24,8 @@ public static class DancePrefabs
 	public static void Register()
 	{
 		Window("ClassicsDanceWindow", typeof(ClassicDanceGame), typeof(ClassicsDanceController));
-		Window("BubbleDanceWindow", typeof(DanceGame), typeof(BubbleDanceController));
-		Window("TaiguDanceWindow", typeof(DanceGame), typeof(TaiguDanceController));
+		Window("BubbleDanceWindow", typeof(BubbleDanceGame), typeof(BubbleDanceController));
+		Window("TaiguDanceWindow", typeof(TaiguDanceGame), typeof(TaiguDanceController));
 		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController));
 	}
 
