@@ -1716,7 +1716,8 @@ public static class Helper
 
     public static int GetGlobalConfig(string key)
     {
-        return 0;
+        GlobalConfigInfo info = Singleton<DataManager>.Instance._globalConfigDatas.GetUnit(key, true);
+        return info != null ? info.value : 0;
     }
    
 }
