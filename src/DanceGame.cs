@@ -2538,6 +2538,8 @@ public class DanceGame : LuaBehaviour
 
     public virtual void OnGetScore(DanceScore score)
     {
+        // The other modes' judgements go to the room together, once a second (CountDown).
+        m_TepScores.Add((PANJUNG)score);
     }
 
     public void ShowCombo(int player, int combo)

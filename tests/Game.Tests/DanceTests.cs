@@ -260,4 +260,56 @@ public class DanceJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+	[Fact]
+	public void ATaikoDanceChosenInTheRoomsSettingScoresItsDrumHitsAndReachesTheResult()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Drums");
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		// The master's setting: mode 3, the taiko.
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		_h.Click("NormalUI/DanceSettingWindow/Mode/3");
+		_h.Until(() => Room.CurrentRoom.RoomInfo.gamemode == GAMEMODE.GAMEMODE_CHALLENGE);
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobT");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+
+		_h.Click(Waiting + "BottomRight/Begin");
+		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		const string drum = "NormalUI/TaiguDanceWindow/m_Controller/";
+		_h.Until(() => PlayerInput.Lookup(drum + "m_LeftBtn") != null);
+		DanceController dance = PlayerInput.Lookup("NormalUI/TaiguDanceWindow/m_Controller").GetComponent<DanceController>();
+		// The song's drum notes (music/Taigu/10001-1.txt): left, right, right, left, each struck as the line reaches it.
+		string[] keys = { "m_LeftBtn", "m_RightBtn", "m_RightBtn", "m_LeftBtn" };
+		for (int i = 0; i < keys.Length; i++)
+		{
+			int line = 64 + i * 16;
+			_h.Until(() => dance.m_JudgeLine >= line - 0.5f);
+			_h.Click(drum + keys[i]);
+		}
+		PacketInGameEcho miss = new PacketInGameEcho { ismiss = true };
+		miss.panding.Add((PANJUNG)0);
+		b.Send(new CS_PacketGameInGameReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_INGAME, echo = miss });
+		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		List<PacketRecord> records = b.Expect<CS_PacketGameEndRes>(PacketID2.ROOM_GAMEEND).record;
+		Assert.Equal(RoleManager.Instance.SelfData.Name, records[0].nick);
+		Assert.Equal(4, records[0].perfect + records[0].great + records[0].cool + records[0].bad);
+		Assert.True(records[0].score > records[1].score);
+		Assert.Equal(records[0].score.ToString(), Label("SelfResult/LabelScore"));
+
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("TaiguDanceWindow"));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }
