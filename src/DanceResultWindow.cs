@@ -605,6 +605,7 @@ public class DanceResultWindow : UIWindow
         if (_btncloseclick)
             return;
         _btncloseclick = true;
+        UIManager.CloseWindow(ConfigData.winName, true);
 
         Room.WaitingRoomAutoReady();
 
@@ -675,7 +676,6 @@ public class DanceResultWindow : UIWindow
                 UIManager.CloseWindow(Room.CurrentRoom.Game.name, true);
             }
         }
-        UIManager.CloseWindow(ConfigData.winName, true);
     }
     private void ChangeSceneFinish()
     {
