@@ -26,13 +26,15 @@ public static class DancePrefabs
 		Window("ClassicsDanceWindow", typeof(ClassicDanceGame), typeof(ClassicsDanceController));
 		Window("BubbleDanceWindow", typeof(BubbleDanceGame), typeof(BubbleDanceController));
 		Window("TaiguDanceWindow", typeof(TaiguDanceGame), typeof(TaiguDanceController));
-		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController));
+		// The VOS window's two spotlights, which its controller finds by name.
+		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController), "SpriteLightL", "SpriteLightR");
 	}
 
-	private static void Window(string name, Type game, Type controller)
+	private static void Window(string name, Type game, Type controller, params string[] named)
 	{
 		PlayerLoop.RegisterPrefab(name, root =>
 		{
+			foreach (string n in named) Child(root.transform, n).gameObject.AddComponent<UISprite>();
 			DanceGame g = (DanceGame)root.AddComponent(game);
 			// The placeholder's controller is the mode's own.
 			GameObject c = g.m_Controller.gameObject;
@@ -46,6 +48,8 @@ public static class DancePrefabs
 				t.SetParent(Child(root.transform, place.Value), false);
 			}
 			root.transform.Find("ShowTime").gameObject.AddComponent<EffectTarget>();
+			// Saved inactive: a window's scripts wake when it first opens, its window known by then.
+			root.SetActive(false);
 		});
 	}
 
