@@ -312,4 +312,34 @@ public class DanceJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	[Fact]
+	public void ABubbleAndAVosDanceChosenInTheRoomsSettingRunToTheirResults()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Modes");
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		// Mode 4 plays in the bubble window, mode 2 in the VOS one; the master alone may start.
+		foreach (KeyValuePair<int, string> mode in new Dictionary<int, string> { { 4, "BubbleDanceWindow" }, { 2, "DanceControllerWindow" } })
+		{
+			_h.Click(Waiting + "BottomRight/Grid/Setting");
+			_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+			_h.Click("NormalUI/DanceSettingWindow/Mode/" + mode.Key);
+			_h.Until(() => (int)Room.CurrentRoom.RoomInfo.gamemode == mode.Key);
+			_h.Click(Waiting + "BottomRight/Begin");
+			_h.Until(() => _h.Windows.Contains(mode.Value));
+			_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+			Assert.Equal(RoleManager.Instance.SelfData.Name, ((DanceRecorder)GameRecordManager.Instance.CurRecorder).baseInfo.results[0].nick);
+			_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+			_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains(mode.Value));
+		}
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }
