@@ -1,12 +1,15 @@
 // Stand-in for the game's server: chat (relayed to the other players' sessions), friends and the black list; mail is
 // Mail.cs's, asked first.
-// Keeps the sessions that are connected (Online/Offline, from Program.Serve) to deliver to other clients, and per
+// Delivers to the other clients through the connected sessions Rooms keeps, and keeps per
 // role (by usersn) who it follows and whom it black-lists. A horn (small or big) spends one horn item of its kind from the
 // sender's bag (Shop's wallet) and is refused without one; a big horn also goes to every client as the banner
-// (CHAT_DALABA_HENGFU) that SuperHorn / SuperHorn2 show.
+// (CHAT_DALABA_HENGFU) that SuperHorn / SuperHorn2 show. A present (ITEM_SEND_PRESENT) leaves the sender's bag (what
+// it lacks bought at its shop row), goes to the target's bag and present log (ITEM_PRESENT_LOG) and to the target's
+// client as the notice code.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
@@ -19,23 +22,13 @@ namespace GameServer
 	{
 		public List<int> Friends = new List<int>();
 		public List<int> Black = new List<int>();
+		// The presents the role received, by item code to the count (its present log).
+		public Dictionary<int, int> Presents = new Dictionary<int, int>();
 	}
 
 	public static class Social
 	{
-		private static readonly Dictionary<Session, NetworkStream> s_Online = new Dictionary<Session, NetworkStream>();
 		private static readonly ConditionalWeakTable<State, Dictionary<int, SocialData>> s_Data = new ConditionalWeakTable<State, Dictionary<int, SocialData>>();
-		private static readonly Lazy<List<ItemDetail>> s_Items = new Lazy<List<ItemDetail>>(() => JsonSerializer.Deserialize<List<ItemDetail>>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Tables", "item.json")), new JsonSerializerOptions { IncludeFields = true, AllowTrailingCommas = true }));
-
-		public static void Online(Session session, NetworkStream stream)
-		{
-			lock (s_Online) s_Online[session] = stream;
-		}
-
-		public static void Offline(Session session)
-		{
-			lock (s_Online) s_Online.Remove(session);
-		}
 
 		public static SocialData Of(State state, int usersn)
 		{
@@ -51,31 +44,19 @@ namespace GameServer
 		/// <summary>Sends a message to every connected role of the state that the filter takes.</summary>
 		public static void Push(State state, object msg, Func<Account, bool> to)
 		{
-			MemoryStream ms = new MemoryStream();
-			ms.Position = 4;
-			Serializer.NonGeneric.Serialize(ms, msg);
-			byte[] frame = ms.ToArray();
-			int len = frame.Length - 4;
-			frame[0] = (byte)(len >> 24);
-			frame[1] = (byte)(len >> 16);
-			frame[2] = (byte)(len >> 8);
-			frame[3] = (byte)len;
 			List<NetworkStream> streams = new List<NetworkStream>();
-			lock (s_Online)
+			foreach (KeyValuePair<Session, NetworkStream> s in Rooms.Connected())
 			{
-				foreach (KeyValuePair<Session, NetworkStream> s in s_Online)
+				if (s.Key.State == state && s.Key.Account != null && to(s.Key.Account))
 				{
-					if (s.Key.State == state && s.Key.Account != null && to(s.Key.Account))
-					{
-						streams.Add(s.Value);
-					}
+					streams.Add(s.Value);
 				}
 			}
 			foreach (NetworkStream stream in streams)
 			{
 				try
 				{
-					lock (stream) stream.Write(frame, 0, frame.Length);
+					Rooms.Write(stream, msg);
 				}
 				catch (Exception e)
 				{
@@ -99,17 +80,7 @@ namespace GameServer
 		/// <summary>Online while a connected session plays the role, else offline.</summary>
 		private static USER_STATUS Status(State state, int usersn)
 		{
-			lock (s_Online)
-			{
-				foreach (Session s in s_Online.Keys)
-				{
-					if (s.State == state && s.Account != null && s.Account.Usersn == usersn)
-					{
-						return USER_STATUS.USER_STATUS_ONLINE;
-					}
-				}
-			}
-			return USER_STATUS.USER_STATUS_OFFLINE;
+			return Roles.SessionOf(state, usersn) != null ? USER_STATUS.USER_STATUS_ONLINE : USER_STATUS.USER_STATUS_OFFLINE;
 		}
 
 		private static FriendInfo Info(State state, int self, Account of)
@@ -142,6 +113,18 @@ namespace GameServer
 			SocialData mine = Of(state, acc.Usersn);
 			switch (id2)
 			{
+				case PacketID2.ITEM_SEND_PRESENT:
+					return Present(session, Serializer.Deserialize<CS_PacketItemSendPresentReq>(new MemoryStream(body)));
+				case PacketID2.ITEM_PRESENT_LOG:
+				{
+					CS_PacketItemPresentLogRes log = new CS_PacketItemPresentLogRes { id1 = PacketID.ITEM_PROTOCOL, id2 = id2 };
+					foreach (KeyValuePair<int, int> p in mine.Presents)
+					{
+						log.itemcode.Add(p.Key);
+						log.itemcnt.Add(p.Value);
+					}
+					return log;
+				}
 				case PacketID2.CHAT_LEAVEMSG:
 					// No private line is kept for a role that was away: nothing to send back.
 					return true;
@@ -265,6 +248,53 @@ namespace GameServer
 			return null;
 		}
 
+		/// <summary>A present leaves the sender's bag for the target's present log; the target hears it as the notice code.</summary>
+		private static object Present(Session session, CS_PacketItemSendPresentReq req)
+		{
+			State state = session.State;
+			Account acc = session.Account, to = Find(state, req.targetsn);
+			Wallet w = Shop.Of(state, acc.Usersn);
+			CS_PacketItemSendPresentRes res = new CS_PacketItemSendPresentRes { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SEND_PRESENT, sourcesn = acc.Usersn, itemcode = req.itemcode, itemcnt = req.itemcnt, targetsn = req.targetsn, targetnick = to == null ? null : to.Nick };
+			PacketItemInfo have;
+			int lacking = req.itemcnt - (w.Bag.TryGetValue(req.itemcode, out have) ? have.itemcnt : 0);
+			ShopDetail row = Shop.s_Rows.Value.Values.FirstOrDefault(r => r.cid == req.itemcode);
+			if (to == null || req.itemcnt <= 0 || (lacking > 0 && row == null))
+			{
+				res.res = ret_error_code.NONE;
+				return res;
+			}
+			// What the bag lacks is bought at the present's shop row first (PresentWindow's shop tab).
+			if (lacking > 0)
+			{
+				ShopBatch batch = new ShopBatch();
+				batch.shopid.Add(row.shopid);
+				batch.buycnt.Add(lacking);
+				if ((res.res = Shop.Buy(w, batch)) != ret_error_code.SUCCESS)
+				{
+					return res;
+				}
+				have = w.Bag[req.itemcode];
+			}
+			if ((have.itemcnt -= req.itemcnt) == 0)
+			{
+				w.Bag.Remove(req.itemcode);
+			}
+			Shop.BagChanged(session);
+			Wallet theirs = Shop.Of(state, to.Usersn);
+			if (!theirs.Bag.ContainsKey(req.itemcode))
+			{
+				theirs.Bag[req.itemcode] = new PacketItemInfo { itemcode = req.itemcode, in_intime = true };
+			}
+			theirs.Bag[req.itemcode].itemcnt += req.itemcnt;
+			Dictionary<int, int> got = Of(state, to.Usersn).Presents;
+			got[req.itemcode] = (got.TryGetValue(req.itemcode, out int n) ? n : 0) + req.itemcnt;
+			res.res = ret_error_code.ERROR_SEND_PRESENT_NOTICE;
+			Push(state, res, a => a == to);
+			Push(state, new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_UPDATE_BAG }, a => a == to);
+			res.res = ret_error_code.SUCCESS;
+			return res;
+		}
+
 		/// <summary>
 		/// A line to the lobby (every role), a horn (every role) or one role (private): each that has not
 		/// black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer.
@@ -286,7 +316,7 @@ namespace GameServer
 			{
 				SMALLTYPE kind = id2 == PacketID2.CHAT_DALABA ? SMALLTYPE.SMALLTYPE_DALABA : SMALLTYPE.SMALLTYPE_XIAOLABA;
 				Wallet w = Shop.Of(state, acc.Usersn);
-				ItemDetail horn = s_Items.Value.Find(r => r.smalltype == kind && w.Bag.ContainsKey(r.itemcode) && w.Bag[r.itemcode].itemcnt > 0);
+				ItemDetail horn = Shop.Items.Value.Values.FirstOrDefault(r => r.smalltype == kind && w.Bag.ContainsKey(r.itemcode) && w.Bag[r.itemcode].itemcnt > 0);
 				if (horn == null)
 				{
 					res.res = ret_error_code.NONE;

@@ -44,6 +44,7 @@ public static class Player
 			DancePrefabs.Wire(root.transform.Find("TrottingHorseLamp").gameObject.AddComponent<TrottingHorseLamp>());
 			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
 			TopUIPrefab.Parts(root);
+			SingPrefabs.MusicBox(root);
 		});
 		// A role's object moves by the character controller on it.
 		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());
@@ -83,13 +84,26 @@ public static class Player
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);
+		// The couple house's stage holds its chairs and bed, found by name by the house's window.
+		PlayerLoop.RegisterScene("home01", () =>
+		{
+			stage();
+			Transform scene = UnityEngine.Object.FindObjectOfType<SceneController>().transform;
+			foreach (string furniture in new[] { "yizi/yizi1", "yizi/yizi2", "yizi/yizi3", "bed/bed1" })
+			{
+				string[] names = furniture.Split('/');
+				Transform parent = scene.Find(names[0]) ?? new GameObject(names[0]).transform;
+				parent.SetParent(scene);
+				new GameObject(names[1]).transform.SetParent(parent);
+			}
+		});
 		// The empty scene that the return to the login passes through holds its EmptyScene object.
 		PlayerLoop.RegisterScene("Empty", () => new GameObject("EmptyScene").AddComponent<EmptyScene>());
 		// The community's stage holds the buildings whose taps open the halls and the lovers' tree (their BuildingName).
 		PlayerLoop.RegisterScene("Community2", () =>
 		{
 			stage();
-			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow, UINames.GuildWindow, UINames.LoversTreeWindow })
+			foreach (UINames hall in new[] { UINames.DanceHallWindow, UINames.SingHallWindow, UINames.GuildWindow, UINames.LoversTreeWindow, UINames.CoupleHouseWindow })
 			{
 				GameObject building = new GameObject(hall.ToString().Replace("Window", ""));
 				building.SetActive(false);
@@ -116,6 +130,7 @@ public static class Player
 		SingPrefabs.Register();
 		ShopPrefabs.Register();
 		TaskPrefabs.Register();
+		SocialPrefabs.Register();
 	}
 
 	// A component as a scene holds it: its public array fields empty, not null.

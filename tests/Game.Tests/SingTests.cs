@@ -1,8 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Singing: a KTV room's song and the mixer through the start (from the hall), then the rules the sing game rests on: a lyric file's
+// Singing: a KTV room's songs, the mixer and the music box through the start (from the hall), then the rules the sing game rests on: a lyric file's
 // parsing, the shipped song's chart and lyric agreeing, and the pitch a microphone's samples give against a note.
 [Collection("Start")]
 public class SingTests
@@ -56,6 +57,8 @@ public class SingTests
         SingController c = At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
         Lyric lyric = Lyric.Parse(File.ReadAllText(Path.Combine(PlayerLoop.DataRoot, "Optional", "SingSongs", "20004-lrc.txt")));
         _h.Until(() => c.musicTime > 10f);
+        // The delay probes come back over the room's voice link: no lag is shown.
+        Assert.False(c.delayTip.activeSelf);
         Assert.Equal("Shine on the road", lyric[lyric.CheckCurrentLyric(c.musicTime)]);
         Assert.Equal(lyric[lyric.CheckCurrentLyric(c.musicTime)], c._curLyric._lyric1.text);
         _h.Until(() => c.musicTime > 12.5f);
@@ -67,10 +70,102 @@ public class SingTests
         Assert.True(record.perfect + record.great + record.cool > 0);
         Assert.True(record.miss > 0);
         Assert.True(record.score > 0);
+        Assert.DoesNotContain("SingGameWindow", _h.Windows);
+        // The result asks the room to pamper the singer with gifts.
+        _h.Until(() => _h.Windows.Contains("PamperKtvGiftWindow"));
+
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    // A song chosen from the waiting window; the permission check hears a voice, then the singer is silent.
+    private SingController Choose(SingController before = null)
+    {
+        Microphone.Sing(0.1f);
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => _h.Windows.Contains("SingSelectSongWindow") && PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29996") != null);
+        _h.Click("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29996");
+        _h.Click("NormalUI/SingSelectSongWindow/OK");
+        _h.Until(() => !_h.Windows.Contains("SingSelectSongWindow") && PlayerInput.Lookup("NormalUI/SingGameWindow/Container/LyricController") != null
+            && At<SingController>("NormalUI/SingGameWindow/Container/LyricController") != before);
+        Microphone.Sing(0f);
+        return At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
+    }
+
+    private void Stop()
+    {
+        _h.Click("NormalUI/SingGameWindow/Container/BottomRight/Normal/StopSong");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        // The result takes the sing game window's place, and is closed.
+        _h.Until(() => Room.CurrentRoom.Songs.Count == 0 && _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
+    }
+
+    [Fact]
+    public void ASecondSongInARowStartsInANewSingGame()
+    {
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
+        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Encore");
+        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+
+        // The singer stops the first song; the next one chosen starts in a new sing game window and shows its lines in time.
+        SingController first = Choose();
+        _h.Until(() => first.musicTime > 0f);
+        Stop();
+        SingController next = Choose(first);
+        _h.Until(() => next.musicTime > 4.5f);
+        Assert.Equal("Little lantern", next._curLyric._lyric1.text);
+        Stop();
 
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void TheMusicBoxPlaysTheNextTrackAndShowsItsName()
+    {
+        _h.Click("DanceHall");
+        _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+        _h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+        _h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Tunes");
+        _h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+        // The waiting room shows TopUI's music box.
+        _h.Until(() => _h.Windows.Contains("DanceWaitingWindow") && MusicBox.Instance != null && MusicBox.Instance.gameObject.activeInHierarchy);
+        MusicBox box = MusicBox.Instance;
+        List<string> names = SoundController.Instance.mBgNames;
+        string now = SoundController.Instance.CurrBgMusicID;
+        string next = names[(names.IndexOf(now) + 1) % names.Count];
+
+        _h.Click("TopUI/MusicBox/Box/Next");
+        _h.Until(() => box.nameLabel.text == next);
+        Assert.Equal(next, SoundController.Instance.CurrBgMusicID);
+        _h.Click("TopUI/MusicBox/Box/Prev");
+        _h.Until(() => box.nameLabel.text == now);
+        // Paused, the box offers to play.
+        _h.Click("TopUI/MusicBox/Box/Pause");
+        Assert.True(box.playButton.gameObject.activeSelf);
+        Assert.False(box.pauseButton.gameObject.activeSelf);
+        _h.Click("TopUI/MusicBox/Box/Play");
+        Assert.True(box.pauseButton.gameObject.activeSelf);
+
+        _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+        _h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
