@@ -605,6 +605,7 @@ public class DanceResultWindow : UIWindow
         if (_btncloseclick)
             return;
         _btncloseclick = true;
+        UIManager.CloseWindow(ConfigData.winName, true);
 
         Room.WaitingRoomAutoReady();
 
@@ -669,6 +670,11 @@ public class DanceResultWindow : UIWindow
             }
 
             Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+            // The room waits again: the game's window goes, uncovering the waiting room.
+            if (Room.CurrentRoom != null && Room.CurrentRoom.Game != null)
+            {
+                UIManager.CloseWindow(Room.CurrentRoom.Game.name, true);
+            }
         }
     }
     private void ChangeSceneFinish()
