@@ -211,7 +211,7 @@ public class GuildIconWindow : UIWindow
 		// position.
 		ms.Position = 0;
 		CS_PacketGuildModifyIconRes res = Serializer.Deserialize<CS_PacketGuildModifyIconRes>(ms);
-		if (res.res == ret_error_code.SUCCESS)
+		if (Helper.CheckServerErrorCode(res.res))
 		{
 			// The cached guild icon is updated first, because refreshUse compares each row against
 			// this value.
@@ -231,7 +231,7 @@ public class GuildIconWindow : UIWindow
 	{
 		ms.Position = 0;
 		CS_PacketGuildIconRes res = Serializer.Deserialize<CS_PacketGuildIconRes>(ms);
-		if (res.res == ret_error_code.SUCCESS)
+		if (Helper.CheckServerErrorCode(res.res))
 		{
 			// Only if the current icon belongs to the same type as the upgraded badge does the
 			// guild's icon follow to the new level.

@@ -33,6 +33,8 @@ namespace GameServer
 		public int MaxUser = 20;
 		public bool NeedAcp = true;
 		public string CreateDate;
+		public int Points;
+		public List<int> Badges = new List<int>();
 		public List<GuildMember> Members = new List<GuildMember>();
 		public List<int> Apps = new List<int>();
 		public List<GuildOperLog> Logs = new List<GuildOperLog>();
@@ -146,6 +148,7 @@ namespace GameServer
 			info.maxuser = g.MaxUser;
 			info.curuser = g.Members.Count;
 			info.createdate = g.CreateDate;
+			info.point_canuse = g.Points;
 			return info;
 		}
 
@@ -205,7 +208,14 @@ namespace GameServer
 			foreach (GuildMember m in g.Members) res.memberlist.Add(Member(state, m.Usersn, m));
 			foreach (int sn in g.Apps) res.appuser.Add(Member(state, sn, null));
 			res.operlog.AddRange(g.Logs);
+			res.icon.AddRange(g.Badges);
 			return res;
+		}
+
+		/// <summary>How far the guild is toward a badge's condition: the guild's level for the first kind (id/1000 == 1), its members for the others.</summary>
+		private static int Process(GuildData g, int badge)
+		{
+			return badge / 1000 == 1 ? g.Level : g.Members.Count;
 		}
 
 		private static void Join(GuildData g, int usersn, GUILDDUTY duty)
@@ -243,6 +253,7 @@ namespace GameServer
 						g.Id = all.NextId++;
 						g.Name = req.name;
 						g.Icon = req.icon;
+						if (req.icon != 0) g.Badges.Add(req.icon);
 						g.CreateDate = DateTime.Now.ToString("yyyy-MM-dd");
 						Join(g, acc.Usersn, GUILDDUTY.GUILD_DUTY_SHAIKH);
 						Log(state, g, GUILD_OPER.GUILD_OPER_CREATE, acc.Usersn, 0);
@@ -421,6 +432,48 @@ namespace GameServer
 						res.res = ret_error_code.SUCCEED;
 					}
 					res.name = mine == null ? "" : mine.Name;
+					return res;
+				}
+				case PacketID2.GUILD_ICON_PROCESS:
+				{
+					CS_PacketGuildIconProcessReq req = Serializer.Deserialize<CS_PacketGuildIconProcessReq>(new MemoryStream(body));
+					CS_PacketGuildIconProcessRes res = new CS_PacketGuildIconProcessRes();
+					res.guildicon = req.guildicon;
+					res.process = mine == null ? 0 : Process(mine, req.guildicon);
+					return res;
+				}
+				case PacketID2.GUILD_ICON_OPEN:
+				{
+					// A badge opens (or a badge's next level, id + 1, replaces the one below it) for a duty with FamSetting,
+					// when the guild has reached its condition and has the points it costs.
+					CS_PacketGuildIconReq req = Serializer.Deserialize<CS_PacketGuildIconReq>(new MemoryStream(body));
+					CS_PacketGuildIconRes res = new CS_PacketGuildIconRes();
+					res.res = Refused;
+					res.guildicon = req.guildicon;
+					GuildBadge badge = Tables.Rows<GuildBadge>("guildbadge").FirstOrDefault(b => b.id == req.guildicon);
+					if (mine != null && badge != null && Right(self.Duty).FamSetting && !mine.Badges.Contains(badge.id)
+						&& (badge.id % 1000 == 1 ? !mine.Badges.Any(b => b / 1000 == badge.id / 1000) : mine.Badges.Contains(badge.id - 1))
+						&& Process(mine, badge.id) >= badge.condition && mine.Points >= badge.cost)
+					{
+						mine.Points -= badge.cost;
+						mine.Badges.Remove(badge.id - 1);
+						mine.Badges.Add(badge.id);
+						if (mine.Icon == badge.id - 1) mine.Icon = badge.id;
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
+				case PacketID2.GUILD_MODIFY_ICON:
+				{
+					CS_PacketGuildModifyIconReq req = Serializer.Deserialize<CS_PacketGuildModifyIconReq>(new MemoryStream(body));
+					CS_PacketGuildModifyIconRes res = new CS_PacketGuildModifyIconRes();
+					res.res = Refused;
+					if (mine != null && Right(self.Duty).FamSetting && mine.Badges.Contains(req.icon))
+					{
+						mine.Icon = req.icon;
+						res.res = ret_error_code.SUCCEED;
+					}
+					res.icon = mine == null ? 0 : mine.Icon;
 					return res;
 				}
 			}
