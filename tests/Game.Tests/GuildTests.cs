@@ -168,6 +168,9 @@ public class GuildTests
         member.Send(new CS_PacketGuildKickReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_KICK, targetsn = RoleManager.Instance.SelfData.ID });
         Assert.NotEqual(ret_error_code.SUCCEED, member.Next<CS_PacketGuildKickRes>(PacketID2.GUILD_KICK, _h).res);
         Assert.Equal(GUILDDUTY.GUILD_DUTY_NORMAL, guild.Members.Single(m => m.Usersn == member.Usersn).Duty);
+        // Nor change the guild's badge (no FamSetting).
+        member.Send(new CS_PacketGuildModifyIconReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_MODIFY_ICON, icon = guild.Badges[0] });
+        Assert.NotEqual(ret_error_code.SUCCEED, member.Next<CS_PacketGuildModifyIconRes>(PacketID2.GUILD_MODIFY_ICON, _h).res);
 
         GUILDDUTY duty = GuildManager.Instance.Duty;
         GuildManager.Instance.Duty = GUILDDUTY.GUILD_DUTY_NORMAL;
@@ -189,6 +192,54 @@ public class GuildTests
         Assert.Equal(GUILD_UPDATE_TYPE.GUILD_UPDATE_KICK, member.Next<CS_PacketGuildNotcieRes>(PacketID2.GUILD_NOTICE, _h).type);
         _h.Until(() => GuildManager.Instance.members.All(m => m.usersn != member.Usersn));
         Assert.DoesNotContain(guild.Members, m => m.Usersn == member.Usersn);
+        CloseGuild();
+    }
+
+    private static bool Shown(string row, string child)
+    {
+        return PlayerInput.Lookup(row).transform.Find(child).gameObject.activeSelf;
+    }
+
+    [Fact]
+    public void ABadgeUnlockedInTheBadgeWindowShowsAndIsWorn()
+    {
+        const string Icons = "NormalUI/GuildIconWindow/Mask/Board/icon_view/";
+        const string Detail = "NormalUI/GuildIconDetailWindow/Mask/";
+        OpenOwnGuild();
+        GameServer.GuildData guild = GameServer.Guild.Of(_h.Server).Guilds[GuildManager.Instance.SelfGuildId];
+        _h.Click(Guild + "MyGuildActive/Right/icon/btn_icon");
+        _h.Until(() => PlayerInput.Lookup(Icons + "icon_1") != null);
+        // The badges sorted by kind: the guild's first one (1001, worn since its founding), the second kind's first level locked.
+        Assert.Equal("Rose", Text(Icons + "icon_0/lab_name"));
+        Assert.Equal("Star", Text(Icons + "icon_1/lab_name"));
+        Assert.False(Shown(Icons + "icon_1", "fg"));
+
+        _h.Click(Icons + "icon_1");
+        _h.Until(() => _h.Windows.Contains("GuildIconDetailWindow"));
+        _h.Click(Detail + "Board/Buttons/btn_promote");
+        _h.Until(() => _h.Windows.Contains("GuildIconOpenWindow"));
+        Assert.Contains(2001, guild.Badges);
+        Assert.True(Shown(Icons + "icon_1", "fg"));
+        _h.Until(() => PlayerInput.Lookup("NormalUI/GuildIconOpenWindow/Mask/Board/Buttons/btn_ok") != null);
+        _h.Click("NormalUI/GuildIconOpenWindow/Mask/Board/Buttons/btn_ok");
+
+        _h.Click(Icons + "icon_1");
+        _h.Until(() => _h.Windows.Contains("GuildIconDetailWindow"));
+        _h.Click(Detail + "Board/Buttons/btn_equip");
+        _h.Until(() => !_h.Windows.Contains("GuildIconDetailWindow") && Shown(Icons + "icon_1", "use"));
+        Assert.Equal(2001, guild.Icon);
+        Assert.False(Shown(Icons + "icon_0", "use"));
+
+        // The first badge's next level (1002) asks guild level 2 and 200 points: the server refuses, the detail stays.
+        _h.Click(Icons + "icon_0");
+        _h.Until(() => _h.Windows.Contains("GuildIconDetailWindow"));
+        _h.Click(Detail + "Board/Buttons/btn_promote");
+        _h.Wait(0.5f);
+        Assert.DoesNotContain("GuildIconOpenWindow", _h.Windows);
+        Assert.DoesNotContain(1002, guild.Badges);
+        _h.Click(Detail.TrimEnd('/'));
+        _h.Click("NormalUI/GuildIconWindow/Mask/Board/Background/btn_close");
+        _h.Until(() => !_h.Windows.Contains("GuildIconWindow"));
         CloseGuild();
     }
 }
