@@ -6885,6 +6885,14 @@ namespace BELROREN
 		{
 			get { return this._max_; }
 		}
+		// The gift level: the client looks the gift up by it (DataManager keys guildgift by "id").
+		private int _id;
+		[ProtoMember(4, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return this._id; }
+			set { this._id = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{

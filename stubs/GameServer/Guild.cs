@@ -20,6 +20,7 @@ namespace GameServer
 		public int ContributeLevel = 1;
 		public int ContributePoint;
 		public string JoinDate;
+		public string SignedDay;
 	}
 
 	public class GuildData
@@ -205,6 +206,7 @@ namespace GameServer
 			res.contribute_level = self.ContributeLevel;
 			res.contribute_point = self.ContributePoint;
 			res.join_date = self.JoinDate;
+			res.signed_today = self.SignedDay == DateTime.Now.ToString("yyyy-MM-dd");
 			foreach (GuildMember m in g.Members) res.memberlist.Add(Member(state, m.Usersn, m));
 			foreach (int sn in g.Apps) res.appuser.Add(Member(state, sn, null));
 			res.operlog.AddRange(g.Logs);
@@ -432,6 +434,30 @@ namespace GameServer
 						res.res = ret_error_code.SUCCEED;
 					}
 					res.name = mine == null ? "" : mine.Name;
+					return res;
+				}
+				case PacketID2.GUILD_SIGN:
+				{
+					// Once a day a member takes the guild's gift of its gift level: the highest guildgiftopen row whose
+					// contribution and guild levels it has reached (at least 1), the items of that guildgift row.
+					CS_PacketGuildSignRes res = new CS_PacketGuildSignRes();
+					res.res = Refused;
+					string today = DateTime.Now.ToString("yyyy-MM-dd");
+					if (mine != null && self.SignedDay != today)
+					{
+						int level = Tables.Rows<GuildGiftOpen>("guildgiftopen").Where(o => self.ContributeLevel >= o.player_contributellevel && mine.Level >= o.guild_level)
+							.Select(o => o.gift_level).DefaultIfEmpty(1).Max();
+						GuildGift gift = Tables.Rows<GuildGift>("guildgift").FirstOrDefault(x => x.id == Math.Max(1, level));
+						self.SignedDay = today;
+						res.unzippedinfo = new ShopUnzippedInfo();
+						for (int i = 0; gift != null && i < gift.dataid.Count; i++)
+						{
+							Tasks.Give(session, gift.dataid[i], gift.max_[i]);
+							res.unzippedinfo.iteminfo.Add(Shop.Items.Value[gift.dataid[i]]);
+							res.unzippedinfo.itemcnt.Add(gift.max_[i]);
+						}
+						res.res = ret_error_code.SUCCEED;
+					}
 					return res;
 				}
 				case PacketID2.GUILD_ICON_PROCESS:

@@ -242,4 +242,26 @@ public class GuildTests
         _h.Until(() => !_h.Windows.Contains("GuildIconWindow"));
         CloseGuild();
     }
+
+    [Fact]
+    public void TheDailySignGivesTheGiftOfTheMembersGiftLevelOnce()
+    {
+        OpenOwnGuild();
+        GameServer.Wallet wallet = GameServer.Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID);
+        int gold = wallet.Gold;
+        int roses = wallet.Bag.TryGetValue(100501, out PacketItemInfo held) ? held.itemcnt : 0;
+        // Guild level 1, contribution level 1: the guildgiftopen table's first gift level, guildgift row 1.
+        _h.Click(Guild + "MyGuildActive/Right/buttons/btn_checkin");
+        _h.Until(() => _h.Windows.Contains("RewardWindow"));
+        Assert.Equal(gold + 200, wallet.Gold);
+        Assert.Equal(roses + 1, wallet.Bag[100501].itemcnt);
+        BELROREN.UIManager.CloseWindow("RewardWindow");
+
+        // A second sign the same day is refused: no gift.
+        _h.Click(Guild + "MyGuildActive/Right/buttons/btn_checkin");
+        _h.Wait(0.5f);
+        Assert.DoesNotContain("RewardWindow", _h.Windows);
+        Assert.Equal(gold + 200, wallet.Gold);
+        CloseGuild();
+    }
 }
