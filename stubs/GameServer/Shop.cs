@@ -8,6 +8,7 @@
 // Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
 // Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
 // Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, one got for each item drawn.
+// Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever, for its fragcnt of its star token.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -54,6 +55,7 @@ namespace GameServer
 		// A draw's price in diamonds: one, or a batch of five.
 		public const int DrawCost = 20, DrawCost5 = 90;
 		private static readonly Lazy<List<LotteryShopInfo>> s_LotteryShop = new Lazy<List<LotteryShopInfo>>(() => Tables.Rows<LotteryShopInfo>("lotteryshop"));
+		private static readonly Lazy<List<ExchangeShopInfo>> s_Stars = new Lazy<List<ExchangeShopInfo>>(() => Tables.Rows<ExchangeShopInfo>("exchangeshop"));
 		private static readonly Lazy<List<ShenmiShopDetail>> s_Mystery = new Lazy<List<ShenmiShopDetail>>(() => Tables.Rows<ShenmiShopDetail>("shenmishop"));
 		// The mystery shop offers four rows at a time; a new four costs gold, a few times a day.
 		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
@@ -160,6 +162,13 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return changed;
+				case PacketID2.ITEM_EXCHANGE:
+					CS_PacketItemExchangeReq swap = Serializer.Deserialize<CS_PacketItemExchangeReq>(new MemoryStream(body));
+					if (Exchange(w, swap.exchangeshopid) == ret_error_code.SUCCEED)
+					{
+						BagChanged(session);
+					}
+					return true;
 				case PacketID2.ITEM_MYSTERY_SHOP_INFO:
 					if (w.Mystery == null)
 					{
@@ -384,6 +393,29 @@ namespace GameServer
 			w.MysteryBought[at] = true;
 			Give(w, row.itemcode, row.itemcnt);
 			// SUCCEED: MysteryShopWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>An exchangeshop row's item for ever for its fragcnt of its token: refused when the row is not there, the
+		/// item is held, the tokens are short or the bag is full.</summary>
+		internal static ret_error_code Exchange(Wallet w, int shopid)
+		{
+			ExchangeShopInfo row = s_Stars.Value.FirstOrDefault(r => r.shopid == shopid);
+			PacketItemInfo held;
+			if (row == null || w.Bag.ContainsKey(row.cid) || !w.Bag.TryGetValue(row.fragid, out held) || held.itemcnt < row.fragcnt)
+			{
+				return Refused;
+			}
+			if (w.Bag.Count >= w.BagLimit && held.itemcnt > row.fragcnt)
+			{
+				return Refused;
+			}
+			held.itemcnt -= row.fragcnt;
+			if (held.itemcnt == 0)
+			{
+				w.Bag.Remove(row.fragid);
+			}
+			Give(w, row.cid, -1);
 			return ret_error_code.SUCCEED;
 		}
 
