@@ -291,4 +291,88 @@ public class ShopTests
         _h.Until(() => RoleManager.Instance.SelfData.Gold == 3000);
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
     }
+
+    // The star shop from the shop: a row of the role's gender is not exchanged while its star tokens are short (the star
+    // tip, nothing asked); with enough it is, once confirmed, for its tokens, which the window shows less; held, it is
+    // refused.
+    [Fact]
+    public void AStarShopRowIsRefusedWhileTheTokensAreShortThenExchangedForThem()
+    {
+        const int Sun = 100046;
+        const string Star = "NormalUI/ConstellationShopWindow/Mask/", Held = "You already own this item.";
+        ExchangeShopInfo row = Singleton<DataManager>.Instance._exchangeShopDatas.GetUnits().Values.First(r => r.fragid == Sun && ItemDataManager.Instance.GetItem(r.cid).Gender == RoleManager.Instance.SelfData.Gender);
+        string button = Star + "BottomRight/Background/Board/DragablePanel/Grid/" + row.shopid + "/btnExchange";
+        lock (_h.Server) { _wallet.Bag.Remove(row.cid); _wallet.Bag[Sun] = new PacketItemInfo { itemcode = Sun, itemcnt = row.fragcnt - 1, in_intime = true }; }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => BagDataManager.Instance.GetItemNum(Sun) == row.fragcnt - 1);
+        Settle();
+        Menu("BtnShop", "ShopWindow");
+        _h.Click("NormalUI/ShopWindow/Mask/SelectShop/Left/LayerOtherShop/layer/BtnConstellation");
+        _h.Until(() => _h.Windows.Contains("ConstellationShopWindow"));
+        Assert.Equal((row.fragcnt - 1).ToString(), Label(Star + "TopRight/Tokens/" + Sun + "/Label"));
+        _h.Click(button);
+        Assert.Contains("ConstellationTipWindow", _h.Windows);
+        Assert.DoesNotContain("MessageBoxWindow", _h.Windows);
+        _h.Click("NormalUI/ConstellationTipWindow/Mask/Background/OKOne");
+
+        lock (_h.Server) _wallet.Bag[Sun].itemcnt = row.fragcnt + 1;
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => Label(Star + "TopRight/Tokens/" + Sun + "/Label") == (row.fragcnt + 1).ToString());
+        _h.Click(button);
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => Label(Star + "TopRight/Tokens/" + Sun + "/Label") == "1");
+        lock (_h.Server) { Assert.Equal(1, _wallet.Bag[Sun].itemcnt); Assert.True(_wallet.Bag.ContainsKey(row.cid)); }
+        _h.Click(button);
+        Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == Held);
+        _h.Click(Star + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("ShopWindow"));
+        lock (_h.Server) { _wallet.Bag.Remove(row.cid); _wallet.Bag.Remove(Sun); }
+        BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
+    }
+
+    // The bag's rules: a cart that the bag's room can't take is refused before it is paid (nothing taken); an item whose
+    // time is over is not shown in the bag, one still in time is.
+    [Fact]
+    public void AFullBagRefusesTheCartAndAnItemOutOfTimeIsNotShown()
+    {
+        const int Old = 200701, Live = 200702;
+        uint now = (uint)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        int limit, gold;
+        lock (_h.Server)
+        {
+            _wallet.Bag[Old] = new PacketItemInfo { itemcode = Old, itemcnt = 1, expireddate = now - 60, in_intime = true };
+            _wallet.Bag[Live] = new PacketItemInfo { itemcode = Live, itemcnt = 1, expireddate = now + 86400, in_intime = true };
+            _wallet.BagLimit = limit = _wallet.Bag.Keys.Count(c => (int)Shop.Items.Value[c].bigtype != 12);
+            gold = _wallet.Gold;
+        }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => BagDataManager.Instance.BagLimit == limit && BagDataManager.Instance.Size == limit);
+        Settle();
+
+        Menu("BtnShop", "ShopWindow");
+        _h.Click(Page + "firstClassification/1");
+        _h.Click(Page + "secondClassificationScroll/scrollAdjust/item_01");
+        _h.Click(Cell(Potion) + "/buy");
+        _h.Click("NormalUI/ShopWindow/Mask/LeftBottom/Cart");
+        _h.Until(() => _h.Windows.Contains("CartWindow"));
+        _h.Click("NormalUI/CartWindow/Mask/Button/Pay");
+        Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "The bag is full.");
+        _h.Wait(1);
+        lock (_h.Server) { Assert.Equal(gold, _wallet.Gold); Assert.Equal(limit, _wallet.Bag.Count(kv => (int)Shop.Items.Value[kv.Key].bigtype != 12)); }
+        _h.Click("NormalUI/CartWindow/Mask/Button/Close");
+        _h.Click("NormalUI/ShopWindow/Mask/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        lock (_h.Server) _wallet.BagLimit = 100;
+        Settle();
+
+        Menu("BtnBag", "BagWindow");
+        _h.Click(Bag + "FirstClassification/ToggleAll");
+        System.Func<string[]> shown = () => PlayerInput.Lookup("NormalUI/BagWindow").GetComponentsInChildren<BagItem>(true).Where(b => b.gameObject.activeInHierarchy).Select(b => b.name.text).ToArray();
+        _h.Until(() => shown().Contains(ItemDataManager.Instance.GetItem(Live).Name));
+        Assert.DoesNotContain(ItemDataManager.Instance.GetItem(Old).Name, shown());
+        lock (_h.Server) { _wallet.Bag.Remove(Old); _wallet.Bag.Remove(Live); }
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+    }
 }
