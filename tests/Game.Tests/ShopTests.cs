@@ -351,9 +351,8 @@ public class ShopTests
         Settle();
 
         Menu("BtnShop", "ShopWindow");
-        _h.Click(Page + "firstClassification/1");
-        _h.Click(Page + "secondClassificationScroll/scrollAdjust/item_01");
-        _h.Click(Cell(Potion) + "/buy");
+        _h.Until(() => PlayerInput.Lookup(Cells + "item_00") != null);
+        _h.Click(Cells + "item_00/buy");
         _h.Click("NormalUI/ShopWindow/Mask/LeftBottom/Cart");
         _h.Until(() => _h.Windows.Contains("CartWindow"));
         _h.Click("NormalUI/CartWindow/Mask/Button/Pay");
