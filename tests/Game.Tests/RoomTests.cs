@@ -259,7 +259,7 @@ public class RoomJobTests
 		_h.Until(() => Room.CurrentRoom.Players != null && Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
 		PacketRoomInfo open = new RoomTests.Player(_h.Port, "roomjobD").Create("");
 		_h.Click(Waiting + "TopLeft/Return");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
 		_h.Until(() => PlayerInput.Lookup("NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + open.roomno.ToString("00")) != null);
 		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/FastJoin");
 		_h.Until(() => _h.Windows.Contains("FastJoinWindow"));
