@@ -1,6 +1,7 @@
 // Stand-in for the game's server, the media part: the address of the media (php) server that the game uploads its
 // photos and videos to (the web services' stand-in, Web.cs, on the address of the game's settings), and each role's
-// uploaded media, listed by MEDIA_MEDIAINFO_GET; its last head picture is its head (Roles.Fill).
+// uploaded media, listed by MEDIA_MEDIAINFO_GET; its last head picture is its head (Roles.Fill). The museum lists
+// them by that request too (every role's, the friends', the role's own; a page of ten at a time) and searches them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -50,6 +51,26 @@ namespace GameServer
 			return false;
 		}
 
+		private const int PageSize = 10;
+
+		/// <summary>A museum list of that type: every role's (all; the latest first), the role's friends' (the latest
+		/// first), or the role's own (me, or no mode: its page's).</summary>
+		private static List<MEDIA_INFO> Museum(Session session, int usersn, MEDIA_TYPE type, MEDIA_INFO_MODE mode)
+		{
+			List<MEDIA_INFO> found = new List<MEDIA_INFO>();
+			if (mode == MEDIA_INFO_MODE.MEDIA_NONE || mode == MEDIA_INFO_MODE.MEDIA_ME)
+			{
+				return Of(session.State, usersn).FindAll(m => m.type == type);
+			}
+			List<int> friends = Social.Of(session.State, usersn).Friends;
+			foreach (List<MEDIA_INFO> role in s_Media.GetOrCreateValue(session.State).Values)
+			{
+				found.AddRange(role.FindAll(m => m.type == type && (mode == MEDIA_INFO_MODE.MEDIA_ALL || mode == MEDIA_INFO_MODE.MEDIA_LASTEST || friends.Contains(m.usersn))));
+			}
+			found.Sort((a, b) => mode == MEDIA_INFO_MODE.MEDIA_ALL ? a.mediaid.CompareTo(b.mediaid) : b.mediaid.CompareTo(a.mediaid));
+			return found;
+		}
+
 		/// <summary>The media answers; null for a request that is not the media's.</summary>
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
@@ -75,8 +96,21 @@ namespace GameServer
 					list.type = get.type;
 					list.mode = get.mode;
 					list.res = ret_error_code.SUCCEED;
-					list.info.AddRange(Of(session.State, get.usersn).FindAll(m => m.type == get.type));
+					list.pageNo = get.pageNo;
+					List<MEDIA_INFO> found = Museum(session, get.usersn, get.type, get.mode);
+					// The museum asks a page at a time (from 1); a page past the end is empty.
+					list.info.AddRange(get.pageNo < 1 ? found : found.GetRange(Math.Min(found.Count, (get.pageNo - 1) * PageSize), Math.Max(0, Math.Min(PageSize, found.Count - (get.pageNo - 1) * PageSize))));
 					return list;
+				case PacketID2.MEDIA_MEDIA_SEARCH:
+					// The museum's search: the recordings of the tab's list whose name or uploader's nick holds the text.
+					CS_PacketSearchMediaReq search = Serializer.Deserialize<CS_PacketSearchMediaReq>(new MemoryStream(body));
+					CS_PacketSearchMediaRes searched = new CS_PacketSearchMediaRes();
+					searched.content = search.content;
+					searched.type = search.type;
+					searched.mode = search.mode;
+					searched.res = ret_error_code.SUCCEED;
+					searched.info.AddRange(Museum(session, session.Account.Usersn, search.type, search.mode).FindAll(m => !string.IsNullOrEmpty(search.content) && ((m.name ?? "").Contains(search.content) || (m.nick ?? "").Contains(search.content))));
+					return searched;
 				case PacketID2.MEDIA_MEDIALIST_GET:
 					// A role's videos (its page's video tab): its uploaded dance, song and video recordings.
 					CS_PacketMediaListReq videosReq = Serializer.Deserialize<CS_PacketMediaListReq>(new MemoryStream(body));

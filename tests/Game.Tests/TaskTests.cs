@@ -231,4 +231,20 @@ public class TaskTests
         Assert.Contains(72002, Mine.AchDone);
         BackToHall("NormalUI/BadgeTaskWindow/Mask/TopLeft/btnClose", "NormalUI/BadgeFactoryWindow/Mask/TopLeft/btnClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
+
+    [Fact]
+    public void TheMuseumFromItsTaskTraceListsTheServersSongs()
+    {
+        const string Museum = "NormalUI/MuseumWindow/Container/";
+        string song = "Moon " + Guid.NewGuid().ToString("N").Substring(0, 6);
+        // A song recording of the role, as the web stand-in takes an upload.
+        lock (_h.Server) Assert.True(Media.Add(_h.Server, RoleManager.Instance.SelfData.ID, MEDIA_TYPE.MEDIA_KTV, "http://127.0.0.1/k.mp3", "md5k", song));
+        OpenDailyTasks();
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward");
+        _h.Until(() => PlayerInput.Lookup(Museum + "Center/tab/ToggleKtv") != null);
+        _h.Click(Museum + "Center/tab/ToggleKtv");
+        // The songs of every role, newest last, a page at a time; this one's title is in the list.
+        _h.Until(() => Array.Exists(PlayerInput.Lookup(Museum + "Center/Board/Scroll View/Container").GetComponentsInChildren<UILabel>(), l => l.text == "\"" + song + "\""));
+        BackToHall(Museum + "TopLeft/TitleArea/ButtonClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
 }
