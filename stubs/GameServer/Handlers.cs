@@ -212,11 +212,9 @@ namespace GameServer
 					res = New("CS_PacketRedPointRes");
 					res.point = req.point;
 					return res;
-				// The role has no song stars yet: that list stays empty (friends: Social.cs; quests, achievements: Tasks.cs; pets, babies: Pets.cs).
+				// Friends: Social.cs; quests, achievements, song stars: Tasks.cs; pets, babies: Pets.cs.
 				case PacketID2.SOCIAL_COUPLE_BABY_INFO:
 					return Pets.BabyInfo(this);
-				case PacketID2.ROOM_STARINFO:
-					return New("CS_PacketStarInfoRes");
 				case PacketID2.SOCIAL_INVITE_MASK:
 					return New("CS_PacketInviteMaskRes");
 				case PacketID2.ROOM_ROOMKIND_INFO:

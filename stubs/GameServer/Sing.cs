@@ -271,6 +271,7 @@ namespace GameServer
 			record.praise_num = ktv.Praise;
 			record.negative_num = ktv.Negative;
 			record.skipsong = skipped;
+			record.star_num = Tasks.SongStar(room.Sessions[slot].State, singer.Usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, ktv.Songs[0], room.Info.diff, ktv.Counts, skipped);
 			CS_PacketGameEndRes end = new CS_PacketGameEndRes();
 			end.record.Add(record);
 			Tell(room, PacketID2.ROOM_GAMEEND, end);

@@ -5,7 +5,8 @@
 // the rewards given. A quest's progress is read from that state by the window its trace leads to (none: logged in
 // today; the sign window: signed today; a ranking: looked at one today; the activities: took a tier today; the badge
 // factory: looked at today); a growth task's from the days signed, an achievement's from the days signed or the
-// lottery's draws. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
+// lottery's draws. A song's end gives its singer stars (SongStar, Sing.cs), the best of each song kept and listed
+// (ROOM_STARINFO); a star reward is taken once at its stars. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
 // activities (Activities.cs).
 // The quest, growtask, dailysign and config rows are the server's tables (Tables/<key>.json). Rankings list every
 // role of the server in the server's order (level, then who came first).
@@ -33,6 +34,9 @@ namespace GameServer
 		public bool SawBadges;
 		public List<int> AchDone = new List<int>();
 		public List<int> Badges = new List<int>();
+		// The song stars earned, the best of each mode, song and difficulty; the star rewards taken.
+		public List<StarInfo> Stars = new List<StarInfo>();
+		public List<int> StarGot = new List<int>();
 		/// <summary>Every reward given, as item code and count, in order.</summary>
 		public List<KeyValuePair<int, int>> Rewards = new List<KeyValuePair<int, int>>();
 	}
@@ -260,6 +264,34 @@ namespace GameServer
 					}
 					return res;
 				}
+				case PacketID2.ROOM_STARINFO:
+				{
+					CS_PacketStarInfoRes res = new CS_PacketStarInfoRes();
+					res.starinfo.AddRange(data.Stars);
+					res.gotstarrewardid.AddRange(data.StarGot);
+					return res;
+				}
+				case PacketID2.ROOM_STAR_GET:
+				{
+					// A star reward of the starreward rows, taken once when the role's stars of its mode reach it.
+					CS_PacketRoomStarGetReq req = Serializer.Deserialize<CS_PacketRoomStarGetReq>(new MemoryStream(body));
+					CS_PacketRoomStarGetRes res = new CS_PacketRoomStarGetRes();
+					res.id = req.id;
+					res.res = Refused;
+					StarReward reward = Tables.Rows<StarReward>("starreward").Find(r => r.id == req.id);
+					int stars = 0;
+					foreach (StarInfo star in data.Stars)
+					{
+						if (reward != null && star.gamemode == reward.gamemode) stars += star.star;
+					}
+					if (reward != null && !data.StarGot.Contains(reward.id) && stars >= reward.starnum)
+					{
+						data.StarGot.Add(reward.id);
+						Give(session, data, reward.maleid, reward.femaleid, reward.num);
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
 				case PacketID2.QUEST_RANK_INFO:
 				{
 					CS_PacketRankInfoReq req = Serializer.Deserialize<CS_PacketRankInfoReq>(new MemoryStream(body));
@@ -268,6 +300,26 @@ namespace GameServer
 				}
 			}
 			return Activities.Build(session, id2, body);
+		}
+
+		/// <summary>The stars a song's end earns its singer (none skipped or without a hit; three without a miss, two
+		/// with misses no more than hits, else one), kept as the best of its mode, song and difficulty.</summary>
+		public static int SongStar(State state, int usersn, GAMEMODE mode, int musicid, int diff, int[] counts, bool skipped)
+		{
+			int hits = counts[2] + counts[3] + counts[4];
+			int stars = skipped || hits == 0 ? 0 : counts[0] == 0 ? 3 : counts[0] <= hits ? 2 : 1;
+			TaskData data = Of(state, usersn);
+			StarInfo best = data.Stars.Find(x => x.gamemode == mode && x.musicid == musicid && x.diff == diff);
+			if (best == null)
+			{
+				best = new StarInfo();
+				best.gamemode = mode;
+				best.musicid = musicid;
+				best.diff = diff;
+				data.Stars.Add(best);
+			}
+			best.star = Math.Max(best.star, stars);
+			return stars;
 		}
 
 		/// <summary>The days signed this month: a sign of an earlier month counts none.</summary>

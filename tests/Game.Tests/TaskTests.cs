@@ -196,7 +196,7 @@ public class TaskTests
         CS_PacketQuestInfoRes info = p.Ask<CS_PacketQuestInfoRes>(new CS_PacketQuestInfoReq(), PacketID2.QUEST_INFO);
         Assert.Equal(new List<int> { 71001, 71003 }, info.done_id);
         Assert.Equal(70, info.activitypoint);
-        Assert.Equal(new List<int> { 71002, 71004, 71005, 71006 }, info.process_info.ConvertAll(q => q.id));
+        Assert.Equal(new List<int> { 71002, 71004, 71005, 71006, 71007 }, info.process_info.ConvertAll(q => q.id));
     }
 
     // The badge factory from the daily task's trace: the lucky-hand achievement shows the items drawn against its five
@@ -246,5 +246,57 @@ public class TaskTests
         // The songs of every role, newest last, a page at a time; this one's title is in the list.
         _h.Until(() => Array.Exists(PlayerInput.Lookup(Museum + "Center/Board/Scroll View/Container").GetComponentsInChildren<UILabel>(), l => l.text == "\"" + song + "\""));
         BackToHall(Museum + "TopLeft/TitleArea/ButtonClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    [Fact]
+    public void ASongsStarsTakeTheirStarRewardOnce()
+    {
+        const string Waiting = "NormalUI/SingWattingWindow/Container/";
+        const string Select = "NormalUI/SingSelectSongWindow/";
+        const string First = "NormalUI/StarRewardWindow/Scroll View/Grid/0/";
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
+        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Stars");
+        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+        // A song sung on pitch for its first lines, then silent to its end: its end gives the singer stars.
+        Microphone.Sing(0.1f);
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => PlayerInput.Lookup(Select + "Scroll View/Grid/00_29996") != null);
+        _h.Click(Select + "Scroll View/Grid/00_29996");
+        _h.Click(Select + "OK");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/SingGameWindow/Container/LyricController") != null);
+        SingController c = GameObject.Find("NormalUI/SingGameWindow/Container/LyricController").GetComponent<SingController>();
+        _h.Until(() => c.musicTime > 12.5f);
+        Microphone.Sing(0f);
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"), 30f);
+        int stars;
+        lock (_h.Server) stars = Mine.Stars.Find(s => s.musicid == 20004 && s.gamemode == GAMEMODE.SINGLE_GAMEMODE_KSONG).star;
+        Assert.InRange(stars, 1, 3);
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
+
+        // The first reward (one star) is taken once; the second (three) stays out of reach.
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => PlayerInput.Lookup(Select + "StarGift") != null);
+        _h.Click(Select + "StarGift");
+        _h.Until(() => PlayerInput.Lookup(First + "Canget") != null);
+        int gold = Gold;
+        _h.Click(First.TrimEnd('/'));
+        _h.Until(() => PlayerInput.Lookup(First + "HasGet") != null);
+        Assert.Equal(gold + 300, Gold);
+        Assert.Equal(new List<int> { 1 }, Mine.StarGot);
+        Assert.Null(PlayerInput.Lookup(First + "Canget"));
+        Assert.Equal(stars >= 3, PlayerInput.Lookup("NormalUI/StarRewardWindow/Scroll View/Grid/1/Canget") != null);
+
+        _h.Click("NormalUI/StarRewardWindow/Mask");
+        _h.Click(Select + "ButtonClose");
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 }
