@@ -262,6 +262,7 @@ namespace GameServer
 				info.headurl = head.url;
 				info.headmd5 = head.md5;
 			}
+			info.ladderpoint = Arena.Points(state, acc.Usersn);
 		}
 	}
 }
