@@ -237,8 +237,9 @@ public class TaskTests
     {
         const string Museum = "NormalUI/MuseumWindow/Container/";
         string song = "Moon " + Guid.NewGuid().ToString("N").Substring(0, 6);
-        // A song recording of the role, as the web stand-in takes an upload.
-        lock (_h.Server) Assert.True(Media.Add(_h.Server, RoleManager.Instance.SelfData.ID, MEDIA_TYPE.MEDIA_KTV, "http://127.0.0.1/k.mp3", "md5k", song));
+        // A song recording of another player, kept by the server as its uploads are.
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "museump" + song.Substring(5), _h);
+        lock (_h.Server) Media.Of(_h.Server, peer.Usersn).Add(new MEDIA_INFO { usersn = peer.Usersn, nick = "museump", type = MEDIA_TYPE.MEDIA_KTV, name = song });
         OpenDailyTasks();
         _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward");
         _h.Until(() => PlayerInput.Lookup(Museum + "Center/tab/ToggleKtv") != null);
