@@ -280,7 +280,7 @@ public class TaskTests
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
 
-        // The first reward (one star) is taken once; the second (three) stays out of reach.
+        // The first reward (one star) is taken once; the second (six) stays out of reach.
         _h.Click(Waiting + "BottomRight/Normal/SelectSong");
         _h.Until(() => PlayerInput.Lookup(Select + "StarGift") != null);
         _h.Click(Select + "StarGift");
@@ -291,7 +291,7 @@ public class TaskTests
         Assert.Equal(gold + 300, Gold);
         Assert.Equal(new List<int> { 1 }, Mine.StarGot);
         Assert.Null(PlayerInput.Lookup(First + "Canget"));
-        Assert.Equal(stars >= 3, PlayerInput.Lookup("NormalUI/StarRewardWindow/Scroll View/Grid/1/Canget") != null);
+        Assert.Null(PlayerInput.Lookup("NormalUI/StarRewardWindow/Scroll View/Grid/1/Canget"));
 
         _h.Click("NormalUI/StarRewardWindow/Mask");
         _h.Click(Select + "ButtonClose");
@@ -299,5 +299,26 @@ public class TaskTests
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    // A star reward is refused short of its stars and taken once; a song's stars are its best end, not their sum.
+    [Fact]
+    public void StarRewardsFollowTheBestStarsOfEachSong()
+    {
+        State state = new State();
+        Peer p = new Peer(state, "starp");
+        int usersn = state.Accounts["starp"].Usersn;
+        Assert.Equal(Tasks.Refused, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 1 }, PacketID2.ROOM_STAR_GET).res);
+        // Misses above the hits: one star; skipped: none; no miss: three.
+        Assert.Equal(1, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 5, 0, 1, 1, 1 }, false));
+        Assert.Equal(0, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 0, 0, 0, 0, 9 }, true));
+        Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 1 }, PacketID2.ROOM_STAR_GET).res);
+        Assert.Equal(Tasks.Refused, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 1 }, PacketID2.ROOM_STAR_GET).res);
+        Assert.Equal(3, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 0, 0, 0, 2, 7 }, false));
+        Assert.Equal(3, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 0, 0, 0, 2, 7 }, false));
+        Assert.Equal(Tasks.Refused, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 2 }, PacketID2.ROOM_STAR_GET).res);
+        CS_PacketStarInfoRes info = p.Ask<CS_PacketStarInfoRes>(new CS_PacketStarInfoReq(), PacketID2.ROOM_STARINFO);
+        Assert.Equal(3, Assert.Single(info.starinfo).star);
+        Assert.Equal(new List<int> { 1 }, info.gotstarrewardid);
     }
 }
