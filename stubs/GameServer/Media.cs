@@ -1,7 +1,8 @@
 // Stand-in for the game's server, the media part: the address of the media (php) server that the game uploads its
 // photos and videos to (the web services' stand-in, Web.cs, on the address of the game's settings), and each role's
 // uploaded media, listed by MEDIA_MEDIAINFO_GET; its last head picture is its head (Roles.Fill). The museum lists
-// them by that request too (every role's, the friends', the role's own; a page of ten at a time) and searches them.
+// them by that request too (every role's, the friends', the role's own; a page of ten at a time), searches them and
+// counts a recording's plays by others.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -119,6 +120,25 @@ namespace GameServer
 					videos.res = ret_error_code.SUCCEED;
 					videos.info.AddRange(Of(session.State, videosReq.usersn).FindAll(m => m.type == MEDIA_TYPE.MEDIA_DANCE || m.type == MEDIA_TYPE.MEDIA_KTV || m.type == MEDIA_TYPE.MEDIA_VIDEO));
 					return videos;
+				case PacketID2.MEDIA_MEDIA_EVALUATE:
+					// A museum recording played by another player counts the play; other evaluations are not the museum's.
+					CS_PacketEvaluateMediaReq evaluate = Serializer.Deserialize<CS_PacketEvaluateMediaReq>(new MemoryStream(body));
+					if (evaluate.type != EVALUATE_TYPE.EVALUATE_PLAY) return null;
+					CS_PacketEvaluateMediaRes evaluated = new CS_PacketEvaluateMediaRes();
+					evaluated.type = evaluate.type;
+					evaluated.media_type = evaluate.media_type;
+					evaluated.mediaid = evaluate.mediaid;
+					evaluated.res = Roles.Refused;
+					foreach (List<MEDIA_INFO> role in s_Media.GetOrCreateValue(session.State).Values)
+					{
+						MEDIA_INFO played = role.Find(m => m.mediaid == evaluate.mediaid);
+						if (played != null)
+						{
+							played.plays++;
+							evaluated.res = ret_error_code.SUCCEED;
+						}
+					}
+					return evaluated;
 				case PacketID2.GAME_PHOTOS_MEDIAS_UPDATE:
 					// The game tells of an upload done (the list is already the web stand-in's): its role's info is told
 					// again, for a new head picture.

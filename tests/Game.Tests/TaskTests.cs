@@ -233,19 +233,27 @@ public class TaskTests
     }
 
     [Fact]
-    public void TheMuseumFromItsTaskTraceListsTheServersSongs()
+    public void TheMuseumFromItsTaskTraceListsTheServersSongsAndCountsAPlay()
     {
         const string Museum = "NormalUI/MuseumWindow/Container/";
         string song = "Moon " + Guid.NewGuid().ToString("N").Substring(0, 6);
         // A song recording of another player, kept by the server as its uploads are.
         SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "museump" + song.Substring(5), _h);
-        lock (_h.Server) Media.Of(_h.Server, peer.Usersn).Add(new MEDIA_INFO { usersn = peer.Usersn, nick = "museump", type = MEDIA_TYPE.MEDIA_KTV, name = song });
+        MEDIA_INFO recording = new MEDIA_INFO { usersn = peer.Usersn, nick = "museump", type = MEDIA_TYPE.MEDIA_KTV, name = song, mediaid = (ulong)peer.Usersn << 20, date = "1700000000" };
+        lock (_h.Server) Media.Of(_h.Server, peer.Usersn).Add(recording);
         OpenDailyTasks();
         _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward");
         _h.Until(() => PlayerInput.Lookup(Museum + "Center/tab/ToggleKtv") != null);
         _h.Click(Museum + "Center/tab/ToggleKtv");
         // The songs of every role, newest last, a page at a time; this one's title is in the list.
-        _h.Until(() => Array.Exists(PlayerInput.Lookup(Museum + "Center/Board/Scroll View/Container").GetComponentsInChildren<UILabel>(), l => l.text == "\"" + song + "\""));
+        UILabel title = null;
+        _h.Until(() => (title = Array.Find(PlayerInput.Lookup(Museum + "Center/Board/Scroll View/Container").GetComponentsInChildren<UILabel>(), l => l.text == "\"" + song + "\"")) != null);
+        // Played, it counts a play of the other player's recording.
+        string cell = "";
+        for (Transform t = title.transform.parent; t != null; t = t.parent) cell = "/" + t.name + cell;
+        _h.Click(cell.Substring(1) + "/play");
+        _h.Until(() => { lock (_h.Server) return recording.plays == 1; });
+        BELROREN.UIManager.CloseWindow("PopupMenuWindow");
         BackToHall(Museum + "TopLeft/TitleArea/ButtonClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
