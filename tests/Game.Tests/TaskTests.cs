@@ -196,7 +196,7 @@ public class TaskTests
         CS_PacketQuestInfoRes info = p.Ask<CS_PacketQuestInfoRes>(new CS_PacketQuestInfoReq(), PacketID2.QUEST_INFO);
         Assert.Equal(new List<int> { 71001, 71003 }, info.done_id);
         Assert.Equal(70, info.activitypoint);
-        Assert.Equal(new List<int> { 71002, 71004, 71005, 71006 }, info.process_info.ConvertAll(q => q.id));
+        Assert.Equal(new List<int> { 71002, 71004, 71005, 71006, 71007 }, info.process_info.ConvertAll(q => q.id));
     }
 
     // The badge factory from the daily task's trace: the lucky-hand achievement shows the items drawn against its five
@@ -230,5 +230,103 @@ public class TaskTests
         Assert.Equal(new List<int> { 3001 }, Mine.Badges);
         Assert.Contains(72002, Mine.AchDone);
         BackToHall("NormalUI/BadgeTaskWindow/Mask/TopLeft/btnClose", "NormalUI/BadgeFactoryWindow/Mask/TopLeft/btnClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    [Fact]
+    public void TheMuseumFromItsTaskTraceListsTheServersSongsAndCountsAPlay()
+    {
+        const string Museum = "NormalUI/MuseumWindow/Container/";
+        string song = "Moon " + Guid.NewGuid().ToString("N").Substring(0, 6);
+        // A song recording of another player, kept by the server as its uploads are.
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "museump" + song.Substring(5), _h);
+        MEDIA_INFO recording = new MEDIA_INFO { usersn = peer.Usersn, nick = "museump", type = MEDIA_TYPE.MEDIA_KTV, name = song, mediaid = (ulong)peer.Usersn << 20, date = "1700000000" };
+        lock (_h.Server) Media.Of(_h.Server, peer.Usersn).Add(recording);
+        OpenDailyTasks();
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward");
+        _h.Until(() => PlayerInput.Lookup(Museum + "Center/tab/ToggleKtv") != null);
+        _h.Click(Museum + "Center/tab/ToggleKtv");
+        // The songs of every role, newest last, a page at a time; this one's title is in the list.
+        UILabel title = null;
+        _h.Until(() => (title = Array.Find(PlayerInput.Lookup(Museum + "Center/Board/Scroll View/Container").GetComponentsInChildren<UILabel>(), l => l.text == "\"" + song + "\"")) != null);
+        // Played, it counts a play of the other player's recording.
+        string cell = "";
+        for (Transform t = title.transform.parent; t != null; t = t.parent) cell = "/" + t.name + cell;
+        _h.Click(cell.Substring(1) + "/play");
+        _h.Until(() => { lock (_h.Server) return recording.plays == 1; });
+        BELROREN.UIManager.CloseWindow("PopupMenuWindow");
+        BackToHall(Museum + "TopLeft/TitleArea/ButtonClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    [Fact]
+    public void ASongsStarsTakeTheirStarRewardOnce()
+    {
+        const string Waiting = "NormalUI/SingWattingWindow/Container/";
+        const string Select = "NormalUI/SingSelectSongWindow/";
+        const string First = "NormalUI/StarRewardWindow/Scroll View/Grid/0/";
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
+        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Stars");
+        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+        // A song sung on pitch for its first lines, then silent to its end: its end gives the singer stars.
+        Microphone.Sing(0.1f);
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => PlayerInput.Lookup(Select + "Scroll View/Grid/00_29996") != null);
+        _h.Click(Select + "Scroll View/Grid/00_29996");
+        _h.Click(Select + "OK");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/SingGameWindow/Container/LyricController") != null);
+        SingController c = GameObject.Find("NormalUI/SingGameWindow/Container/LyricController").GetComponent<SingController>();
+        _h.Until(() => c.musicTime > 12.5f);
+        Microphone.Sing(0f);
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"), 30f);
+        int stars;
+        lock (_h.Server) stars = Mine.Stars.Find(s => s.musicid == 20004 && s.gamemode == GAMEMODE.SINGLE_GAMEMODE_KSONG).star;
+        Assert.InRange(stars, 1, 3);
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
+
+        // The first reward (one star) is taken once; the second (six) stays out of reach.
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => PlayerInput.Lookup(Select + "StarGift") != null);
+        _h.Click(Select + "StarGift");
+        _h.Until(() => PlayerInput.Lookup(First + "Canget") != null);
+        int gold = Gold;
+        _h.Click(First.TrimEnd('/'));
+        _h.Until(() => PlayerInput.Lookup(First + "HasGet") != null);
+        Assert.Equal(gold + 300, Gold);
+        Assert.Equal(new List<int> { 1 }, Mine.StarGot);
+        Assert.Null(PlayerInput.Lookup(First + "Canget"));
+        Assert.Null(PlayerInput.Lookup("NormalUI/StarRewardWindow/Scroll View/Grid/1/Canget"));
+
+        _h.Click("NormalUI/StarRewardWindow/Mask");
+        _h.Click(Select + "ButtonClose");
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    // A star reward is refused short of its stars and taken once; a song's stars are its best end, not their sum.
+    [Fact]
+    public void StarRewardsFollowTheBestStarsOfEachSong()
+    {
+        State state = new State();
+        Peer p = new Peer(state, "starp");
+        int usersn = state.Accounts["starp"].Usersn;
+        Assert.Equal(Tasks.Refused, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 1 }, PacketID2.ROOM_STAR_GET).res);
+        // Misses above the hits: one star; skipped: none; no miss: three.
+        Assert.Equal(1, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 5, 0, 1, 1, 1 }, false));
+        Assert.Equal(0, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 0, 0, 0, 0, 9 }, true));
+        Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 1 }, PacketID2.ROOM_STAR_GET).res);
+        Assert.Equal(Tasks.Refused, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 1 }, PacketID2.ROOM_STAR_GET).res);
+        Assert.Equal(3, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 0, 0, 0, 2, 7 }, false));
+        Assert.Equal(3, Tasks.SongStar(state, usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, 20004, 0, new[] { 0, 0, 0, 2, 7 }, false));
+        Assert.Equal(Tasks.Refused, p.Ask<CS_PacketRoomStarGetRes>(new CS_PacketRoomStarGetReq { id = 2 }, PacketID2.ROOM_STAR_GET).res);
+        CS_PacketStarInfoRes info = p.Ask<CS_PacketStarInfoRes>(new CS_PacketStarInfoReq(), PacketID2.ROOM_STARINFO);
+        Assert.Equal(3, Assert.Single(info.starinfo).star);
+        Assert.Equal(new List<int> { 1 }, info.gotstarrewardid);
     }
 }
