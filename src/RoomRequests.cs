@@ -146,6 +146,10 @@ public partial class Room
         {
             UIManager.OpenWindow("CarnivalWindow");
         }
+        else if (roomkind == ROOMKIND.ROOMKIND_WEDDING || roomkind == ROOMKIND.ROOMKIND_VIP_WEDDING)
+        {
+            UIManager.OpenWindow("WeddingWaitingWindow");
+        }
         else
         {
             UIManager.OpenWindow("DanceWaitingWindow");

@@ -3,7 +3,10 @@
 // to both. A ring bought from the shop (its price and the bag are Shop's) is the couple's; a proposal with one of its
 // rings makes the proposer the applicant, told to the partner, whose accept sets the couple to wedding status.
 // A married couple's break is the forced separation, paid with a separation card or its price. The couple's name,
-// declaration and ring are changed by either partner, told to both.
+// declaration and ring are changed by either partner, told to both. A wedding couple's room (a wedding room, on the
+// scene table's wedding stage) is started by either partner once both sit in its first two slots: the couple is
+// married and everyone in the room sees the wedding begin. A blessing sent to a couple is kept in its list, which
+// either partner reads and deletes from.
 // Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;
@@ -26,6 +29,7 @@ namespace GameServer
 		public int Applicant;
 		public COUPLE_STATUS Status = COUPLE_STATUS.COUPLE_STATUS_LOVER;
 		public int Bless;
+		public List<UserBlessInfo> Blesses = new List<UserBlessInfo>();
 		public System.DateTime Since = System.DateTime.UtcNow;
 	}
 
@@ -314,8 +318,81 @@ namespace GameServer
 					Social.Push(state, notice, a => a.Usersn == applicant);
 					return res;
 				}
+				case PacketID2.SOCIAL_COUPLE_START_WEDDING:
+				{
+					CS_PacketCoupleStartWeddingRes res = new CS_PacketCoupleStartWeddingRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					RoomState room = Rooms.All.Values.FirstOrDefault(r => System.Array.IndexOf(r.Sessions, session) >= 0);
+					if (c == null || c.Status != COUPLE_STATUS.COUPLE_STATUS_WEDDING || room == null || room.Info.roomkind != ROOMKIND.ROOMKIND_WEDDING
+						|| !room.Slots.Take(2).All(u => u.slotstate == SLOT_STATE.STATE_EXIST && (u.baseinfo.usersn == c.Male || u.baseinfo.usersn == c.Female)))
+					{
+						return res;
+					}
+					c.Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+					c.Since = System.DateTime.UtcNow;
+					res.res = Done;
+					foreach (Session other in room.Sessions.Where(s => s != null && s != session))
+					{
+						Rooms.Push(other, PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_START_WEDDING, Serializer.DeepClone(res));
+					}
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_BLESS:
+				{
+					CS_PacketBlessReq req = Serializer.Deserialize<CS_PacketBlessReq>(new MemoryStream(body));
+					CS_PacketBlessRes res = new CS_PacketBlessRes();
+					res.coupleid = req.coupleid;
+					res.res = Refused;
+					CoupleState c = data.ByRole.Values.FirstOrDefault(x => x.Id == req.coupleid);
+					if (c == null || string.IsNullOrWhiteSpace(req.content))
+					{
+						return res;
+					}
+					UserBlessInfo bless = new UserBlessInfo();
+					bless.id = c.Blesses.Count == 0 ? 1 : c.Blesses.Max(b => b.id) + 1;
+					bless.usersn = acc.Usersn;
+					bless.nick = acc.Nick;
+					bless.content = req.content;
+					bless.date = (int)System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+					c.Blesses.Add(bless);
+					c.Bless++;
+					res.res = Done;
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_BLESS_INFO:
+				{
+					CS_PacketBlessInfoRes res = new CS_PacketBlessInfoRes();
+					CoupleState c = Find(state, acc.Usersn);
+					if (c != null)
+					{
+						res.blessinfo.AddRange(c.Blesses);
+					}
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_BLESS_DEL:
+				{
+					CS_PacketBlessDelReq req = Serializer.Deserialize<CS_PacketBlessDelReq>(new MemoryStream(body));
+					CS_PacketBlessDelRes res = new CS_PacketBlessDelRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null)
+					{
+						return res;
+					}
+					res.id.AddRange(req.id.Where(id => c.Blesses.RemoveAll(b => b.id == id) > 0));
+					res.res = Done;
+					return res;
+				}
 			}
 			return null;
+		}
+
+		/// <summary>A wedding room's stage: the scene table's wedding scene (jurisdiction 100).</summary>
+		public static int WeddingStage()
+		{
+			SceneInfo row = Tables.Rows<SceneInfo>("scene").FirstOrDefault(r => r.jurisdiction == 100);
+			return row == null ? 0 : row.id;
 		}
 
 		private static int Partner(CoupleState c, int usersn)

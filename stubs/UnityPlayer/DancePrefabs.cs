@@ -14,6 +14,7 @@ public static class DancePrefabs
 	{
 		{ "m_Scores", 5 }, { "m_btnExpresssions", 4 }, { "m_ScoreEffects", 6 },
 		{ "m_ControlButtons", 3 }, { "m_ControlEffect", 3 }, { "m_NotesSpriteLight", 2 },
+		{ "weddingPositions", 7 },
 	};
 	// The objects whose parent the game shows, hides or reads a script of sit in a container of their own.
 	private static readonly Dictionary<string, string> Places = new Dictionary<string, string>

@@ -97,6 +97,12 @@ public static class Player
 				new GameObject(names[1]).transform.SetParent(parent);
 			}
 		});
+		// The wedding room's stage (the scene table's chapel) holds its WeddingSceneBuild with its parts.
+		PlayerLoop.RegisterScene("Stage_Chapel", () =>
+		{
+			stage();
+			DancePrefabs.Wire(UnityEngine.Object.FindObjectOfType<SceneController>().gameObject.AddComponent<WeddingSceneBuild>());
+		});
 		// The empty scene that the return to the login passes through holds its EmptyScene object.
 		PlayerLoop.RegisterScene("Empty", () => new GameObject("EmptyScene").AddComponent<EmptyScene>());
 		// The community's stage holds the buildings whose taps open the halls and the lovers' tree (their BuildingName).

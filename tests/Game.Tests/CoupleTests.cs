@@ -239,6 +239,63 @@ public class CoupleTests
     }
 
     [Fact]
+    public void AWeddingRoomMadeIsStartedByTheCoupleWhoAreMarriedAndAGuestsBlessingShowsInTheList()
+    {
+        SocialTests.Peer peer = Couple("groompeer");
+        // A wedding couple (the proposal accepted, as above) with its ring: the tree's proposal button shows its wedding room.
+        GameServer.CoupleState couple = GameServer.Couple.Find(_h.Server, _me);
+        couple.Status = COUPLE_STATUS.COUPLE_STATUS_WEDDING;
+        couple.Rings.Add(couple.Ring = 200701);
+        Singleton<LoversTreeMgr>.Instance.SendCoupleInfoReq();
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.couplestatus == COUPLE_STATUS.COUPLE_STATUS_WEDDING);
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Info/br/ButtonReq") != null);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/Info/br/ButtonReq");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Courting/br/create/ButtonCreate") != null);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/Courting/br/create/ButtonCreate");
+        _h.Until(() => _h.Windows.Contains("CreateWeddinRoomWindow"));
+        _h.Type("NormalUI/CreateWeddinRoomWindow/Roomname", "Our Wedding");
+        _h.Click("NormalUI/CreateWeddinRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("WeddingWaitingWindow"));
+        Assert.Equal(ROOMKIND.ROOMKIND_WEDDING, Room.CurrentRoom.RoomInfo.roomkind);
+        int roomno = Room.CurrentRoom.RoomInfo.roomno;
+
+        // Alone, the wedding can't begin; the partner enters the second slot, a guest the next.
+        const string begin = "NormalUI/WeddingWaitingWindow/Container/BottomRight/Begin";
+        _h.Click(begin);
+        Assert.DoesNotContain("MessageBoxWindow", _h.Windows);
+        peer.Send(new CS_PacketRoomEtnerReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ENTER, roomno = roomno, passwd = "" });
+        SocialTests.Peer guest = new SocialTests.Peer(_h.Port, "guestpeer", _h);
+        guest.Send(new CS_PacketRoomEtnerReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ENTER, roomno = roomno, passwd = "" });
+        _h.Until(() => Room.CurrentRoom.Players[2].slotstate == SLOT_STATE.STATE_EXIST);
+        _h.Click(begin);
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        // The couple is married; the wedding begins for the player and the guest.
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.couplestatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
+        Assert.Contains("WeddingBeginAnim", _h.Opened);
+        Assert.Equal(ret_error_code.SUCCEED, guest.Next<CS_PacketCoupleStartWeddingRes>(PacketID2.SOCIAL_COUPLE_START_WEDDING, _h).res);
+
+        // The guest's blessing is in the couple's list.
+        int coupleid = Singleton<LoversTreeMgr>.Instance.coupleInfo.coupleid;
+        guest.Send(new CS_PacketBlessReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BLESS, coupleid = coupleid, content = "Happy ever after" });
+        Assert.Equal(ret_error_code.SUCCEED, guest.Next<CS_PacketBlessRes>(PacketID2.SOCIAL_COUPLE_BLESS, _h).res);
+        UIManager.OpenWindow("BlessListViewWindow");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/BlessListViewWindow") != null && _h.Windows.Contains("BlessListViewWindow"));
+        _h.Until(() => PlayerInput.Lookup("NormalUI/BlessListViewWindow/mask/sc/board/element(Clone)") != null);
+        UIManager.CloseWindow("BlessListViewWindow");
+
+        _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
+        _h.Until(() => Room.CurrentRoom == null && _h.Windows.Contains("LoversTreeWindow"));
+        UIManager.CloseWindow("LoversTreeWindow");
+        // Married, the partner's separation is the forced one, paid.
+        GameServer.Shop.Of(_h.Server, peer.Usersn).Diamond = 60;
+        peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null);
+    }
+
+    [Fact]
     public void ALoveLetterSentIsReceivedAndRefused()
     {
         SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "letterpeer", _h);
