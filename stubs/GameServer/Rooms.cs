@@ -64,20 +64,26 @@ namespace GameServer
 			Write(stream, msg);
 		}
 
-		public static void Write(NetworkStream stream, object msg)
+		/// <summary>Messages to a client in one write, each framed as TCPClient reads it.</summary>
+		public static void Write(NetworkStream stream, params object[] msgs)
 		{
-			MemoryStream ms = new MemoryStream();
-			ms.Position = 4;
-			Serializer.NonGeneric.Serialize(ms, msg);
-			byte[] frame = ms.ToArray();
-			int len = frame.Length - 4;
-			frame[0] = (byte)(len >> 24);
-			frame[1] = (byte)(len >> 16);
-			frame[2] = (byte)(len >> 8);
-			frame[3] = (byte)len;
+			MemoryStream all = new MemoryStream();
+			foreach (object msg in msgs)
+			{
+				MemoryStream ms = new MemoryStream();
+				ms.Position = 4;
+				Serializer.NonGeneric.Serialize(ms, msg);
+				byte[] frame = ms.ToArray();
+				int len = frame.Length - 4;
+				frame[0] = (byte)(len >> 24);
+				frame[1] = (byte)(len >> 16);
+				frame[2] = (byte)(len >> 8);
+				frame[3] = (byte)len;
+				all.Write(frame, 0, frame.Length);
+			}
 			lock (stream)
 			{
-				stream.Write(frame, 0, frame.Length);
+				all.WriteTo(stream);
 			}
 		}
 
@@ -211,11 +217,26 @@ namespace GameServer
 			return new CS_PacketRoomCreateRes();
 		}
 
-		// The enter answer, then (when let in) the room's slots, which the room's waiting window reads as it opens.
+		// The enter answer, then (when let in) the room's slots, which the room's waiting window reads as it opens: in one
+		// write, so that the client has the slots before its room's scene is loaded.
 		private static void Entered(Session session, CS_PacketRoomEnterRes res)
 		{
-			Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ENTER, res);
-			if (res.res == ret_error_code.SUCCEED) Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SLOT_LIST, SlotList(session));
+			NetworkStream stream;
+			lock (s_Live)
+			{
+				if (!s_Live.TryGetValue(session, out stream)) return;
+			}
+			res.id1 = PacketID.ROOM_PROTOCOL;
+			res.id2 = PacketID2.ROOM_ENTER;
+			if (res.res != ret_error_code.SUCCEED)
+			{
+				Write(stream, res);
+				return;
+			}
+			CS_PacketRoomSlotlistRes slots = (CS_PacketRoomSlotlistRes)SlotList(session);
+			slots.id1 = PacketID.ROOM_PROTOCOL;
+			slots.id2 = PacketID2.ROOM_SLOT_LIST;
+			Write(stream, res, slots);
 		}
 
 		private static CS_PacketRoomEnterRes Enter(Session session, Account acc, int roomno, string passwd)
