@@ -288,7 +288,15 @@ public class CoupleTests
 
         _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
         _h.Until(() => Room.CurrentRoom == null && _h.Windows.Contains("LoversTreeWindow"));
-        UIManager.CloseWindow("LoversTreeWindow");
+        _h.Wait(1); // the community's scene settles (its windows reopened)
+        // Back to the hall, as a guest leaving goes (the stand-in's blank windows don't close themselves).
+        foreach (string w in new[] { "LoversTreeWindow", "WeddingWaitingWindow", "WeddingBeginAnim", "SmallChatBoardRoom", "EmptyWindowForReOpen" })
+            UIManager.CloseWindow(w, true);
+        TopBottomUI.Instance.OpenMainPanel();
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        peer.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        guest.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        _h.Until(() => !GameServer.Rooms.All.ContainsKey(roomno));
         // Married, the partner's separation is the forced one, paid.
         GameServer.Shop.Of(_h.Server, peer.Usersn).Diamond = 60;
         peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
