@@ -58,8 +58,6 @@ namespace GameServer
 			while (true)
 			{
 				TcpClient client = listener.AcceptTcpClient();
-				// A request's answers and notices go out as written, one after the other (not held back for an ack).
-				client.NoDelay = true;
 				Thread t = new Thread(() => Serve(client, new Session(state)));
 				t.IsBackground = true;
 				t.Start();
