@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using BELROREN;
 using ProtoBuf;
@@ -381,6 +382,8 @@ namespace GameServer
 			Session taken = room.Sessions[req.slot];
 			if (taken != null && close) Leave(taken);
 			if (room.Sessions[req.slot] == null) room.Slots[req.slot].slotstate = close ? SLOT_STATE.STATE_CLOSE : SLOT_STATE.STATE_OPEN;
+			// A closed seat is one player fewer, as the hall's list and fast join read the room.
+			room.Info.maxuser = Seats - room.Slots.Take(Seats).Count(u => u.slotstate == SLOT_STATE.STATE_CLOSE);
 			return res;
 		}
 

@@ -148,7 +148,8 @@ public class RoomTests
 		a.Send(new CS_PacketOperateSlotReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SLOT_OPERATE, slot = 1, operate = (int)SLOT_STATE.STATE_CLOSE });
 		Assert.Equal(ret_error_code.SUCCEED, a.Expect<CS_PacketOperateSlotRes>(PacketID2.ROOM_SLOT_OPERATE).res);
 		Assert.Equal(1, b.Expect<CS_PacketOperateSlotRes>(PacketID2.ROOM_SLOT_OPERATE).slot);
-		Assert.Equal(ret_error_code.SUCCEED, new Player("roomC4").Enter(made.roomno, "").res);
+		// The room's entry says one player fewer, as the hall's list and fast join read it.
+		Assert.Equal(3, new Player("roomC4").Enter(made.roomno, "").roominfo.maxuser);
 		List<PacketSlotUserInfo> slots = a.Slots();
 		Assert.Equal(SLOT_STATE.STATE_CLOSE, slots[1].slotstate);
 		Assert.Equal("roomC4", slots[2].baseinfo.nick);
