@@ -384,6 +384,7 @@ namespace GameServer
 			if (room.Sessions[req.slot] == null) room.Slots[req.slot].slotstate = close ? SLOT_STATE.STATE_CLOSE : SLOT_STATE.STATE_OPEN;
 			// A closed seat is one player fewer, as the hall's list and fast join read the room.
 			room.Info.maxuser = Seats - room.Slots.Take(Seats).Count(u => u.slotstate == SLOT_STATE.STATE_CLOSE);
+			Updated(room);
 			return res;
 		}
 

@@ -267,9 +267,10 @@ public class RoomJobTests
 		_h.Click("NormalUI/FastJoinWindow/SelectRoot/Ensure");
 		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
 		Assert.DoesNotContain("FastJoinWindow", _h.Windows);
-		// The first waiting room without a password and with a free seat.
+		// The first waiting room without a password and with a free place, as the hall's list shows them (rooms of other
+		// tests' players are listed too: the place may be the audience's when the list's count was taken before a seat was).
 		Assert.Equal("", Room.CurrentRoom.RoomInfo.passwdstr);
-		_h.Until(() => Room.CurrentRoom.Players != null && Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
+		_h.Until(() => Room.CurrentRoom.Players != null && Room.CurrentRoom.Players.Exists(p => p.slotstate == SLOT_STATE.STATE_EXIST && p.baseinfo.usersn == RoleManager.Instance.UID));
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
