@@ -6,7 +6,8 @@ using BELROREN;
 /// The chat window, opened by name (UINames.ChatWindow) with a channel and, for private chat, the
 /// other player's usersn; with no channel it opens on the hall's channel. The typed line, masked as
 /// ChatManager.ValidateText masks it, goes out on the channel's request as ChatRecordWindow sends a
-/// voice line; the channel's lines received show below, each with its sender's name.
+/// voice line; the channel's lines received show below, each with its sender's name. The channel button's
+/// pop list (ChatChannelPop, its items the channels' names) switches the channel.
 /// </summary>
 public class ChatWindow : UIWindow
 {
@@ -15,6 +16,7 @@ public class ChatWindow : UIWindow
     private UIInput _input;
     private UILabel _lines;
     private int _lastIdx;
+    private ChatChannelPop _pop;
 
     protected override void OnInit()
     {
@@ -23,16 +25,24 @@ public class ChatWindow : UIWindow
         _lines = GetChildComponent<UILabel>("Board/Lines");
         EventDelegate.Add(GetChildComponent<UIButton>("Bottom/Send").onClick, OnSend);
         EventDelegate.Add(GetChildComponent<UIButton>("Close").onClick, () => UIManager.CloseWindow("ChatWindow"));
+        _pop = GetChildComponent<ChatChannelPop>("Bottom/Channel");
+        EventDelegate.Add(_pop.onChange, () => OnChannel((ChatChannel)System.Enum.Parse(typeof(ChatChannel), _pop.value)));
     }
 
     protected override void OnOpen(params object[] pars)
     {
         base.OnOpen(pars);
-        _channel = pars.Length >= 1 ? (ChatChannel)pars[0] : ChatChannel.Channel;
         _targetsn = pars.Length >= 2 ? (int)pars[1] : 0;
+        OnChannel(pars.Length >= 1 ? (ChatChannel)pars[0] : ChatChannel.Channel);
+        StartUpdate();
+    }
+
+    private void OnChannel(ChatChannel channel)
+    {
+        _channel = channel;
         _lastIdx = 0;
         _lines.text = string.Empty;
-        StartUpdate();
+        _pop._curselect.text = channel.ToString();
     }
 
     protected override bool OnUpdate(float time)

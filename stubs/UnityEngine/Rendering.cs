@@ -147,6 +147,8 @@ namespace UnityEngine
 		}
 
 		public float fieldOfView = 60f;
+		public bool orthographic;
+		public float orthographicSize = 5f;
 		public float nearClipPlane = 0.3f;
 		public float farClipPlane = 1000f;
 		public float depth;
@@ -158,13 +160,13 @@ namespace UnityEngine
 		public Vector3 WorldToViewportPoint(Vector3 position)
 		{
 			Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-			float h = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * p.z;
+			float h = orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * p.z;
 			if (h == 0f) return new Vector3(0.5f, 0.5f, p.z);
 			return new Vector3(p.x / (2f * h * aspect) + 0.5f, p.y / (2f * h) + 0.5f, p.z);
 		}
 		public Vector3 ViewportToWorldPoint(Vector3 position)
 		{
-			float h = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * position.z;
+			float h = orthographic ? orthographicSize : (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * position.z;
 			Vector3 p = new Vector3((position.x - 0.5f) * 2f * h * aspect, (position.y - 0.5f) * 2f * h, position.z);
 			return transform.position + transform.rotation * p;
 		}

@@ -154,6 +154,11 @@ public static class Player
 	{
 		GameObject ui = new GameObject("NormalUI");
 		UIRoot root = ui.AddComponent<UIRoot>();
+		// The windows under the root find NGUI's camera above them (a screen pixel a unit), which tells where a tap is.
+		Camera uiCamera = ui.AddComponent<Camera>();
+		uiCamera.orthographic = true;
+		uiCamera.orthographicSize = Screen.height / 2f;
+		ui.AddComponent<UICamera>();
 		GameObject camera = new GameObject("Camera");
 		camera.transform.SetParent(ui.transform);
 		camera.AddComponent<Camera>();

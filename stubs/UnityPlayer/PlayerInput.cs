@@ -16,8 +16,8 @@ public static class PlayerInput
 	public static readonly List<string> Opened = new List<string>();
 
 	/// <summary>The active object at a path under the scene roots ("NormalUI/LoginWindow/Mask/..."), each name the
-	/// first active child so named (a hidden row of a list left beside a new one is passed over); unlike
-	/// Transform.Find it adds no child to a blank object. Null when there is none.</summary>
+	/// first active child so named (a hidden row of a list left beside a new one is passed over), or "Name[i]" the i-th
+	/// (from 0) of copies that share a name; unlike Transform.Find it adds no child to a blank object. Null when there is none.</summary>
 	public static GameObject Lookup(string path)
 	{
 		string[] parts = path.Trim('/').Split('/');
@@ -26,8 +26,11 @@ public static class PlayerInput
 		{
 			Transform t = go.transform;
 			go = null;
+			string name = parts[i];
+			int skip = 0, at = name.LastIndexOf('[');
+			if (at > 0 && name.EndsWith("]") && int.TryParse(name.Substring(at + 1, name.Length - at - 2), out skip)) name = name.Substring(0, at);
 			for (int c = 0; c < t.childCount && go == null; c++)
-				if (t.GetChild(c).name == parts[i] && t.GetChild(c).gameObject.activeSelf) go = t.GetChild(c).gameObject;
+				if (t.GetChild(c).name == name && t.GetChild(c).gameObject.activeSelf && skip-- == 0) go = t.GetChild(c).gameObject;
 		}
 		return go != null && go.activeInHierarchy ? go : null;
 	}
@@ -45,6 +48,11 @@ public static class PlayerInput
 	{
 		PlayerLoop.RunStarts();
 		GameObject go = Find(path);
+		// The tap lands where the object shows on the screen, through NGUI's camera above it (a pop list reads where);
+		// an object that takes no tap (a label) passes it to the one it lies on.
+		UICamera camera = go.GetComponentInParent<UICamera>();
+		if (camera != null) UICamera.GetMouse(0).pos = UICamera.GetTouch(0).pos = camera.cachedCamera.WorldToScreenPoint(go.transform.position);
+		while (go.transform.parent != null && !Takes(go, "OnClick") && !Takes(go, "OnPress") && go.GetComponents<UILabel>().Length > 0) go = go.transform.parent.gameObject;
 		if (!Takes(go, "OnClick") && !Takes(go, "OnPress")) throw new ArgumentException(path + " takes no tap");
 		// The touch is current while its events run, on the object tapped (a popup reads where it was).
 		UICamera.currentTouch = UICamera.GetTouch(0);

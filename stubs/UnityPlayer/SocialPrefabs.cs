@@ -1,6 +1,7 @@
 // Stand-in for the present window's prefab (art the project does not hold): its shop tab starts checked, the tab
 // PresentWindow lists when it opens (the presents of the shop, those held shown with their count and sent from the
-// bag), and its item cell is a hidden template that the list clones.
+// bag), and its item cell is a hidden template that the list clones. The chat window's channel button carries its
+// pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists.
 using UnityEngine;
 
 public static class SocialPrefabs
@@ -11,6 +12,20 @@ public static class SocialPrefabs
 		{
 			root.transform.Find("Mask/Board/TopButtons/Shop_Tog").GetComponent<UIToggle>().value = true;
 			root.transform.Find("Mask/Board/item_list/ItemInfo").gameObject.SetActive(false);
+		});
+		PlayerLoop.RegisterPrefab("ChatWindow", root =>
+		{
+			Transform channel = root.transform.Find("Bottom/Channel");
+			ChatChannelPop pop = channel.gameObject.AddComponent<ChatChannelPop>();
+			pop._board = channel.Find("Board").GetComponent<UIWidget>();
+			pop._board.width = 160;
+			pop._board.height = 40;
+			pop._curselect = channel.Find("Select").GetComponent<UILabel>();
+			pop._curselect.height = 30;
+			pop._spline = channel.Find("Spline").GetComponent<UIWidget>();
+			pop._uptag = channel.Find("Up").GetComponent<UIWidget>();
+			pop._downtag = channel.Find("Down").GetComponent<UIWidget>();
+			pop._items.AddRange(new string[] { "Channel", "World", "Area", "Guild", "Room" });
 		});
 	}
 }
