@@ -284,4 +284,23 @@ public class SocialTests
         Assert.False(mine.Bag.ContainsKey(100004));
         UIManager.CloseWindow("ChatWindow");
     }
+
+    [Fact]
+    public void ATapOnTheChannelButtonPopsTheChannelsAndTheOneTappedTakesTheNextLine()
+    {
+        Peer peer = new Peer(_h.Port, "poppeer", _h);
+        GameServer.Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID).Bag[100004] = new PacketItemInfo { itemcode = 100004, itemcnt = 1 };
+        UIManager.OpenWindow(UINames.ChatWindow.ToString());
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
+
+        // The pop lists the channels (hall, world, ...) as its board grows; the second is the world's.
+        _h.Click("NormalUI/ChatWindow/Bottom/Channel");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Channel/Select(Clone)[4]") != null);
+        _h.Click("NormalUI/ChatWindow/Bottom/Channel/Select(Clone)[1]");
+        Assert.Equal("World", PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Channel/Select").GetComponent<UILabel>().text);
+        Say("on the world");
+        Assert.Equal("on the world", peer.Next<CS_PacketChatDalabaRes>(PacketID2.CHAT_DALABA, _h).content);
+        Assert.Empty(peer.All<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY));
+        UIManager.CloseWindow("ChatWindow");
+    }
 }
