@@ -166,6 +166,13 @@ public class SocialTests
         Assert.Equal(ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY, peer.Next<CS_PacketFriendAddRes>(PacketID2.SOCIAL_FRIEND_ADD, _h).res);
         SocialSystemMgr.Ins.SendFriendListReq();
         _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn && f.isfriend));
+
+        // Deleted through the menu's button and its confirm box, the other player leaves the list, here and on the server.
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonDelFriend");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => !SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn));
+        Assert.DoesNotContain(peer.Usersn, GameServer.Social.Of(_h.Server, me).Friends);
         UIManager.CloseWindow("SocialSystemWindow");
     }
 
