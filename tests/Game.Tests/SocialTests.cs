@@ -166,6 +166,13 @@ public class SocialTests
         Assert.Equal(ret_error_code.ERROR_SOCIAL_FRIEND_ALREADY, peer.Next<CS_PacketFriendAddRes>(PacketID2.SOCIAL_FRIEND_ADD, _h).res);
         SocialSystemMgr.Ins.SendFriendListReq();
         _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn && f.isfriend));
+
+        // Deleted through the menu's button and its confirm box, the other player leaves the list, here and on the server.
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonDelFriend");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => !SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn));
+        Assert.DoesNotContain(peer.Usersn, GameServer.Social.Of(_h.Server, me).Friends);
         UIManager.CloseWindow("SocialSystemWindow");
     }
 
@@ -282,6 +289,25 @@ public class SocialTests
         _h.Until(() => Lines().Contains("big news"));
         Assert.DoesNotContain("no horn here", Lines());
         Assert.False(mine.Bag.ContainsKey(100004));
+        UIManager.CloseWindow("ChatWindow");
+    }
+
+    [Fact]
+    public void ATapOnTheChannelButtonPopsTheChannelsAndTheOneTappedTakesTheNextLine()
+    {
+        Peer peer = new Peer(_h.Port, "poppeer", _h);
+        GameServer.Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID).Bag[100004] = new PacketItemInfo { itemcode = 100004, itemcnt = 1 };
+        UIManager.OpenWindow(UINames.ChatWindow.ToString());
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
+
+        // The pop lists the channels (hall, world, ...) as its board grows; the second is the world's.
+        _h.Click("NormalUI/ChatWindow/Bottom/Channel");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Channel/Select(Clone)[4]") != null);
+        _h.Click("NormalUI/ChatWindow/Bottom/Channel/Select(Clone)[1]");
+        Assert.Equal("World", PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Channel/Select").GetComponent<UILabel>().text);
+        Say("on the world");
+        Assert.Equal("on the world", peer.Next<CS_PacketChatDalabaRes>(PacketID2.CHAT_DALABA, _h).content);
+        Assert.Empty(peer.All<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY));
         UIManager.CloseWindow("ChatWindow");
     }
 }
