@@ -692,7 +692,7 @@ namespace BELROREN
 	// The result names some handlers compare res with, under the table class or ERROR_TYPE.
 	public partial class ErrorCode
 	{
-		public const ret_error_code ERR_SUCCESS = ret_error_code.ERROR_SUCCESS;
+		public const ret_error_code ERR_SUCCESS = ret_error_code.SUCCESS;
 		public const ret_error_code ERR_SUCCEED = ret_error_code.ERROR_SUCCEED;
 	}
 

@@ -31,12 +31,18 @@ namespace GameServer
 	public class Nursery
 	{
 		public List<BabyInfo> Babies = new List<BabyInfo>();
+		// The couple's task board (taskid, star, the baby sent and when it is back) and when it is drawn anew.
+		public List<BabyTaskObj> Tasks = new List<BabyTaskObj>();
+		public int TasksUntil;
 	}
 
 	public static class Pets
 	{
 		// The babies' answers' success (what BabyManager reads) and their refusal.
-		private const ret_error_code BabyDone = ret_error_code.ERROR_SUCCESS;
+		private const ret_error_code BabyDone = ret_error_code.SUCCESS;
+		// The task board is drawn anew each four hours; a task's star by its row (1 to 3).
+		private const int TaskBoardSec = 4 * 3600, TaskCompletePrice = 10;
+		private static readonly Lazy<List<BabyTaskInfo>> s_BabyTasks = new Lazy<List<BabyTaskInfo>>(() => Tables.Rows<BabyTaskInfo>("babytask"));
 		private const int NewBabyFeed = 30, MaxBabies = 2;
 		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
 		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Tables.Rows<BabylevelInfo>("babylevellist"));
@@ -141,6 +147,11 @@ namespace GameServer
 				case PacketID2.SOCIAL_COUPLE_BABY_INROOM:
 				case PacketID2.SOCIAL_COUPLE_BABY_ADOPT:
 				case PacketID2.SOCIAL_COUPLE_BABY_FEED:
+				case PacketID2.SOCIAL_COUPLE_BABY_TASKINFO:
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_REFRESH:
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_TAKE:
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_COMPLETE:
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_GET:
 					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
@@ -232,6 +243,7 @@ namespace GameServer
 			{
 				Nursery(c).Babies.ForEach(b => Mirror(b, c));
 				info.babyinfo.AddRange(Nursery(c).Babies);
+				info.taskcomplete_price = TaskCompletePrice;
 			}
 			return info;
 		}
@@ -323,8 +335,151 @@ namespace GameServer
 					}
 					fed.feed = b != null ? b.feed : 0;
 					return fed;
+				case PacketID2.SOCIAL_COUPLE_BABY_TASKINFO:
+					CS_PacketBabyTaskInfoRes board = new CS_PacketBabyTaskInfoRes();
+					if (c != null)
+					{
+						board.taskinfo.AddRange(Board(Nursery(c), false));
+						board.sec = Nursery(c).TasksUntil;
+					}
+					return board;
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_REFRESH:
+					// A new board for the refresh's cost in diamonds; the tasks under way stay.
+					CS_PacketBabyTaskRefreshRes drawn = new CS_PacketBabyTaskRefreshRes();
+					drawn.res = Refused;
+					Wallet purse = Shop.Of(session.State, acc.Usersn);
+					int cost = Config("BABY_TASK_REFRESH_COST");
+					if (c != null && purse.Diamond >= cost)
+					{
+						purse.Diamond -= cost;
+						drawn.taskinfo.AddRange(Board(Nursery(c), true));
+						drawn.res = BabyDone;
+					}
+					return drawn;
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_TAKE:
+					// A baby on no task is sent on one not taken, paying the task's first cost (feed, happy or activity) it holds.
+					CS_PacketBabyTaskTakeReq take = Serializer.Deserialize<CS_PacketBabyTaskTakeReq>(new MemoryStream(body));
+					CS_PacketBabyTaskTakeRes taken = new CS_PacketBabyTaskTakeRes();
+					taken.taskid = take.taskid;
+					taken.babyid = take.babyid;
+					taken.res = Refused;
+					BabyTaskObj task = c != null ? Board(Nursery(c), false).Find(t => t.taskid == take.taskid && t.babyid == 0) : null;
+					BabyInfo sent = c != null && !Nursery(c).Tasks.Exists(t => t.babyid == take.babyid) ? Nursery(c).Babies.Find(x => x.id == take.babyid) : null;
+					BabyTaskInfo row = task != null ? s_BabyTasks.Value.Find(r => r.id == task.taskid) : null;
+					if (sent != null && row != null && Pay(sent, row))
+					{
+						task.babyid = sent.id;
+						task.sec = Now() + row.tasktimesec;
+						Mirror(sent, c);
+						taken.res = BabyDone;
+						TellPartner(session, c, acc);
+					}
+					return taken;
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_COMPLETE:
+					// A task under way ends now for its hours times the price in diamonds.
+					CS_PacketBabyTaskCompleteReq complete = Serializer.Deserialize<CS_PacketBabyTaskCompleteReq>(new MemoryStream(body));
+					CS_PacketBabyTaskCompleteRes completed = new CS_PacketBabyTaskCompleteRes();
+					completed.taskid = complete.taskid;
+					completed.res = Refused;
+					Wallet payer = Shop.Of(session.State, acc.Usersn);
+					BabyTaskObj busy = c != null ? Nursery(c).Tasks.Find(t => t.taskid == complete.taskid && t.babyid != 0 && t.sec > Now()) : null;
+					BabyTaskInfo busyRow = busy != null ? s_BabyTasks.Value.Find(r => r.id == busy.taskid) : null;
+					if (busyRow != null && payer.Diamond >= busyRow.tasktimesec / 3600 * TaskCompletePrice)
+					{
+						payer.Diamond -= busyRow.tasktimesec / 3600 * TaskCompletePrice;
+						busy.sec = Now();
+						completed.res = BabyDone;
+						TellPartner(session, c, acc);
+					}
+					return completed;
+				case PacketID2.SOCIAL_COUPLE_BABY_TASK_GET:
+					// A task whose baby is back: its experience (times the star's config) to the baby, its items to the bag; it
+					// leaves the board.
+					CS_PacketBabyTaskGetReq get = Serializer.Deserialize<CS_PacketBabyTaskGetReq>(new MemoryStream(body));
+					CS_PacketBabyTaskGetRes got = new CS_PacketBabyTaskGetRes();
+					got.res = Refused;
+					BabyTaskObj done = c != null ? Nursery(c).Tasks.Find(t => t.taskid == get.taskid && t.babyid != 0 && t.sec <= Now()) : null;
+					BabyTaskInfo doneRow = done != null ? s_BabyTasks.Value.Find(r => r.id == done.taskid) : null;
+					BabyInfo back = done != null ? Nursery(c).Babies.Find(x => x.id == done.babyid) : null;
+					if (doneRow != null && back != null)
+					{
+						int times = Config("BABY_TASK_STAR" + done.star);
+						got.babyexp = doneRow.exp * times;
+						back.exp += got.babyexp;
+						LevelUp(back);
+						Mirror(back, c);
+						got.unzippedinfo = new ShopUnzippedInfo();
+						Wallet bag = Shop.Of(session.State, acc.Usersn);
+						foreach (int[] item in new[] { new[] { doneRow.itemcode1, doneRow.itemcnt1 }, new[] { doneRow.itemcode2, doneRow.itemcnt2 }, new[] { doneRow.itemcode3, doneRow.itemcnt3 } })
+						{
+							ItemDetail detail;
+							if (item[0] > 0 && item[1] > 0 && Shop.Items.Value.TryGetValue(item[0], out detail))
+							{
+								PacketItemInfo held;
+								if (!bag.Bag.TryGetValue(item[0], out held))
+								{
+									bag.Bag[item[0]] = held = new PacketItemInfo { itemcode = item[0], in_intime = true };
+								}
+								held.itemcnt += item[1] * times;
+								got.unzippedinfo.iteminfo.Add(detail);
+								got.unzippedinfo.itemcnt.Add(item[1] * times);
+							}
+						}
+						Nursery(c).Tasks.Remove(done);
+						got.res = BabyDone;
+						TellPartner(session, c, acc);
+					}
+					return got;
 			}
 			return null;
+		}
+
+		private static int Now()
+		{
+			return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		}
+
+		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
+		private static int Config(string key)
+		{
+			GlobalConfigInfo row = Tables.Rows<GlobalConfigInfo>("config").Find(r => r.configtype == key);
+			return row != null ? row.value : 0;
+		}
+
+		/// <summary>The couple's task board: drawn anew from the babytask rows when its time is up (or asked), keeping the tasks under way.</summary>
+		private static List<BabyTaskObj> Board(Nursery n, bool anew)
+		{
+			if (anew || Now() >= n.TasksUntil)
+			{
+				n.Tasks.RemoveAll(t => t.babyid == 0);
+				foreach (BabyTaskInfo row in s_BabyTasks.Value.Where(r => !n.Tasks.Exists(t => t.taskid == r.id)))
+				{
+					n.Tasks.Add(new BabyTaskObj { taskid = row.id, star = 1 + (row.id - 1) % 3 });
+				}
+				n.TasksUntil = Now() + TaskBoardSec;
+			}
+			return n.Tasks;
+		}
+
+		/// <summary>The task's first cost that is set (feed, happy or activity, as its row shows it), when the baby holds it.</summary>
+		private static bool Pay(BabyInfo b, BabyTaskInfo row)
+		{
+			if (row.feed > 0)
+			{
+				return b.feed >= row.feed && (b.feed -= row.feed) >= 0;
+			}
+			if (row.happy > 0)
+			{
+				return b.happy >= row.happy && (b.happy -= row.happy) >= 0;
+			}
+			return b.activity >= row.activity && (b.activity -= row.activity) >= 0;
+		}
+
+		// The partner's client fetches the board again (SOCIAL_COUPLE_BABY_TASK_UPDATE).
+		private static void TellPartner(Session session, CoupleState c, Account acc)
+		{
+			int partner = c.Male == acc.Usersn ? c.Female : c.Male;
+			Social.Push(session.State, new CS_PacketBabyTaskUpdateRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_TASK_UPDATE }, a => a.Usersn == partner);
 		}
 
 		// BabyInfo carries a baby twice: under its plain names (BabyManager, the windows) and its m-names (BabyData, the
@@ -358,6 +513,13 @@ namespace GameServer
 			BabylevelInfo row = s_BabyLevels.Value.Find(r => r.level == b.level);
 			b.feed = row != null ? Math.Min(row.feed, b.feed + value) : b.feed + value;
 			b.exp += value;
+			LevelUp(b);
+		}
+
+		/// <summary>The baby levels at its level's exp while the table has a level above.</summary>
+		private static void LevelUp(BabyInfo b)
+		{
+			BabylevelInfo row = s_BabyLevels.Value.Find(r => r.level == b.level);
 			while (row != null && b.exp >= row.exp && s_BabyLevels.Value.Exists(r => r.level == b.level + 1))
 			{
 				b.exp -= row.exp;

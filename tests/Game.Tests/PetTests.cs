@@ -192,7 +192,7 @@ public class PetTests
 		// The partner feeds it four cakes (30 each): full at its level's 100, and their 120 growth make it level 2.
 		Shop.Of(_h.Server, peer.Usersn).Bag[100102] = new PacketItemInfo { itemcode = 100102, itemcnt = 4, in_intime = true };
 		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 4 });
-		Assert.Equal(ret_error_code.ERROR_SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
+		Assert.Equal(ret_error_code.SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].feed == 100);
 		BabyManager.GetBabyInfo();
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].level == 2);
