@@ -165,7 +165,7 @@ public class PetTests
 	}
 
 	[Fact]
-	public void AMarriedCoupleAdoptsABabyInItsHouseWhichGrowsWithFeeding()
+	public void AMarriedCoupleAdoptsABabyInItsHouseWhichGrowsWithFeedingAndFinishesATask()
 	{
 		// A couple with a peer (its letter accepted from the rose), married on the server (no wedding is held here).
 		int me = _account.Usersn;
@@ -201,8 +201,26 @@ public class PetTests
 		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 1 });
 		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 
-		// Back to the community: the house window's return leaves the house.
+		// A task from the house's task board: the first (feed 10, half an hour) is started, finished at once (no charge
+		// under an hour) and its reward taken: its 20 experience (star 1) go to the baby, and it leaves the board.
 		UIManager.CloseWindow("BabyAdoptWindow", true);
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnTask");
+		_h.Until(() => _h.Windows.Contains("BabyTaskWindow") && BabyManager.Instance.m_TaskList.Count == 2);
+		const string row = "NormalUI/BabyTaskWindow/Mask/BoardRight/bg/task_list/Grid/TaskInfo(Clone)/";
+		_h.Click(row + "btn_Start");
+		_h.Until(() => BabyManager.Instance.m_TaskList[0].babyid == baby.id && BabyManager.Instance.MyBabyInfo[0].feed == 90);
+		// The baby is on a task: the partner can't send it on another.
+		peer.Send(new CS_PacketBabyTaskTakeReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_TASK_TAKE, taskid = 2, babyid = baby.id });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyTaskTakeRes>(PacketID2.SOCIAL_COUPLE_BABY_TASK_TAKE, _h).res);
+		_h.Click(row + "btn_Finish");
+		_h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+		_h.Until(() => PlayerInput.Lookup(row + "btn_Reward") != null);
+		_h.Click(row + "btn_Reward");
+		_h.Until(() => BabyManager.Instance.m_TaskList.Count == 1 && BabyManager.Instance.MyBabyInfo[0].exp == 40 && _h.Windows.Contains("CommonRewardWindow"));
+		UIManager.CloseWindow("CommonRewardWindow", true);
+		UIManager.CloseWindow("BabyTaskWindow", true);
+
+		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
 		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
 		UIManager.CloseWindow("CoupleHouseWindow", true);
