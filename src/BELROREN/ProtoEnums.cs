@@ -698,7 +698,7 @@ namespace BELROREN
 
 	public static class ERROR_TYPE
 	{
-		public const ret_error_code ERROR_SUCCESS = ret_error_code.ERROR_SUCCESS;
+		public const ret_error_code ERROR_SUCCESS = ret_error_code.SUCCESS;
 	}
 
 	[ProtoContract(Name=@"GAMEMODE")]

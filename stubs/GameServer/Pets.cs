@@ -34,6 +34,8 @@ namespace GameServer
 		// The couple's task board (taskid, star, the baby sent and when it is back) and when it is drawn anew.
 		public List<BabyTaskObj> Tasks = new List<BabyTaskObj>();
 		public int TasksUntil;
+		// The babies' own bag (their props, by item code to count).
+		public Dictionary<int, int> Bag = new Dictionary<int, int>();
 	}
 
 	public static class Pets
@@ -42,6 +44,9 @@ namespace GameServer
 		private const ret_error_code BabyDone = ret_error_code.SUCCESS;
 		// The task board is drawn anew each four hours; a task's star by its row (1 to 3).
 		private const int TaskBoardSec = 4 * 3600, TaskCompletePrice = 10;
+		// The babies' props' small type (their own bag); a couple's close level, as Couple's answer gives it; the last form.
+		private const int BabyProp = 807, CloseLevel = 1, LastForm = 3;
+		private static readonly Lazy<List<BabyEvolInfo>> s_BabyEvols = new Lazy<List<BabyEvolInfo>>(() => Tables.Rows<BabyEvolInfo>("babyevol"));
 		private static readonly Lazy<List<BabyTaskInfo>> s_BabyTasks = new Lazy<List<BabyTaskInfo>>(() => Tables.Rows<BabyTaskInfo>("babytask"));
 		private const int NewBabyFeed = 30, MaxBabies = 2;
 		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
@@ -152,6 +157,7 @@ namespace GameServer
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_TAKE:
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_COMPLETE:
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_GET:
+				case PacketID2.SOCIAL_COUPLE_BABY_EVOLUP:
 					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
@@ -244,6 +250,8 @@ namespace GameServer
 				Nursery(c).Babies.ForEach(b => Mirror(b, c));
 				info.babyinfo.AddRange(Nursery(c).Babies);
 				info.taskcomplete_price = TaskCompletePrice;
+				info.itemcode.AddRange(Nursery(c).Bag.Keys);
+				info.itemcnt.AddRange(Nursery(c).Bag.Values);
 			}
 			return info;
 		}
@@ -415,6 +423,14 @@ namespace GameServer
 							ItemDetail detail;
 							if (item[0] > 0 && item[1] > 0 && Shop.Items.Value.TryGetValue(item[0], out detail))
 							{
+								if ((int)detail.smalltype == BabyProp)
+								{
+									int props;
+									Nursery(c).Bag[item[0]] = (Nursery(c).Bag.TryGetValue(item[0], out props) ? props : 0) + item[1] * times;
+									got.unzippedinfo.iteminfo.Add(detail);
+									got.unzippedinfo.itemcnt.Add(item[1] * times);
+									continue;
+								}
 								PacketItemInfo held;
 								if (!bag.Bag.TryGetValue(item[0], out held))
 								{
@@ -430,8 +446,58 @@ namespace GameServer
 						TellPartner(session, c, acc);
 					}
 					return got;
+				case PacketID2.SOCIAL_COUPLE_BABY_EVOLUP:
+					// A baby grows a form (up to the last) by the babyevol row of the couple's forms grown so far: a baby of the
+					// couple at its level, the couple's close level and its props from the babies' bag, which are taken.
+					CS_PacketBabyEvolReq evol = Serializer.Deserialize<CS_PacketBabyEvolReq>(new MemoryStream(body));
+					CS_PacketBabyEvolRes evolved = new CS_PacketBabyEvolRes();
+					evolved.babyid = evol.babyid;
+					evolved.usersn = acc.Usersn;
+					evolved.res = Refused;
+					BabyInfo grown = c != null ? Nursery(c).Babies.Find(x => x.id == evol.babyid) : null;
+					BabyEvolInfo stage = grown != null ? s_BabyEvols.Value.Find(r => r.star == Nursery(c).Babies.Sum(x => x.evol - 1)) : null;
+					if (stage != null && grown.evol < LastForm && CloseLevel >= stage.closelevel && Nursery(c).Babies.Exists(x => x.level >= stage.babylevel) && Props(Nursery(c), stage, false))
+					{
+						Props(Nursery(c), stage, true);
+						grown.evol++;
+						Mirror(grown, c);
+						evolved.res = BabyDone;
+						int other = c.Male == acc.Usersn ? c.Female : c.Male;
+						Social.Push(session.State, Framed(evolved), a => a.Usersn == other);
+					}
+					evolved.newevol = grown != null ? grown.evol : 0;
+					return evolved;
 			}
 			return null;
+		}
+
+		/// <summary>Whether the babies' bag holds the row's props; taken when asked.</summary>
+		private static bool Props(Nursery n, BabyEvolInfo row, bool take)
+		{
+			foreach (int[] item in new[] { new[] { row.itemcode1, row.itemcnt1 }, new[] { row.itemcode2, row.itemcnt2 }, new[] { row.itemcode3, row.itemcnt3 } })
+			{
+				int held;
+				if (item[0] == 0 || item[1] <= 0)
+				{
+					continue;
+				}
+				if (!n.Bag.TryGetValue(item[0], out held) || held < item[1])
+				{
+					return false;
+				}
+				if (take && (n.Bag[item[0]] = held - item[1]) == 0)
+				{
+					n.Bag.Remove(item[0]);
+				}
+			}
+			return true;
+		}
+
+		private static CS_PacketBabyEvolRes Framed(CS_PacketBabyEvolRes res)
+		{
+			res.id1 = PacketID.SOCIAL_PROTOCOL;
+			res.id2 = PacketID2.SOCIAL_COUPLE_BABY_EVOLUP;
+			return res;
 		}
 
 		private static int Now()

@@ -220,6 +220,18 @@ public class PetTests
 		UIManager.CloseWindow("CommonRewardWindow", true);
 		UIManager.CloseWindow("BabyTaskWindow", true);
 
+		// Level 2 is the first form's growth (babyevol): the growth window's evolve grows it to the second form.
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnGrowth");
+		_h.Until(() => _h.Windows.Contains("BabyGrowthWindow"));
+		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/Top/ToggleGrowth");
+		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/btn_Evolution");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].evol == 2 && _h.Windows.Contains("BabyEvolutionWindow"));
+		// The next form asks a couple level of 5: refused.
+		peer.Send(new CS_PacketBabyEvolReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, babyid = baby.id });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyEvolRes>(PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, _h).res);
+		UIManager.CloseWindow("BabyEvolutionWindow", true);
+		UIManager.CloseWindow("BabyGrowthWindow", true);
+
 		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
 		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
