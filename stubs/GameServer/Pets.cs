@@ -158,6 +158,7 @@ namespace GameServer
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_COMPLETE:
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_GET:
 				case PacketID2.SOCIAL_COUPLE_BABY_EVOLUP:
+				case PacketID2.SOCIAL_COUPLE_BABY_OUT:
 					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
@@ -462,11 +463,34 @@ namespace GameServer
 						grown.evol++;
 						Mirror(grown, c);
 						evolved.res = BabyDone;
+						evolved.newevol = grown.evol;
 						int other = c.Male == acc.Usersn ? c.Female : c.Male;
 						Social.Push(session.State, Framed(evolved), a => a.Usersn == other);
 					}
 					evolved.newevol = grown != null ? grown.evol : 0;
 					return evolved;
+				case PacketID2.SOCIAL_COUPLE_BABY_OUT:
+					// A baby no partner has out goes out with the role (any other it had out comes home), or comes home with
+					// the one who has it out; both partners hear it.
+					CS_PacketBabyOutReq outing = Serializer.Deserialize<CS_PacketBabyOutReq>(new MemoryStream(body));
+					CS_PacketBabyOutRes went = new CS_PacketBabyOutRes();
+					went.babyid = outing.babyid;
+					went.@out = outing.@out;
+					went.usersn = acc.Usersn;
+					went.res = Refused;
+					BabyInfo walker = c != null ? Nursery(c).Babies.Find(x => x.id == outing.babyid) : null;
+					if (walker != null && (walker.usersn == 0 || walker.usersn == acc.Usersn))
+					{
+						Nursery(c).Babies.ForEach(x => x.usersn = x.usersn == acc.Usersn ? 0 : x.usersn);
+						walker.usersn = outing.@out ? acc.Usersn : 0;
+						Nursery(c).Babies.ForEach(x => Mirror(x, c));
+						went.res = BabyDone;
+						int home = c.Male == acc.Usersn ? c.Female : c.Male;
+						went.id1 = PacketID.SOCIAL_PROTOCOL;
+						went.id2 = PacketID2.SOCIAL_COUPLE_BABY_OUT;
+						Social.Push(session.State, went, a => a.Usersn == home);
+					}
+					return went;
 			}
 			return null;
 		}

@@ -226,11 +226,18 @@ public class PetTests
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/Top/ToggleGrowth");
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/btn_Evolution");
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].evol == 2 && _h.Windows.Contains("BabyEvolutionWindow"));
-		// The next form asks a couple level of 5: refused.
+		// The partner hears it; the next form asks a couple level of 5: refused.
+		Assert.Equal(2, peer.Next<CS_PacketBabyEvolRes>(PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, _h).newevol);
 		peer.Send(new CS_PacketBabyEvolReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, babyid = baby.id });
 		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyEvolRes>(PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, _h).res);
 		UIManager.CloseWindow("BabyEvolutionWindow", true);
 		UIManager.CloseWindow("BabyGrowthWindow", true);
+
+		// Out with the baby: the house's out asks first (BabyOutConfirmWindow), then the baby goes with the role.
+		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyActivity/button");
+		_h.Until(() => _h.Windows.Contains("BabyOutConfirmWindow"));
+		_h.Click("NormalUI/BabyOutConfirmWindow/Mask/Background/OK");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].usersn == me);
 
 		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
