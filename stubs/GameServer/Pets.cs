@@ -10,7 +10,11 @@
 // Babies: kept per couple (Couple's id). A married couple's role enters its house (SOCIAL_COUPLE_BABY_INROOM); the
 // couple adopts up to two babies (SOCIAL_COUPLE_BABY_ADOPT, a random gender when none is asked); food from a partner's
 // bag (any item, its value) feeds a baby up to the babylevellist feed of its level and is its growth experience, which
-// levels it at that row's exp (SOCIAL_COUPLE_BABY_FEED, told to both partners).
+// levels it at that row's exp (SOCIAL_COUPLE_BABY_FEED, told to both partners). The couple's task board holds the
+// babytask rows (drawn anew each four hours or for a refresh's diamonds): a free baby takes one for the first cost its
+// row shows, is back after its time (or at once for diamonds by the hour), and its reward is the row's experience and
+// items times the star's config; evolution (SOCIAL_COUPLE_BABY_EVOLUP) follows babyevol's row of the forms grown; a
+// baby goes out with one partner at a time (SOCIAL_COUPLE_BABY_OUT).
 using System;
 using System.Collections.Generic;
 using System.IO;
