@@ -165,7 +165,7 @@ public class PetTests
 	}
 
 	[Fact]
-	public void AMarriedCoupleAdoptsABabyInItsHouseWhichGrowsWithFeeding()
+	public void AMarriedCoupleAdoptsABabyInItsHouseWhichGrowsWithFeedingAndFinishesATask()
 	{
 		// A couple with a peer (its letter accepted from the rose), married on the server (no wedding is held here).
 		int me = _account.Usersn;
@@ -192,7 +192,7 @@ public class PetTests
 		// The partner feeds it four cakes (30 each): full at its level's 100, and their 120 growth make it level 2.
 		Shop.Of(_h.Server, peer.Usersn).Bag[100102] = new PacketItemInfo { itemcode = 100102, itemcnt = 4, in_intime = true };
 		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 4 });
-		Assert.Equal(ret_error_code.ERROR_SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
+		Assert.Equal(ret_error_code.SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].feed == 100);
 		BabyManager.GetBabyInfo();
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].level == 2);
@@ -201,8 +201,45 @@ public class PetTests
 		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 1 });
 		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 
-		// Back to the community: the house window's return leaves the house.
+		// A task from the house's task board: the first (feed 10, half an hour) is started, finished at once (no charge
+		// under an hour) and its reward taken: its 20 experience (star 1) go to the baby, and it leaves the board.
 		UIManager.CloseWindow("BabyAdoptWindow", true);
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnTask");
+		_h.Until(() => _h.Windows.Contains("BabyTaskWindow") && BabyManager.Instance.m_TaskList.Count == 2);
+		const string row = "NormalUI/BabyTaskWindow/Mask/BoardRight/bg/task_list/Grid/TaskInfo(Clone)/";
+		_h.Click(row + "btn_Start");
+		_h.Until(() => BabyManager.Instance.m_TaskList[0].babyid == baby.id && BabyManager.Instance.MyBabyInfo[0].feed == 90);
+		// The baby is on a task: the partner can't send it on another.
+		peer.Send(new CS_PacketBabyTaskTakeReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_TASK_TAKE, taskid = 2, babyid = baby.id });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyTaskTakeRes>(PacketID2.SOCIAL_COUPLE_BABY_TASK_TAKE, _h).res);
+		_h.Click(row + "btn_Finish");
+		_h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+		_h.Until(() => PlayerInput.Lookup(row + "btn_Reward") != null);
+		_h.Click(row + "btn_Reward");
+		_h.Until(() => BabyManager.Instance.m_TaskList.Count == 1 && BabyManager.Instance.MyBabyInfo[0].exp == 40 && _h.Windows.Contains("CommonRewardWindow"));
+		UIManager.CloseWindow("CommonRewardWindow", true);
+		UIManager.CloseWindow("BabyTaskWindow", true);
+
+		// Level 2 is the first form's growth (babyevol): the growth window's evolve grows it to the second form.
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnGrowth");
+		_h.Until(() => _h.Windows.Contains("BabyGrowthWindow"));
+		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/Top/ToggleGrowth");
+		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/btn_Evolution");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].evol == 2 && _h.Windows.Contains("BabyEvolutionWindow"));
+		// The partner hears it; the next form asks a couple level of 5: refused.
+		Assert.Equal(2, peer.Next<CS_PacketBabyEvolRes>(PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, _h).newevol);
+		peer.Send(new CS_PacketBabyEvolReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, babyid = baby.id });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyEvolRes>(PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, _h).res);
+		UIManager.CloseWindow("BabyEvolutionWindow", true);
+		UIManager.CloseWindow("BabyGrowthWindow", true);
+
+		// Out with the baby: the house's out asks first (BabyOutConfirmWindow), then the baby goes with the role.
+		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyActivity/button");
+		_h.Until(() => _h.Windows.Contains("BabyOutConfirmWindow"));
+		_h.Click("NormalUI/BabyOutConfirmWindow/Mask/Background/OK");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].usersn == me);
+
+		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
 		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
 		UIManager.CloseWindow("CoupleHouseWindow", true);
