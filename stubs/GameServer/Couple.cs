@@ -370,6 +370,38 @@ namespace GameServer
 					}
 					return res;
 				}
+				case PacketID2.SOCIAL_WEDDING_ROOMLIST:
+				{
+					// The wedding rooms open now, each by the couple seated in its first two slots (the creator is the first).
+					CS_PacketWeddingRoomlistRes res = new CS_PacketWeddingRoomlistRes();
+					lock (Rooms.All)
+					{
+						foreach (RoomState room in Rooms.All.Values.Where(r => r.Info.roomkind == ROOMKIND.ROOMKIND_WEDDING))
+						{
+							PacketSlotUserInfo creator = room.Slots.Take(2).FirstOrDefault(u => u.slotstate == SLOT_STATE.STATE_EXIST && Find(state, u.baseinfo.usersn) != null);
+							if (creator == null)
+							{
+								continue;
+							}
+							CoupleState c = Find(state, creator.baseinfo.usersn);
+							PacketWeddingRoomInfo info = new PacketWeddingRoomInfo();
+							info.channelno = Rooms.Channel;
+							info.roomno = room.Info.roomno;
+							info.passwd = !string.IsNullOrEmpty(room.Info.passwdstr);
+							info.coupleid = c.Id;
+							info.creatersn = creator.baseinfo.usersn;
+							info.creaternick = Nick(state, info.creatersn);
+							info.couplesn = Partner(c, info.creatersn);
+							info.couplenick = Nick(state, info.couplesn);
+							info.createrlevel = info.couplelevel = 1;
+							info.maxaudience = room.Info.maxaudience;
+							info.nowaudience = room.Slots.Skip(2).Count(u => u.slotstate == SLOT_STATE.STATE_EXIST);
+							info.startsec = c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE ? (int)new System.DateTimeOffset(c.Since).ToUnixTimeSeconds() : 0;
+							res.roominfo.Add(info);
+						}
+					}
+					return res;
+				}
 				case PacketID2.SOCIAL_COUPLE_BLESS_DEL:
 				{
 					CS_PacketBlessDelReq req = Serializer.Deserialize<CS_PacketBlessDelReq>(new MemoryStream(body));

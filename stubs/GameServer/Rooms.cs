@@ -30,7 +30,7 @@ namespace GameServer
 		private static readonly HashSet<Session> s_Lobby = new HashSet<Session>();
 		private static readonly HashSet<Session> s_InChannel = new HashSet<Session>();
 		private static int s_NextRoomno = 1;
-		private const int Channel = 1;
+		public const int Channel = 1;
 
 		/// <summary>A client's connection, for the notices to it (Program.Serve); null stream when it is gone.</summary>
 		public static void Live(Session session, NetworkStream stream)

@@ -396,4 +396,51 @@ public class CoupleTests
         Assert.Equal(COUPLE_STATUS.COUPLE_STATUS_LOVER, c.Status);
         Assert.Equal(0, c.Applicant);
     }
+
+    [Fact]
+    public void AGuestEntersAWeddingRoomFromTheListAndSendsABlessing()
+    {
+        // A wedding couple of two other players, the groom's wedding room made and the bride in it.
+        RoomTests.Player groom = new RoomTests.Player(_h.Port, "wedgroom");
+        RoomTests.Player bride = new RoomTests.Player(_h.Port, "wedbride");
+        int gsn = _h.Server.Accounts["wedgroom"].Usersn, bsn = _h.Server.Accounts["wedbride"].Usersn;
+        GameServer.CoupleBook book = GameServer.Couple.Of(_h.Server);
+        GameServer.CoupleState c = new GameServer.CoupleState { Id = book.NextId++, Male = gsn, Female = bsn, Status = COUPLE_STATUS.COUPLE_STATUS_WEDDING };
+        book.ByRole[gsn] = book.ByRole[bsn] = c;
+        groom.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomname = "Wed", roomkind = ROOMKIND.ROOMKIND_WEDDING, passwd = "" });
+        int roomno = groom.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).roominfo.roomno;
+        bride.Enter(roomno, "");
+
+        // The player opens the lovers' tree, its wedding rooms tab lists the room; its enter goes to the groom's room.
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        const string rank = "NormalUI/LoversTreeWindow/Mask/Rank/br/";
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.weddingRoomInfoList.Any(r => r.roomno == roomno));
+        PacketWeddingRoomInfo listed = Singleton<LoversTreeMgr>.Instance.weddingRoomInfoList.First(r => r.roomno == roomno);
+        Assert.Equal(gsn, listed.creatersn);
+        Assert.Equal(bsn, listed.couplesn);
+        _h.Click(rank + "top/Togglexingfu");
+        _h.Until(() => PlayerInput.Lookup(rank + "boardxingfu/Scroll View/Container/element(Clone)/ButtonEnter") != null);
+        Assert.Equal("wedbride", Label(rank + "boardxingfu/Scroll View/Container/element(Clone)/LabelNameshou"));
+        _h.Click(rank + "boardxingfu/Scroll View/Container/element(Clone)/ButtonEnter");
+        _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow"));
+        Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
+
+        // In the room the guest blesses the couple: the blessing is the couple's.
+        Singleton<LoversTreeMgr>.Instance.SendCoupleBless(listed.coupleid);
+        _h.Until(() => _h.Windows.Contains("SendCoupleBlessWindow"));
+        _h.Type("NormalUI/SendCoupleBlessWindow/mask/Input", "Joy to you both");
+        _h.Click("NormalUI/SendCoupleBlessWindow/mask/ButtonOK");
+        _h.Until(() => c.Blesses.Any(b => b.usersn == _me && b.content == "Joy to you both"));
+
+        _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
+        _h.Until(() => Room.CurrentRoom == null);
+        _h.Wait(1);
+        foreach (string w in new[] { "LoversTreeWindow", "WeddingWaitingWindow", "SmallChatBoardRoom", "EmptyWindowForReOpen" })
+            UIManager.CloseWindow(w, true);
+        TopBottomUI.Instance.OpenMainPanel();
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        book.ByRole.Remove(gsn);
+        book.ByRole.Remove(bsn);
+    }
 }
