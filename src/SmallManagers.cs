@@ -177,6 +177,18 @@ public class HongBaoMgr : Singleton<HongBaoMgr>
     }
 
     /// <summary>
+    /// Grabs a red packet of the room; the answer (SOCIAL_COUPLE_HONGBAO) is the room's.
+    /// </summary>
+    public void HongBaoGetReq(int id)
+    {
+        CS_PacketHongbaoGetReq req = new CS_PacketHongbaoGetReq();
+        req.id1 = PacketID.SOCIAL_PROTOCOL;
+        req.id2 = PacketID2.SOCIAL_COUPLE_HONGBAO;
+        req.id = id;
+        Singleton<Client>.Instance._tcpClient.Channel.Send(req);
+    }
+
+    /// <summary>
     /// Red packets sent since the player last looked at the list.
     /// </summary>
     public int GetNewHongBaoNum()

@@ -216,6 +216,11 @@ public class WeddingWaitingWindow : UIWindow
         {
             setTopUI();
         }
+        else if (pars.Length > 0 && (int)pars[0] == (int)LoversTreeMgr.UITag.RedPacket)
+        {
+            _recvRedPacket.gameObject.SetActive(Singleton<LoversTreeMgr>.Instance.redPacketGains.Count > 0);
+            _recvRedPacketNum.text = Singleton<LoversTreeMgr>.Instance.redPacketGains.Count.ToString();
+        }
     }
 
     void HongBaoRefresh(params object[] pars)

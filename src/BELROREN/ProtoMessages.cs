@@ -7107,6 +7107,34 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"HongbaoInfo")]
 	public partial class HongbaoInfo : IExtensible
 	{
+		private int _id;
+		[ProtoMember(1, IsRequired=false, Name=@"id", DataFormat=DataFormat.TwosComplement)]
+		public int id
+		{
+			get { return _id; }
+			set { _id = value; }
+		}
+		private int _sourcesn;
+		[ProtoMember(2, IsRequired=false, Name=@"sourcesn", DataFormat=DataFormat.TwosComplement)]
+		public int sourcesn
+		{
+			get { return _sourcesn; }
+			set { _sourcesn = value; }
+		}
+		private int _mcash;
+		[ProtoMember(3, IsRequired=false, Name=@"mcash", DataFormat=DataFormat.TwosComplement)]
+		public int mcash
+		{
+			get { return _mcash; }
+			set { _mcash = value; }
+		}
+		private int _cnt;
+		[ProtoMember(4, IsRequired=false, Name=@"cnt", DataFormat=DataFormat.TwosComplement)]
+		public int cnt
+		{
+			get { return _cnt; }
+			set { _cnt = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{

@@ -6,7 +6,9 @@
 // declaration and ring are changed by either partner, told to both. A wedding couple's room (a wedding room, on the
 // scene table's wedding stage) is started by either partner once both sit in its first two slots: the couple is
 // married and everyone in the room sees the wedding begin. A blessing sent to a couple is kept in its list, which
-// either partner reads and deletes from.
+// either partner reads and deletes from. The wedding rooms are listed by their couple. A red packet sent in a wedding
+// room takes its diamonds from the sender and is offered to everyone in the room; each grab takes an even split of
+// what is left (the last grab the rest), once per role, told to the room.
 // Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +41,17 @@ namespace GameServer
 		// Each role's letters received, by sender: the letter's content and type.
 		public Dictionary<int, List<CS_PacketCoupleConfessionRes>> Letters = new Dictionary<int, List<CS_PacketCoupleConfessionRes>>();
 		public int NextId = 1;
+		public List<RedPacket> RedPackets = new List<RedPacket>();
+	}
+
+	public class RedPacket
+	{
+		public int Id;
+		public int Roomno;
+		public int Source;
+		public int Cash;
+		public int Left;
+		public HashSet<int> Grabbed = new HashSet<int>();
 	}
 
 	public static class Couple
@@ -402,6 +415,62 @@ namespace GameServer
 					}
 					return res;
 				}
+				case PacketID2.SOCIAL_COUPLE_HONGBAO_SEND:
+				{
+					CS_PacketHongbaoSendReq req = Serializer.Deserialize<CS_PacketHongbaoSendReq>(new MemoryStream(body));
+					CS_PacketHongbaoSendRes res = new CS_PacketHongbaoSendRes();
+					res.mcash = req.mcash;
+					res.cnt = req.cnt;
+					res.sourcesn = acc.Usersn;
+					res.res = Refused;
+					RoomState room = WeddingRoomOf(session);
+					Wallet w = Shop.Of(state, acc.Usersn);
+					if (room == null || req.cnt <= 0 || req.mcash < req.cnt || w.Diamond < req.mcash)
+					{
+						return res;
+					}
+					w.Diamond -= req.mcash;
+					RedPacket packet = new RedPacket { Id = data.RedPackets.Count + 1, Roomno = room.Info.roomno, Source = acc.Usersn, Cash = req.mcash, Left = req.cnt };
+					data.RedPackets.Add(packet);
+					res.hongbaoid = packet.Id;
+					res.res = ret_error_code.RET_SUCCEED;
+					Shop.BagChanged(session);
+					RedPacketsChanged(data, room);
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_HONGBAO_INFO:
+				{
+					RoomState room = WeddingRoomOf(session);
+					return room == null ? new CS_PacketHongbaoInfoRes() : RedPackets(data, room);
+				}
+				case PacketID2.SOCIAL_COUPLE_HONGBAO:
+				{
+					// A grab: the role's split of what the packet has left, told to everyone in the room.
+					CS_PacketHongbaoGetReq req = Serializer.Deserialize<CS_PacketHongbaoGetReq>(new MemoryStream(body));
+					CS_PacketCoupleHongBaoRes res = new CS_PacketCoupleHongBaoRes();
+					res.res = Refused;
+					RoomState room = WeddingRoomOf(session);
+					RedPacket packet = data.RedPackets.FirstOrDefault(p => p.Id == req.id);
+					if (room == null || packet == null || packet.Roomno != room.Info.roomno || packet.Left == 0 || !packet.Grabbed.Add(acc.Usersn))
+					{
+						return res;
+					}
+					int share = packet.Left == 1 ? packet.Cash : packet.Cash / packet.Left;
+					packet.Cash -= share;
+					packet.Left--;
+					Shop.Of(state, acc.Usersn).Diamond += share;
+					res.res = Done;
+					res.sourcesn = packet.Source;
+					res.usersn.Add(acc.Usersn);
+					res.mcash.Add(share);
+					Shop.BagChanged(session);
+					foreach (Session other in room.Sessions.Where(x => x != null && x != session))
+					{
+						Rooms.Push(other, PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_HONGBAO, Serializer.DeepClone(res));
+					}
+					RedPacketsChanged(data, room);
+					return res;
+				}
 				case PacketID2.SOCIAL_COUPLE_BLESS_DEL:
 				{
 					CS_PacketBlessDelReq req = Serializer.Deserialize<CS_PacketBlessDelReq>(new MemoryStream(body));
@@ -425,6 +494,33 @@ namespace GameServer
 		{
 			SceneInfo row = Tables.Rows<SceneInfo>("scene").FirstOrDefault(r => r.jurisdiction == 100);
 			return row == null ? 0 : row.id;
+		}
+
+		private static RoomState WeddingRoomOf(Session session)
+		{
+			lock (Rooms.All)
+			{
+				return Rooms.All.Values.FirstOrDefault(r => r.Info.roomkind == ROOMKIND.ROOMKIND_WEDDING && System.Array.IndexOf(r.Sessions, session) >= 0);
+			}
+		}
+
+		/// <summary>The room's red packets that have something left.</summary>
+		private static CS_PacketHongbaoInfoRes RedPackets(CoupleBook data, RoomState room)
+		{
+			CS_PacketHongbaoInfoRes res = new CS_PacketHongbaoInfoRes();
+			foreach (RedPacket p in data.RedPackets.Where(p => p.Roomno == room.Info.roomno && p.Left > 0))
+			{
+				res.hongbao.Add(new HongbaoInfo { id = p.Id, sourcesn = p.Source, mcash = p.Cash, cnt = p.Left });
+			}
+			return res;
+		}
+
+		private static void RedPacketsChanged(CoupleBook data, RoomState room)
+		{
+			foreach (Session s in room.Sessions.Where(x => x != null))
+			{
+				Rooms.Push(s, PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_HONGBAO_INFO, RedPackets(data, room));
+			}
 		}
 
 		private static int Partner(CoupleState c, int usersn)

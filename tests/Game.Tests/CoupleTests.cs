@@ -400,16 +400,9 @@ public class CoupleTests
     [Fact]
     public void AGuestEntersAWeddingRoomFromTheListAndSendsABlessing()
     {
-        // A wedding couple of two other players, the groom's wedding room made and the bride in it.
-        RoomTests.Player groom = new RoomTests.Player(_h.Port, "wedgroom");
-        RoomTests.Player bride = new RoomTests.Player(_h.Port, "wedbride");
-        int gsn = _h.Server.Accounts["wedgroom"].Usersn, bsn = _h.Server.Accounts["wedbride"].Usersn;
-        GameServer.CoupleBook book = GameServer.Couple.Of(_h.Server);
-        GameServer.CoupleState c = new GameServer.CoupleState { Id = book.NextId++, Male = gsn, Female = bsn, Status = COUPLE_STATUS.COUPLE_STATUS_WEDDING };
-        book.ByRole[gsn] = book.ByRole[bsn] = c;
-        groom.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomname = "Wed", roomkind = ROOMKIND.ROOMKIND_WEDDING, passwd = "" });
-        int roomno = groom.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).roominfo.roomno;
-        bride.Enter(roomno, "");
+        RoomTests.Player groom, bride;
+        GameServer.CoupleState c = Wedding("wedgroom", "wedbride", out groom, out bride);
+        int gsn = c.Male, bsn = c.Female, roomno = RoomOf(c);
 
         // The player opens the lovers' tree, its wedding rooms tab lists the room; its enter goes to the groom's room.
         _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
@@ -433,6 +426,30 @@ public class CoupleTests
         _h.Click("NormalUI/SendCoupleBlessWindow/mask/ButtonOK");
         _h.Until(() => c.Blesses.Any(b => b.usersn == _me && b.content == "Joy to you both"));
 
+        LeaveWedding(c);
+    }
+
+    /// <summary>A wedding couple of two other players, the groom's wedding room made and the bride in it.</summary>
+    private GameServer.CoupleState Wedding(string groomName, string brideName, out RoomTests.Player groom, out RoomTests.Player bride)
+    {
+        groom = new RoomTests.Player(_h.Port, groomName);
+        bride = new RoomTests.Player(_h.Port, brideName);
+        GameServer.CoupleBook book = GameServer.Couple.Of(_h.Server);
+        GameServer.CoupleState c = new GameServer.CoupleState { Id = book.NextId++, Male = _h.Server.Accounts[groomName].Usersn, Female = _h.Server.Accounts[brideName].Usersn, Status = COUPLE_STATUS.COUPLE_STATUS_WEDDING };
+        book.ByRole[c.Male] = book.ByRole[c.Female] = c;
+        groom.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomname = "Wed", roomkind = ROOMKIND.ROOMKIND_WEDDING, passwd = "" });
+        bride.Enter(groom.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).roominfo.roomno, "");
+        return c;
+    }
+
+    private int RoomOf(GameServer.CoupleState c)
+    {
+        return GameServer.Rooms.All.Values.First(r => r.Info.roomkind == ROOMKIND.ROOMKIND_WEDDING && r.Slots[0].baseinfo != null && r.Slots[0].baseinfo.usersn == c.Male).Info.roomno;
+    }
+
+    /// <summary>The player leaves the wedding room for the hall; the couple is gone.</summary>
+    private void LeaveWedding(GameServer.CoupleState c)
+    {
         _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
         _h.Until(() => Room.CurrentRoom == null);
         _h.Wait(1);
@@ -440,7 +457,74 @@ public class CoupleTests
             UIManager.CloseWindow(w, true);
         TopBottomUI.Instance.OpenMainPanel();
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
-        book.ByRole.Remove(gsn);
-        book.ByRole.Remove(bsn);
+        GameServer.Couple.Of(_h.Server).ByRole.Remove(c.Male);
+        GameServer.Couple.Of(_h.Server).ByRole.Remove(c.Female);
+    }
+
+    [Fact]
+    public void ARedPacketSentInTheWeddingRoomIsGrabbedByTheGuestWhoGetsItsShare()
+    {
+        RoomTests.Player groom, bride;
+        GameServer.CoupleState c = Wedding("hbgroom", "hbbride", out groom, out bride);
+        Singleton<GameNetHandler>.Instance.GoToPlayerRoom(c.Male);
+        _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow"));
+        const string w = "NormalUI/WeddingWaitingWindow/Container/";
+
+        // The groom's red packet of 20 diamonds for two: his diamonds go to it; the player is offered it.
+        int before = GameServer.Shop.Of(_h.Server, c.Male).Diamond;
+        groom.Send(new CS_PacketHongbaoSendReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_HONGBAO_SEND, mcash = 20, cnt = 2 });
+        Assert.Equal(ret_error_code.RET_SUCCEED, groom.Expect<CS_PacketHongbaoSendRes>(PacketID2.SOCIAL_COUPLE_HONGBAO_SEND).res);
+        Assert.Equal(before - 20, GameServer.Shop.Of(_h.Server, c.Male).Diamond);
+        _h.Until(() => PlayerInput.Lookup(w + "BottomRight/Grid/HB/num") != null && Label(w + "BottomRight/Grid/HB/num") == "1");
+
+        // The player opens the list and grabs it: half of it is the player's, told by the room's answer.
+        int mine = GameServer.Shop.Of(_h.Server, _me).Diamond, gains = Singleton<LoversTreeMgr>.Instance.redPacketGains.Count;
+        _h.Click(w + "BottomRight/Grid/HB");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HongBaoListWindow/mask/Grid/0") != null);
+        Assert.Equal("hbgroom", Label("NormalUI/HongBaoListWindow/mask/Grid/0/name"));
+        Assert.Equal("20", Label("NormalUI/HongBaoListWindow/mask/Grid/0/num"));
+        _h.Click("NormalUI/HongBaoListWindow/mask/Grid/0");
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.redPacketGains.Count == gains + 1);
+        Assert.Equal(10, Singleton<LoversTreeMgr>.Instance.redPacketGains.Last().num);
+        Assert.Equal(mine + 10, GameServer.Shop.Of(_h.Server, _me).Diamond);
+        _h.Until(() => Label("NormalUI/HongBaoListWindow/mask/Grid/0/num") == "10");
+        _h.Click(w + "Left/ButtonRed");
+        _h.Until(() => _h.Windows.Contains("RecvRedPacketsTip"));
+        Assert.EndsWith("hbgroom +10", Label("NormalUI/RecvRedPacketsTip/mask/Label"));
+        UIManager.CloseWindow("RecvRedPacketsTip", true);
+        UIManager.CloseWindow("HongBaoListWindow", true);
+        LeaveWedding(c);
+    }
+
+    [Fact]
+    public void ARedPacketIsGrabbedOnceByEachTheLastTakesTheRestAndAnEmptyOneOrOneBeyondTheMoneyIsRefused()
+    {
+        RoomTests.Player groom, bride;
+        GameServer.CoupleState c = Wedding("hbgroom2", "hbbride2", out groom, out bride);
+        RoomTests.Player guest = new RoomTests.Player(_h.Port, "hbguest2");
+        guest.Enter(RoomOf(c), "");
+        GameServer.Shop.Of(_h.Server, c.Male).Diamond = 30;
+        groom.Send(new CS_PacketHongbaoSendReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_HONGBAO_SEND, mcash = 31, cnt = 2 });
+        Assert.Equal(ret_error_code.NONE, groom.Expect<CS_PacketHongbaoSendRes>(PacketID2.SOCIAL_COUPLE_HONGBAO_SEND).res);
+        groom.Send(new CS_PacketHongbaoSendReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_HONGBAO_SEND, mcash = 21, cnt = 2 });
+        int id = groom.Expect<CS_PacketHongbaoSendRes>(PacketID2.SOCIAL_COUPLE_HONGBAO_SEND).hongbaoid;
+        CS_PacketHongbaoGetReq grab = new CS_PacketHongbaoGetReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_HONGBAO, id = id };
+        guest.Send(grab);
+        Assert.Equal(10, guest.Expect<CS_PacketCoupleHongBaoRes>(PacketID2.SOCIAL_COUPLE_HONGBAO).mcash.Single());
+        guest.Send(grab);
+        Assert.Equal(ret_error_code.NONE, guest.Expect<CS_PacketCoupleHongBaoRes>(PacketID2.SOCIAL_COUPLE_HONGBAO).res);
+        // The room hears of each grab; the last takes the rest.
+        Assert.Equal(_h.Server.Accounts["hbguest2"].Usersn, bride.Expect<CS_PacketCoupleHongBaoRes>(PacketID2.SOCIAL_COUPLE_HONGBAO).usersn.Single());
+        bride.Send(grab);
+        Assert.Equal(11, bride.Expect<CS_PacketCoupleHongBaoRes>(PacketID2.SOCIAL_COUPLE_HONGBAO).mcash.Single());
+        groom.Expect<CS_PacketCoupleHongBaoRes>(PacketID2.SOCIAL_COUPLE_HONGBAO);
+        groom.Expect<CS_PacketCoupleHongBaoRes>(PacketID2.SOCIAL_COUPLE_HONGBAO);
+        groom.Send(grab);
+        Assert.Equal(ret_error_code.NONE, groom.Expect<CS_PacketCoupleHongBaoRes>(PacketID2.SOCIAL_COUPLE_HONGBAO).res);
+        Assert.Equal(9, GameServer.Shop.Of(_h.Server, c.Male).Diamond);
+        foreach (RoomTests.Player p in new[] { groom, bride, guest })
+            p.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        GameServer.Couple.Of(_h.Server).ByRole.Remove(c.Male);
+        GameServer.Couple.Of(_h.Server).ByRole.Remove(c.Female);
     }
 }
