@@ -83,6 +83,7 @@ public static class Player
 			controller.sceneCamera.transform.SetParent(scene.transform);
 			SingPrefabs.Stage(controller);
 			DancePrefabs.Stage(controller);
+			CarnivalPrefabs.Stage(controller);
 			scene.SetActive(true);
 		};
 		PlayerLoop.RegisterScene("*", stage);

@@ -196,7 +196,7 @@ public class TaskTests
         CS_PacketQuestInfoRes info = p.Ask<CS_PacketQuestInfoRes>(new CS_PacketQuestInfoReq(), PacketID2.QUEST_INFO);
         Assert.Equal(new List<int> { 71001, 71003 }, info.done_id);
         Assert.Equal(70, info.activitypoint);
-        Assert.Equal(new List<int> { 71002, 71004, 71005, 71006, 71007 }, info.process_info.ConvertAll(q => q.id));
+        Assert.Equal(new List<int> { 71002, 71004, 71005, 71006, 71007, 71008 }, info.process_info.ConvertAll(q => q.id));
     }
 
     // The badge factory from the daily task's trace: the lucky-hand achievement shows the items drawn against its five

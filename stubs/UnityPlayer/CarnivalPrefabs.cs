@@ -1,0 +1,42 @@
+// Stand-in for the carnival's stage objects (art the project does not hold): the chairs, rocking horses, swings,
+// pool, claw machines, tumbler spots, firework slots, wish fountain and holiday tree that CarnivalWindow finds by
+// name below the stage's SceneController, blank.
+using UnityEngine;
+
+public static class CarnivalPrefabs
+{
+	public static void Stage(SceneController stage)
+	{
+		Transform scene = stage.transform;
+		Many(scene, "yizi/yizi{0}", 1, 4);
+		Many(scene, "tangyi/tangyi{0}", 1, 10);
+		Many(scene, "muma1/xuanzhuan/muma{0}", 1, 16);
+		Many(scene, "qiuqian/qiuqian{0}/Bip01/Bone01/objqiuqian1", 1, 2);
+		Many(scene, "yongchi/pengzhuang{0}", 1, 4);
+		Many(scene, "wawaji/wawaji{0}/Line008", 1, 3);
+		Many(scene, "budaoweng/pos{0}", 1, 20);
+		// The firework slots: as many as the NORMAL_FIRECNT and SENIOR_FIRECNT configs together may name.
+		Many(scene, "yanhua/yanhuo{0}", 0, 8);
+		foreach (string name in new[] { "qie", "penquan", "holiday reward", "daqu/yongchi1" }) Path(scene, name);
+	}
+
+	private static void Many(Transform scene, string path, int first, int count)
+	{
+		for (int i = first; i < first + count; i++) Path(scene, string.Format(path, i));
+	}
+
+	private static void Path(Transform scene, string path)
+	{
+		Transform parent = scene;
+		foreach (string name in path.Split('/'))
+		{
+			Transform child = parent.Find(name);
+			if (child == null)
+			{
+				child = new GameObject(name).transform;
+				child.SetParent(parent);
+			}
+			parent = child;
+		}
+	}
+}
