@@ -1,0 +1,67 @@
+using System;
+using BELROREN;
+using UnityEngine;
+using Xunit;
+
+// The carnival: its hall from a daily task's trace, a carnival room made there and another player in it, then the
+// claw machine and the wish pool of the room's stage.
+[Collection("Start")]
+public class CarnivalTests
+{
+    private const string Carnival = "NormalUI/CarnivalWindow/Container/";
+    private readonly StartHarness _h;
+
+    public CarnivalTests(StartHarness h)
+    {
+        _h = h;
+        _h.EnterHall("carnivalp");
+    }
+
+    // The hall's daily task leads to the carnival hall, whose room made there opens the carnival.
+    private void EnterOwnRoom()
+    {
+        const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
+        _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        _h.Click(Task + "Title/DailyTog");
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71008") != null);
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71008/background/btnGetTaskReward");
+        _h.Until(() => _h.Windows.Contains("CarnivalHallWindow"));
+        _h.Click("NormalUI/CarnivalHallWindow/Mask/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateCarnivalRoomWindow"));
+        _h.Type("NormalUI/CreateCarnivalRoomWindow/Roomname", "Fair");
+        _h.Click("NormalUI/CreateCarnivalRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("CarnivalWindow") && Room.CurrentRoom.GetMyRole() != null);
+    }
+
+    // Out of the room to the carnival hall, and from there back to the community.
+    private void BackToHall()
+    {
+        _h.Click(Carnival + "TopLeft/Return");
+        _h.Until(() => !_h.Windows.Contains("CarnivalWindow") && PlayerInput.Lookup("NormalUI/CarnivalHallWindow/Mask/ButtonClose") != null);
+        _h.Click("NormalUI/CarnivalHallWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void ACarnivalRoomMadeFromItsHallShowsTheOtherPlayerWhoEnters()
+    {
+        EnterOwnRoom();
+        Assert.Equal("Fair", Room.CurrentRoom.RoomInfo.roomname);
+        Assert.Equal(ROOMKIND.ROOMKIND_SNS, Room.CurrentRoom.RoomInfo.roomkind);
+
+        string name = "carnpeer" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        RoomTests.Player peer = new RoomTests.Player(_h.Port, name);
+        peer.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+        int usersn;
+        lock (_h.Server) usersn = _h.Server.Accounts[name].Usersn;
+        // The room's player list shows the one who came in, by the nick the room holds for them, and the count.
+        _h.Until(() => Room.CurrentRoom.GetRole(usersn) != null);
+        string nick = Room.CurrentRoom.Players.Find(p => p.slotstate == SLOT_STATE.STATE_EXIST && p.baseinfo.usersn == usersn).baseinfo.nick;
+        _h.Until(() => Array.Exists(PlayerInput.Lookup(Carnival + "TopRight/PlayersContainer/BG/Scroll View/Grid").GetComponentsInChildren<UILabel>(), l => l.name == "Name" && l.text == nick));
+        Assert.Equal("2", PlayerInput.Lookup(Carnival + "TopRight/PlayersContainer/BG/bottom/LabelTip").GetComponent<UILabel>().text);
+        BackToHall();
+    }
+}
