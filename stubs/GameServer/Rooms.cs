@@ -169,7 +169,7 @@ namespace GameServer
 			return Serializer.Deserialize<T>(new MemoryStream(body));
 		}
 
-		private static RoomState RoomOf(Session session, out int slot)
+		internal static RoomState RoomOf(Session session, out int slot)
 		{
 			foreach (RoomState r in All.Values)
 			{
@@ -463,7 +463,7 @@ namespace GameServer
 		}
 
 		// A notice to every client in the room but the one whose request it answers.
-		private static void Tell(RoomState room, Session from, PacketID2 id2, object msg)
+		internal static void Tell(RoomState room, Session from, PacketID2 id2, object msg)
 		{
 			foreach (Session s in room.Sessions)
 			{

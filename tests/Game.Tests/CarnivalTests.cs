@@ -64,4 +64,26 @@ public class CarnivalTests
         Assert.Equal("2", PlayerInput.Lookup(Carnival + "TopRight/PlayersContainer/BG/bottom/LabelTip").GetComponent<UILabel>().text);
         BackToHall();
     }
+
+    // At a claw machine (the spot its role reaches there: no stand-in taps the stage) the claw window opens with the
+    // role's coins of the day; a grab spends one, and with none left the server refuses it.
+    [Fact]
+    public void AClawMachineGrabSpendsACoinOfTheDay()
+    {
+        const string Claw = "NormalUI/WaWaJiWindow/Mask/";
+        EnterOwnRoom();
+        Room.SendRoomEnterPos(SOCIAL_ROOM_POS.POS_CLAWTOY, 0, Vector3.zero, Vector3.forward);
+        _h.Until(() => _h.Windows.Contains("WaWaJiWindow") && PlayerInput.Lookup(Claw + "btnStart") != null);
+        GameServer.Claw mine;
+        lock (_h.Server) mine = GameServer.Carnival.Of(_h.Server, RoleManager.Instance.UID);
+        int coins = mine.Tokens;
+        _h.Wait(1);
+        _h.Click(Claw + "btnStart");
+        _h.Wait(2);
+        _h.Click(Claw + "btnGrap");
+        _h.Until(() => { lock (_h.Server) return mine.Tokens == coins - 1; });
+        _h.Click(Claw + "TopLeft/ButtonBack");
+        _h.Until(() => _h.Windows.Contains("CarnivalWindow") && !_h.Windows.Contains("WaWaJiWindow"));
+        BackToHall();
+    }
 }
