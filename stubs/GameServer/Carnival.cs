@@ -2,7 +2,8 @@
 // (chair, horse, swing, pool, claw machine: ROOM_ENTER_POS, told to the others in the room), and the claw machine: a
 // role's coins of the day and the dolls of the claw table (ITEM_CLAWTOY_INFO), a grab spending a coin
 // (ITEM_CLAWTOY_GRAB, refused without one) and whether the doll grabbed is caught, as the server decides
-// (ITEM_CLAWTOY_ISGET).
+// (ITEM_CLAWTOY_ISGET); the wish pool's wishes, all of them, the friends' and the role's own (ITEM_WISH_INFO: no request
+// of the client makes a wish, so the server's list holds only the wishes put in it).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,6 +27,13 @@ namespace GameServer
 		// Not SUCCEED (nor ERROR_SUCCESS for the spots): the spot is another's, or no coin is left.
 		private const ret_error_code Refused = ret_error_code.NONE;
 		private static readonly ConditionalWeakTable<State, Dictionary<int, Claw>> s_Claws = new ConditionalWeakTable<State, Dictionary<int, Claw>>();
+		private static readonly ConditionalWeakTable<State, List<WishInfo>> s_Wishes = new ConditionalWeakTable<State, List<WishInfo>>();
+
+		/// <summary>The wishes in the pool.</summary>
+		public static List<WishInfo> Wishes(State state)
+		{
+			return s_Wishes.GetOrCreateValue(state);
+		}
 
 		public static Claw Of(State state, int usersn)
 		{
@@ -47,6 +55,16 @@ namespace GameServer
 			{
 				case PacketID2.ROOM_ENTER_POS:
 					lock (Rooms.All) return EnterPos(session, Serializer.Deserialize<CS_PacketRoomEnterPosReq>(new MemoryStream(body)));
+				case PacketID2.ITEM_WISH_INFO:
+				{
+					List<WishInfo> all = Wishes(session.State);
+					List<int> friends = Social.Of(session.State, session.Account.Usersn).Friends;
+					CS_PacketItemWishInfoRes res = new CS_PacketItemWishInfoRes();
+					res.wishinfo.AddRange(all);
+					res.wishfriendinfo.AddRange(all.FindAll(w => friends.Contains(w.usersn)));
+					res.wishmyinfo.AddRange(all.FindAll(w => w.usersn == session.Account.Usersn));
+					return res;
+				}
 				case PacketID2.ITEM_CLAWTOY_INFO:
 				{
 					Claw claw = Of(session.State, session.Account.Usersn);

@@ -86,4 +86,47 @@ public class CarnivalTests
         _h.Until(() => _h.Windows.Contains("CarnivalWindow") && !_h.Windows.Contains("WaWaJiWindow"));
         BackToHall();
     }
+
+    // At the fountain the wish pool opens with the server's wishes: the first of them another player's.
+    [Fact]
+    public void TheWishPoolAtTheFountainShowsTheServersWishes()
+    {
+        const string Pool = "NormalUI/WishPoolWindow/Container/Mask/Wish/Box/";
+        int other = RoleManager.Instance.UID + 100000;
+        lock (_h.Server) GameServer.Carnival.Wishes(_h.Server).Add(new WishInfo { id = 1, usersn = other, nick = "wisher", title = "a rose", remainsec = 3600 });
+        EnterOwnRoom();
+        GameObject fountain = SceneManager.Instance.CurrentController.transform.FindChild("penquan").gameObject;
+        Room.CurrentRoom.GetMyRole().MoveAndTryToUseObj(fountain, SOCIAL_ROOM_POS.POS_NONE, 0, fountain.transform.position, 2.0f);
+        _h.Until(() => PlayerInput.Lookup(Pool + "WishPool/DragablePanel/Grid/" + other) != null);
+        _h.Click("NormalUI/WishPoolWindow/Container/TopLeft/btnClose");
+        _h.Until(() => _h.Windows.Contains("CarnivalWindow") && !_h.Windows.Contains("WishPoolWindow"));
+        BackToHall();
+    }
+
+    // A spot of the stage held by one player is refused to another; each move is told to the other in the room;
+    // the claw machine's coins of the day run out and a grab then is refused.
+    [Fact]
+    public void ATakenSpotAndAGrabWithoutCoinsAreRefused()
+    {
+        string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+        RoomTests.Player a = new RoomTests.Player(_h.Port, "carnspota" + tag), b = new RoomTests.Player(_h.Port, "carnspotb" + tag);
+        b.Enter(a.Create("").roomno, "");
+        a.Send(new CS_PacketRoomEnterPosReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ENTER_POS, pos = SOCIAL_ROOM_POS.POS_CLAWTOY, point = 0 });
+        Assert.Equal(ret_error_code.ERROR_SUCCESS, a.Expect<CS_PacketRoomEnterPosRes>(PacketID2.ROOM_ENTER_POS).res);
+        Assert.Equal(SOCIAL_ROOM_POS.POS_CLAWTOY, b.Expect<CS_PacketRoomEnterPosRes>(PacketID2.ROOM_ENTER_POS).pos);
+        b.Send(new CS_PacketRoomEnterPosReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ENTER_POS, pos = SOCIAL_ROOM_POS.POS_CLAWTOY, point = 0 });
+        Assert.Equal(ret_error_code.NONE, b.Expect<CS_PacketRoomEnterPosRes>(PacketID2.ROOM_ENTER_POS).res);
+        b.Send(new CS_PacketRoomEnterPosReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ENTER_POS, pos = SOCIAL_ROOM_POS.POS_CLAWTOY, point = 1 });
+        Assert.Equal(ret_error_code.ERROR_SUCCESS, b.Expect<CS_PacketRoomEnterPosRes>(PacketID2.ROOM_ENTER_POS).res);
+        CS_PacketRoomEnterPosRes told = a.Expect<CS_PacketRoomEnterPosRes>(PacketID2.ROOM_ENTER_POS);
+        Assert.Equal(1, told.point);
+
+        for (int i = 0; i <= GameServer.Claw.DailyCoins; i++)
+        {
+            a.Send(new CS_PacketClawToyGrabReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_CLAWTOY_GRAB });
+            Assert.Equal(i < GameServer.Claw.DailyCoins ? ret_error_code.SUCCEED : ret_error_code.NONE, a.Expect<CS_PacketClawToyGrabRes>(PacketID2.ITEM_CLAWTOY_GRAB).res);
+        }
+        a.Send(new CS_PacketClawToyInfoReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_CLAWTOY_INFO });
+        Assert.Equal(0, a.Expect<CS_PacketClawToyInfoRes>(PacketID2.ITEM_CLAWTOY_INFO).tokens);
+    }
 }
