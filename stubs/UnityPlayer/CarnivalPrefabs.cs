@@ -1,12 +1,13 @@
 // Stand-in for the carnival's stage objects (art the project does not hold): the chairs, rocking horses, swings,
 // pool, claw machines, tumbler spots, firework slots, wish fountain and holiday tree that CarnivalWindow finds by
-// name below the stage's SceneController, blank.
+// name below the stage's SceneController, blank; on the stage of a carnival room only (its stage row is a dance room's).
 using UnityEngine;
 
 public static class CarnivalPrefabs
 {
 	public static void Stage(SceneController stage)
 	{
+		if (Room.CurrentRoom == null || Room.CurrentRoom.RoomInfo.roomkind != BELROREN.ROOMKIND.ROOMKIND_SNS) return;
 		Transform scene = stage.transform;
 		Many(scene, "yizi/yizi{0}", 1, 4);
 		Many(scene, "tangyi/tangyi{0}", 1, 10);
