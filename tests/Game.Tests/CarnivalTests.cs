@@ -128,5 +128,10 @@ public class CarnivalTests
         }
         a.Send(new CS_PacketClawToyInfoReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_CLAWTOY_INFO });
         Assert.Equal(0, a.Expect<CS_PacketClawToyInfoRes>(PacketID2.ITEM_CLAWTOY_INFO).tokens);
+        foreach (RoomTests.Player p in new[] { b, a })
+        {
+            p.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+            p.Expect<CS_PacketRoomLeaveRes>(PacketID2.ROOM_LEAVE);
+        }
     }
 }
