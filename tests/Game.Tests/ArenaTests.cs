@@ -62,6 +62,8 @@ public class ArenaTests
         int roomno = a.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).roominfo.roomno;
         Assert.Equal(ret_error_code.SUCCEED, b.Enter(roomno, "").res);
         b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+        // The start waits for the master to hear the other's ready (two connections, two server threads).
+        a.Expect<CS_PacketRoomReadyRes>(PacketID2.ROOM_READY);
         a.Send(new CS_PacketGameStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_START });
         Assert.Equal(ret_error_code.SUCCEED, a.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
         foreach (RoomTests.Player p in new[] { a, b })
