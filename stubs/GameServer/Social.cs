@@ -5,7 +5,8 @@
 // sender's bag (Shop's wallet) and is refused without one; a big horn also goes to every client as the banner
 // (CHAT_DALABA_HENGFU) that SuperHorn / SuperHorn2 show. A present (ITEM_SEND_PRESENT) leaves the sender's bag (what
 // it lacks bought at its shop row), goes to the target's bag and present log (ITEM_PRESENT_LOG) and to the target's
-// client as the notice code.
+// client as the notice code. The friendship page (SOCIAL_FRIEND_QUEST_INFO / _GET): friend tasks (friendtask) done give the
+// friendship point; each friendgift it reaches is taken once into the bag.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +25,8 @@ namespace GameServer
 		public List<int> Black = new List<int>();
 		// The presents the role received, by item code to the count (its present log).
 		public Dictionary<int, int> Presents = new Dictionary<int, int>();
+		// The friendship gifts (friendgift ids) the role took.
+		public List<int> FriendGifts = new List<int>();
 	}
 
 	public static class Social
@@ -113,6 +116,45 @@ namespace GameServer
 			SocialData mine = Of(state, acc.Usersn);
 			switch (id2)
 			{
+				case PacketID2.SOCIAL_FRIEND_QUEST_INFO:
+				{
+					CS_PacketFriendQuestInfoRes res = new CS_PacketFriendQuestInfoRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = id2, mypoint = Point(state, acc.Usersn) };
+					foreach (FriendTask task in Tables.Rows<FriendTask>("friendtask"))
+					{
+						res.questid.Add(task.id);
+						res.process.Add(Progress(state, acc.Usersn, task.id));
+					}
+					res.gotrewardid.AddRange(mine.FriendGifts);
+					// The rank: the role and its friends by friendship point.
+					foreach (int sn in new[] { acc.Usersn }.Concat(mine.Friends))
+					{
+						Account a = Find(state, sn);
+						RoleState role = Roles.Of(state, sn);
+						res.friendinfo.Add(new FriendPointInfo { usersn = sn, nick = a.Nick, level = 1, point = Point(state, sn), gender = role == null ? GENDER.GENDER_NONE : role.Gender, icon = role == null ? 0 : role.Icon, head_url = "", head_md5 = "" });
+					}
+					res.friendinfo.Sort((x, y) => y.point.CompareTo(x.point));
+					return res;
+				}
+				case PacketID2.SOCIAL_FRIEND_QUEST_GET:
+				{
+					// A gift is taken once, and only when the role's friendship point reaches it.
+					CS_PacketFriendQuestGetReq req = Serializer.Deserialize<CS_PacketFriendQuestGetReq>(new MemoryStream(body));
+					CS_PacketFriendQuestGetRes res = new CS_PacketFriendQuestGetRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = id2, id = req.id, res = ret_error_code.NONE };
+					FriendGift gift = Tables.Rows<FriendGift>("friendgift").FirstOrDefault(g => g.id == req.id);
+					if (gift != null && !mine.FriendGifts.Contains(gift.id) && Point(state, acc.Usersn) >= gift.friendpoint)
+					{
+						mine.FriendGifts.Add(gift.id);
+						RoleState role = Roles.Of(state, acc.Usersn);
+						int rewardId = role != null && role.Gender == GENDER.GENDER_FEMALE ? gift.femalerewardid : gift.malerewardid;
+						RewardDetail reward = Tables.Rows<RewardDetail>("reward").FirstOrDefault(r => r.id == rewardId);
+						for (int i = 0; reward != null && i < reward.itemcode.Count && i < reward.itemcnt.Count; i++)
+						{
+							Tasks.Give(session, reward.itemcode[i], reward.itemcnt[i]);
+						}
+						res.res = ret_error_code.SUCCEED;
+					}
+					return res;
+				}
 				case PacketID2.ITEM_SEND_PRESENT:
 					return Present(session, Serializer.Deserialize<CS_PacketItemSendPresentReq>(new MemoryStream(body)));
 				case PacketID2.ITEM_PRESENT_LOG:
@@ -247,6 +289,19 @@ namespace GameServer
 				}
 			}
 			return null;
+		}
+
+		/// <summary>A friend task's progress: tasks 1 and 2 count the role's friends, task 3 the presents it received.</summary>
+		private static int Progress(State state, int usersn, int task)
+		{
+			SocialData data = Of(state, usersn);
+			return task == 3 ? data.Presents.Values.Sum() : data.Friends.Count;
+		}
+
+		/// <summary>The friendship point: the points of the friend tasks the role has finished.</summary>
+		public static int Point(State state, int usersn)
+		{
+			return Tables.Rows<FriendTask>("friendtask").Where(t => Progress(state, usersn, t.id) >= t.condition1).Sum(t => t.friendpoint);
 		}
 
 		/// <summary>A present leaves the sender's bag for the target's present log; the target hears it as the notice code.</summary>
