@@ -310,4 +310,38 @@ public class SocialTests
         Assert.Empty(peer.All<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY));
         UIManager.CloseWindow("ChatWindow");
     }
+
+    [Fact]
+    public void TheFriendshipWindowShowsTheServersQuestsAndAGiftReachedIsTakenOnce()
+    {
+        Peer peer = new Peer(_h.Port, "shippeer", _h);
+        int me = RoleManager.Instance.SelfData.ID;
+        GameServer.SocialData mine = GameServer.Social.Of(_h.Server, me);
+        Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketFriendAddReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_FRIEND_ADD, usersn = peer.Usersn });
+        _h.Until(() => mine.Friends.Contains(peer.Usersn));
+        const string win = "NormalUI/FriendShipWindow/mask/";
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnFriendShip") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnFriendShip");
+        // The daily tab shows the server's progress: a friend made finishes the first task.
+        _h.Until(() => PlayerInput.Lookup(win + "Boards/perDay/Panel/Grid/Item(Clone)/SprFinish") != null);
+
+        _h.Click(win + "left/Grid/gift");
+        _h.Until(() => PlayerInput.Lookup(win + "Boards/Gift/Panel/Grid/1/BtnGet") != null);
+        Assert.True(GameServer.Social.Point(_h.Server, me) < 30);
+        int gold = GameServer.Shop.Of(_h.Server, me).Gold;
+        _h.Click(win + "Boards/Gift/Panel/Grid/1/BtnGet");
+        // Taken again and a gift not reached: both refused; the friend list asked after them comes back once they are answered.
+        foreach (int id in new[] { 1, 2 })
+            Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketFriendQuestGetReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_FRIEND_QUEST_GET, id = id });
+        SocialSystemMgr.Ins.FriendList.Clear();
+        SocialSystemMgr.Ins.SendFriendListReq();
+        _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn));
+        Assert.Equal(new[] { 1 }, mine.FriendGifts);
+        Assert.Equal(gold + 500, GameServer.Shop.Of(_h.Server, me).Gold);
+        _h.Until(() => PlayerInput.Lookup(win + "Boards/Gift/Panel/Grid/1/SprFinish") != null);
+        Assert.Null(PlayerInput.Lookup(win + "Boards/Gift/Panel/Grid/1/BtnGet"));
+        _h.Click(win + "ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
 }
