@@ -95,7 +95,8 @@ public class Globals
 public class DownHeadIconHelper : MonoBehaviour
 {
     private static DownHeadIconHelper _instance;
-    private HashSet<string> _downloading = new HashSet<string>();
+    // The callers waiting on each picture being downloaded, by its md5.
+    private Dictionary<string, Action<bool, Texture>> _downloading = new Dictionary<string, Action<bool, Texture>>();
 
     public static DownHeadIconHelper getInstance()
     {
@@ -113,16 +114,20 @@ public class DownHeadIconHelper : MonoBehaviour
     /// </summary>
     public void DownFile(string url, string md5, UITexture texture, Action<bool, Texture> callback)
     {
-        if (_downloading.Contains(md5))
+        if (_downloading.ContainsKey(md5))
+        {
+            _downloading[md5] += callback;
             return;
-        _downloading.Add(md5);
-        StartCoroutine(Download(url, md5, callback));
+        }
+        _downloading.Add(md5, callback);
+        StartCoroutine(Download(url, md5));
     }
 
-    IEnumerator Download(string url, string md5, Action<bool, Texture> callback)
+    IEnumerator Download(string url, string md5)
     {
         WWW www = new WWW(url);
         yield return www;
+        Action<bool, Texture> callback = _downloading[md5];
         _downloading.Remove(md5);
         bool ok = string.IsNullOrEmpty(www.error) && www.bytes != null && www.bytes.Length > 0;
         Texture tex = null;

@@ -164,6 +164,44 @@ public class MediaTests
     }
 
     [Fact]
+    public void E_AHeadPictureUploadedFromTheRolesPageIsItsHead()
+    {
+        byte[] bytes = Jpeg(2);
+        string picture = MediaServerAndPicture("head.jpg", bytes);
+        RoleData self = RoleManager.Instance.SelfData;
+        BELROREN.UIManager.OpenWindow("PersonalWindow", self);
+        _game.Until(() => PlayerInput.Lookup(Card + "Base/mine/ButtonIcon") != null);
+        _game.Click(Card + "Base/mine/ButtonIcon");
+        _game.Until(() => _game.Windows.Contains("HeadPortraitWindow"));
+        ((HeadPortraitWindow)BELROREN.UIManager.GetWindow("HeadPortraitWindow")).getPhoto(picture);
+        _game.Until(() => !_game.Windows.Contains("HeadPortraitWindow"));
+
+        // The server keeps it as the role's head and tells the role; the page's head shows it.
+        string md5 = System.Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLowerInvariant();
+        _game.Until(() => self.HeadIconMd5 == md5);
+        Assert.DoesNotContain(GameServer.Media.Of(_game.Server, self.ID), m => m.md5 == md5 && m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO);
+        UITexture head = GameObject.Find(Card + "Base/head/TextureIcon").GetComponent<UITexture>();
+        _game.Until(() => Shows(head, bytes));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+    }
+
+    [Fact]
+    public void F_ARecordingUploadedFromTheMuseumIsListedOnTheRolesVideoPage()
+    {
+        RoleData self = RoleManager.Instance.SelfData;
+        string file = MediaServerAndPicture("dance.replay", Jpeg(3));
+        // A dance recorded on the device, as the museum's upload takes it (MuseumMgr.UpMineFile), with its song's name.
+        LocalRecord record = new LocalRecord { filepath = file, md5 = "dance3", type = BELROREN.MEDIA_TYPE.MEDIA_DANCE, upname = "Moonlight Step", date = "1" };
+        Singleton<MuseumMgr>.Instance.UpMineFile(new MyMedia_Info { localRecord = record });
+        _game.Until(() => { lock (_game.Server) return GameServer.Media.Of(_game.Server, self.ID).Any(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_DANCE); });
+        _game.Until(() => !_game.Windows.Contains("UpFileProgress"));
+
+        BELROREN.UIManager.OpenWindow("PersonalWindow", self, 2);
+        _game.Until(() => GameObject.Find(Card + "Video") != null && GameObject.Find(Card + "Video").GetComponentsInChildren<UILabel>().Any(l => l.text == "Moonlight Step"));
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+    }
+
+    [Fact]
     public void Z_ADroppedConnectionIsFoundAndTheGameLogsInAgain()
     {
         Singleton<Client>.Instance._tcpClient.Close();
