@@ -108,7 +108,7 @@ namespace GameServer
 			info.coupleinfo = new CoupleInfoLite();
 			info.coupleinfo.coupleid = c.Id;
 			info.coupleinfo.couplestatus = c.Status;
-			info.coupleinfo.couplesn = c.Male == acc.Usersn ? c.Female : c.Male;
+			info.coupleinfo.couplesn = Partner(c, acc.Usersn);
 			info.coupleinfo.couplenick = Nick(state, info.coupleinfo.couplesn);
 			info.coupleinfo.couplelevel = 1;
 			info.coupleinfo.ringid = c.Ring;
@@ -228,7 +228,7 @@ namespace GameServer
 					}
 					data.ByRole.Remove(c.Male);
 					data.ByRole.Remove(c.Female);
-					int partner = c.Male == acc.Usersn ? c.Female : c.Male;
+					int partner = Partner(c, acc.Usersn);
 					res.res = ret_error_code.SUCC;
 					CS_PacketCoupleBreakRes notice = new CS_PacketCoupleBreakRes();
 					notice.id1 = PacketID.SOCIAL_PROTOCOL;
@@ -523,7 +523,7 @@ namespace GameServer
 			}
 		}
 
-		private static int Partner(CoupleState c, int usersn)
+		internal static int Partner(CoupleState c, int usersn)
 		{
 			return c.Male == usersn ? c.Female : c.Male;
 		}

@@ -343,7 +343,7 @@ namespace GameServer
 						fed.res = BabyDone;
 						fed.feed = b.feed;
 						// The partner hears it too (BabyManager spends the item only for the one who fed).
-						int partner = c.Male == acc.Usersn ? c.Female : c.Male;
+						int partner = Couple.Partner(c, acc.Usersn);
 						Social.Push(session.State, Framed(fed), a => a.Usersn == partner);
 					}
 					fed.feed = b != null ? b.feed : 0;
@@ -468,7 +468,7 @@ namespace GameServer
 						Mirror(grown, c);
 						evolved.res = BabyDone;
 						evolved.newevol = grown.evol;
-						int other = c.Male == acc.Usersn ? c.Female : c.Male;
+						int other = Couple.Partner(c, acc.Usersn);
 						Social.Push(session.State, Framed(evolved), a => a.Usersn == other);
 					}
 					evolved.newevol = grown != null ? grown.evol : 0;
@@ -489,7 +489,7 @@ namespace GameServer
 						walker.usersn = outing.@out ? acc.Usersn : 0;
 						Nursery(c).Babies.ForEach(x => Mirror(x, c));
 						went.res = BabyDone;
-						int home = c.Male == acc.Usersn ? c.Female : c.Male;
+						int home = Couple.Partner(c, acc.Usersn);
 						went.id1 = PacketID.SOCIAL_PROTOCOL;
 						went.id2 = PacketID2.SOCIAL_COUPLE_BABY_OUT;
 						Social.Push(session.State, went, a => a.Usersn == home);
@@ -572,7 +572,7 @@ namespace GameServer
 		// The partner's client fetches the board again (SOCIAL_COUPLE_BABY_TASK_UPDATE).
 		private static void TellPartner(Session session, CoupleState c, Account acc)
 		{
-			int partner = c.Male == acc.Usersn ? c.Female : c.Male;
+			int partner = Couple.Partner(c, acc.Usersn);
 			Social.Push(session.State, new CS_PacketBabyTaskUpdateRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_TASK_UPDATE }, a => a.Usersn == partner);
 		}
 

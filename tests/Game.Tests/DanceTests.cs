@@ -132,6 +132,18 @@ public class DanceJobTests
 	}
 
 	/// <summary>The text of a label of the result window, shown or not yet (its rows show one after another).</summary>
+	/// <summary>A dance room made from the dance hall's create window, as the player makes it; its waiting window open.</summary>
+	private void CreateRoom(string name)
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", name);
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+	}
+
 	private static string Label(string path)
 	{
 		return BELROREN.UIManager.GetWindow("DanceResultWindow").Root.transform.Find(path).GetComponent<UILabel>().text;
@@ -140,13 +152,7 @@ public class DanceJobTests
 	[Fact]
 	public void AClassicDanceWithItsNotesHitOutscoresTheMissesAndTheResultShowsTheServersAnswer()
 	{
-		_h.Click("DanceHall");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
-		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
-		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Steps");
-		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
-		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		CreateRoom("Steps");
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobB");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
@@ -201,13 +207,7 @@ public class DanceJobTests
 	[Fact]
 	public void ATaikoDanceChosenInTheRoomsSettingScoresItsDrumHitsAndReachesTheResult()
 	{
-		_h.Click("DanceHall");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
-		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
-		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Drums");
-		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
-		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		CreateRoom("Drums");
 		// The master's setting: mode 3, the taiko.
 		_h.Click(Waiting + "BottomRight/Grid/Setting");
 		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
@@ -254,13 +254,7 @@ public class DanceJobTests
 	[Fact]
 	public void ABubbleAndAVosDanceChosenInTheRoomsSettingRunToTheirResults()
 	{
-		_h.Click("DanceHall");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
-		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
-		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Modes");
-		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
-		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		CreateRoom("Modes");
 		// Mode 4 plays in the bubble window, mode 2 in the VOS one; the master alone may start.
 		foreach (KeyValuePair<int, string> mode in new Dictionary<int, string> { { 4, "BubbleDanceWindow" }, { 2, "DanceControllerWindow" } })
 		{
