@@ -93,9 +93,11 @@ public class PersonnalWindowDownPhoto
     }
 }
 
-/// <summary>The photo viewer: one photo large, with its owner, praises and comments.</summary>
+/// <summary>The photo viewer: one photo large, with its owner, praises and comments; its comments tapped
+/// open them (CommentPhotoWindow, by the photo's media id).</summary>
 public class PhotoViewWindow : UIWindow
 {
+    private MEDIA_INFO mInfo;
     private UITexture mPhoto;
     private UILabel mName;
     private UILabel mPraise;
@@ -108,6 +110,7 @@ public class PhotoViewWindow : UIWindow
         mName = GetChildComponent<UILabel>("Mask/Board/LabName");
         mPraise = GetChildComponent<UILabel>("Mask/Board/LabPraise");
         mComments = GetChildComponent<UILabel>("Mask/Board/LabComment");
+        UIEventListener.Get(mComments.gameObject).onClick = go => UIManager.OpenWindow(UINames.CommentPhotoWindow.ToString(), mInfo.mediaid);
         if (pars.Length > 1)
         {
             mPhoto.mainTexture = pars[1] as Texture;
@@ -117,6 +120,7 @@ public class PhotoViewWindow : UIWindow
 
     public void setData(MEDIA_INFO info)
     {
+        mInfo = info;
         mName.text = info.nick;
         mPraise.text = info.praise.ToString();
         mComments.text = info.comments.ToString();

@@ -2,7 +2,8 @@
 // photos and videos to (the web services' stand-in, Web.cs, on the address of the game's settings), and each role's
 // uploaded media, listed by MEDIA_MEDIAINFO_GET; its last head picture is its head (Roles.Fill). The museum lists
 // them by that request too (every role's, the friends', the role's own; a page of ten at a time), searches them and
-// counts a recording's plays by others.
+// counts a recording's plays by others. A comment on a media is kept with it (the newest first) and listed a page at
+// a time.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,16 +16,22 @@ namespace GameServer
 	public static class Media
 	{
 		private static readonly ConditionalWeakTable<State, Dictionary<int, List<MEDIA_INFO>>> s_Media = new ConditionalWeakTable<State, Dictionary<int, List<MEDIA_INFO>>>();
+		private static readonly ConditionalWeakTable<State, Dictionary<ulong, List<MediaComment>>> s_Comments = new ConditionalWeakTable<State, Dictionary<ulong, List<MediaComment>>>();
 		private static ulong s_NextId = 1;
 
 		/// <summary>The role's uploaded media (made empty on first use).</summary>
 		public static List<MEDIA_INFO> Of(State state, int usersn)
 		{
-			Dictionary<int, List<MEDIA_INFO>> all = s_Media.GetOrCreateValue(state);
-			List<MEDIA_INFO> list;
-			if (!all.TryGetValue(usersn, out list))
+			return ListOf(s_Media, state, usersn);
+		}
+
+		private static List<T> ListOf<K, T>(ConditionalWeakTable<State, Dictionary<K, List<T>>> table, State state, K key)
+		{
+			Dictionary<K, List<T>> all = table.GetOrCreateValue(state);
+			List<T> list;
+			if (!all.TryGetValue(key, out list))
 			{
-				list = all[usersn] = new List<MEDIA_INFO>();
+				list = all[key] = new List<T>();
 			}
 			return list;
 		}
@@ -52,7 +59,19 @@ namespace GameServer
 			return false;
 		}
 
+		/// <summary>The comments on the media of that id, the newest first (made empty on first use).</summary>
+		public static List<MediaComment> Comments(State state, ulong mediaid)
+		{
+			return ListOf(s_Comments, state, mediaid);
+		}
+
 		private const int PageSize = 10;
+
+		/// <summary>The page of that number (from 1) of a list; a page past the end is empty, no page (below 1) is all.</summary>
+		private static List<T> Page<T>(List<T> all, int pageNo)
+		{
+			return pageNo < 1 ? all : all.GetRange(Math.Min(all.Count, (pageNo - 1) * PageSize), Math.Max(0, Math.Min(PageSize, all.Count - (pageNo - 1) * PageSize)));
+		}
 
 		/// <summary>A museum list of that type: every role's (all; the latest first), the role's friends' (the latest
 		/// first), or the role's own (me, or no mode: its page's).</summary>
@@ -99,8 +118,8 @@ namespace GameServer
 					list.res = ret_error_code.SUCCEED;
 					list.pageNo = get.pageNo;
 					List<MEDIA_INFO> found = Museum(session, get.usersn, get.type, get.mode);
-					// The museum asks a page at a time (from 1); a page past the end is empty.
-					list.info.AddRange(get.pageNo < 1 ? found : found.GetRange(Math.Min(found.Count, (get.pageNo - 1) * PageSize), Math.Max(0, Math.Min(PageSize, found.Count - (get.pageNo - 1) * PageSize))));
+					// The museum asks a page at a time (from 1).
+					list.info.AddRange(Page(found, get.pageNo));
 					return list;
 				case PacketID2.MEDIA_MEDIA_SEARCH:
 					// The museum's search: the recordings of the tab's list whose name or uploader's nick holds the text.
@@ -121,9 +140,10 @@ namespace GameServer
 					videos.info.AddRange(Of(session.State, videosReq.usersn).FindAll(m => m.type == MEDIA_TYPE.MEDIA_DANCE || m.type == MEDIA_TYPE.MEDIA_KTV || m.type == MEDIA_TYPE.MEDIA_VIDEO));
 					return videos;
 				case PacketID2.MEDIA_MEDIA_EVALUATE:
-					// A museum recording played by another player counts the play; other evaluations are not the museum's.
+					// A museum recording played by another player counts the play; a comment is kept with its media and
+					// counted. Other evaluations are not answered.
 					CS_PacketEvaluateMediaReq evaluate = Serializer.Deserialize<CS_PacketEvaluateMediaReq>(new MemoryStream(body));
-					if (evaluate.type != EVALUATE_TYPE.EVALUATE_PLAY) return null;
+					if (evaluate.type != EVALUATE_TYPE.EVALUATE_PLAY && evaluate.type != EVALUATE_TYPE.EVALUATE_COMMENT) return null;
 					CS_PacketEvaluateMediaRes evaluated = new CS_PacketEvaluateMediaRes();
 					evaluated.type = evaluate.type;
 					evaluated.media_type = evaluate.media_type;
@@ -132,13 +152,39 @@ namespace GameServer
 					foreach (List<MEDIA_INFO> role in s_Media.GetOrCreateValue(session.State).Values)
 					{
 						MEDIA_INFO played = role.Find(m => m.mediaid == evaluate.mediaid);
-						if (played != null)
+						if (played != null && evaluate.type == EVALUATE_TYPE.EVALUATE_PLAY)
 						{
 							played.plays++;
 							evaluated.res = ret_error_code.SUCCEED;
 						}
+						else if (played != null)
+						{
+							played.comments++;
+							MediaComment comment = new MediaComment();
+							comment.usersn = session.Account.Usersn;
+							comment.name = session.Account.Nick;
+							comment.content = evaluate.content;
+							comment.date = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+							comment.type = MEDIA_RECORD_TYPE.MEDIA_RECORD_COMMENT;
+							Comments(session.State, played.mediaid).Insert(0, comment);
+							comment.id = played.comments;
+							// The comment window reads this success and shows the content the server kept.
+							evaluated.content = evaluate.content;
+							evaluated.res = ret_error_code.SUCCESS;
+						}
 					}
 					return evaluated;
+				case PacketID2.MEDIA_MEDIACOMMENT_GET:
+					CS_PacketMediaRecordReq records = Serializer.Deserialize<CS_PacketMediaRecordReq>(new MemoryStream(body));
+					CS_PacketMediaRecordRes recorded = new CS_PacketMediaRecordRes();
+					recorded.type = records.type;
+					recorded.pageno = records.pageno;
+					recorded.res = ret_error_code.SUCCEED;
+					if (records.type == MEDIA_RECORD_TYPE.MEDIA_RECORD_COMMENT)
+					{
+						recorded.info.AddRange(Page(Comments(session.State, (ulong)records.media_id), records.pageno));
+					}
+					return recorded;
 				case PacketID2.GAME_PHOTOS_MEDIAS_UPDATE:
 					// The game tells of an upload done (the list is already the web stand-in's): its role's info is told
 					// again, for a new head picture.

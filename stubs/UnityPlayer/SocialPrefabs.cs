@@ -1,7 +1,8 @@
 // Stand-in for the present window's prefab (art the project does not hold): its shop tab starts checked, the tab
 // PresentWindow lists when it opens (the presents of the shop, those held shown with their count and sent from the
 // bag), and its item cell is a hidden template that the list clones. The chat window's channel button carries its
-// pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists.
+// pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists. The
+// comment window's input writes on the game's own label (MyUILabel), as the window reads it.
 using UnityEngine;
 
 public static class SocialPrefabs
@@ -26,6 +27,11 @@ public static class SocialPrefabs
 			pop._uptag = channel.Find("Up").GetComponent<UIWidget>();
 			pop._downtag = channel.Find("Down").GetComponent<UIWidget>();
 			pop._items.AddRange(new string[] { "Channel", "World", "Area", "Guild", "Room" });
+		});
+		PlayerLoop.RegisterPrefab("CommentPhotoWindow", root =>
+		{
+			Transform input = root.transform.Find("PrivateUI/InputChat");
+			input.GetComponent<UIInput>().label = input.Find("Label").gameObject.AddComponent<MyUILabel>();
 		});
 	}
 }

@@ -5,7 +5,7 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
-// Issue 24's jobs: the guide, GM, photos and videos, uploads and shares, reconnecting. They run in the order of
+// Issue 24's jobs: the guide, GM, photos and videos, uploads and shares, reconnecting; issue 19's comments on a photo. They run in the order of
 // their names: the relogin resets the game (its guide too), so it goes last.
 [Collection("Start")]
 [TestCaseOrderer("ByName", "Game.Tests")]
@@ -199,6 +199,73 @@ public class MediaTests
         BELROREN.UIManager.OpenWindow("PersonalWindow", self, 2);
         _game.Until(() => GameObject.Find(Card + "Video") != null && GameObject.Find(Card + "Video").GetComponentsInChildren<UILabel>().Any(l => l.text == "Moonlight Step"));
         _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+    }
+
+    // The comments of the role's first photo (one put on the media server when it has none), opened from its viewer.
+    private BELROREN.MEDIA_INFO OpenComments()
+    {
+        RoleData self = RoleManager.Instance.SelfData;
+        lock (_game.Server)
+        {
+            if (!GameServer.Media.Of(_game.Server, self.ID).Any(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO))
+            {
+                GameServer.Media.Add(_game.Server, self.ID, BELROREN.MEDIA_TYPE.MEDIA_PHOTO, Web + "media/none.jpg", "none", "none.jpg");
+            }
+        }
+        BELROREN.UIManager.OpenWindow("PersonalWindow", self, 1);
+        string cell = Card + "Photo/HasPhoto/Board/Scroll View/Grid/UserDetailOtherPhotoItem(Clone)/photo1";
+        _game.Until(() => PlayerInput.Lookup(cell) != null);
+        _game.Click(cell);
+        _game.Until(() => _game.Windows.Contains("PhotoViewWindow"));
+        _game.Click("NormalUI/PhotoViewWindow/Mask/Board/LabComment");
+        _game.Until(() => _game.Windows.Contains("CommentPhotoWindow"));
+        return GameServer.Media.Of(_game.Server, self.ID).First(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO);
+    }
+
+    private void CloseComments()
+    {
+        _game.Click("NormalUI/CommentPhotoWindow/Mask/BtnClose");
+        BELROREN.UIManager.CloseWindow("PhotoViewWindow");
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+    }
+
+    private static bool CommentShown(string text)
+    {
+        GameObject window = GameObject.Find("NormalUI/CommentPhotoWindow/Mask/Board/pinglun");
+        return window != null && window.GetComponentsInChildren<UILabel>().Any(l => l.text.Contains(text));
+    }
+
+    [Fact]
+    public void G_ACommentOnAPhotoIsKeptWithItAndListedWhenItsCommentsOpenAgain()
+    {
+        BELROREN.MEDIA_INFO photo = OpenComments();
+        int comments = photo.comments;
+        _game.Type("NormalUI/CommentPhotoWindow/PrivateUI/InputChat", "Lovely light");
+        _game.Click("NormalUI/CommentPhotoWindow/PrivateUI/ButtonSend");
+        _game.Until(() => CommentShown("Lovely light"));
+        lock (_game.Server)
+        {
+            Assert.Equal(comments + 1, photo.comments);
+            Assert.Equal("Lovely light", GameServer.Media.Comments(_game.Server, photo.mediaid)[0].content);
+        }
+        CloseComments();
+
+        // Opened again, the list is the server's.
+        OpenComments();
+        _game.Until(() => CommentShown("Lovely light"));
+        Assert.Equal(string.Empty, GameObject.Find("NormalUI/CommentPhotoWindow/PrivateUI/InputChat").GetComponent<UIInput>().value);
+        CloseComments();
+    }
+
+    [Fact]
+    public void H_AnEmptyCommentIsNotSent()
+    {
+        BELROREN.MEDIA_INFO photo = OpenComments();
+        int comments = photo.comments;
+        _game.Click("NormalUI/CommentPhotoWindow/PrivateUI/ButtonSend");
+        _game.Wait(1);
+        lock (_game.Server) Assert.Equal(comments, photo.comments);
+        CloseComments();
     }
 
     [Fact]
