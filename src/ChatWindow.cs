@@ -7,7 +7,8 @@ using BELROREN;
 /// other player's usersn; with no channel it opens on the hall's channel. The typed line, masked as
 /// ChatManager.ValidateText masks it, goes out on the channel's request as ChatRecordWindow sends a
 /// voice line; the channel's lines received show below, each with its sender's name. The channel button's
-/// pop list (ChatChannelPop, its items the channels' names) switches the channel.
+/// pop list (ChatChannelPop, its items the channels' names) switches the channel; the setting button opens the
+/// chat bubbles (ChatSettingWindow).
 /// </summary>
 public class ChatWindow : UIWindow
 {
@@ -25,6 +26,7 @@ public class ChatWindow : UIWindow
         _lines = GetChildComponent<UILabel>("Board/Lines");
         EventDelegate.Add(GetChildComponent<UIButton>("Bottom/Send").onClick, OnSend);
         EventDelegate.Add(GetChildComponent<UIButton>("Close").onClick, () => UIManager.CloseWindow("ChatWindow"));
+        EventDelegate.Add(GetChildComponent<UIButton>("Bottom/Setting").onClick, () => UIManager.OpenWindow("ChatSettingWindow"));
         _pop = GetChildComponent<ChatChannelPop>("Bottom/Channel");
         EventDelegate.Add(_pop.onChange, () => OnChannel((ChatChannel)System.Enum.Parse(typeof(ChatChannel), _pop.value)));
     }

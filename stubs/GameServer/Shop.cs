@@ -9,6 +9,8 @@
 // Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
 // Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, one got for each item drawn.
 // Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever, for its fragcnt of its star token.
+// Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price; the bubble set (CHAT_SETPAOPAO) is the
+// role's one in use, told in its userinfo (peninfo) and on its chat lines (bgcode).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,6 +40,7 @@ namespace GameServer
 		public List<int> Mystery;
 		public List<bool> MysteryBought = new List<bool>();
 		public int MysteryRefreshes = Shop.MysteryRefreshes;
+		public List<PenInfo> Pens = new List<PenInfo>();
 	}
 
 	public static class Shop
@@ -59,6 +62,7 @@ namespace GameServer
 		private static readonly Lazy<List<ShenmiShopDetail>> s_Mystery = new Lazy<List<ShenmiShopDetail>>(() => Tables.Rows<ShenmiShopDetail>("shenmishop"));
 		// The mystery shop offers four rows at a time; a new four costs gold, a few times a day.
 		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
+		private static readonly Lazy<Dictionary<int, ChatSettingInfo>> s_Chat = new Lazy<Dictionary<int, ChatSettingInfo>>(() => Tables.Rows<ChatSettingInfo>("chat").ToDictionary(r => r.id));
 		private static readonly Random Rng = new Random();
 
 		public static Wallet Of(State state, int usersn)
@@ -81,6 +85,14 @@ namespace GameServer
 			info.baseinfo.baglimit = w.BagLimit;
 			info.baseinfo.lottery = w.LotteryPoints;
 			info.iteminfo.AddRange(w.Bag.Values);
+			info.peninfo.AddRange(w.Pens);
+		}
+
+		/// <summary>The code of the role's pen or bubble of that kind in use; 0 for the default.</summary>
+		public static int InUse(State state, int usersn, PENBG_TYPE type)
+		{
+			PenInfo pen = Of(state, usersn).Pens.Find(p => p.inuse && p.type == type);
+			return pen != null ? pen.itemcode : 0;
 		}
 
 		private static uint Now
@@ -101,11 +113,7 @@ namespace GameServer
 					CS_PacketItemShopBuyReq buy = Serializer.Deserialize<CS_PacketItemShopBuyReq>(new MemoryStream(body));
 					CS_PacketItemShopBuyRes bought = new CS_PacketItemShopBuyRes();
 					bought.shopbatch = buy.shopbatch;
-					bought.res = Buy(w, buy.shopbatch);
-					if (bought.res == ret_error_code.SUCCESS)
-					{
-						BagChanged(session);
-					}
+					bought.res = Told(session, Buy(w, buy.shopbatch), ret_error_code.SUCCESS);
 					return bought;
 				case PacketID2.ITEM_USE:
 					CS_PacketItemUseReq use = Serializer.Deserialize<CS_PacketItemUseReq>(new MemoryStream(body));
@@ -134,21 +142,13 @@ namespace GameServer
 				case PacketID2.ITEM_LOTTERY:
 					CS_PacketLotteryReq draw = Serializer.Deserialize<CS_PacketLotteryReq>(new MemoryStream(body));
 					CS_PacketLotteryRes drawn = new CS_PacketLotteryRes();
-					drawn.res = Draw(session, w, draw.batch ? 5 : 1, drawn.lotteryid);
-					if (drawn.res == ret_error_code.SUCCEED)
-					{
-						BagChanged(session);
-					}
+					drawn.res = Told(session, Draw(session, w, draw.batch ? 5 : 1, drawn.lotteryid), ret_error_code.SUCCEED);
 					return drawn;
 				case PacketID2.ITEM_FRAG_EXCHANGE:
 					CS_PacketFragExchangeReq frag = Serializer.Deserialize<CS_PacketFragExchangeReq>(new MemoryStream(body));
 					CS_PacketFragExchangeRes made = new CS_PacketFragExchangeRes();
 					made.itemcode = frag.itemcode;
-					made.res = Combine(w, frag.itemcode);
-					if (made.res == ret_error_code.SUCCEED)
-					{
-						BagChanged(session);
-					}
+					made.res = Told(session, Combine(w, frag.itemcode), ret_error_code.SUCCEED);
 					return made;
 				case PacketID2.ITEM_LOTTERY_SHOP:
 					CS_PacketLotteryShopReq change = Serializer.Deserialize<CS_PacketLotteryShopReq>(new MemoryStream(body));
@@ -196,12 +196,26 @@ namespace GameServer
 					CS_PacketMysteryShopBuyReq mbuy = Serializer.Deserialize<CS_PacketMysteryShopBuyReq>(new MemoryStream(body));
 					CS_PacketMysteryShopBuyRes mbought = new CS_PacketMysteryShopBuyRes();
 					mbought.pid = mbuy.pid;
-					mbought.res = BuyMystery(w, mbuy.pid);
-					if (mbought.res == ret_error_code.SUCCEED)
+					mbought.res = Told(session, BuyMystery(w, mbuy.pid), ret_error_code.SUCCEED);
+					return mbought;
+				case PacketID2.CHAT_BUYPEN:
+					CS_PacketBuyPenReq pen = Serializer.Deserialize<CS_PacketBuyPenReq>(new MemoryStream(body));
+					CS_PacketBuyPenRes penBought = new CS_PacketBuyPenRes();
+					penBought.itemcode = pen.itemcode;
+					penBought.res = Told(session, BuyPen(w, pen.itemcode), ret_error_code.SUCCESS);
+					return penBought;
+				case PacketID2.CHAT_SETPAOPAO:
+					// A bubble held, or a default one (none held then in use), is the one in use.
+					CS_PacketSetPaoPaoReq paopao = Serializer.Deserialize<CS_PacketSetPaoPaoReq>(new MemoryStream(body));
+					CS_PacketSetPaoPaoRes paopaoSet = new CS_PacketSetPaoPaoRes();
+					ChatSettingInfo bubble;
+					paopaoSet.res = s_Chat.Value.TryGetValue(paopao.paopaocode, out bubble) && (bubble.def || w.Pens.Exists(p => p.itemcode == bubble.id)) ? ret_error_code.SUCCEED : Refused;
+					if (paopaoSet.res == ret_error_code.SUCCEED)
 					{
+						w.Pens.ForEach(p => p.inuse = p.type == PENBG_TYPE.TYPE_QIPAO ? p.itemcode == bubble.id : p.inuse);
 						BagChanged(session);
 					}
-					return mbought;
+					return paopaoSet;
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
@@ -216,6 +230,35 @@ namespace GameServer
 					return order;
 			}
 			return null;
+		}
+
+		/// <summary>A chat pen or bubble for its days (0: for ever): refused when the table has no such row, it is held or
+		/// the money is short (diamonds for MCASH, else gold).</summary>
+		internal static ret_error_code BuyPen(Wallet w, int itemcode)
+		{
+			ChatSettingInfo row;
+			if (!s_Chat.Value.TryGetValue(itemcode, out row) || row.def || w.Pens.Exists(p => p.itemcode == itemcode))
+			{
+				return Refused;
+			}
+			if ((row.moneytype == MONEYTYPE.MCASH ? w.Diamond : w.Gold) < row.price)
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			if (row.moneytype == MONEYTYPE.MCASH)
+			{
+				w.Diamond -= row.price;
+			}
+			else
+			{
+				w.Gold -= row.price;
+			}
+			PenInfo pen = new PenInfo();
+			pen.itemcode = itemcode;
+			pen.type = row.type == 3 ? PENBG_TYPE.TYPE_QIPAO : PENBG_TYPE.TYPE_COLOR_PEN;
+			pen.remainsec = row.day > 0 ? row.day * 86400 : Forever;
+			w.Pens.Add(pen);
+			return ret_error_code.SUCCESS;
 		}
 
 		/// <summary>
@@ -438,6 +481,16 @@ namespace GameServer
 			{
 				item.itemcnt += Math.Max(1, cnt);
 			}
+		}
+
+		/// <summary>An answer's code, the change told to the client when it is the success its handler reads.</summary>
+		private static ret_error_code Told(Session session, ret_error_code res, ret_error_code success)
+		{
+			if (res == success)
+			{
+				BagChanged(session);
+			}
+			return res;
 		}
 
 		internal static void BagChanged(Session session)

@@ -389,6 +389,7 @@ namespace GameServer
 			res.type = req.type;
 			res.sourcesn = acc.Usersn;
 			res.sourcenick = acc.Nick;
+			res.bgcode = Shop.InUse(state, acc.Usersn, PENBG_TYPE.TYPE_QIPAO);
 			res.level = 1;
 			res.url = "";
 			res.urlmd5 = "";

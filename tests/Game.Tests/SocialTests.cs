@@ -114,6 +114,55 @@ public class SocialTests
         UIManager.CloseWindow("ChatWindow");
     }
 
+    private const string Bubbles = "NormalUI/ChatSettingWindow/Mask/Background/Container/Scroll View/Grid/Element(Clone)";
+
+    // The chat window's setting button opens the bubbles: the default first, then those held, then the rest by id
+    // (Heart 30 diamonds, Crown for VIP 3, Star 5000 diamonds).
+    private void OpenBubbles()
+    {
+        UIManager.OpenWindow(UINames.ChatWindow.ToString());
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Setting") != null);
+        _h.Click("NormalUI/ChatWindow/Bottom/Setting");
+        _h.Until(() => _h.Windows.Contains("ChatSettingWindow"));
+    }
+
+    [Fact]
+    public void ABubbleBoughtAndSetIsTheOneTheRolesLinesCarry()
+    {
+        Peer peer = new Peer(_h.Port, "bubblepeer", _h);
+        GameServer.Wallet w = GameServer.Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID);
+        int diamonds = w.Diamond;
+        OpenBubbles();
+        _h.Click(Bubbles + "[1]");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => ChatManager.Instance.checkChatItemHold(910002));
+        _h.Click("NormalUI/ChatSettingWindow/Mask/Background/Set_Chat_Setting");
+        _h.Until(() => !_h.Windows.Contains("ChatSettingWindow") && ChatManager.Instance.SkinID == 910002);
+        lock (_h.Server) Assert.Equal(diamonds - 30, w.Diamond);
+        Say("in my bubble");
+        Assert.Equal(910002, peer.Next<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY, _h).bgcode);
+        UIManager.CloseWindow("ChatWindow");
+    }
+
+    [Fact]
+    public void ABubbleAboveTheRolesVipLevelOrPurseIsNotBought()
+    {
+        OpenBubbles();
+        _h.Click(Bubbles + "[2]");
+        _h.Wait(0.5f);
+        Assert.DoesNotContain("MessageBoxWindow", _h.Windows);
+        // Confirmed, the server refuses it and it stays unheld.
+        _h.Click(Bubbles + "[3]");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Wait(1);
+        Assert.False(ChatManager.Instance.checkChatItemHold(910004));
+        lock (_h.Server) Assert.DoesNotContain(GameServer.Shop.Of(_h.Server, RoleManager.Instance.SelfData.ID).Pens, p => p.itemcode == 910004);
+        _h.Click("NormalUI/ChatSettingWindow/Mask/Background/ButtonClose");
+        UIManager.CloseWindow("ChatWindow");
+    }
+
     [Fact]
     public void AnEmptyLineIsNotSentAndABlackListedSenderIsNotShown()
     {
