@@ -94,7 +94,8 @@ public class PersonnalWindowDownPhoto
 }
 
 /// <summary>The photo viewer: one photo large, with its owner, praises and comments; its comments tapped
-/// open them (CommentPhotoWindow, by the photo's media id).</summary>
+/// open them (CommentPhotoWindow, by the photo's media id), its praises tapped praise it (the photo page counts
+/// the answer and shows it here again).</summary>
 public class PhotoViewWindow : UIWindow
 {
     private MEDIA_INFO mInfo;
@@ -111,6 +112,7 @@ public class PhotoViewWindow : UIWindow
         mPraise = GetChildComponent<UILabel>("Mask/Board/LabPraise");
         mComments = GetChildComponent<UILabel>("Mask/Board/LabComment");
         UIEventListener.Get(mComments.gameObject).onClick = go => UIManager.OpenWindow(UINames.CommentPhotoWindow.ToString(), mInfo.mediaid);
+        UIEventListener.Get(mPraise.gameObject).onClick = OnPraise;
         if (pars.Length > 1)
         {
             mPhoto.mainTexture = pars[1] as Texture;
@@ -124,5 +126,16 @@ public class PhotoViewWindow : UIWindow
         mName.text = info.nick;
         mPraise.text = info.praise.ToString();
         mComments.text = info.comments.ToString();
+    }
+
+    private void OnPraise(GameObject go)
+    {
+        CS_PacketEvaluateMediaReq req = new CS_PacketEvaluateMediaReq();
+        req.id1 = PacketID.MEDIA_PROTOCOL;
+        req.id2 = PacketID2.MEDIA_MEDIA_EVALUATE;
+        req.type = EVALUATE_TYPE.EVALUATE_PRAISE;
+        req.mediaid = mInfo.mediaid;
+        req.media_type = mInfo.type;
+        Singleton<Client>.Instance._tcpClient.Channel.Send(req);
     }
 }

@@ -2,8 +2,8 @@
 // photos and videos to (the web services' stand-in, Web.cs, on the address of the game's settings), and each role's
 // uploaded media, listed by MEDIA_MEDIAINFO_GET; its last head picture is its head (Roles.Fill). The museum lists
 // them by that request too (every role's, the friends', the role's own; a page of ten at a time), searches them and
-// counts a recording's plays by others. A comment on a media is kept with it (the newest first) and listed a page at
-// a time.
+// counts a recording's plays by others and a media's praises. A comment on a media is kept with it (the newest first)
+// and listed a page at a time.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -140,10 +140,9 @@ namespace GameServer
 					videos.info.AddRange(Of(session.State, videosReq.usersn).FindAll(m => m.type == MEDIA_TYPE.MEDIA_DANCE || m.type == MEDIA_TYPE.MEDIA_KTV || m.type == MEDIA_TYPE.MEDIA_VIDEO));
 					return videos;
 				case PacketID2.MEDIA_MEDIA_EVALUATE:
-					// A museum recording played by another player counts the play; a comment is kept with its media and
-					// counted. Other evaluations are not answered.
+					// A museum recording played by another player counts the play, a praise the praises; a comment is kept
+					// with its media and counted.
 					CS_PacketEvaluateMediaReq evaluate = Serializer.Deserialize<CS_PacketEvaluateMediaReq>(new MemoryStream(body));
-					if (evaluate.type != EVALUATE_TYPE.EVALUATE_PLAY && evaluate.type != EVALUATE_TYPE.EVALUATE_COMMENT) return null;
 					CS_PacketEvaluateMediaRes evaluated = new CS_PacketEvaluateMediaRes();
 					evaluated.type = evaluate.type;
 					evaluated.media_type = evaluate.media_type;
@@ -152,9 +151,10 @@ namespace GameServer
 					foreach (List<MEDIA_INFO> role in s_Media.GetOrCreateValue(session.State).Values)
 					{
 						MEDIA_INFO played = role.Find(m => m.mediaid == evaluate.mediaid);
-						if (played != null && evaluate.type == EVALUATE_TYPE.EVALUATE_PLAY)
+						if (played != null && evaluate.type != EVALUATE_TYPE.EVALUATE_COMMENT)
 						{
-							played.plays++;
+							if (evaluate.type == EVALUATE_TYPE.EVALUATE_PLAY) played.plays++;
+							else played.praise++;
 							evaluated.res = ret_error_code.SUCCEED;
 						}
 						else if (played != null)

@@ -201,8 +201,8 @@ public class MediaTests
         _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
     }
 
-    // The comments of the role's first photo (one put on the media server when it has none), opened from its viewer.
-    private BELROREN.MEDIA_INFO OpenComments()
+    // The role's first photo (one put on the media server when it has none) in its viewer, from the role's photo page.
+    private BELROREN.MEDIA_INFO OpenViewer()
     {
         RoleData self = RoleManager.Instance.SelfData;
         lock (_game.Server)
@@ -217,9 +217,15 @@ public class MediaTests
         _game.Until(() => PlayerInput.Lookup(cell) != null);
         _game.Click(cell);
         _game.Until(() => _game.Windows.Contains("PhotoViewWindow"));
+        return GameServer.Media.Of(_game.Server, self.ID).First(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO);
+    }
+
+    private BELROREN.MEDIA_INFO OpenComments()
+    {
+        BELROREN.MEDIA_INFO photo = OpenViewer();
         _game.Click("NormalUI/PhotoViewWindow/Mask/Board/LabComment");
         _game.Until(() => _game.Windows.Contains("CommentPhotoWindow"));
-        return GameServer.Media.Of(_game.Server, self.ID).First(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO);
+        return photo;
     }
 
     private void CloseComments()
@@ -266,6 +272,19 @@ public class MediaTests
         _game.Wait(1);
         lock (_game.Server) Assert.Equal(comments, photo.comments);
         CloseComments();
+    }
+
+    [Fact]
+    public void I_APraiseOnAPhotoIsCountedAndShownInItsViewer()
+    {
+        BELROREN.MEDIA_INFO photo = OpenViewer();
+        int praise = photo.praise;
+        _game.Click("NormalUI/PhotoViewWindow/Mask/Board/LabPraise");
+        UILabel shown = GameObject.Find("NormalUI/PhotoViewWindow/Mask/Board/LabPraise").GetComponent<UILabel>();
+        _game.Until(() => shown.text == (praise + 1).ToString());
+        lock (_game.Server) Assert.Equal(praise + 1, photo.praise);
+        BELROREN.UIManager.CloseWindow("PhotoViewWindow");
+        _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
     }
 
     [Fact]
