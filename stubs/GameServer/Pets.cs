@@ -343,8 +343,7 @@ namespace GameServer
 						fed.res = BabyDone;
 						fed.feed = b.feed;
 						// The partner hears it too (BabyManager spends the item only for the one who fed).
-						int partner = Couple.Partner(c, acc.Usersn);
-						Social.Push(session.State, Framed(fed), a => a.Usersn == partner);
+						TellPartner(session, c, Framed(fed));
 					}
 					fed.feed = b != null ? b.feed : 0;
 					return fed;
@@ -385,7 +384,7 @@ namespace GameServer
 						task.sec = Now() + row.tasktimesec;
 						Mirror(sent, c);
 						taken.res = BabyDone;
-						TellPartner(session, c, acc);
+						TellPartner(session, c, TaskUpdate);
 					}
 					return taken;
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_COMPLETE:
@@ -402,7 +401,7 @@ namespace GameServer
 						payer.Diamond -= busyRow.tasktimesec / 3600 * TaskCompletePrice;
 						busy.sec = Now();
 						completed.res = BabyDone;
-						TellPartner(session, c, acc);
+						TellPartner(session, c, TaskUpdate);
 					}
 					return completed;
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_GET:
@@ -448,7 +447,7 @@ namespace GameServer
 						}
 						Nursery(c).Tasks.Remove(done);
 						got.res = BabyDone;
-						TellPartner(session, c, acc);
+						TellPartner(session, c, TaskUpdate);
 					}
 					return got;
 				case PacketID2.SOCIAL_COUPLE_BABY_EVOLUP:
@@ -468,8 +467,7 @@ namespace GameServer
 						Mirror(grown, c);
 						evolved.res = BabyDone;
 						evolved.newevol = grown.evol;
-						int other = Couple.Partner(c, acc.Usersn);
-						Social.Push(session.State, Framed(evolved), a => a.Usersn == other);
+						TellPartner(session, c, Framed(evolved));
 					}
 					evolved.newevol = grown != null ? grown.evol : 0;
 					return evolved;
@@ -489,10 +487,9 @@ namespace GameServer
 						walker.usersn = outing.@out ? acc.Usersn : 0;
 						Nursery(c).Babies.ForEach(x => Mirror(x, c));
 						went.res = BabyDone;
-						int home = Couple.Partner(c, acc.Usersn);
 						went.id1 = PacketID.SOCIAL_PROTOCOL;
 						went.id2 = PacketID2.SOCIAL_COUPLE_BABY_OUT;
-						Social.Push(session.State, went, a => a.Usersn == home);
+						TellPartner(session, c, went);
 					}
 					return went;
 			}
@@ -569,12 +566,15 @@ namespace GameServer
 			return b.activity >= row.activity && (b.activity -= row.activity) >= 0;
 		}
 
-		// The partner's client fetches the board again (SOCIAL_COUPLE_BABY_TASK_UPDATE).
-		private static void TellPartner(Session session, CoupleState c, Account acc)
+		// The message to the partner of the session's role.
+		private static void TellPartner(Session session, CoupleState c, object msg)
 		{
-			int partner = Couple.Partner(c, acc.Usersn);
-			Social.Push(session.State, new CS_PacketBabyTaskUpdateRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_TASK_UPDATE }, a => a.Usersn == partner);
+			int partner = Couple.Partner(c, session.Account.Usersn);
+			Social.Push(session.State, msg, a => a.Usersn == partner);
 		}
+
+		// The partner's client fetches the board again (SOCIAL_COUPLE_BABY_TASK_UPDATE).
+		private static readonly CS_PacketBabyTaskUpdateRes TaskUpdate = new CS_PacketBabyTaskUpdateRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_TASK_UPDATE };
 
 		// BabyInfo carries a baby twice: under its plain names (BabyManager, the windows) and its m-names (BabyData, the
 		// house's babies); both say the same.

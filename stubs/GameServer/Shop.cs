@@ -233,7 +233,7 @@ namespace GameServer
 		}
 
 		/// <summary>A chat pen or bubble for its days (0: for ever): refused when the table has no such row, it is held or
-		/// the money is short (diamonds for MCASH, else gold).</summary>
+		/// the money is short.</summary>
 		internal static ret_error_code BuyPen(Wallet w, int itemcode)
 		{
 			ChatSettingInfo row;
@@ -241,17 +241,9 @@ namespace GameServer
 			{
 				return Refused;
 			}
-			if ((row.moneytype == MONEYTYPE.MCASH ? w.Diamond : w.Gold) < row.price)
+			if (!Pay(w, row.moneytype, row.price))
 			{
 				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
-			}
-			if (row.moneytype == MONEYTYPE.MCASH)
-			{
-				w.Diamond -= row.price;
-			}
-			else
-			{
-				w.Gold -= row.price;
 			}
 			PenInfo pen = new PenInfo();
 			pen.itemcode = itemcode;
@@ -421,17 +413,9 @@ namespace GameServer
 				return Refused;
 			}
 			ShenmiShopDetail row = s_Mystery.Value.First(r => r.pid == pid);
-			if ((row.moneytype == MONEYTYPE.MCASH ? w.Diamond : w.Gold) < row.moneycost)
+			if (!Pay(w, row.moneytype, row.moneycost))
 			{
 				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
-			}
-			if (row.moneytype == MONEYTYPE.MCASH)
-			{
-				w.Diamond -= row.moneycost;
-			}
-			else
-			{
-				w.Gold -= row.moneycost;
 			}
 			w.MysteryBought[at] = true;
 			Give(w, row.itemcode, row.itemcnt);
@@ -481,6 +465,24 @@ namespace GameServer
 			{
 				item.itemcnt += Math.Max(1, cnt);
 			}
+		}
+
+		/// <summary>The cost taken in diamonds (MCASH) or else gold; false, and nothing taken, when that money is short.</summary>
+		private static bool Pay(Wallet w, MONEYTYPE type, int cost)
+		{
+			if ((type == MONEYTYPE.MCASH ? w.Diamond : w.Gold) < cost)
+			{
+				return false;
+			}
+			if (type == MONEYTYPE.MCASH)
+			{
+				w.Diamond -= cost;
+			}
+			else
+			{
+				w.Gold -= cost;
+			}
+			return true;
 		}
 
 		/// <summary>An answer's code, the change told to the client when it is the success its handler reads.</summary>
