@@ -21,6 +21,17 @@ public class ExpressionManager
         }
     }
     #endregion
+    // The faces of the ModelExpression table, which DataManager loads with the local tables: each
+    // row's face (mx, the Avatar of an expression item) blinks through the textures of picture,
+    // separated by '|' as the other table lists are.
+    private ExpressionManager()
+    {
+        foreach (ModelExpression row in Singleton<DataManager>.Instance._modelExpressions.GetUnits())
+        {
+            AddExpression(new Expression(row.mx, row.picture.Split('|')));
+        }
+    }
+
     public void AddExpression(Expression expression)
     {
         // "sing" is never registered, so GetExpression("sing") always returns null.
