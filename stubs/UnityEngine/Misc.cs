@@ -191,14 +191,18 @@ namespace UnityEngine
 		public TouchPhase phase { get; set; }
 	}
 
-	// No screen, keyboard or touch: nothing is ever pressed.
+	// No screen or keyboard: nothing is ever pressed but the touch the player gives (PlayerLoop.Touch).
 	public static class Input
 	{
 		private static readonly LocationService s_Location = new LocationService();
 
-		public static int touchCount { get { return 0; } }
-		public static Touch[] touches { get { return new Touch[0]; } }
-		public static Touch GetTouch(int index) { throw new IndexOutOfRangeException("Index out of bounds."); }
+		public static int touchCount { get { return PlayerLoop.Touches.Length; } }
+		public static Touch[] touches { get { return (Touch[])PlayerLoop.Touches.Clone(); } }
+		public static Touch GetTouch(int index)
+		{
+			if (index < 0 || index >= PlayerLoop.Touches.Length) throw new IndexOutOfRangeException("Index out of bounds.");
+			return PlayerLoop.Touches[index];
+		}
 		public static Vector3 mousePosition { get { return Vector3.zero; } }
 		public static bool GetMouseButtonDown(int button) { return false; }
 		public static bool GetKeyDown(KeyCode key) { return false; }

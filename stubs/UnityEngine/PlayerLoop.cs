@@ -43,6 +43,40 @@ namespace UnityEngine
 		// Set by Application.Quit.
 		public static bool QuitRequested;
 
+		// The user's touch on the screen: Began in the next frame, Ended in the one after, then none. While it lasts, a
+		// ray hits the collider touched (there is no physics scene to find it).
+		private static Touch[] s_Touches = new Touch[0];
+		private static Touch? s_Touch;
+		internal static Collider s_Touched;
+
+		public static void Touch(Vector2 position, Collider touched)
+		{
+			s_Touch = new Touch { fingerId = 0, position = position, phase = TouchPhase.Began };
+			s_Touched = touched;
+		}
+
+		internal static Touch[] Touches { get { return s_Touches; } }
+
+		private static void AdvanceTouch()
+		{
+			if (s_Touch.HasValue)
+			{
+				s_Touches = new[] { s_Touch.Value };
+				s_Touch = null;
+			}
+			else if (s_Touches.Length > 0 && s_Touches[0].phase == TouchPhase.Began)
+			{
+				Touch ended = s_Touches[0];
+				ended.phase = TouchPhase.Ended;
+				s_Touches = new[] { ended };
+			}
+			else
+			{
+				s_Touches = new Touch[0];
+				s_Touched = null;
+			}
+		}
+
 		// A scene name; "*" stands for every scene that has no loader of its own.
 		public static void RegisterScene(string name, Action load) { s_SceneLoaders[name] = load; }
 
@@ -90,6 +124,7 @@ namespace UnityEngine
 		public static void Frame(float deltaTime)
 		{
 			Time.Advance(deltaTime);
+			AdvanceTouch();
 			MonoBehaviour[] all = s_Behaviours.ToArray();
 			RunStarts();
 			Run(all, "FixedUpdate");

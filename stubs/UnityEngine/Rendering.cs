@@ -367,13 +367,17 @@ namespace UnityEngine
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
-	// There is no physics scene: no ray hits anything.
+	// There is no physics scene: a ray hits only the collider that the user's touch is on (PlayerLoop.Touch), while
+	// the touch lasts, when it is enabled and on a layer of the mask.
 	public static class Physics
 	{
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = -5)
 		{
 			hitInfo = new RaycastHit();
-			return false;
+			Collider touched = PlayerLoop.s_Touched;
+			if (touched == null || !touched.enabled || !touched.gameObject.activeInHierarchy || (layerMask & (1 << touched.gameObject.layer)) == 0) return false;
+			hitInfo = new RaycastHit { point = touched.transform.position, collider = touched };
+			return true;
 		}
 	}
 

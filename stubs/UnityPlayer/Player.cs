@@ -221,8 +221,9 @@ public static class Player
 		}
 	}
 
-	/// <summary>One typed line: click &lt;path&gt;, type &lt;path&gt; &lt;text&gt;, wait &lt;seconds&gt;, windows,
-	/// show &lt;path&gt; (what below it takes a tap or text), sing &lt;level&gt; (the microphone hears a voice of that
+	/// <summary>One typed line: click &lt;path&gt;, type &lt;path&gt; &lt;text&gt;, touch &lt;path&gt; (a touch on a stage
+	/// object), wait &lt;seconds&gt;, windows, show &lt;path&gt; (what below it takes a tap or text), text &lt;path&gt; (what
+	/// below it shows), sing &lt;level&gt; (the microphone hears a voice of that
 	/// amplitude, 0..1, from now on; 0 is silence), quit. Gives the seconds to wait before the next line.</summary>
 	public static float Do(string line)
 	{
@@ -250,9 +251,13 @@ public static class Player
 				case "show":
 					foreach (string path in PlayerInput.Show(rest)) Console.WriteLine("[player]   " + path);
 					break;
+				case "touch": PlayerInput.Touch(rest); break;
+				case "text":
+					foreach (string shown in PlayerInput.Text(rest)) Console.WriteLine("[player]   " + shown);
+					break;
 				case "sing": Microphone.Sing(float.Parse(rest, CultureInfo.InvariantCulture)); break;
 				case "quit": Application.Quit(); break;
-				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, wait <seconds>, windows, show <path>, sing <level>, quit"); break;
+				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, touch <path>, wait <seconds>, windows, show <path>, text <path>, sing <level>, quit"); break;
 			}
 		}
 		catch (Exception e) when (e is ArgumentException || e is FormatException)

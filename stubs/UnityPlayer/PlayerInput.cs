@@ -74,6 +74,41 @@ public static class PlayerInput
 		input[0].Submit();
 	}
 
+	/// <summary>A touch on the object, where it shows on the screen through the camera nearest it (its own, its
+	/// parents', or one beside them; else the main camera): Began in the next frame, Ended in the one after, and the
+	/// rays cast meanwhile hit its collider (one is added where it has none, as the scene's object would carry).</summary>
+	public static void Touch(string path)
+	{
+		PlayerLoop.RunStarts();
+		GameObject go = Find(path);
+		Camera camera = null;
+		for (Transform t = go.transform; t != null && camera == null; t = t.parent)
+		{
+			if (t.GetComponents<Camera>().Length > 0) camera = t.GetComponents<Camera>()[0];
+			for (int c = 0; c < t.childCount && camera == null; c++)
+				if (t.GetChild(c).GetComponents<Camera>().Length > 0) camera = t.GetChild(c).GetComponents<Camera>()[0];
+		}
+		camera = camera ?? Camera.main;
+		Vector3 screen = camera == null ? Vector3.zero : camera.WorldToScreenPoint(go.transform.position);
+		Collider[] colliders = go.GetComponents<Collider>();
+		PlayerLoop.Touch(new Vector2(screen.x, screen.y), colliders.Length > 0 ? colliders[0] : go.AddComponent<BoxCollider>());
+	}
+
+	/// <summary>What the objects below the path show, by their paths: each UILabel's text, UIInput's, UIToggle's and
+	/// UISlider's value.</summary>
+	public static List<string> Text(string path)
+	{
+		List<string> found = new List<string>();
+		foreach (Transform t in Find(path).GetComponentsInChildren<Transform>())
+		{
+			foreach (UILabel label in t.GetComponents<UILabel>()) found.Add(PathOf(t) + ": " + label.text);
+			foreach (UIInput input in t.GetComponents<UIInput>()) found.Add(PathOf(t) + " (input): " + input.value);
+			foreach (UIToggle toggle in t.GetComponents<UIToggle>()) found.Add(PathOf(t) + " (toggle): " + toggle.value);
+			foreach (UISlider slider in t.GetComponents<UISlider>()) found.Add(PathOf(t) + " (slider): " + slider.value);
+		}
+		return found;
+	}
+
 	private static bool Takes(GameObject go, string message)
 	{
 		foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())

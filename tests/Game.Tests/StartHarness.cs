@@ -59,6 +59,12 @@ public sealed class StartHarness : IDisposable
         PlayerInput.Type(path, text);
     }
 
+    /// <summary>A touch on the object at the path (as the player's "touch"): Began in the next frame, Ended in the one after.</summary>
+    public void Touch(string path)
+    {
+        PlayerInput.Touch(path);
+    }
+
     /// <summary>The given game time passes in frames, run fast with a short pause each for network replies to
     /// arrive; to wait for a reply, use Until.</summary>
     public void Wait(float seconds)
