@@ -51,7 +51,8 @@ public class UIToggle : UIWidgetContainer
 	public bool value
 	{
 		get { return this.mStarted ? this.mIsActive : this.startsActive; }
-		set { this.Set(value); }
+		// As NGUI's: a started toggle of a group goes off only when another of its group goes on.
+		set { if (value || this.group == 0 || !this.mStarted) this.Set(value); }
 	}
 
 	private void Set(bool state)

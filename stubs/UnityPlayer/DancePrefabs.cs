@@ -29,6 +29,12 @@ public static class DancePrefabs
 		Window("TaiguDanceWindow", typeof(TaiguDanceGame), typeof(TaiguDanceController));
 		// The VOS window's two spotlights, which its controller finds by name.
 		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController), "SpriteLightL", "SpriteLightR");
+		// The tab rows of the rooms' hall (the dance modes), a dance or wedding room (the floor, the
+		// onlookers) and the arena's own ranks (its two pages) are a group each.
+		PlayerLoop.RegisterPrefab("DanceHallWindow", root => ShopPrefabs.Tabs(root, 90, "Mask/BR/Top/GridDance/", "Toggle0", "Toggle1", "Toggle2", "Toggle3", "Toggle4"));
+		PlayerLoop.RegisterPrefab("DanceWaitingWindow", root => ShopPrefabs.Tabs(root, 91, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
+		PlayerLoop.RegisterPrefab("WeddingWaitingWindow", root => ShopPrefabs.Tabs(root, 93, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
+		PlayerLoop.RegisterPrefab("DanceGame1v1MineRank", root => ShopPrefabs.Tabs(root, 94, "mask/br/page/", "Toggle1", "Toggle2"));
 	}
 
 	private static void Window(string name, Type game, Type controller, params string[] named)

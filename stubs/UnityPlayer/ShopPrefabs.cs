@@ -3,7 +3,8 @@
 // each page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view.
 // A page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The bag window's
 // first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group. The lottery
-// window's route (two laps over its 19 cells, LotteryRoutine's inspector array) and its horse lamp.
+// window's route (two laps over its 19 cells, LotteryRoutine's inspector array) and its horse lamp. Each tab row (the
+// shop's three shops, the lucky draw's two pools, the props to buy) is a group of its own, as the prefabs hold them.
 using UnityEngine;
 
 public static class ShopPrefabs
@@ -15,7 +16,10 @@ public static class ShopPrefabs
 			Page<ShopNormal>(root.transform, "ShopNormal", 10);
 			Page<ShopBoutique>(root.transform, "ShopBoutique", 20);
 			Page<ShopSale>(root.transform, "ShopSale", 30);
+			Tabs(root, 50, "Mask/SelectShop/Left/LayerOtherShop/layer/", "ToggleShopNormal", "ToggleShopBoutique", "ToggleShopSale");
 		});
+		PlayerLoop.RegisterPrefab("LuckyDrawWindow", root => Tabs(root, 51, "Mask/Background/Title/", "Toggle1", "Toggle2"));
+		PlayerLoop.RegisterPrefab("BuyPropWindow", root => Tabs(root, 52, "Mask/Board/item_view/", "BuyItem_0", "BuyItem_1", "BuyItem_2"));
 		PlayerLoop.RegisterPrefab("BagWindow", root =>
 		{
 			foreach (string tab in new[] { "ToggleAll", "ToggleClothes", "ToggleDecorations", "ToggleItems" })
@@ -36,6 +40,15 @@ public static class ShopPrefabs
 			}
 			root.transform.Find("Mask/HorseLamp").gameObject.AddComponent<LotteryHorseLamp>();
 		});
+	}
+
+	/// <summary>A row of tabs under the window's root: its toggles, named below the row's path, in one group.</summary>
+	public static void Tabs(GameObject root, int group, string row, params string[] tabs)
+	{
+		foreach (string tab in tabs)
+		{
+			root.transform.Find(row + tab).GetComponent<UIToggle>().group = group;
+		}
 	}
 
 	private static void Page<T>(Transform window, string name, int group) where T : ShopNormal

@@ -2,7 +2,8 @@
 // controller with the objects its inspector fields name (the note lanes from the silent row up, the note bar, the
 // three lyric rows, the count-down digits and the judgement marks by DanceScore), and the song picker with its
 // first list (hot songs) chosen; a stage's singing spots (the four seats' and the singer's) and its four seats with
-// their state marks; TopUI's music box (its container, the name label, the buttons and the progress mark).
+// their state marks; TopUI's music box (its container, the name label, the buttons and the progress mark). The tab
+// rows of the KTV and anchor rooms (the queue, the players) and of the mixer (its four modes) are a group each.
 using UnityEngine;
 
 public static class SingPrefabs
@@ -50,7 +51,10 @@ public static class SingPrefabs
 			c.delayTip = Child(t, "DelayTip").gameObject;
 			c.delayTip.SetActive(false);
 			c.singerDelay = Child(t, "SingerDelay").gameObject.AddComponent<UISprite>();
+			ShopPrefabs.Tabs(root, 80, "Container/TopRight/PlayersContainer/BG/", "TogglePaiMai", "TogglePlayers");
 		});
+		PlayerLoop.RegisterPrefab("AnchorSingWindow", root => ShopPrefabs.Tabs(root, 81, "Container/TopRight/PlayersContainer/BG/", "TogglePaiMai", "TogglePlayers"));
+		PlayerLoop.RegisterPrefab("SingMixerWindow", root => ShopPrefabs.Tabs(root, 82, "", "Toggle_0", "Toggle_1", "Toggle_2", "Toggle_3"));
 		PlayerLoop.RegisterPrefab("SingSelectSongWindow", root =>
 		{
 			Child(root.transform, "ToggleHot").gameObject.AddComponent<UIToggle>().value = true;

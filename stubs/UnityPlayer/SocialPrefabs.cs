@@ -2,7 +2,8 @@
 // PresentWindow lists when it opens (the presents of the shop, those held shown with their count and sent from the
 // bag), and its item cell is a hidden template that the list clones. The chat window's channel button carries its
 // pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists. The
-// comment window's input writes on the game's own label (MyUILabel), as the window reads it.
+// comment window's input writes on the game's own label (MyUILabel), as the window reads it. Each tab row of the
+// social, guild, couple, museum, wish pool, pet and baby windows is a group of its own, as the prefabs hold them.
 using UnityEngine;
 
 public static class SocialPrefabs
@@ -11,6 +12,7 @@ public static class SocialPrefabs
 	{
 		PlayerLoop.RegisterPrefab("PresentWindow", root =>
 		{
+			ShopPrefabs.Tabs(root, 60, "Mask/Board/TopButtons/", "Bag_Tog", "Shop_Tog");
 			root.transform.Find("Mask/Board/TopButtons/Shop_Tog").GetComponent<UIToggle>().value = true;
 			root.transform.Find("Mask/Board/item_list/ItemInfo").gameObject.SetActive(false);
 		});
@@ -33,5 +35,25 @@ public static class SocialPrefabs
 			Transform input = root.transform.Find("PrivateUI/InputChat");
 			input.GetComponent<UIInput>().label = input.Find("Label").gameObject.AddComponent<MyUILabel>();
 		});
+		PlayerLoop.RegisterPrefab("SocialSystemWindow", root => ShopPrefabs.Tabs(root, 61, "Mask/BottomRight/SecondClassification/",
+			"ToggleNearby", "ToggleFriend", "ToggleRecent", "ToggleShield", "ToggleSearch", "ToggleFan", "ToggleInvite"));
+		PlayerLoop.RegisterPrefab("FriendShipWindow", root => ShopPrefabs.Tabs(root, 62, "mask/left/Grid/", "perDay", "gift", "rank"));
+		PlayerLoop.RegisterPrefab("InviteChatWindow", root => ShopPrefabs.Tabs(root, 63, "Container/tab/", "ToggleFriend", "ToggleRecent"));
+		PlayerLoop.RegisterPrefab("HallPlayersWindow", root => ShopPrefabs.Tabs(root, 64, "Container/BL/BG/", "ToggleOhers", "ToggleFriends"));
+		PlayerLoop.RegisterPrefab("InteractWindow", root => ShopPrefabs.Tabs(root, 65, "Mask/Board/TopButtons/", "Bag_Tog", "Shop_Tog"));
+		PlayerLoop.RegisterPrefab("GuildInviteWindow", root => ShopPrefabs.Tabs(root, 66, "Mask/Board/TopButtons/", "Friend_Tog", "Player_Tog"));
+		PlayerLoop.RegisterPrefab("GuildSetWindow", root => ShopPrefabs.Tabs(root, 67, "Mask/Board/Left/Buttons/", "tog_modify", "tog_member", "tog_application", "tog_invite"));
+		PlayerLoop.RegisterPrefab("CoupleRankWindow", root => ShopPrefabs.Tabs(root, 68, "br/top/", "Togglezhufu", "Togglehaoyou", "Togglexingfu"));
+		PlayerLoop.RegisterPrefab("MuseumWindow", root => ShopPrefabs.Tabs(root, 69, "Container/Center/tab/", "ToggleKtv", "ToggleDance", "ToggleNear", "ToggleMine", "ToggleSearch"));
+		PlayerLoop.RegisterPrefab("PetWindow", root => ShopPrefabs.Tabs(root, 70, "Mask/Board/Right/TopButtons/", "tog_feed", "tog_upgrade"));
+		PlayerLoop.RegisterPrefab("BabyGrowthWindow", root =>
+		{
+			ShopPrefabs.Tabs(root, 71, "Mask/BoardRight/Top/", "ToggleGrowth", "ToggleItems");
+			ShopPrefabs.Tabs(root, 72, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2");
+			ShopPrefabs.Tabs(root, 73, "Mask/BoardRight/layerItems/SecondClassification/Scroll View/Grid/", "Toggle");
+		});
+		PlayerLoop.RegisterPrefab("WishPoolWindow", root => ShopPrefabs.Tabs(root, 76, "Container/Mask/Wish/Box/Toggles/", "AllWish", "FriendWish", "MyWish"));
+		PlayerLoop.RegisterPrefab("BabyShopWindow", root => ShopPrefabs.Tabs(root, 74, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2"));
+		PlayerLoop.RegisterPrefab("BabyTaskWindow", root => ShopPrefabs.Tabs(root, 75, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2"));
 	}
 }

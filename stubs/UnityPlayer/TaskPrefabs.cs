@@ -1,5 +1,6 @@
 // Stand-in for the tasks' window prefabs (art the project does not hold): the daily sign board's lists hold their
-// cell templates (a day's cell, a row's separator line), which its TableUISet clones.
+// cell templates (a day's cell, a row's separator line), which its TableUISet clones. The task window's two tabs
+// (daily, growth) the ranking window's two rows (the time, the kind of list) and the claw machine's ranks (week, all) are a group each.
 using UnityEngine;
 
 public static class TaskPrefabs
@@ -11,6 +12,14 @@ public static class TaskPrefabs
 			Child(root.transform, "mask/Board/Scroll View/Container/Day");
 			Child(root.transform, "mask/Board/Scroll View/Line/Line");
 		});
+		PlayerLoop.RegisterPrefab("TaskWindow", root => ShopPrefabs.Tabs(root, 53, "Mask/TaskWidget/background/Title/", "DailyTog", "GrowthTog"));
+		PlayerLoop.RegisterPrefab("RankingWindow", root =>
+		{
+			ShopPrefabs.Tabs(root, 54, "Mask/BottomRight/FirstClassification/", "ToggleAll", "ToggleWeek", "ToggleDay", "ToggleLastWeek");
+			ShopPrefabs.Tabs(root, 55, "Mask/BottomRight/SecondClassification/ScrollView/Grid/", "ToggleFans", "ToggleMeiLi", "ToggleLover",
+				"ToggleCost", "ToggleSing", "ToggleDance", "ToggleLv", "ToggleLaBa", "ToggleFriendShip");
+		});
+		PlayerLoop.RegisterPrefab("WaWaJiRankWindow", root => ShopPrefabs.Tabs(root, 56, "mask/", "TogRankWeek", "TogRankAll"));
 	}
 
 	private static Transform Child(Transform parent, string path)

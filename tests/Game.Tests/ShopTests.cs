@@ -94,6 +94,22 @@ public class ShopTests
     }
 
     [Fact]
+    public void TheShopsTabsKeepOneShopCheckedAndShowIt()
+    {
+        const string Layer = "NormalUI/ShopWindow/Mask/SelectShop/Left/LayerOtherShop/layer/";
+        string[] shops = { "ShopNormal", "ShopBoutique" };
+        Menu("BtnShop", "ShopWindow");
+        // The boutique tapped twice stays the one checked, then the normal shop again.
+        foreach (string shop in new[] { "ShopBoutique", "ShopBoutique", "ShopNormal" })
+        {
+            _h.Click(Layer + "Toggle" + shop);
+            Assert.Equal(shops.Select(s => s == shop), shops.Select(s => PlayerInput.Lookup(Layer + "Toggle" + s).GetComponent<UIToggle>().value));
+            Assert.Equal(shops.Select(s => s == shop), shops.Select(s => PlayerInput.Lookup("NormalUI/ShopWindow/Mask/BottomRight/" + s) != null));
+        }
+        BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
+    }
+
+    [Fact]
     public void AnItemUsedFromItsTipIsGoneFromTheBag()
     {
         // The role holds two potions and nothing else of the items tab (the server's bag, told to the client).
