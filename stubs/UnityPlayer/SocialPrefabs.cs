@@ -50,7 +50,9 @@ public static class SocialPrefabs
 		{
 			ShopPrefabs.Tabs(root, 71, "Mask/BoardRight/Top/", "ToggleGrowth", "ToggleItems");
 			ShopPrefabs.Tabs(root, 72, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2");
+			// Its pooled sub tab is a hidden template, as the bag's is.
 			ShopPrefabs.Tabs(root, 73, "Mask/BoardRight/layerItems/SecondClassification/Scroll View/Grid/", "Toggle");
+			root.transform.Find("Mask/BoardRight/layerItems/SecondClassification/Scroll View/Grid/Toggle").gameObject.SetActive(false);
 		});
 		PlayerLoop.RegisterPrefab("WishPoolWindow", root => ShopPrefabs.Tabs(root, 76, "Container/Mask/Wish/Box/Toggles/", "AllWish", "FriendWish", "MyWish"));
 		PlayerLoop.RegisterPrefab("BabyShopWindow", root => ShopPrefabs.Tabs(root, 74, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2"));
