@@ -1,6 +1,7 @@
 // Stand-in for the tasks' window prefabs (art the project does not hold): the daily sign board's lists hold their
 // cell templates (a day's cell, a row's separator line), which its TableUISet clones. The task window's two tabs
-// (daily, growth) the ranking window's two rows (the time, the kind of list) and the claw machine's ranks (week, all) are a group each.
+// (daily, growth) and the growth tasks' kinds, the activities' list, the ranking window's two rows (the time, the kind
+// of list) and the claw machine's ranks (week, all) are a group each.
 using UnityEngine;
 
 public static class TaskPrefabs
@@ -12,7 +13,14 @@ public static class TaskPrefabs
 			Child(root.transform, "mask/Board/Scroll View/Container/Day");
 			Child(root.transform, "mask/Board/Scroll View/Line/Line");
 		});
-		PlayerLoop.RegisterPrefab("TaskWindow", root => ShopPrefabs.Tabs(root, 53, "Mask/TaskWidget/background/Title/", "DailyTog", "GrowthTog"));
+		PlayerLoop.RegisterPrefab("TaskWindow", root =>
+		{
+			ShopPrefabs.Tabs(root, 53, "Mask/TaskWidget/background/Title/", "DailyTog", "GrowthTog");
+			// The growth tasks' kinds are clones of a hidden template, a group of their own.
+			ShopPrefabs.Tabs(root, 57, "Mask/TaskWidget/background/GrowthTaskBoard/LeftDragablePanel/Grid/", "Toggle");
+			root.transform.Find("Mask/TaskWidget/background/GrowthTaskBoard/LeftDragablePanel/Grid/Toggle").gameObject.SetActive(false);
+		});
+		PlayerLoop.RegisterPrefab("ActivityNewWindow", root => ShopPrefabs.Tabs(root, 58, "Mask/BoardLeft/DragablePanel/Grid/", "Toggle"));
 		PlayerLoop.RegisterPrefab("RankingWindow", root =>
 		{
 			ShopPrefabs.Tabs(root, 54, "Mask/BottomRight/FirstClassification/", "ToggleAll", "ToggleWeek", "ToggleDay", "ToggleLastWeek");
