@@ -191,6 +191,8 @@ public class SocialTests
         _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnSocial") != null);
         _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSocial");
         _h.Until(() => _h.Windows.Contains("SocialSystemMenu"));
+        // The page opens on the tab it was left on; the friends' tab shows the search bar (the nearby one does not).
+        _h.Click(page + "SecondClassification/ToggleFriend");
 
         // A number no role has finds no one: the search list stays empty.
         _h.Type(page + "Bottom/InputUserId", "99999");
