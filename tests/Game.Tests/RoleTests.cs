@@ -181,7 +181,7 @@ public class RoleTests
         Assert.Equal(top.ID, RoleManager.Instance.Extra.Data.Avatar[top.Site]);
         // The role on the board has its face, with the sex's face textures: the starter expression's row is registered.
         UnityEngine.Transform face = RoleManager.Instance.Extra.GetComponentsInChildren<UnityEngine.Transform>(true).Single(t => t.name == "Face");
-        Assert.StartsWith(self.Gender == Gender.Girl ? "face_1500_" : "face_1000_", face.GetComponentInChildren<UnityEngine.SkinnedMeshRenderer>(true).materials[0].mainTexture.name);
+        Assert.StartsWith(self.Gender == Gender.Girl ? "face_1500_" : "face_1000_", face.GetComponentInChildren<UnityEngine.SkinnedMeshRenderer>(true).materials[0].mainTexture?.name);
         // The set's pieces are listed (RoleDressingItem); a piece tapped goes on, tapped again comes off.
         _game.Click("NormalUI/RoleDressingWindow/Mask/Right/item_1");
         Assert.Equal(skirt.ID, RoleManager.Instance.Extra.Data.Avatar[skirt.Site]);
