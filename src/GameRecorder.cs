@@ -63,8 +63,15 @@ public class GameRecorder
         return Save(Path.Combine(dir, roomInfo.date + "_" + roomInfo.self + ".replay"));
     }
 
+    /// <summary>
+    /// Saves at the given path; without one (the result window's save), where Save() saves.
+    /// </summary>
     public bool Save(string filepath)
     {
+        if (filepath == null)
+        {
+            return Save();
+        }
         try
         {
             MemoryStream body = new MemoryStream();

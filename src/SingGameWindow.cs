@@ -333,11 +333,11 @@ public class SingGameWindow : UIWindow
 
         _combo.text = "0";
         // The score starts from a configured base value, not 0. RefreshScore redraws this stored
-        // value. Live scores from GetGameScoreRes are not saved back into it.
+        // value, with the life bar, once the controller has loaded the lyric (MA_Refresh): the bar
+        // is scaled by its line count. Live scores from GetGameScoreRes are not saved back into it.
         _curScore = Helper.GetGlobalConfig("SING_SCORE");
 
         _score.text = _curScore.ToString();
-        OnUpdateScores(_curScore);
 
         List<string> songPaths = new List<string>();
         songPaths.Add(string.Format("Optional/SingSongs/{0}.mp3", _room.Songs[0]));

@@ -133,6 +133,7 @@ namespace GameServer
 						{
 							ktv.Praise++;
 							CS_PacketRoomPraiseRes praise = new CS_PacketRoomPraiseRes();
+							praise.res = ret_error_code.SUCCEED;
 							praise.slot = slot;
 							Tell(room, id2, praise);
 						}
@@ -140,6 +141,7 @@ namespace GameServer
 						{
 							ktv.Negative++;
 							CS_PacketRoomNegativeRes negative = new CS_PacketRoomNegativeRes();
+							negative.res = ret_error_code.SUCCEED;
 							negative.slot = slot;
 							Tell(room, id2, negative);
 						}
