@@ -23,6 +23,15 @@ public class ShareWeibo
     }
 
     /// <summary>
+    /// The game's picture that video shares show, on the share server of the settings
+    /// (ClientConfigs.shareUrl).
+    /// </summary>
+    private static string GameImageUrl
+    {
+        get { return new System.Uri(new System.Uri(Singleton<ClientConfigs>.Instance.shareUrl), "/GameResources/1.jpg").ToString(); }
+    }
+
+    /// <summary>
     /// Defaults for video shares. Keys are ShareSDK setter names, values are strings, and "1" turns
     /// a flag on. The title, link, site and music fields all take url.
     /// </summary>
@@ -34,7 +43,7 @@ public class ShareWeibo
         dict["setTitleUrl"] = url;
         // Language entry 4165 is a format string whose {0} receives url.
         dict["setText"] = string.Format(Helper.GetLanguage(4165),url);
-        dict["setImageUrl"] = "http://203.0.113.10/GameResources/1.jpg";
+        dict["setImageUrl"] = GameImageUrl;
         dict["setUrl"] = url;
         dict["setComment"] = Helper.GetLanguage(4166);
         dict["setSite"] = Helper.GetLanguage(4164);
@@ -58,7 +67,7 @@ public class ShareWeibo
         dict["setPlatform"] = "SinaWeibo";
         if (Singleton<sdkhelper>.Instance.platform != "android")
         {
-            dict["setImageUrl"] = "http://203.0.113.10/GameResources/1.jpg";
+            dict["setImageUrl"] = GameImageUrl;
             dict["setMusicUrl"] = media_url;
         }
 
@@ -79,7 +88,7 @@ public class ShareWeibo
         dict["setPlatform"] = "TencentWeibo";
         if (Singleton<sdkhelper>.Instance.platform != "android")
         {
-            dict["setImageUrl"] = "http://203.0.113.10/GameResources/1.jpg";
+            dict["setImageUrl"] = GameImageUrl;
             dict["setMusicUrl"] = media_url;
         }
         dict["aaaa"] = url;
@@ -97,7 +106,7 @@ public class ShareWeibo
         dict["setPlatform"] = "QZone";
         if (Singleton<sdkhelper>.Instance.platform != "android")
         {
-            dict["setImageUrl"] = "http://203.0.113.10/GameResources/1.jpg";
+            dict["setImageUrl"] = GameImageUrl;
             dict["setMusicUrl"] = media_url;
         }
         dict["aaaa"] = url;
@@ -118,7 +127,7 @@ public class ShareWeibo
         dict["setMusicUrl"] = media_url;
         if (Singleton<sdkhelper>.Instance.platform != "android")
         {
-            dict["setImageUrl"] = "http://203.0.113.10/GameResources/1.jpg";
+            dict["setImageUrl"] = GameImageUrl;
             dict["setMusicUrl"] = media_url;
         }
         else
@@ -144,7 +153,7 @@ public class ShareWeibo
 
         if (Singleton<sdkhelper>.Instance.platform != "android")
         {
-            dict["setImageUrl"] = "http://203.0.113.10/GameResources/1.jpg";
+            dict["setImageUrl"] = GameImageUrl;
             dict["setMusicUrl"] = media_url;
         }
         else
@@ -168,7 +177,7 @@ public class ShareWeibo
         dict["setMusicUrl"] = media_url;
         if (Singleton<sdkhelper>.Instance.platform != "android")
         {
-            dict["setImageUrl"] = "http://203.0.113.10/GameResources/1.jpg";
+            dict["setImageUrl"] = GameImageUrl;
             dict["setMusicUrl"] = media_url;
         }
 
