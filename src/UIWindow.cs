@@ -313,6 +313,15 @@ public class UIWindow : LuaObjectBase
     /// <summary>
     /// 是否窗口已经打开
     /// </summary>
+    /// <summary>
+    /// Between Open and Close, even while the window keeps its root hidden (SongDownTip, with
+    /// nothing to fetch, hides itself and calls back from its next update).
+    /// </summary>
+    public bool Opened
+    {
+        get { return _onopeninit; }
+    }
+
     public virtual bool IsOpen()
     {
         // A window still playing its close animation is reported as open.

@@ -102,15 +102,10 @@ public static class SingPrefabs
 		GameObject container = Child(topUI.transform, "MusicBox").gameObject;
 		container.SetActive(false);
 		container.AddComponent<TopUIContainer>().uiName = TopName.MusicBox;
+		// The script on the blank box holds a child of each field's name (nameLabel, prevButton, ...), as the engine
+		// stand-in fills a script added to a placeholder.
 		MusicBox box = Child(container.transform, "Box").gameObject.AddComponent<MusicBox>();
-		box.nameLabel = Child(box.transform, "Name").gameObject.AddComponent<UILabel>();
 		box.nameLabel.width = 160;
-		box.prevButton = Child(box.transform, "Prev").gameObject.AddComponent<UIButton>();
-		box.nextButton = Child(box.transform, "Next").gameObject.AddComponent<UIButton>();
-		box.playButton = Child(box.transform, "Play").gameObject.AddComponent<UIButton>();
-		box.pauseButton = Child(box.transform, "Pause").gameObject.AddComponent<UIButton>();
-		box.progressSprite = Child(box.transform, "Progress").gameObject.AddComponent<UISprite>();
-		box.musicButton = Child(box.transform, "Music").gameObject.AddComponent<ShiftButton>();
 		box.min = -80;
 		box.max = 80;
 		box.speed = 30f;

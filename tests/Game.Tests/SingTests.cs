@@ -151,16 +151,17 @@ public class SingTests
         string now = SoundController.Instance.CurrBgMusicID;
         string next = names[(names.IndexOf(now) + 1) % names.Count];
 
-        _h.Click("TopUI/MusicBox/Box/Next");
-        _h.Until(() => box.nameLabel.text == next);
+        // (A blank track ends at once and the box goes on to the next a second later: each tap's track is shown at the tap.)
+        _h.Click("TopUI/MusicBox/Box/nextButton");
+        Assert.Equal(next, box.nameLabel.text);
         Assert.Equal(next, SoundController.Instance.CurrBgMusicID);
-        _h.Click("TopUI/MusicBox/Box/Prev");
-        _h.Until(() => box.nameLabel.text == now);
+        _h.Click("TopUI/MusicBox/Box/prevButton");
+        Assert.Equal(now, box.nameLabel.text);
         // Paused, the box offers to play.
-        _h.Click("TopUI/MusicBox/Box/Pause");
+        _h.Click("TopUI/MusicBox/Box/pauseButton");
         Assert.True(box.playButton.gameObject.activeSelf);
         Assert.False(box.pauseButton.gameObject.activeSelf);
-        _h.Click("TopUI/MusicBox/Box/Play");
+        _h.Click("TopUI/MusicBox/Box/playButton");
         Assert.True(box.pauseButton.gameObject.activeSelf);
 
         _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
