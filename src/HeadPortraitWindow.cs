@@ -4,9 +4,10 @@ using UnityEngine;
 
 /// <summary>
 /// Changes the player's head portrait (opened from the personal page with the player's gender):
-/// the device's picker hands the chosen picture's path back (getPhoto, found by name by
-/// MobileMessageAcceptor), and it is sent to the media server as a head icon; the window closes
-/// once the upload succeeds.
+/// its album button asks the device's picker for a picture, as GMWindow does; the picker hands
+/// the chosen picture's path back (getPhoto, found by name by MobileMessageAcceptor), and it is
+/// sent to the media server as a head icon; the window closes once the upload succeeds, or by
+/// its close button.
 /// </summary>
 public class HeadPortraitWindow : UIWindow
 {
@@ -16,6 +17,18 @@ public class HeadPortraitWindow : UIWindow
     {
         base.OnOpen(pars);
         _gender = (Gender)pars[0];
+        UIEventListener.Get(GetChild("Mask/Board/BtnAlbum")).onClick = OnAlbumClick;
+        UIEventListener.Get(GetChild("Mask/Board/BtnClose")).onClick = OnCloseClick;
+    }
+
+    void OnAlbumClick(GameObject go)
+    {
+        ExcuNativeInterface.ExcuNative(PhotoOperateCmd.getPickPhotoRandomSizeCmd(0, 1, 1));
+    }
+
+    void OnCloseClick(GameObject go)
+    {
+        UIManager.CloseWindow(_configData.winName);
     }
 
     public void getPhoto(string path)

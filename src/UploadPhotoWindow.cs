@@ -3,9 +3,10 @@ using BELROREN;
 using UnityEngine;
 
 /// <summary>
-/// Adds a photo to the player's card: the device's picker hands the chosen picture's path back
-/// (GetPhotoPath, found by name), the window shows it, and Upload sends it to the media server;
-/// the card then reloads its photos (PhotoOpType.ResAdd).
+/// Adds a photo to the player's card: a tap on the picture asks the device's picker for one, as
+/// GMWindow does; the picker hands the chosen picture's path back (GetPhotoPath, found by name),
+/// the window shows it, and Upload sends it to the media server; the card then reloads its photos
+/// (PhotoOpType.ResAdd).
 /// </summary>
 public class UploadPhotoWindow : UIWindow
 {
@@ -18,6 +19,7 @@ public class UploadPhotoWindow : UIWindow
         base.OnOpen(pars);
         _path = null;
         _photo = GetChildComponent<UITexture>("Mask/Board/Texture");
+        UIEventListener.Get(_photo.gameObject).onClick = OnPhotoClick;
         UIEventListener.Get(GetChild("Mask/Board/BtnUpload")).onClick = OnUploadClick;
         UIEventListener.Get(GetChild("Mask/Board/BtnClose")).onClick = OnCloseClick;
     }
@@ -26,6 +28,11 @@ public class UploadPhotoWindow : UIWindow
     {
         _path = path;
         _photo.mainTexture = _cache.LoadLocalImage(path, string.Empty);
+    }
+
+    void OnPhotoClick(GameObject go)
+    {
+        ExcuNativeInterface.ExcuNative(PhotoOperateCmd.getPickPhotoRandomSizeCmd(0, 1, 1));
     }
 
     void OnUploadClick(GameObject go)

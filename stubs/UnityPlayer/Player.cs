@@ -67,6 +67,8 @@ public static class Player
 			game.tag = "Managers";
 			game.AddComponent<AudioSource>();
 			game.AddComponent<Game>();
+			// The platform's native side sends its answers (a picked photo) to the scene's MobileMessageAcceptor.
+			game.AddComponent<MobileMessageAcceptor>();
 		});
 		// The loading scene's object loads the scene SceneManager asks for; every other scene is a stage with its
 		// SceneController.

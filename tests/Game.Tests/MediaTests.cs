@@ -96,13 +96,18 @@ public class MediaTests
         _game.Click("NormalUI/SysSet/Mask/BtnClose");
     }
 
-    // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up); a picture
-    // the device's picker gave (the platform's: its answer comes to a window by name, MobileMessageAcceptor).
-    private string MediaServerAndPicture(string name, byte[] bytes)
+    // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up).
+    private void MediaServer()
     {
         GameServer.Web.State = _game.Server;
         Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
         _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web + "upload.php");
+    }
+
+    // The media server, and a file recorded on the device.
+    private string MediaServerAndPicture(string name, byte[] bytes)
+    {
+        MediaServer();
         string picture = System.IO.Path.Combine(Application.persistentDataPath, name);
         System.IO.File.WriteAllBytes(picture, bytes);
         return picture;
@@ -121,18 +126,30 @@ public class MediaTests
         return texture.mainTexture is Texture2D tex && tex.EncodeToJPG().SequenceEqual(bytes);
     }
 
+    // The one picture of the device's gallery (the platform stand-in's), which a pick gives.
+    private static byte[] Gallery()
+    {
+        return System.IO.File.ReadAllBytes(System.IO.Path.Combine(PlayerLoop.DataRoot, "Gallery", "photo.png"));
+    }
+
     [Fact]
     public void C_APhotoAddedOnTheRolesPhotoPageReachesTheMediaServerAndIsShownThere()
     {
-        byte[] bytes = Jpeg(1);
-        string photo = MediaServerAndPicture("picked.jpg", bytes);
+        byte[] bytes = Gallery();
+        MediaServer();
         // The owner's photo page ends in an empty cell that adds a photo.
         BELROREN.UIManager.OpenWindow("PersonalWindow", RoleManager.Instance.SelfData, 1);
         string cells = Card + "Photo/HasPhoto/Board/Scroll View/Grid/UserDetailOtherPhotoItem(Clone)/photo1";
         _game.Until(() => PlayerInput.Lookup(cells) != null);
         _game.Click(cells);
         _game.Until(() => _game.Windows.Contains("UploadPhotoWindow"));
-        ((UploadPhotoWindow)BELROREN.UIManager.GetWindow("UploadPhotoWindow")).GetPhotoPath(photo);
+        // Upload without a picture sends nothing; a tap on the picture asks the device's gallery for one, and shows it.
+        int before = GameServer.Media.Of(_game.Server, RoleManager.Instance.SelfData.ID).Count;
+        _game.Click("NormalUI/UploadPhotoWindow/Mask/Board/BtnUpload");
+        _game.Wait(0.5f);
+        Assert.Equal(before, GameServer.Media.Of(_game.Server, RoleManager.Instance.SelfData.ID).Count);
+        _game.Click("NormalUI/UploadPhotoWindow/Mask/Board/Texture");
+        Assert.True(Shows(GameObject.Find("NormalUI/UploadPhotoWindow/Mask/Board/Texture").GetComponent<UITexture>(), bytes));
         _game.Click("NormalUI/UploadPhotoWindow/Mask/Board/BtnUpload");
         _game.Until(() => !_game.Windows.Contains("UploadPhotoWindow"));
 
@@ -166,20 +183,22 @@ public class MediaTests
     [Fact]
     public void E_AHeadPictureUploadedFromTheRolesPageIsItsHead()
     {
-        byte[] bytes = Jpeg(2);
-        string picture = MediaServerAndPicture("head.jpg", bytes);
+        byte[] bytes = Gallery();
+        MediaServer();
         RoleData self = RoleManager.Instance.SelfData;
+        int photos = GameServer.Media.Of(_game.Server, self.ID).Count(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO);
         BELROREN.UIManager.OpenWindow("PersonalWindow", self);
         _game.Until(() => PlayerInput.Lookup(Card + "Base/mine/ButtonIcon") != null);
         _game.Click(Card + "Base/mine/ButtonIcon");
         _game.Until(() => _game.Windows.Contains("HeadPortraitWindow"));
-        ((HeadPortraitWindow)BELROREN.UIManager.GetWindow("HeadPortraitWindow")).getPhoto(picture);
+        // The album button asks the device's gallery for a picture; the one picked is uploaded as the head.
+        _game.Click("NormalUI/HeadPortraitWindow/Mask/Board/BtnAlbum");
         _game.Until(() => !_game.Windows.Contains("HeadPortraitWindow"));
 
         // The server keeps it as the role's head and tells the role; the page's head shows it.
         string md5 = System.Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLowerInvariant();
         _game.Until(() => self.HeadIconMd5 == md5);
-        Assert.DoesNotContain(GameServer.Media.Of(_game.Server, self.ID), m => m.md5 == md5 && m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO);
+        Assert.Equal(photos, GameServer.Media.Of(_game.Server, self.ID).Count(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_PHOTO));
         UITexture head = GameObject.Find(Card + "Base/head/TextureIcon").GetComponent<UITexture>();
         _game.Until(() => Shows(head, bytes));
         _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");

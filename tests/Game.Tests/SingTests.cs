@@ -135,6 +135,63 @@ public class SingTests
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
+    private void CreateRoom(string name)
+    {
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
+        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", name);
+        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+    }
+
+    private void LeaveRoom()
+    {
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void AListenersLikeAndDislikeCountOnTheSingersWindow()
+    {
+        CreateRoom("Cheers");
+        Choose();
+        // Another player enters the room while the song is sung, and likes it twice and dislikes it once.
+        SocialTests.Peer listener = new SocialTests.Peer(_h.Port, "listener", _h);
+        listener.Send(new BELROREN.CS_PacketRoomEtnerReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_ENTER, roomno = Room.CurrentRoom.RoomInfo.roomno });
+        _h.Until(() => Room.CurrentRoom.Players.Count > 1);
+        listener.Send(new BELROREN.CS_PacketRoomPraiseReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_PRAISE });
+        listener.Send(new BELROREN.CS_PacketRoomPraiseReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_PRAISE });
+        listener.Send(new BELROREN.CS_PacketRoomNegativeReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_NEGATIVE });
+        UILabel likes = At<UILabel>("NormalUI/SingGameWindow/Container/Top/Like/LikeNum");
+        UILabel dislikes = At<UILabel>("NormalUI/SingGameWindow/Container/Top/DisLike/LikeNum");
+        _h.Until(() => likes.text == "2" && dislikes.text == "1");
+        Stop();
+        LeaveRoom();
+    }
+
+    [Fact]
+    public void ASungSongIsSavedFromItsResultIntoTheMuseum()
+    {
+        CreateRoom("Keepsake");
+        Choose();
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60f);
+        GameRecorder recorder = GameRecordManager.Instance.CurRecorder;
+        string file = System.IO.Path.Combine(Singleton<DirContainer>.Instance.museum, recorder.roomInfo.date + "_" + recorder.roomInfo.self + ".replay");
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonSave");
+        // Saved where the museum lists its files, and the player is told.
+        Assert.True(System.IO.File.Exists(file));
+        Assert.Contains("MessageBoxWindow", _h.Windows);
+        BELROREN.UIManager.CloseWindow("MessageBoxWindow");
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
+        LeaveRoom();
+    }
+
     [Fact]
     public void TheMusicBoxPlaysTheNextTrackAndShowsItsName()
     {
