@@ -1,7 +1,7 @@
 // Stand-in for the singing windows' prefabs (art the project does not hold): the sing game window's lyric
 // controller with the objects its inspector fields name (the note lanes from the silent row up, the note bar, the
 // three lyric rows, the count-down digits and the judgement marks by DanceScore), and the song picker with its
-// first list (hot songs) chosen; a stage's singing spots (the four seats' and the singer's) and its four seats with
+// first list (hot songs) chosen and its song row; a stage's singing spots (the four seats' and the singer's) and its four seats with
 // their state marks; TopUI's music box (its container, the name label, the buttons and the progress mark).
 using UnityEngine;
 
@@ -54,7 +54,29 @@ public static class SingPrefabs
 		PlayerLoop.RegisterPrefab("SingSelectSongWindow", root =>
 		{
 			Child(root.transform, "ToggleHot").gameObject.AddComponent<UIToggle>().value = true;
+			SongRow(Child(root.transform, "Scroll View/Grid"));
 		});
+	}
+
+	/// <summary>The song list's row that the picker clones: its icon, name, singer, tag, marks, the stars of the song's
+	/// best result, its download button and bar. It holds no more (no sing count, which only the anchor's list has).</summary>
+	private static void SongRow(Transform grid)
+	{
+		Transform row = new GameObject("SongItem").transform;
+		row.SetParent(grid, false);
+		Child(row, "Icon").gameObject.AddComponent<UITexture>();
+		Child(row, "Clip/Name").gameObject.AddComponent<UILabel>();
+		Child(row, "NamePanel/Bpm").gameObject.AddComponent<UILabel>();
+		Child(row, "Tag").gameObject.AddComponent<UISprite>();
+		Child(row, "Tag/LabelTag").gameObject.AddComponent<UILabel>();
+		Child(row, "Select");
+		Child(row, "RandTag");
+		for (int i = 0; i < 3; i++)
+		{
+			Child(row, "StarRoot/Star_" + i).gameObject.AddComponent<UISprite>();
+		}
+		Child(row, "Download").gameObject.AddComponent<UIButton>();
+		Child(row, "DownloadBar").gameObject.AddComponent<UIProgressBar>();
 	}
 
 	/// <summary>A stage's spots of a KTV room: the seats' four and the singer's, and the four seats (SingRoomPosition)
