@@ -182,8 +182,10 @@ public class SingTests
         GameRecorder recorder = GameRecordManager.Instance.CurRecorder;
         string file = System.IO.Path.Combine(Singleton<DirContainer>.Instance.museum, recorder.roomInfo.date + "_" + recorder.roomInfo.self + ".replay");
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonSave");
-        // Saved where the museum lists its files, and the player is told.
-        Assert.True(System.IO.File.Exists(file));
+        // Saved where the museum lists its files (as this song's KTV record), and the player is told.
+        BELROREN.RoomInfoRecord saved = GameRecordManager.Instance.GetRoomInfo(file);
+        Assert.Equal(20004, saved.roominfo.musicid);
+        Assert.Equal(BELROREN.GAMEMODE.SINGLE_GAMEMODE_KSONG, saved.roominfo.gamemode);
         Assert.Contains("MessageBoxWindow", _h.Windows);
         BELROREN.UIManager.CloseWindow("MessageBoxWindow");
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
