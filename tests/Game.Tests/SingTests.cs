@@ -155,6 +155,27 @@ public class SingTests
     }
 
     [Fact]
+    public void OneTapOnASingingRoomOfTheHallsListEntersIt()
+    {
+        // Another player's KTV room, where a song is being sung.
+        RoomTests.Player singer = new RoomTests.Player(_h.Port, "ktvhost");
+        singer.Send(new BELROREN.CS_PacketRoomCreateReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_CREATE, roomname = "Busy", roomkind = BELROREN.ROOMKIND.ROOMKIND_KTV, gamemode = BELROREN.GAMEMODE.SINGLE_GAMEMODE_KSONG, stage = 4 });
+        int roomno = singer.Expect<BELROREN.CS_PacketRoomEnterRes>(BELROREN.PacketID2.ROOM_ENTER).roominfo.roomno;
+        singer.Send(new BELROREN.CS_PacketRoomSelectSongReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_SELECT_SONG, song = 20004 });
+        singer.Expect<BELROREN.CS_PacketGameStartRes>(BELROREN.PacketID2.ROOM_GAME_START);
+
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        string row = "NormalUI/SingHallWindow/Mask/BR/Scroll View/Grid/room_9_" + roomno.ToString("00");
+        _h.Until(() => PlayerInput.Lookup(row) != null);
+        // The song's files are there (SongDownTip hides itself and enters from its next update).
+        _h.Click(row);
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow"), 10f);
+        Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
+        LeaveRoom();
+    }
+
+    [Fact]
     public void AListenersLikeAndDislikeCountOnTheSingersWindow()
     {
         CreateRoom("Cheers");
