@@ -195,7 +195,7 @@ public class SingTests
     }
 
     [Fact]
-    public void ASungSongIsSavedFromItsResultIntoTheMuseum()
+    public void ASungSongIsSavedFromItsResultIntoTheMuseumAndItsShareOpens()
     {
         CreateRoom("Keepsake");
         Choose();
@@ -209,6 +209,10 @@ public class SingTests
         Assert.Equal(BELROREN.GAMEMODE.SINGLE_GAMEMODE_KSONG, saved.roominfo.gamemode);
         Assert.Contains("MessageBoxWindow", _h.Windows);
         BELROREN.UIManager.CloseWindow("MessageBoxWindow");
+        // Its share shows the player's invite card to be pictured and shared.
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonShare");
+        Assert.Contains("InviteNaiveBoyWindow", _h.Windows);
+        BELROREN.UIManager.CloseWindow("InviteNaiveBoyWindow", true);
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
