@@ -32,13 +32,7 @@ public class SingTests
     [Fact]
     public void AQueuedSongStartsWithItsLyricsInTimeAndIsScored()
     {
-        _h.Click("SingHall");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
-        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
-        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
-        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Karaoke");
-        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
-        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+        CreateRoom("Karaoke");
         // The master sits on the first seat; the other seats are free.
         Room room = Room.CurrentRoom;
         Assert.Equal(new[] { 0, 255, 255, 255 }, room.RoomInfo.ktvpos);
@@ -77,10 +71,7 @@ public class SingTests
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
-        _h.Click(Waiting + "TopLeft/Return");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
-        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
-        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        LeaveRoom();
     }
 
     // A song chosen from the waiting window; the permission check hears a voice, then the singer is silent.
@@ -112,13 +103,7 @@ public class SingTests
     [Fact]
     public void ASecondSongInARowStartsInANewSingGame()
     {
-        _h.Click("SingHall");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
-        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
-        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
-        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Encore");
-        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
-        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+        CreateRoom("Encore");
 
         // The singer stops the first song; the next one chosen starts in a new sing game window and shows its lines in time.
         SingController first = Choose();
@@ -129,10 +114,7 @@ public class SingTests
         Assert.Equal("Little lantern", next._curLyric._lyric1.text);
         Stop();
 
-        _h.Click(Waiting + "TopLeft/Return");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
-        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
-        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        LeaveRoom();
     }
 
     private void CreateRoom(string name)
