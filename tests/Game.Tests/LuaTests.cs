@@ -45,7 +45,8 @@ public class LuaTests
         Assert.True(byIndex.Load());
 
         Assert.Equal("LaunchWindow", byKey.GetUnit("LaunchWindow").prefabName);
-        Assert.Equal("LaunchWindow", byIndex.GetUnit(0).winName);
+        // (New rows go first in the table file: the first row is whichever was added last.)
+        Assert.Equal(byKey.GetUnit(byIndex.GetUnit(0).winName).prefabName, byIndex.GetUnit(0).prefabName);
         // The rows Lua keeps answer by the key column and by index.
         WindowConfig row = (WindowConfig)CSharpCallLuaFunctions.LuaHashConfigToCS(typeof(WindowConfig).ToString(), "ConnectServerWindow");
         Assert.Equal("ConnectServerWindow", row.prefabName);
