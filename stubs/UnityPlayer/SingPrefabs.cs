@@ -1,7 +1,7 @@
 // Stand-in for the singing windows' prefabs (art the project does not hold): the sing game window's lyric
 // controller with the objects its inspector fields name (the note lanes from the silent row up, the note bar, the
 // three lyric rows, the count-down digits and the judgement marks by DanceScore), and the song picker with its
-// first list (hot songs) chosen; a stage's singing spots (the four seats' and the singer's) and its four seats with
+// first list (hot songs) chosen and its song row; a stage's singing spots (the four seats' and the singer's) and its four seats with
 // their state marks; TopUI's music box (its container, the name label, the buttons and the progress mark).
 using UnityEngine;
 
@@ -54,7 +54,29 @@ public static class SingPrefabs
 		PlayerLoop.RegisterPrefab("SingSelectSongWindow", root =>
 		{
 			Child(root.transform, "ToggleHot").gameObject.AddComponent<UIToggle>().value = true;
+			SongRow(Child(root.transform, "Scroll View/Grid"));
 		});
+	}
+
+	/// <summary>The song list's row that the picker clones: its icon, name, singer, tag, marks, the stars of the song's
+	/// best result, its download button and bar. It holds no more (no sing count, which only the anchor's list has).</summary>
+	private static void SongRow(Transform grid)
+	{
+		Transform row = new GameObject("SongItem").transform;
+		row.SetParent(grid, false);
+		Child(row, "Icon").gameObject.AddComponent<UITexture>();
+		Child(row, "Clip/Name").gameObject.AddComponent<UILabel>();
+		Child(row, "NamePanel/Bpm").gameObject.AddComponent<UILabel>();
+		Child(row, "Tag").gameObject.AddComponent<UISprite>();
+		Child(row, "Tag/LabelTag").gameObject.AddComponent<UILabel>();
+		Child(row, "Select");
+		Child(row, "RandTag");
+		for (int i = 0; i < 3; i++)
+		{
+			Child(row, "StarRoot/Star_" + i).gameObject.AddComponent<UISprite>();
+		}
+		Child(row, "Download").gameObject.AddComponent<UIButton>();
+		Child(row, "DownloadBar").gameObject.AddComponent<UIProgressBar>();
 	}
 
 	/// <summary>A stage's spots of a KTV room: the seats' four and the singer's, and the four seats (SingRoomPosition)
@@ -102,15 +124,10 @@ public static class SingPrefabs
 		GameObject container = Child(topUI.transform, "MusicBox").gameObject;
 		container.SetActive(false);
 		container.AddComponent<TopUIContainer>().uiName = TopName.MusicBox;
+		// The script on the blank box holds a child of each field's name (nameLabel, prevButton, ...), as the engine
+		// stand-in fills a script added to a placeholder.
 		MusicBox box = Child(container.transform, "Box").gameObject.AddComponent<MusicBox>();
-		box.nameLabel = Child(box.transform, "Name").gameObject.AddComponent<UILabel>();
 		box.nameLabel.width = 160;
-		box.prevButton = Child(box.transform, "Prev").gameObject.AddComponent<UIButton>();
-		box.nextButton = Child(box.transform, "Next").gameObject.AddComponent<UIButton>();
-		box.playButton = Child(box.transform, "Play").gameObject.AddComponent<UIButton>();
-		box.pauseButton = Child(box.transform, "Pause").gameObject.AddComponent<UIButton>();
-		box.progressSprite = Child(box.transform, "Progress").gameObject.AddComponent<UISprite>();
-		box.musicButton = Child(box.transform, "Music").gameObject.AddComponent<ShiftButton>();
 		box.min = -80;
 		box.max = 80;
 		box.speed = 30f;
