@@ -32,13 +32,7 @@ public class SingTests
     [Fact]
     public void AQueuedSongStartsWithItsLyricsInTimeAndIsScored()
     {
-        _h.Click("SingHall");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
-        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
-        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
-        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Karaoke");
-        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
-        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+        CreateRoom("Karaoke");
         // The master sits on the first seat; the other seats are free.
         Room room = Room.CurrentRoom;
         Assert.Equal(new[] { 0, 255, 255, 255 }, room.RoomInfo.ktvpos);
@@ -77,10 +71,7 @@ public class SingTests
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
-        _h.Click(Waiting + "TopLeft/Return");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
-        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
-        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        LeaveRoom();
     }
 
     // A song chosen from the waiting window; the permission check hears a voice, then the singer is silent.
@@ -112,13 +103,7 @@ public class SingTests
     [Fact]
     public void ASecondSongInARowStartsInANewSingGame()
     {
-        _h.Click("SingHall");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
-        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
-        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
-        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", "Encore");
-        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
-        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+        CreateRoom("Encore");
 
         // The singer stops the first song; the next one chosen starts in a new sing game window and shows its lines in time.
         SingController first = Choose();
@@ -129,10 +114,91 @@ public class SingTests
         Assert.Equal("Little lantern", next._curLyric._lyric1.text);
         Stop();
 
+        LeaveRoom();
+    }
+
+    private void CreateRoom(string name)
+    {
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
+        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
+        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", name);
+        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
+    }
+
+    private void LeaveRoom()
+    {
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void OneTapOnASingingRoomOfTheHallsListEntersIt()
+    {
+        // Another player's KTV room, where a song is being sung.
+        RoomTests.Player singer = new RoomTests.Player(_h.Port, "ktvhost");
+        singer.Send(new BELROREN.CS_PacketRoomCreateReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_CREATE, roomname = "Busy", roomkind = BELROREN.ROOMKIND.ROOMKIND_KTV, gamemode = BELROREN.GAMEMODE.SINGLE_GAMEMODE_KSONG, stage = 4 });
+        int roomno = singer.Expect<BELROREN.CS_PacketRoomEnterRes>(BELROREN.PacketID2.ROOM_ENTER).roominfo.roomno;
+        singer.Send(new BELROREN.CS_PacketRoomSelectSongReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_SELECT_SONG, song = 20004 });
+        singer.Expect<BELROREN.CS_PacketGameStartRes>(BELROREN.PacketID2.ROOM_GAME_START);
+
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        string row = "NormalUI/SingHallWindow/Mask/BR/Scroll View/Grid/room_9_" + roomno.ToString("00");
+        _h.Until(() => PlayerInput.Lookup(row) != null);
+        // The song's files are there (SongDownTip hides itself and enters from its next update).
+        _h.Click(row);
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow"), 10f);
+        Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
+        LeaveRoom();
+    }
+
+    [Fact]
+    public void AListenersLikeAndDislikeCountOnTheSingersWindow()
+    {
+        CreateRoom("Cheers");
+        Choose();
+        // Another player enters the room while the song is sung, and likes it twice and dislikes it once.
+        SocialTests.Peer listener = new SocialTests.Peer(_h.Port, "listener", _h);
+        listener.Send(new BELROREN.CS_PacketRoomEtnerReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_ENTER, roomno = Room.CurrentRoom.RoomInfo.roomno });
+        _h.Until(() => Room.CurrentRoom.Players.Count > 1);
+        listener.Send(new BELROREN.CS_PacketRoomPraiseReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_PRAISE });
+        listener.Send(new BELROREN.CS_PacketRoomPraiseReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_PRAISE });
+        listener.Send(new BELROREN.CS_PacketRoomNegativeReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_NEGATIVE });
+        UILabel likes = At<UILabel>("NormalUI/SingGameWindow/Container/Top/Like/LikeNum");
+        UILabel dislikes = At<UILabel>("NormalUI/SingGameWindow/Container/Top/DisLike/LikeNum");
+        _h.Until(() => likes.text == "2" && dislikes.text == "1");
+        Stop();
+        LeaveRoom();
+    }
+
+    [Fact]
+    public void ASungSongIsSavedFromItsResultIntoTheMuseumAndItsShareOpens()
+    {
+        CreateRoom("Keepsake");
+        Choose();
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60f);
+        GameRecorder recorder = GameRecordManager.Instance.CurRecorder;
+        string file = System.IO.Path.Combine(Singleton<DirContainer>.Instance.museum, recorder.roomInfo.date + "_" + recorder.roomInfo.self + ".replay");
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonSave");
+        // Saved where the museum lists its files (as this song's KTV record), and the player is told.
+        BELROREN.RoomInfoRecord saved = GameRecordManager.Instance.GetRoomInfo(file);
+        Assert.Equal(20004, saved.roominfo.musicid);
+        Assert.Equal(BELROREN.GAMEMODE.SINGLE_GAMEMODE_KSONG, saved.roominfo.gamemode);
+        Assert.Contains("MessageBoxWindow", _h.Windows);
+        BELROREN.UIManager.CloseWindow("MessageBoxWindow");
+        // Its share shows the player's invite card to be pictured and shared.
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonShare");
+        Assert.Contains("InviteNaiveBoyWindow", _h.Windows);
+        BELROREN.UIManager.CloseWindow("InviteNaiveBoyWindow", true);
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
+        LeaveRoom();
     }
 
     [Fact]
@@ -151,16 +217,17 @@ public class SingTests
         string now = SoundController.Instance.CurrBgMusicID;
         string next = names[(names.IndexOf(now) + 1) % names.Count];
 
-        _h.Click("TopUI/MusicBox/Box/Next");
-        _h.Until(() => box.nameLabel.text == next);
+        // (A blank track ends at once and the box goes on to the next a second later: each tap's track is shown at the tap.)
+        _h.Click("TopUI/MusicBox/Box/nextButton");
+        Assert.Equal(next, box.nameLabel.text);
         Assert.Equal(next, SoundController.Instance.CurrBgMusicID);
-        _h.Click("TopUI/MusicBox/Box/Prev");
-        _h.Until(() => box.nameLabel.text == now);
+        _h.Click("TopUI/MusicBox/Box/prevButton");
+        Assert.Equal(now, box.nameLabel.text);
         // Paused, the box offers to play.
-        _h.Click("TopUI/MusicBox/Box/Pause");
+        _h.Click("TopUI/MusicBox/Box/pauseButton");
         Assert.True(box.playButton.gameObject.activeSelf);
         Assert.False(box.pauseButton.gameObject.activeSelf);
-        _h.Click("TopUI/MusicBox/Box/Play");
+        _h.Click("TopUI/MusicBox/Box/playButton");
         Assert.True(box.pauseButton.gameObject.activeSelf);
 
         _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
