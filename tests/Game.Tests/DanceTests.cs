@@ -205,6 +205,49 @@ public class DanceJobTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 	[Fact]
+	public void ASongAndASceneChosenInTheRoomsSettingAreSeenByBothAndDanced()
+	{
+		CreateRoom("Chosen");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobS");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		// The setting lists the dance songs of the room's mode (classic: every open song, the random row first) and
+		// the stages open to everyone; the master picks Quick Steps (10004, its row named by its order) and Neon Street.
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		Assert.NotNull(PlayerInput.Lookup("NormalUI/DanceSettingWindow/Songs/Grid/00_00000"));
+		Assert.Null(PlayerInput.Lookup("NormalUI/DanceSettingWindow/Scenes/Grid/4"));
+		_h.Click("NormalUI/DanceSettingWindow/Songs/Grid/01_49996");
+		_h.Click("NormalUI/DanceSettingWindow/Scenes/Grid/2");
+		_h.Click("NormalUI/DanceSettingWindow/Close");
+		Assert.Equal(10004, b.Expect<CS_PacketChangeMusicRes>(PacketID2.ROOM_CHANGE_MUSIC).musicid);
+		Assert.Equal(2, b.Expect<CS_PacketChangeStageRes>(PacketID2.ROOM_CHANGE_STAGE).stageid);
+		_h.Until(() => Room.CurrentRoom.RoomInfo.stageid == 2 && !Room.CurrentRoom.RoomInfo.randstage);
+		UILabel song = PlayerInput.Lookup(Waiting + "Top/Clip/LabelSongName").GetComponent<UILabel>();
+		_h.Until(() => song.text == "Quick Steps");
+		Assert.Equal("Neon Street", PlayerInput.Lookup(Waiting + "Top/LabelSceneName").GetComponent<UILabel>().text);
+
+		// The dance is that song on that stage.
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+		_h.Click(Waiting + "BottomRight/Begin");
+		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		_h.Until(() => _h.Windows.Contains("ClassicsDanceWindow"));
+		DanceGame game = PlayerInput.Lookup("NormalUI/ClassicsDanceWindow").GetComponent<DanceGame>();
+		_h.Until(() => game.m_SongData != null);
+		Assert.Equal(10004u, game.m_SongData.ID);
+		Assert.Equal("Stage_Street", SceneManager.Instance.Current);
+		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
 	public void ATaikoDanceChosenInTheRoomsSettingScoresItsDrumHitsAndReachesTheResult()
 	{
 		CreateRoom("Drums");
