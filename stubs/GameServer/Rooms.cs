@@ -1,6 +1,7 @@
 // Stand-in for the game's server: the one channel the roles are in, the rooms (their info, their 8 slots: 4 seats,
 // then the audience), who is in them and in the hall's lobby, and the room requests' answers (create, list, enter,
-// slots, ready, the master's song, stage, mode, name and seat changes, leave, invite, chat); notices go to every other client in
+// slots, ready, the master's song, stage, mode, name and seat changes, a move between the seats and the audience, the
+// side taken in a team room, leave, invite, chat); notices go to every other client in
 // the room (and the room list's updates to the clients in the lobby) through the registry of live sessions.
 using System;
 using System.Collections.Generic;
@@ -126,6 +127,11 @@ namespace GameServer
 						return Change(session, id2, body);
 					case PacketID2.ROOM_SLOT_OPERATE:
 						return OperateSlot(session, Read<CS_PacketOperateSlotReq>(body));
+					case PacketID2.ROOM_SLOT_ENTER_AUDIENCE:
+					case PacketID2.ROOM_SLOT_ENTER_USER:
+						return Move(session, id2 == PacketID2.ROOM_SLOT_ENTER_USER);
+					case PacketID2.ROOM_CHANGE_TEAM:
+						return ChangeTeam(session, Read<CS_PacketChangeTeamReq>(body).team);
 					case PacketID2.CHAT_ROOM:
 						return Chat(session, acc, Read<CS_PacketChatPrivateReq>(body));
 					case PacketID2.ROOM_INVITE:
@@ -386,6 +392,60 @@ namespace GameServer
 			room.Info.maxuser = Seats - room.Slots.Take(Seats).Count(u => u.slotstate == SLOT_STATE.STATE_CLOSE);
 			Updated(room);
 			return res;
+		}
+
+		/// <summary>A player moves from a seat to the audience's first open slot (toSeat false) or from the audience to the first
+		/// open seat: every client in the room is told the old and new slot; the mover is ready no more, and a master who
+		/// goes to watch hands the room to the first seated player. No open slot of that kind: the mover is refused.</summary>
+		private static object Move(Session session, bool toSeat)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			if (room == null) return true;
+			int to = Array.FindIndex(room.Slots, toSeat ? 0 : Seats, toSeat ? Seats : room.Slots.Length - Seats, u => u.slotstate == SLOT_STATE.STATE_OPEN);
+			dynamic res = toSeat ? (object)new CS_PacketEnterUserSlotRes() : new CS_PacketEnterAudienceSlotRes();
+			res.res = Refused;
+			if ((slot < Seats) == toSeat || to < 0) return res;
+			PacketSlotUserInfo user = room.Slots[slot];
+			bool master = user.ismaster;
+			user.ready = false;
+			user.ismaster = false;
+			room.Slots[to] = user;
+			room.Sessions[to] = session;
+			room.Slots[slot] = new PacketSlotUserInfo { slotstate = SLOT_STATE.STATE_OPEN };
+			room.Sessions[slot] = null;
+			res.res = ret_error_code.SUCCEED;
+			res.newslot = to;
+			res.oldslot = slot;
+			Tell(room, null, toSeat ? PacketID2.ROOM_SLOT_ENTER_USER : PacketID2.ROOM_SLOT_ENTER_AUDIENCE, res);
+			int next = Array.FindIndex(room.Sessions, 0, Seats, s => s != null);
+			if (master && next >= 0)
+			{
+				room.Slots[next].ismaster = true;
+				room.Slots[next].ready = false;
+				room.Info.mastersn = room.Slots[next].baseinfo.usersn;
+				room.Info.masternick = room.Slots[next].baseinfo.nick;
+				Tell(room, null, PacketID2.ROOM_SLOT_CHANGE_MASTER, new CS_PacketChangeMasterRes { res = ret_error_code.SUCCEED, slot = next });
+			}
+			else if (master)
+			{
+				user.ismaster = true;
+			}
+			Count(room);
+			Updated(room);
+			return true;
+		}
+
+		/// <summary>A seated player of a team room takes a side: the room is told the slot and the side, one above the
+		/// TEAMIDX, as its clients read it back; elsewhere nothing is answered.</summary>
+		private static object ChangeTeam(Session session, TEAMIDX team)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			if (room == null || slot >= Seats || room.Info.teammode == 0 || (team != TEAMIDX.TEAM_RED && team != TEAMIDX.TEAM_BLUE)) return true;
+			room.Slots[slot].teamidx = team;
+			Tell(room, null, PacketID2.ROOM_CHANGE_TEAM, new CS_PacketChangeTeamRes { slot = slot, team = team + 1 });
+			return true;
 		}
 
 		/// <summary>A line said in the room comes back to its sayer and goes to everyone else in the room (the chat board and

@@ -156,6 +156,30 @@ public class RoomTests
 	}
 
 	[Fact]
+	public void OnlyASeatedPlayerGoesToWatchAndATeamRoomsSideIsToldToTheRoom()
+	{
+		Player a = new Player("roomA5"), b = new Player("roomB5");
+		a.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomname = "t", roomkind = ROOMKIND.ROOMKIND_NORMAL, teammode = 1, stage = 1 });
+		int roomno = a.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).roominfo.roomno;
+		b.Enter(roomno, "");
+		b.Send(new CS_PacketEnterUserSlotReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SLOT_ENTER_USER });
+		Assert.NotEqual(ret_error_code.SUCCEED, b.Expect<CS_PacketEnterUserSlotRes>(PacketID2.ROOM_SLOT_ENTER_USER).res);
+		b.Send(new CS_PacketEnterAudienceSlotReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SLOT_ENTER_AUDIENCE });
+		CS_PacketEnterAudienceSlotRes watched = a.Expect<CS_PacketEnterAudienceSlotRes>(PacketID2.ROOM_SLOT_ENTER_AUDIENCE);
+		Assert.Equal(new[] { 1, 4 }, new[] { watched.oldslot, watched.newslot });
+		Assert.Equal(ret_error_code.SUCCEED, b.Expect<CS_PacketEnterAudienceSlotRes>(PacketID2.ROOM_SLOT_ENTER_AUDIENCE).res);
+		b.Send(new CS_PacketEnterAudienceSlotReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SLOT_ENTER_AUDIENCE });
+		Assert.NotEqual(ret_error_code.SUCCEED, b.Expect<CS_PacketEnterAudienceSlotRes>(PacketID2.ROOM_SLOT_ENTER_AUDIENCE).res);
+
+		// The side comes back one above its TEAMIDX, as the room's handler reads it.
+		a.Send(new CS_PacketChangeTeamReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CHANGE_TEAM, team = TEAMIDX.TEAM_BLUE });
+		CS_PacketChangeTeamRes side = b.Expect<CS_PacketChangeTeamRes>(PacketID2.ROOM_CHANGE_TEAM);
+		Assert.Equal(0, side.slot);
+		Assert.Equal(TEAMIDX.TEAM_BLUE, side.team - 1);
+		Assert.Equal(TEAMIDX.TEAM_BLUE, b.Slots()[0].teamidx);
+	}
+
+	[Fact]
 	public void AFullRoomRefusesTheNextPlayer()
 	{
 		Player a = new Player("roomA3");
@@ -228,6 +252,39 @@ public class RoomJobTests
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
 		Assert.DoesNotContain("DanceWaitingWindow", _h.Windows);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
+	public void AMasterGoingToWatchHandsTheRoomOnAndTakesASeatAgain()
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Gallery");
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobW");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		int usersn = RoleManager.Instance.UID, other = Room.CurrentRoom.Players[1].baseinfo.usersn;
+
+		_h.Click(Waiting + "BottomRight/Watch");
+		CS_PacketEnterAudienceSlotRes watched = b.Expect<CS_PacketEnterAudienceSlotRes>(PacketID2.ROOM_SLOT_ENTER_AUDIENCE);
+		Assert.Equal(new[] { 0, 4 }, new[] { watched.oldslot, watched.newslot });
+		Assert.Equal(1, b.Expect<CS_PacketChangeMasterRes>(PacketID2.ROOM_SLOT_CHANGE_MASTER).slot);
+		_h.Until(() => !Room.CurrentRoom.PlayerInSofa(usersn) && Room.CurrentRoom.RoomInfo.mastersn == other);
+		Assert.NotNull(PlayerInput.Lookup(Waiting + "BottomRight/Enter"));
+
+		_h.Click(Waiting + "BottomRight/Enter");
+		CS_PacketEnterUserSlotRes seated = b.Expect<CS_PacketEnterUserSlotRes>(PacketID2.ROOM_SLOT_ENTER_USER);
+		Assert.Equal(new[] { 4, 0 }, new[] { seated.oldslot, seated.newslot });
+		_h.Until(() => Room.CurrentRoom.PlayerInSofa(usersn) && PlayerInput.Lookup(Waiting + "BottomRight/Ready") != null);
+
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
