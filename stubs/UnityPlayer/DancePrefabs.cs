@@ -22,6 +22,8 @@ public static class DancePrefabs
 		{ "m_ArrowGrid", "Arrows" }, { "_replayBack", "Replay" }, { "m_ShowTime", "ShowTime" },
 	};
 
+	private static readonly DanceKeyIndex[] VosKeys = { DanceKeyIndex.DKI_Left4, DanceKeyIndex.DKI_Left3, DanceKeyIndex.DKI_Right1, DanceKeyIndex.DKI_Right2 };
+
 	public static void Register()
 	{
 		Window("ClassicsDanceWindow", typeof(ClassicDanceGame), typeof(ClassicsDanceController));
@@ -43,6 +45,14 @@ public static class DancePrefabs
 			g.m_Controller = (DanceController)c.AddComponent(controller);
 			Wire(g);
 			Wire(g.m_Controller);
+			// The VOS keys are its four lanes, left to right, hit by a ray on their layer (9).
+			VosDanceController vos = g.m_Controller as VosDanceController;
+			for (int i = 0; vos != null && i < vos.m_Keys.Length; i++)
+			{
+				vos.m_Keys[i].m_KeyId = VosKeys[i];
+				vos.m_Keys[i].gameObject.layer = 9;
+				vos.m_Keys[i].gameObject.AddComponent<BoxCollider>();
+			}
 			foreach (KeyValuePair<string, string> place in Places)
 			{
 				Transform t = ((Component)g.GetType().GetField(place.Key).GetValue(g)).transform;

@@ -45,6 +45,10 @@ public static class Player
 			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
 			TopUIPrefab.Parts(root);
 			SingPrefabs.MusicBox(root);
+			// Its camera draws as NormalUI's does (a screen pixel a unit): a bubble is touched where this one shows it.
+			Camera topCamera = root.AddComponent<Camera>();
+			topCamera.orthographic = true;
+			topCamera.orthographicSize = Screen.height / 2f;
 		});
 		// A role's object moves by the character controller on it.
 		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());

@@ -294,8 +294,22 @@ public class DanceJobTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 
+	/// <summary>The path of an object as the player names it, "name[i]" for the i-th active one of its name.</summary>
+	private static string PathOf(UnityEngine.Transform t)
+	{
+		string path = "";
+		for (; t != null; t = t.parent)
+		{
+			int k = 0;
+			for (int c = 0; t.parent != null && c < t.GetSiblingIndex(); c++)
+				if (t.parent.GetChild(c).name == t.name && t.parent.GetChild(c).gameObject.activeSelf) k++;
+			path = "/" + t.name + (k > 0 ? "[" + k + "]" : "") + path;
+		}
+		return path.Substring(1);
+	}
+
 	[Fact]
-	public void ABubbleAndAVosDanceChosenInTheRoomsSettingRunToTheirResults()
+	public void ABubbleAndAVosDanceChosenInTheRoomsSettingScoreTheirTouchedNotes()
 	{
 		CreateRoom("Modes");
 		// Mode 4 plays in the bubble window, mode 2 in the VOS one; the master alone may start.
@@ -307,8 +321,25 @@ public class DanceJobTests
 			_h.Until(() => (int)Room.CurrentRoom.RoomInfo.gamemode == mode.Key);
 			_h.Click(Waiting + "BottomRight/Begin");
 			_h.Until(() => _h.Windows.Contains(mode.Value));
+			DanceController dance = PlayerInput.Lookup("NormalUI/" + mode.Value + "/m_Controller").GetComponent<DanceController>();
+			_h.Until(() => dance.m_JudgeLine > 0);
+			List<ShortNote> notes = new List<ShortNote>();
+			foreach (List<ShortNote> key in ((Dictionary<DanceKeyIndex, List<ShortNote>>)typeof(DanceController)
+				.GetField("m_AllShortNotes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dance)).Values)
+				notes.AddRange(key);
+			notes.Sort((x, y) => x.Line.CompareTo(y.Line));
+			// Each note touched as the line reaches it: the bubble where it shows, the VOS key of its lane.
+			foreach (ShortNote note in notes)
+			{
+				_h.Until(() => dance.m_JudgeLine >= note.Line - 0.5f && (mode.Key == 2 || note.NoteObject != null));
+				_h.Touch(mode.Key == 4 ? PathOf(note.NoteObject.transform)
+					: "NormalUI/" + mode.Value + "/m_Controller/m_Keys/" + System.Array.FindIndex(((VosDanceController)dance).m_Keys, k => k.m_KeyId == note.KeyIndex));
+			}
 			_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
-			Assert.Equal(RoleManager.Instance.SelfData.Name, ((DanceRecorder)GameRecordManager.Instance.CurRecorder).baseInfo.results[0].nick);
+			PacketRecord self = ((DanceRecorder)GameRecordManager.Instance.CurRecorder).baseInfo.results[0];
+			Assert.Equal(RoleManager.Instance.SelfData.Name, self.nick);
+			Assert.Equal(notes.Count, self.perfect + self.great + self.cool + self.bad);
+			Assert.True(self.score > 0);
 			_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
 			_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains(mode.Value));
 		}
