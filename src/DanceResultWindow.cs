@@ -636,6 +636,12 @@ public class DanceResultWindow : UIWindow
             else
             {
                 SceneManager.Instance.ChangeScene("Community", ChangeSceneFinish);
+                // The replay's game window goes with it, as a room's does when the room waits again.
+                Room replayed = Singleton<GameRecordManager>.Instance.Room;
+                if (replayed != null && replayed.Game != null)
+                {
+                    UIManager.CloseWindow(replayed.Game.name, true);
+                }
 
                 Singleton<GameRecordManager>.Instance.SetRecorder(null);
                 Singleton<GameRecordManager>.Instance.PlayRecorderEnd();

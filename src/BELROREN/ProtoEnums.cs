@@ -728,16 +728,17 @@ namespace BELROREN
 		GAMEMODE_CLASSIC = 55,
 		[ProtoEnum(Name=@"GAMEMODE_CRAZY", Value=56)]
 		GAMEMODE_CRAZY = 56,
-		[ProtoEnum(Name=@"SINGLE_GAMEMODE_CLASSIC", Value=57)]
-		SINGLE_GAMEMODE_CLASSIC = 57,
+		// A single mode is its base mode, as the code reads a mode by its last two digits (% 100).
+		[ProtoEnum(Name=@"SINGLE_GAMEMODE_CLASSIC", Value=1)]
+		SINGLE_GAMEMODE_CLASSIC = 1,
 		[ProtoEnum(Name=@"SINGLE_GAMEMODE_KSONG", Value=58)]
 		SINGLE_GAMEMODE_KSONG = 58,
-		[ProtoEnum(Name=@"SINGLE_GAMEMODE_PAOPAO", Value=59)]
-		SINGLE_GAMEMODE_PAOPAO = 59,
-		[ProtoEnum(Name=@"SINGLE_GAMEMODE_TAIKO", Value=60)]
-		SINGLE_GAMEMODE_TAIKO = 60,
-		[ProtoEnum(Name=@"SINGLE_GAMEMODE_VOS", Value=61)]
-		SINGLE_GAMEMODE_VOS = 61,
+		[ProtoEnum(Name=@"SINGLE_GAMEMODE_PAOPAO", Value=4)]
+		SINGLE_GAMEMODE_PAOPAO = 4,
+		[ProtoEnum(Name=@"SINGLE_GAMEMODE_TAIKO", Value=3)]
+		SINGLE_GAMEMODE_TAIKO = 3,
+		[ProtoEnum(Name=@"SINGLE_GAMEMODE_VOS", Value=2)]
+		SINGLE_GAMEMODE_VOS = 2,
 	}
 
 	[ProtoContract(Name=@"GENDER")]

@@ -53,6 +53,13 @@ public static class DancePrefabs
 				vos.m_Keys[i].gameObject.layer = 9;
 				vos.m_Keys[i].gameObject.AddComponent<BoxCollider>();
 			}
+			// The taiko's drums are buttons whose sprite shows them pressed (a replay presses them by hand).
+			TaiguDanceController taiko = g.m_Controller as TaiguDanceController;
+			foreach (GameObject drum in taiko == null ? new GameObject[0] : new[] { taiko.m_LeftBtn, taiko.m_RightBtn })
+			{
+				if (drum.GetComponent<UISprite>() == null) drum.AddComponent<UISprite>();
+				drum.AddComponent<UIButton>().tweenTarget = drum;
+			}
 			foreach (KeyValuePair<string, string> place in Places)
 			{
 				Transform t = ((Component)g.GetType().GetField(place.Key).GetValue(g)).transform;

@@ -22,36 +22,38 @@ public class ArenaTests
     }
 
     [Fact]
-    public void ADanceMovieReplaysTheBundledDanceAsThePlayerAndPlaysItsActionsInOrder()
+    public void EachDanceMovieReplaysItsBundledDanceAsThePlayerWithItsHitsAndEndsInItsResult()
     {
         _h.Click("DanceHall");
         _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-        _h.Click("NormalUI/DanceHallWindow/Mask/L/ButtonMovie");
-        _h.Until(() => _h.Windows.Contains("DanceMovieSelWindow"));
-        _h.Click("NormalUI/DanceMovieSelWindow/bg/Grid/dance");
-        _h.Until(() => _h.Windows.Contains("DanceMoviePrefixWindow"));
-        Assert.Equal(Helper.GetLanguage(2323), Find("NormalUI/DanceMoviePrefixWindow/bg/talk/content").GetComponent<UILabel>().text);
-        // The bundled replay is rewritten with the player as its master and played.
-        string replay = DanceMovieMgr.Instance.getSavePath();
-        Assert.Equal(RoleManager.Instance.SelfData.Name, GameRecordManager.Instance.GetRoomInfo(replay).roominfo.masternick);
-        _h.Click("NormalUI/DanceMoviePrefixWindow/bg/ButtonOK");
-        _h.Until(() => _h.Windows.Contains("DanceGuideWindow"));
-        Assert.True(GameRecordManager.Instance.IsReplay && DanceMovieMgr.Instance.IsPlaying);
+        // Each movie's bundled replay (a single dance of its mode, its notes all hit perfect) plays in its mode's window.
+        foreach (var movie in new[] { ("dance", "ClassicsDanceWindow", 2u, 2323), ("music", "DanceControllerWindow", 4u, 2324), ("taigu", "TaiguDanceWindow", 4u, 2325), ("paopao", "BubbleDanceWindow", 4u, 2326) })
+        {
+            _h.Click("NormalUI/DanceHallWindow/Mask/L/ButtonMovie");
+            _h.Until(() => _h.Windows.Contains("DanceMovieSelWindow"));
+            _h.Click("NormalUI/DanceMovieSelWindow/bg/Grid/" + movie.Item1);
+            _h.Until(() => _h.Windows.Contains("DanceMoviePrefixWindow"));
+            Assert.Equal(Helper.GetLanguage(movie.Item4), Find("NormalUI/DanceMoviePrefixWindow/bg/talk/content").GetComponent<UILabel>().text);
+            // The bundled replay is rewritten with the player as its master and played.
+            string replay = DanceMovieMgr.Instance.getSavePath();
+            Assert.Equal(RoleManager.Instance.SelfData.Name, GameRecordManager.Instance.GetRoomInfo(replay).roominfo.masternick);
+            _h.Click("NormalUI/DanceMoviePrefixWindow/bg/ButtonOK");
+            _h.Until(() => _h.Windows.Contains(movie.Item2) && _h.Windows.Contains("DanceGuideWindow"));
+            Assert.True(GameRecordManager.Instance.IsReplay && DanceMovieMgr.Instance.IsPlaying);
+            DanceController dance = Find("NormalUI/" + movie.Item2 + "/m_Controller").GetComponent<DanceController>();
+            uint combo = 0;
+            _h.Until(() => { combo = System.Math.Max(combo, dance.m_ComboNum); return _h.Windows.Contains("DanceResultWindow"); }, 60);
+            Assert.Equal(movie.Item3, combo);
 
-        // The movie's overlay (opened as the result window opens it) shows the talk, the finger, then the next talk.
-        BELROREN.UIManager.OpenWindow("DanceMovieWindow");
-        UILabel talk = Find("NormalUI/DanceMovieWindow/talk/content").GetComponent<UILabel>();
-        _h.Until(() => talk.text == "Welcome to the classic dance!\nWatch the arrows.");
-        _h.Until(() => Find("NormalUI/DanceMovieWindow/finger/2") != null && Find("NormalUI/DanceMovieWindow/talk") == null);
-        _h.Until(() => talk.text == "Now press the beat as the line reaches the note." && Find("NormalUI/DanceMovieWindow/finger") == null);
-
-        // Back to the hall as the replay's back button goes.
-        BELROREN.UIManager.CloseWindow("DanceMovieWindow");
-        BELROREN.UIManager.CloseWindow("DanceGuideWindow");
-        GameRecordManager.Instance.SetRecorder(null);
-        GameRecordManager.Instance.PlayRecorderEnd();
-        DanceMovieMgr.Instance.IsPlaying = false;
-        SceneManager.Instance.ChangeScene("Community", () => BELROREN.UIManager.OpenWindow("CommunityWindow"), 1);
+            // The movie's end: its OK closes the result and the dance, back to the movies.
+            _h.Until(() => _h.Windows.Contains("DanceMovieSuffixWindow"));
+            _h.Click("NormalUI/DanceMovieSuffixWindow/bg/ButtonOK");
+            _h.Until(() => _h.Windows.Contains("DanceMovieSelWindow") && !_h.Windows.Contains(movie.Item2) && !_h.Windows.Contains("DanceResultWindow"));
+            Assert.False(GameRecordManager.Instance.IsReplay);
+            _h.Click("NormalUI/DanceMovieSelWindow/bg/tl/TitleArea/ButtonClose");
+            _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+        }
+        _h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
