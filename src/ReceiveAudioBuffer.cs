@@ -44,6 +44,7 @@ public class ReceiveAudioBuffer
 
     private void DecodeCallBack(byte[] buff, Int32 length, Int32 pos, Int32 beginTime, Int32 endTime)
     {
+        AudioTool.Log("decoded " + length + " bytes of the voice's " + beginTime + "-" + endTime);
         _player.PlayClipData(buff, length, beginTime, endTime);
     }
 

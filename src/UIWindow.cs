@@ -49,6 +49,14 @@ public class UIWindow : LuaObjectBase
     }
 
     /// <summary>
+    /// Opened and not closed since, its root shown or hidden (SongDownTip hides its own while it works).
+    /// </summary>
+    public bool Opened
+    {
+        get { return _onopeninit; }
+    }
+
+    /// <summary>
     /// 窗口创建
     /// </summary>
     public void Init ()

@@ -178,7 +178,7 @@ namespace BELROREN
 
         /// <summary>
         /// A window asks for this (UIWindow.StartUpdate); it is then updated every frame while it
-        /// is open, until it is destroyed. The last window asking is updated first, and one whose
+        /// is open (its root hidden too), until it is destroyed. The last window asking is updated first, and one whose
         /// update returns true keeps the frame's update from the windows before it.
         /// </summary>
         public static void AddUpdateWindow(UIWindow window)
@@ -194,7 +194,7 @@ namespace BELROREN
             UIWindow[] windows = _updateWindows.ToArray();
             for (int i = windows.Length - 1; i >= 0; --i)
             {
-                if (windows[i].IsOpen() && windows[i].Update(deltaTime))
+                if ((windows[i].IsOpen() || windows[i].Opened) && windows[i].Update(deltaTime))
                 {
                     break;
                 }

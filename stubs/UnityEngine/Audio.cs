@@ -165,9 +165,10 @@ namespace UnityEngine
 			if (!r.loop) pos = Math.Min(pos, r.clip.samples);
 			if (pos > r.written)
 			{
-				// A wave of the sung amplitude over the samples passed since the last look, a clip's length at most.
+				// A square wave of the sung amplitude (441 Hz at 44.1 kHz, a tone a voice codec keeps) over the samples passed
+				// since the last look, a clip's length at most.
 				float[] voice = new float[Math.Min(pos - r.written, r.clip.samples)];
-				for (int i = 0; i < voice.Length; i++) voice[i] = (i & 1) == 0 ? s_Level : -s_Level;
+				for (int i = 0; i < voice.Length; i++) voice[i] = ((pos - voice.Length + i) / 50 & 1) == 0 ? s_Level : -s_Level;
 				r.clip.SetData(voice, (pos - voice.Length) % r.clip.samples);
 				r.written = pos;
 			}
