@@ -83,6 +83,79 @@ public class SingTests
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
+    [Fact]
+    public void AListenerDecodesTheSingersVoice()
+    {
+        // Another player makes a KTV room; the game enters it from the sing hall's list.
+        RoomTests.Player singer = new RoomTests.Player(_h.Port, "voicesinger");
+        singer.Send(new BELROREN.CS_PacketRoomCreateReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_CREATE, roomname = "Voice", roomkind = BELROREN.ROOMKIND.ROOMKIND_KTV, passwd = "" });
+        BELROREN.PacketRoomInfo made = singer.Expect<BELROREN.CS_PacketRoomEnterRes>(BELROREN.PacketID2.ROOM_ENTER).roominfo;
+        _h.Click("SingHall");
+        string item = "NormalUI/SingHallWindow/Mask/BR/Scroll View/Grid/room_9_" + made.roomno.ToString("00");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && PlayerInput.Lookup(item) != null);
+        _h.Click(item);
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom != null && Room.CurrentRoom.RoomInfo.roomno == made.roomno);
+
+        // The singer's song starts: the game listens.
+        singer.Send(new BELROREN.CS_PacketRoomSelectSongReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_SELECT_SONG, song = 20004 });
+        int uid = singer.Expect<BELROREN.CS_PacketRoomSelectSongRes>(BELROREN.PacketID2.ROOM_SELECT_SONG).usersn;
+        BELROREN.CS_PacketRoomGetUdpAddrRes link = singer.Expect<BELROREN.CS_PacketRoomGetUdpAddrRes>(BELROREN.PacketID2.ROOM_GET_UDP_ADDR);
+        _h.Until(() => _h.Windows.Contains("SingGameWindow") && PlayerInput.Lookup("NormalUI/SingGameWindow/Container/LyricController") != null);
+        SingController c = At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
+
+        // Its voice goes over the room's link as its client sends it: the microphone's samples (a 441 Hz square wave of
+        // 0.1) in AAC, 0.2 s a packet, after a delay probe that tells the link where it is.
+        using (System.Net.Sockets.UdpClient udp = new System.Net.Sockets.UdpClient("127.0.0.1", link.port))
+        {
+            byte[] probe = new byte[12];
+            System.BitConverter.GetBytes(uid).CopyTo(probe, 0);
+            udp.Send(probe, probe.Length);
+            byte[] pcm = new byte[8820 * 2], aac = new byte[AudioTool.msMaxBufferLength];
+            int sung = 0, sent = 0;
+            _h.Until(() =>
+            {
+                for (int i = 0; i < 8820; i++) System.BitConverter.GetBytes((short)(((sung + i) / 50 & 1) == 0 ? 3276 : -3276)).CopyTo(pcm, i * 2);
+                int size = pcm.Length;
+                int length = AudioTool.EncodeAudio(pcm, ref size, aac);
+                BELROREN.AudioUDPPackage package = new BELROREN.AudioUDPPackage { length = length, pos = sent, begin = sung, end = sung + 8820, time = -3f + sung / 44100f };
+                package.buffer = new byte[length];
+                System.Array.Copy(aac, package.buffer, length);
+                MemoryStream ms = new MemoryStream();
+                ProtoBuf.Serializer.Serialize(ms, package);
+                udp.Send(ms.ToArray(), (int)ms.Length);
+                sung += 8820;
+                sent += length;
+                _h.Wait(0.2f);
+                return Heard() > 0f;
+            });
+        }
+        // What the listener plays is the voice at the level it was sung; its song's clock starts from the voice.
+        Assert.InRange(Heard(), 0.09f, 0.11f);
+        _h.Until(() => c.musicTime > -2f);
+
+        singer.Send(new BELROREN.CS_PacketGameEndReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_GAMEEND, score = 100 });
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
+        BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
+        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    // The level of what the room's voice player holds (the room's scene has the one): the root mean square of its
+    // samples from the first heard to the last.
+    private static float Heard()
+    {
+        AudioClip clip = UnityEngine.Object.FindObjectOfType<PlayAudioData>().GetComponent<AudioSource>().clip;
+        float[] data = new float[clip.samples * clip.channels];
+        clip.GetData(data, 0);
+        int first = System.Array.FindIndex(data, v => v != 0f), last = System.Array.FindLastIndex(data, v => v != 0f);
+        double sum = 0;
+        for (int i = first; i >= 0 && i <= last; i++) sum += data[i] * data[i];
+        return first < 0 ? 0f : (float)System.Math.Sqrt(sum / (last - first + 1));
+    }
+
     // A song chosen from the waiting window; the permission check hears a voice, then the singer is silent.
     private SingController Choose(SingController before = null)
     {
