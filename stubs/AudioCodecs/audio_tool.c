@@ -6,7 +6,8 @@
  * by the ADTS private bit. DecodeAAC takes those bytes, one call's or several calls' one after another, and
  * gives 16-bit PCM, two channels interleaved (a mono stream on both), at the stream's rate: the decoder
  * starts anew at each marked frame and drops the priming frame's samples. outLength goes in as the room
- * at outArray and comes back as the bytes written (0 when nothing could be done). */
+ * at outArray (for DecodeAAC eight times that: AudioTool gives it a PCM area eight times the length it passes,
+ * and takes up to that much back) and comes back as the bytes written (0 when nothing could be done). */
 #include <stdint.h>
 #include <string.h>
 #include <libavcodec/avcodec.h>
@@ -146,7 +147,7 @@ static int put_frame(const AVFrame *f, int *skip, uint8_t *out, int room, int *w
 void DecodeAAC(const uint8_t *inArray, int inLength, uint8_t *outArray, int *outLength)
 {
 	static int skip;
-	int room = *outLength, written = 0;
+	int room = *outLength * 8, written = 0;
 	*outLength = 0;
 	if (!s_decoder) InitAAC(s_rate, s_channels);
 
