@@ -178,8 +178,8 @@ namespace BELROREN
 
         /// <summary>
         /// A window asks for this (UIWindow.StartUpdate); it is then updated every frame while it
-        /// is open (its root hidden too), until it is destroyed. The last window asking is updated first, and one whose
-        /// update returns true keeps the frame's update from the windows before it.
+        /// is open (its root hidden too), until it is destroyed. The last window asking is updated first, and one shown
+        /// whose update returns true keeps the frame's update from the windows before it.
         /// </summary>
         public static void AddUpdateWindow(UIWindow window)
         {
@@ -194,9 +194,17 @@ namespace BELROREN
             UIWindow[] windows = _updateWindows.ToArray();
             for (int i = windows.Length - 1; i >= 0; --i)
             {
-                if ((windows[i].IsOpen() || windows[i].Opened) && windows[i].Update(deltaTime))
+                if (windows[i].IsOpen())
                 {
-                    break;
+                    if (windows[i].Update(deltaTime))
+                    {
+                        break;
+                    }
+                }
+                else if (windows[i].Opened)
+                {
+                    // Hidden by itself while it works (SongDownTip): updated, covering none of the windows before it.
+                    windows[i].Update(deltaTime);
                 }
             }
         }

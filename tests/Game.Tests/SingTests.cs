@@ -135,6 +135,7 @@ public class SingTests
 
         singer.Send(new BELROREN.CS_PacketGameEndReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_GAMEEND, score = 100 });
         _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
         _h.Click(Waiting + "TopLeft/Return");
