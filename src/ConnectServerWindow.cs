@@ -74,14 +74,15 @@ public class ConnectServerWindow : UIWindow
         catch(Exception ex)
         {
             Debugger.Log(ex);
-            // The message box callback runs ConnectServer again, so a failure that keeps repeating
-            // just keeps reopening this retry box.
+            // The message box callback closes it and runs ConnectServer again, so a failure that keeps
+            // repeating just reopens this retry box.
             UIManager.OpenWindow("MessageBoxWindow2", Helper.GetLanguage(419), new MethodCallback1(CallBack));
         }        
     }
 
     void CallBack()
     { if (__Hitfix0_CallBack != null) { __Hitfix0_CallBack(__Hitfix_xluaStateTable); return; }
+        UIManager.CloseWindow("MessageBoxWindow2");
         ConnectServer();
     }
 

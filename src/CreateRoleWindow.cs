@@ -37,7 +37,7 @@ public class CreateRoleWindow : UIWindow
 
     void CreateRoleRes(System.IO.MemoryStream ms)
     {
-        if (ProtoBuf.Serializer.Deserialize<CS_PacketCreateCharRes>(ms).res == ret_error_code.SUCCEED)
+        if (Helper.CheckServerErrorCode(ProtoBuf.Serializer.Deserialize<CS_PacketCreateCharRes>(ms).res))
         {
             UIManager.CloseWindow(ConfigData.winName);
         }
@@ -114,7 +114,12 @@ public class CreateRoleWindow : UIWindow
 
     void OnClickSkin(GameObject go)
     {
-        int count = Singleton<DataManager>.Instance._SkinColorDatas.GetUnits().Count;
+        // A SkinColor row is one texture of the body in each colour (TextrueName0 to 9, as Role.GetSkinTexture
+        // reads it): the colours are the first row's named ones.
+        List<SkinColor> rows = Singleton<DataManager>.Instance._SkinColorDatas.GetUnits();
+        int count = rows.Count == 0 ? 0 : Array.FindAll(new string[] { rows[0].TextrueName0, rows[0].TextrueName1, rows[0].TextrueName2,
+            rows[0].TextrueName3, rows[0].TextrueName4, rows[0].TextrueName5, rows[0].TextrueName6, rows[0].TextrueName7,
+            rows[0].TextrueName8, rows[0].TextrueName9 }, n => !string.IsNullOrEmpty(n)).Length;
         m_Color = count == 0 ? 0 : (m_Color + 1) % count;
         Role role = RoleManager.Instance.Extra;
         if (role != null)

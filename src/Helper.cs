@@ -590,6 +590,10 @@ public static class Helper
     }
     public static string GetErrorCode(int id)
     {
+        if (Singleton<DataManager>.Instance._errorCodeDatas.ContainsKey(id))
+        {
+            return Singleton<DataManager>.Instance._errorCodeDatas.GetUnit(id).tips;
+        }
         return string.Empty;
     }
 
@@ -808,6 +812,12 @@ public static class Helper
     }
     public static bool CheckServerErrorCode_Int(int res)
     {
+        // A code with an ErrorCode row shows its message.
+        string tips = GetErrorCode(res);
+        if (!string.IsNullOrEmpty(tips))
+        {
+            TopUI.Instance.ShowTip(tips);
+        }
         return false;
     }
     /// <summary>

@@ -20,6 +20,8 @@ namespace GameServer
 		public DateTime Day;
 		public int Tokens;
 		public int Grabs;
+		// The dolls caught, by item code, with their counts (the personal page's Wawa tab).
+		public SortedDictionary<int, int> Dolls = new SortedDictionary<int, int>();
 	}
 
 	public static class Carnival
@@ -87,10 +89,22 @@ namespace GameServer
 				{
 					// Every third grab of a role catches its doll.
 					Claw claw = Of(session.State, session.Account.Usersn);
-					return new CS_PacketClawToyIsGetRes { itemId = Serializer.Deserialize<CS_PacketClawToyIsGetReq>(new MemoryStream(body)).itemId, bGet = claw.Grabs % 3 == 0 };
+					return Caught(claw, new CS_PacketClawToyIsGetRes { itemId = Serializer.Deserialize<CS_PacketClawToyIsGetReq>(new MemoryStream(body)).itemId, bGet = claw.Grabs % 3 == 0 });
 				}
 			}
 			return null;
+		}
+
+		/// <summary>A doll caught is the role's.</summary>
+		private static CS_PacketClawToyIsGetRes Caught(Claw claw, CS_PacketClawToyIsGetRes res)
+		{
+			if (res.bGet)
+			{
+				int n;
+				claw.Dolls.TryGetValue(res.itemId, out n);
+				claw.Dolls[res.itemId] = n + 1;
+			}
+			return res;
 		}
 
 		// The spot is taken (or left, POS_NONE) when no one else in the room holds it; the room sees the move.

@@ -214,6 +214,7 @@ namespace GameServer
 				purse[0] += r.base_exp + r.bonus_exp;
 				purse[1] += r.base_gcash + r.bonus_gcash;
 				Pets.Exp(accounts[r], r.base_exp + r.bonus_exp);
+				Roles.AddExp(room.Sessions[r.slot], r.base_exp + r.bonus_exp);
 			}
 			if (room.Info.roomkind == ROOMKIND.ROOMKIND_LADDER && records.Count > 0) Arena.Ladder(room.Sessions[records[0].slot].State, records);
 			return records;

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using BELROREN;
 using ProtoBuf;
@@ -22,16 +23,18 @@ namespace GameServer
 	{
 		public Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
 		public int NextUsersn = 10001;
-		// The server list of GsListRes in the JSON that ClientConfigs.SetServerList reads; status 1 as in
-		// GameNetHandler's own fallback list.
-		public string ServerList = "{\"servercnt\":1,\"list\":[{\"serverid\":1,\"servername\":\"Loopback\",\"serverstatus\":1,\"isnew\":true,\"tips\":\"\"}]}";
-		public int[] OpenServers = { 1 };
+		// The server list of GsListRes, in the JSON that ClientConfigs.SetServerList reads, is the settings'
+		// "serverlist"; each of its servers is served here, so all are open.
+		private static readonly string s_ServerList = Web.Setting("serverlist");
+		public string ServerList = s_ServerList;
+		public int[] OpenServers = Array.ConvertAll(System.Text.Json.JsonDocument.Parse(s_ServerList).RootElement.GetProperty("list").EnumerateArray().ToArray(), e => e.GetProperty("serverid").GetInt32());
 	}
 
 	public class Session
 	{
-		// ret_error_code names no failed login or register; this is its one wrong-password code.
-		private const ret_error_code Refused = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
+		// ret_error_code names no wrong password, unknown or taken account: the plain refusal, as the other areas'
+		// (its ErrorCode row is the message the client shows).
+		private const ret_error_code Refused = ret_error_code.NONE;
 		private static readonly Assembly Game = typeof(TCPClient).Assembly;
 		private static readonly Random Rng = new Random();
 		private State _state;
@@ -176,6 +179,7 @@ namespace GameServer
 						return null;
 					}
 					Rooms.EnterChannel(this);
+					Roles.Entered(this);
 					res = New("CS_PacketUserinfoSelfRes");
 					res.userinfo = New("PacketUserInfo");
 					res.userinfo.baseinfo = New("PacketBaseInfo");

@@ -95,6 +95,7 @@ namespace GameServer
 				}
 			}
 			Rooms.Live(session, null);
+			Roles.Left(session);
 			Console.WriteLine("client disconnected");
 		}
 

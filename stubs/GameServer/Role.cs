@@ -28,9 +28,11 @@ namespace GameServer
 
 	public static class Roles
 	{
-		// ret_error_code names no refusal of a nick; the stand-in's one refusal code (as Session's).
-		public const ret_error_code Refused = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
+		// ret_error_code names no refusal of a nick: the plain refusal (as Session's).
+		public const ret_error_code Refused = ret_error_code.NONE;
 		private static readonly ConditionalWeakTable<State, Dictionary<int, RoleState>> s_Roles = new ConditionalWeakTable<State, Dictionary<int, RoleState>>();
+		// The sessions whose role is in the game (from its first GAME_USERINFO_SELF until it goes), as the hall's players.
+		private static readonly HashSet<Session> s_InGame = new HashSet<Session>();
 
 		/// <summary>The account's role; null until it is made.</summary>
 		public static RoleState Of(State state, int usersn)
@@ -90,12 +92,89 @@ namespace GameServer
 			return role.Level;
 		}
 
+		/// <summary>The role comes into the game (each GAME_USERINFO_SELF; the first counts): the others in it are told
+		/// (GAME_ENTER_USER), as the hall's player list reads it.</summary>
+		public static void Entered(Session session)
+		{
+			lock (s_InGame)
+			{
+				if (Of(session.State, session.Account.Usersn) == null || !s_InGame.Add(session)) return;
+			}
+			CS_PacketEnterUserRes res = new CS_PacketEnterUserRes();
+			res.baseinfo = new PacketBaseInfo();
+			res.baseinfo.usersn = session.Account.Usersn;
+			res.baseinfo.nick = session.Account.Nick;
+			Fill(session.State, session.Account, res.baseinfo);
+			res.guildinfo = Guild.Info(session.State, session.Account.Usersn);
+			TellOthers(session, PacketID2.GAME_ENTER_USER, res);
+		}
+
+		/// <summary>The role's client is gone (Program.Serve): the others in the game are told (GAME_LEAVE_USER).</summary>
+		public static void Left(Session session)
+		{
+			lock (s_InGame)
+			{
+				if (!s_InGame.Remove(session)) return;
+			}
+			TellOthers(session, PacketID2.GAME_LEAVE_USER, new CS_PacketLeaveUserRes { usersn = session.Account.Usersn });
+		}
+
+		private static void TellOthers(Session session, PacketID2 id2, object msg)
+		{
+			foreach (Session other in InGame(session.State))
+			{
+				if (other != session) Rooms.Push(other, PacketID.GAME_PROTOCOL, id2, msg);
+			}
+		}
+
+		private static List<Session> InGame(State state)
+		{
+			lock (s_InGame) return new List<Session>(s_InGame).FindAll(s => s.State == state);
+		}
+
+		/// <summary>The hall's players (GAME_USER_LIST): every role in the game, with the room it is in.</summary>
+		private static CS_PacketUserlistRes Players(State state)
+		{
+			CS_PacketUserlistRes res = new CS_PacketUserlistRes();
+			foreach (Session s in InGame(state))
+			{
+				PacketBaseInfo info = new PacketBaseInfo();
+				Fill(state, s.Account, info);
+				UserStatusInfo where = new UserStatusInfo();
+				Rooms.Where(s.Account.Usersn, where);
+				res.userinfo.Add(new UserListInfo { usersn = s.Account.Usersn, nick = s.Account.Nick, level = info.level, icon = info.icon, head_url = info.headurl, head_md5 = info.headmd5, guildid = Guild.Info(state, s.Account.Usersn).guildid, location = LOCATION.LOBBY, roomno = where.roomno });
+			}
+			return res;
+		}
+
 		/// <summary>The role's answers; null for a request that is not the role's.</summary>
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
 			Account acc = session.Account;
 			switch (id2)
 			{
+				case PacketID2.GAME_USER_LIST:
+					return acc != null ? Players(session.State) : null;
+				case PacketID2.ITEM_WISH_INFO_BYSN:
+				{
+					// A role's page: its wishes in the wish pool (Carnival.cs).
+					CS_PacketItemWishInfobySNReqRes wishes = new CS_PacketItemWishInfobySNReqRes();
+					wishes.othersn = Serializer.Deserialize<CS_PacketItemWishInfobySNReqReq>(new MemoryStream(body)).othersn;
+					wishes.wishinfo.AddRange(Carnival.Wishes(session.State).FindAll(w => w.usersn == wishes.othersn));
+					return wishes;
+				}
+				case PacketID2.ITEM_WAWA_LIST:
+				{
+					// A role's page: the dolls it caught at the claw machine (Carnival.cs).
+					CS_PacketWawaInfoRes dolls = new CS_PacketWawaInfoRes();
+					dolls.usersn = Serializer.Deserialize<CS_PacketWawaInfoReq>(new MemoryStream(body)).usersn;
+					foreach (KeyValuePair<int, int> doll in Carnival.Of(session.State, dolls.usersn).Dolls)
+					{
+						dolls.itemcode.Add(doll.Key);
+						dolls.itemcnt.Add(doll.Value);
+					}
+					return dolls;
+				}
 				case PacketID2.GAME_CREATE_CHAR:
 					CS_PacketCreateCharReq req = Serializer.Deserialize<CS_PacketCreateCharReq>(new MemoryStream(body));
 					CS_PacketCreateCharRes res = new CS_PacketCreateCharRes();

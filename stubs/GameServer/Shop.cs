@@ -113,8 +113,12 @@ namespace GameServer
 					CS_PacketItemShopBuyReq buy = Serializer.Deserialize<CS_PacketItemShopBuyReq>(new MemoryStream(body));
 					CS_PacketItemShopBuyRes bought = new CS_PacketItemShopBuyRes();
 					bought.shopbatch = buy.shopbatch;
-					bought.res = Told(session, Buy(w, buy.shopbatch), ret_error_code.SUCCESS);
-					return bought;
+					bought.res = Buy(w, buy.shopbatch);
+					// The answer goes before the bag's change: the client puts on what it bought on the answer, so the
+					// user info that the change asks for comes after those ITEM_EQUIPs and shows them worn.
+					Rooms.Push(session, PacketID.ITEM_PROTOCOL, PacketID2.ITEM_SHOP_BUY, bought);
+					Told(session, bought.res, ret_error_code.SUCCESS);
+					return true;
 				case PacketID2.ITEM_USE:
 					CS_PacketItemUseReq use = Serializer.Deserialize<CS_PacketItemUseReq>(new MemoryStream(body));
 					CS_PacketItemUseRes used = new CS_PacketItemUseRes();

@@ -271,6 +271,9 @@ namespace GameServer
 			record.praise_num = ktv.Praise;
 			record.negative_num = ktv.Negative;
 			record.skipsong = skipped;
+			// The singer's experience, as a dancer's base (Dance.Results).
+			record.base_exp = ktv.Score / 100;
+			Roles.AddExp(room.Sessions[slot], record.base_exp);
 			record.star_num = Tasks.SongStar(room.Sessions[slot].State, singer.Usersn, GAMEMODE.SINGLE_GAMEMODE_KSONG, ktv.Songs[0], room.Info.diff, ktv.Counts, skipped);
 			CS_PacketGameEndRes end = new CS_PacketGameEndRes();
 			end.record.Add(record);
