@@ -153,6 +153,7 @@ public class DanceJobTests
 	public void AClassicDanceWithItsNotesHitOutscoresTheMissesAndTheResultShowsTheServersAnswer()
 	{
 		CreateRoom("Steps");
+		int exp = GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp;
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobB");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
@@ -194,6 +195,9 @@ public class DanceJobTests
 		Assert.Equal("+" + self.base_exp, Label("SelfResult/Grid/2exp/anim/LabelExp"));
 		Assert.Equal("+" + self.base_gcash, Label("SelfResult/Grid/1coin/anim/LabelCoin"));
 		Assert.Equal("2", Label("Grid/0/lab_combo"));
+		// The game's experience is the role's, told to its client.
+		_h.Until(() => RoleManager.Instance.SelfData.Exp == GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp);
+		Assert.Equal(exp + self.base_exp + self.bonus_exp, RoleManager.Instance.SelfData.Exp);
 
 		// OK closes the result and the game, the room waits again; the player leaves it for the hall.
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");

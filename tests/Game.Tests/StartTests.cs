@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Net.Sockets;
 using BELROREN;
 using Xunit;
 
@@ -42,5 +44,65 @@ public class StartTests
         Assert.Equal(accounts, _game.Server.Accounts.Count);
         UIManager.OpenWindow("CommunityWindow");
         Assert.DoesNotContain("LoginWindow", _game.Windows);
+    }
+
+    [Fact]
+    public void AWrongPasswordIsRefusedWithTheMessageOfItsCode()
+    {
+        _game.EnterHall("starter");
+        UIManager.OpenWindow("LoginWindow");
+        string refused = DataManager.Instance._errorCodeDatas.GetUnit((int)ret_error_code.NONE).tips;
+
+        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Username_Input", "starter");
+        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Password_Input", "wrong");
+        _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
+        _game.Until(() => TopUI.Instance.GetComponentsInChildren<UILabel>(true).Any(l => l.text == refused));
+
+        Assert.Contains("LoginWindow", _game.Windows);
+        UIManager.OpenWindow("CommunityWindow");
+    }
+
+    [Fact]
+    public void TheServerChosenFromTheStartScreensListIsTheOneToEnter()
+    {
+        _game.EnterHall("starter");
+        // The start screen again, as a login opens it.
+        UIManager.OpenWindow("FirstWindow", 1);
+        _game.Click("NormalUI/FirstWindow/Mask/Right/Server/Button_Server");
+        _game.Until(() => _game.Windows.Contains("ChooseServerWindow"));
+        // The settings' two servers, the second tapped.
+        Assert.Contains("NormalUI/ChooseServerWindow/Mask/Right/Scroll View/Grid/1/lab_name_blue: Loopback1", PlayerInput.Text("NormalUI/ChooseServerWindow"));
+        Assert.Contains("NormalUI/ChooseServerWindow/Mask/Right/Scroll View/Grid/2/lab_name_blue: Loopback2", PlayerInput.Text("NormalUI/ChooseServerWindow"));
+        _game.Click("NormalUI/ChooseServerWindow/Mask/Right/Scroll View/Grid/2");
+        Assert.DoesNotContain("ChooseServerWindow", _game.Windows);
+        Assert.Contains("NormalUI/FirstWindow/Mask/Right/Server/Label_Server: Loopback2", PlayerInput.Text("NormalUI/FirstWindow"));
+        UIManager.OpenWindow("CommunityWindow");
+        Assert.DoesNotContain("FirstWindow", _game.Windows);
+    }
+
+    [Fact]
+    public void TheHallsPlayersListTheRolesInTheGameAsTheyComeAndGo()
+    {
+        _game.EnterHall("starter");
+        const string Grid = "NormalUI/HallPlayersWindow/Container/BL/BG/Scroll View/Grid";
+        _game.Click("DanceHall");
+        _game.Until(() => _game.Windows.Contains("DanceHallWindow"));
+        _game.Click("NormalUI/DanceHallWindow/Mask/L/ButtonPlayers");
+        _game.Until(() => _game.Windows.Contains("HallPlayersWindow"));
+
+        // Another player comes into the game (its role made, its own info asked for), then goes.
+        TcpClient peer = new TcpClient("127.0.0.1", _game.Port);
+        NetworkStream s = peer.GetStream();
+        GameServer.Rooms.Write(s, new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = "hallpeer", passwd = "pw" },
+            new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = "hallpeer", passwd = "pw" },
+            new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "Hall Peer", gender = GENDER.GENDER_FEMALE },
+            new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_USERINFO_SELF });
+        _game.Until(() => PlayerInput.Text(Grid).Contains(Grid + "/PlayerItem(Clone)/name: Hall Peer"));
+        peer.Close();
+        _game.Until(() => !PlayerInput.Text(Grid).Contains(Grid + "/PlayerItem(Clone)/name: Hall Peer"));
+
+        _game.Click("NormalUI/HallPlayersWindow/Container");
+        _game.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+        _game.Until(() => _game.Windows.Contains("CommunityWindow"));
     }
 }
