@@ -53,12 +53,17 @@ public class StartTests
         UIManager.OpenWindow("LoginWindow");
         string refused = DataManager.Instance._errorCodeDatas.GetUnit((int)ret_error_code.NONE).tips;
 
-        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Username_Input", "starter");
+        string name = _game.Server.Accounts.Single(a => a.Value.Usersn == RoleManager.Instance.UID).Key;
+        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Username_Input", name);
         _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Password_Input", "wrong");
         _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
         _game.Until(() => TopUI.Instance.GetComponentsInChildren<UILabel>(true).Any(l => l.text == refused));
-
         Assert.Contains("LoginWindow", _game.Windows);
+
+        // The right one logs in (and is the password the game keeps for its next login).
+        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Password_Input", "pw");
+        _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
+        _game.Until(() => _game.Windows.Contains("FirstWindow"));
         UIManager.OpenWindow("CommunityWindow");
     }
 
