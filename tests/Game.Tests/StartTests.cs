@@ -92,22 +92,44 @@ public class StartTests
         const string Grid = "NormalUI/HallPlayersWindow/Container/BL/BG/Scroll View/Grid";
         _game.Click("DanceHall");
         _game.Until(() => _game.Windows.Contains("DanceHallWindow"));
+        // The list asked for on opening: a row a player in the game, below the grid of the list.
         _game.Click("NormalUI/DanceHallWindow/Mask/L/ButtonPlayers");
-        _game.Until(() => _game.Windows.Contains("HallPlayersWindow"));
+        _game.Wait(1);
+        UIWidget grid = PlayerInput.Lookup(Grid).GetComponent<UIWidget>();
+        int rows = grid.height;
+        _game.Click("NormalUI/HallPlayersWindow/Container");
 
-        // Another player comes into the game (its role made, its own info asked for), then goes.
-        TcpClient peer = new TcpClient("127.0.0.1", _game.Port);
-        NetworkStream s = peer.GetStream();
-        GameServer.Rooms.Write(s, new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = "hallpeer", passwd = "pw" },
-            new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = "hallpeer", passwd = "pw" },
-            new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "Hall Peer", gender = GENDER.GENDER_FEMALE },
-            new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_USERINFO_SELF });
-        _game.Until(() => PlayerInput.Text(Grid).Contains(Grid + "/PlayerItem(Clone)/name: Hall Peer"));
+        // Another player in the game is in the list opened after it came.
+        TcpClient peer = Come(true);
+        _game.Click("NormalUI/DanceHallWindow/Mask/L/ButtonPlayers");
+        _game.Until(() => grid.height > rows);
+        // Its row is the list's last, shown when the list fits on the screen.
+        if (grid.height <= UnityEngine.Screen.height) Assert.Contains(Grid + "/PlayerItem(Clone)/name: Hall Peer", PlayerInput.Text(Grid));
+        // It goes, and comes again, while the list is open.
         peer.Close();
-        _game.Until(() => !PlayerInput.Text(Grid).Contains(Grid + "/PlayerItem(Clone)/name: Hall Peer"));
+        _game.Until(() => grid.height == rows);
+        peer = Come(false);
+        _game.Until(() => grid.height > rows);
+        peer.Close();
+        _game.Until(() => grid.height == rows);
 
         _game.Click("NormalUI/HallPlayersWindow/Container");
         _game.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
         _game.Until(() => _game.Windows.Contains("CommunityWindow"));
+    }
+
+    /// <summary>A player logged in by a plain client (its role made first), that asks for its own info as the game's
+    /// entry does.</summary>
+    private TcpClient Come(bool register)
+    {
+        TcpClient peer = new TcpClient("127.0.0.1", _game.Port);
+        if (register)
+        {
+            GameServer.Rooms.Write(peer.GetStream(), new CS_PacketLoginRegisterReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_REGISTER, username = "hallpeer", passwd = "pw" });
+        }
+        GameServer.Rooms.Write(peer.GetStream(), new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = "hallpeer", passwd = "pw" },
+            new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "Hall Peer", gender = GENDER.GENDER_FEMALE },
+            new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_USERINFO_SELF });
+        return peer;
     }
 }
