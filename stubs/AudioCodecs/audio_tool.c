@@ -8,6 +8,7 @@
  * starts anew at each marked frame and drops the priming frame's samples. outLength goes in as the room
  * at outArray (for DecodeAAC eight times that: AudioTool gives it a PCM area eight times the length it passes,
  * and takes up to that much back) and comes back as the bytes written (0 when nothing could be done). */
+#include <pthread.h>
 #include <stdint.h>
 #include <string.h>
 #include <libavcodec/avcodec.h>
@@ -20,6 +21,8 @@ static int s_rate = 44100, s_channels = 1;
 static AVCodecContext *s_decoder;
 static AVPacket *s_packet;
 static AVFrame *s_frame;
+/* The one decoder is shared by the threads that decode (a ReceiveAudioBuffer's each): one at a time. */
+static pthread_mutex_t s_lock = PTHREAD_MUTEX_INITIALIZER;
 
 static const int s_rates[] = { 96000, 88200, 64000, 48000, 44100, 32000, 24000, 22050, 16000, 12000, 11025, 8000, 7350 };
 
@@ -27,6 +30,7 @@ void InitAAC(int sampleRate, int channel)
 {
 	s_rate = sampleRate;
 	s_channels = channel == 2 ? 2 : 1;
+	pthread_mutex_lock(&s_lock);
 	if (!s_decoder)
 	{
 		av_log_set_level(AV_LOG_ERROR);
@@ -36,6 +40,7 @@ void InitAAC(int sampleRate, int channel)
 		s_frame = av_frame_alloc();
 		avcodec_open2(s_decoder, codec, NULL);
 	}
+	pthread_mutex_unlock(&s_lock);
 }
 
 static int rate_index(int rate)
@@ -150,6 +155,7 @@ void DecodeAAC(const uint8_t *inArray, int inLength, uint8_t *outArray, int *out
 	int room = *outLength * 8, written = 0;
 	*outLength = 0;
 	if (!s_decoder) InitAAC(s_rate, s_channels);
+	pthread_mutex_lock(&s_lock);
 
 	for (int at = 0; at + 7 <= inLength;)
 	{
@@ -176,9 +182,11 @@ void DecodeAAC(const uint8_t *inArray, int inLength, uint8_t *outArray, int *out
 			if (full < 0)
 			{
 				*outLength = written;
+				pthread_mutex_unlock(&s_lock);
 				return;
 			}
 		}
 	}
 	*outLength = written;
+	pthread_mutex_unlock(&s_lock);
 }
