@@ -151,11 +151,12 @@ public class Activity
     }
 
     /// <summary>
-    /// The go-to button of an unfinished row: the activity window closes so the player can do it.
+    /// The go-to button of an unfinished row: the activity window goes back to the window before it, as its
+    /// return does, so the player can do it.
     /// </summary>
     protected void OnClickGoto(GameObject go)
     {
-        UIManager.CloseWindow("ActivityNewWindow");
+        UIManager.ReturnOpenWindow();
     }
 
     /// <summary>

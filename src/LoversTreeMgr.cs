@@ -79,6 +79,7 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_BREAK, OnBreakRes);
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_MARRIAGE, OnMarriageRes);
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, OnMarriageReplyRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_SEPRATE, OnSeprateRes);
         // The rings on sale: the worn items of the ring site (small type 2xx is site 7 + xx) that the shop sells.
         List<Item> rings = ItemDataManager.Instance.GetItems((int)ItemType.Clothing, 200 + (int)IndependentPart.Ring);
         ringShopList = rings == null ? new List<Item>() : rings.FindAll(r => ShopDataManager.Instance.GetItemShops(r.ID).Count > 0);
@@ -401,6 +402,20 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         {
             ToSingleDog();
             Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        }
+    }
+
+    /// <summary>
+    /// The partner asks to separate by agreement: NoticeMsgMgr asks the player, whose answer goes back.
+    /// </summary>
+    void OnSeprateRes(MemoryStream _ms)
+    {
+        _ms.Position = 0;
+        CS_PacketCoupleSeprateRes res = Serializer.Deserialize<CS_PacketCoupleSeprateRes>(_ms);
+        if (Helper.CheckServerErrorCode(res.res))
+        {
+            NoticeMsgMgr.Ins.add(NoticeClassName.CS_PacketCoupleSeprateRes, res);
+            NoticeMsgMgr.Ins.ExcuteMsg(NoticeClassName.CS_PacketCoupleSeprateRes);
         }
     }
 

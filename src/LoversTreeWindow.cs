@@ -4,7 +4,8 @@ using ChatInfo;
 /// <summary>
 /// The lovers' tree: one panel at a time slides in (MA_Show of MH_LoversTree names it): 0 the couples'
 /// ranking, 1 the player's couple, 2 the courting (marriage and wedding) panel; a wedding room list (3)
-/// opens as its own window. It opens on the player's couple when there is one, else on the ranking.
+/// opens as its own window. It opens on the player's couple when there is one, else on the ranking. One of the
+/// community's halls: it closes for the hall's window, and for the wedding room it opens.
 /// </summary>
 public class LoversTreeWindow : UIWindow, ChatWindowUpdate
 {
@@ -85,8 +86,11 @@ public class LoversTreeWindow : UIWindow, ChatWindowUpdate
         _panels[index].Enter();
     }
 
+    /// <summary>
+    /// Back to the hall, as the community's other halls go (the hall's window closes this one).
+    /// </summary>
     private void OnCloseClick(GameObject go)
     {
-        UIManager.CloseWindow(_configData.winName);
+        UIManager.OpenWindow("CommunityWindow");
     }
 }

@@ -156,6 +156,7 @@ public class WeddingWaitingWindow : UIWindow
         BELROREN.UIManager.CloseWindow("HongBaoDetailWindow", true);
         BELROREN.UIManager.CloseWindow("HongBaoListWindow", true);
         BELROREN.UIManager.CloseWindow("HongBaoSendWindow", true);
+        BELROREN.UIManager.CloseWindow("WeddingBeginAnim", true);
         base.OnClose();
     }
 

@@ -97,6 +97,7 @@ namespace GameServer
 							mask |= 1 << i;
 							data.GotMask[req.id] = mask;
 							data.LastGot = DateTime.Today;
+							Tasks.QuestsChanged(session);
 							RoleState role = Roles.Of(session.State, acc.Usersn);
 							bool female = role != null && role.Gender == GENDER.GENDER_FEMALE;
 							List<int> items = female ? tiers[i].femaleitemcode : tiers[i].maleitemocde;

@@ -3,7 +3,10 @@
 // role's coins of the day and the dolls of the claw table (ITEM_CLAWTOY_INFO), a grab spending a coin
 // (ITEM_CLAWTOY_GRAB, refused without one) and whether the doll grabbed is caught, as the server decides
 // (ITEM_CLAWTOY_ISGET); the wish pool's wishes, all of them, the friends' and the role's own (ITEM_WISH_INFO: no request
-// of the client makes a wish, so the server's list holds only the wishes put in it).
+// of the client makes a wish, so the server's list holds only the wishes put in it), one role's (ITEM_WISH_INFO_BYSN)
+// and a role's own taken out (ITEM_WISH_DEL); the claw's coins bought by the clawcoin tiers (ITEM_CLAWTOYTOKEN_BUY), the
+// doll caught taken into the bag (ITEM_CLAWTOY_GETITEM), and the claw exchange: the diamonds spent on coins and the
+// wawarewardinfo rewards they reach (ITEM_DCASH_REWARD_INFO / _GET).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +23,12 @@ namespace GameServer
 		public DateTime Day;
 		public int Tokens;
 		public int Grabs;
+		// The coins bought today (the clawcoin tier of the next), the doll caught and not yet taken, the diamonds spent
+		// on coins in all (the claw exchange's progress) and its rewards taken, by threshold.
+		public int Bought;
+		public int Caught;
+		public int Spent;
+		public List<int> Exchanged = new List<int>();
 	}
 
 	public static class Carnival
@@ -44,6 +53,7 @@ namespace GameServer
 			{
 				c.Day = DateTime.Today;
 				c.Tokens = Claw.DailyCoins;
+				c.Bought = 0;
 			}
 			return c;
 		}
@@ -68,7 +78,7 @@ namespace GameServer
 				case PacketID2.ITEM_CLAWTOY_INFO:
 				{
 					Claw claw = Of(session.State, session.Account.Usersn);
-					CS_PacketClawToyInfoRes res = new CS_PacketClawToyInfoRes { tokens = claw.Tokens, refreshtime = (int)new DateTimeOffset(DateTime.Today.AddDays(1)).ToUnixTimeSeconds() };
+					CS_PacketClawToyInfoRes res = new CS_PacketClawToyInfoRes { tokens = claw.Tokens, buys = claw.Bought, refreshtime = (int)new DateTimeOffset(DateTime.Today.AddDays(1)).ToUnixTimeSeconds() };
 					res.itemId.AddRange(Tables.Rows<ClawInfo>("claw").ConvertAll(r => r.item_id));
 					return res;
 				}
@@ -85,9 +95,88 @@ namespace GameServer
 				}
 				case PacketID2.ITEM_CLAWTOY_ISGET:
 				{
-					// Every third grab of a role catches its doll.
+					// Every third grab of a role catches its doll, which the role may then take.
 					Claw claw = Of(session.State, session.Account.Usersn);
-					return new CS_PacketClawToyIsGetRes { itemId = Serializer.Deserialize<CS_PacketClawToyIsGetReq>(new MemoryStream(body)).itemId, bGet = claw.Grabs % 3 == 0 };
+					CS_PacketClawToyIsGetRes res = new CS_PacketClawToyIsGetRes { itemId = Serializer.Deserialize<CS_PacketClawToyIsGetReq>(new MemoryStream(body)).itemId, bGet = claw.Grabs % 3 == 0 };
+					claw.Caught = res.bGet ? res.itemId : 0;
+					return res;
+				}
+				case PacketID2.ITEM_CLAWTOY_GETITEM:
+				{
+					// The doll caught goes into the bag; no doll caught, no answer (the answer has no refusal).
+					Claw claw = Of(session.State, session.Account.Usersn);
+					int item = Serializer.Deserialize<CS_PacketClawToyGetItemReq>(new MemoryStream(body)).itemId;
+					if (claw.Caught == 0 || item != claw.Caught) return true;
+					claw.Caught = 0;
+					Tasks.Give(session, item, 1);
+					return new CS_PacketClawToyGetItemRes { itemId = item };
+				}
+				case PacketID2.ITEM_CLAWTOYTOKEN_BUY:
+				{
+					// The day's next tier of the clawcoin rows (the last one once past them), paid in its money.
+					Claw claw = Of(session.State, session.Account.Usersn);
+					List<ClawBuyCoin> tiers = Tables.Rows<ClawBuyCoin>("clawcoin");
+					CS_PacketClawToyTokenBuyRes res = new CS_PacketClawToyTokenBuyRes { res = Refused, tokens = claw.Tokens };
+					if (tiers.Count == 0) return res;
+					ClawBuyCoin tier = tiers[Math.Min(claw.Bought, tiers.Count - 1)];
+					Wallet w = Shop.Of(session.State, session.Account.Usersn);
+					bool diamonds = tier.moneytype == MONEYTYPE.MCASH;
+					if ((diamonds ? w.Diamond : w.Gold) < tier.price) return res;
+					if (diamonds)
+					{
+						w.Diamond -= tier.price;
+						claw.Spent += tier.price;
+					}
+					else
+					{
+						w.Gold -= tier.price;
+					}
+					claw.Bought++;
+					res.tokens = claw.Tokens += tier.coin;
+					res.res = ret_error_code.SUCCEED;
+					Shop.BagChanged(session);
+					return res;
+				}
+				case PacketID2.ITEM_DCASH_REWARD_INFO:
+				{
+					Claw claw = Of(session.State, session.Account.Usersn);
+					CS_PacketWawaRewardInfoRes res = new CS_PacketWawaRewardInfoRes { dcashconsumed = claw.Spent };
+					res.getid.AddRange(claw.Exchanged);
+					return res;
+				}
+				case PacketID2.ITEM_DCASH_REWARD_GET:
+				{
+					// A reward of the claw exchange (wawarewardinfo, by its threshold) once the diamonds spent reach it, once.
+					Claw claw = Of(session.State, session.Account.Usersn);
+					int getid = Serializer.Deserialize<CS_PacketWawaRewardGetReq>(new MemoryStream(body)).getid;
+					CS_PacketWawaRewardGetRes res = new CS_PacketWawaRewardGetRes { res = Refused, getid = getid };
+					WawaRewardInfo row = Tables.Rows<WawaRewardInfo>("wawarewardinfo").Find(r => r.wcash == getid);
+					if (row == null || claw.Spent < row.wcash || claw.Exchanged.Contains(getid)) return res;
+					claw.Exchanged.Add(getid);
+					RoleState role = Roles.Of(session.State, session.Account.Usersn);
+					RewardDetail gift = Tables.Rows<RewardDetail>("reward").Find(r => r.id == (role != null && role.Gender == GENDER.GENDER_FEMALE ? row.femalerewardid : row.malerewardid));
+					for (int i = 0; gift != null && i < gift.itemcode.Count && i < gift.itemcnt.Count; i++)
+					{
+						Tasks.Give(session, gift.itemcode[i], gift.itemcnt[i]);
+					}
+					res.res = ret_error_code.SUCCEED;
+					return res;
+				}
+				case PacketID2.ITEM_WISH_INFO_BYSN:
+				{
+					// One role's wishes (its personal page's wish tab).
+					int other = Serializer.Deserialize<CS_PacketItemWishInfobySNReqReq>(new MemoryStream(body)).othersn;
+					CS_PacketItemWishInfobySNReqRes res = new CS_PacketItemWishInfobySNReqRes { othersn = other };
+					res.wishinfo.AddRange(Wishes(session.State).FindAll(w => w.usersn == other));
+					return res;
+				}
+				case PacketID2.ITEM_WISH_DEL:
+				{
+					// A role takes one of its own wishes out of the pool.
+					int id = Serializer.Deserialize<CS_PacketItemWishDelReq>(new MemoryStream(body)).id;
+					CS_PacketItemWishDelRes res = new CS_PacketItemWishDelRes { id = id, res = Refused };
+					if (Wishes(session.State).RemoveAll(w => w.id == id && w.usersn == session.Account.Usersn) > 0) res.res = ret_error_code.SUCCEED;
+					return res;
 				}
 			}
 			return null;

@@ -29,6 +29,8 @@ namespace GameServer
 		public int Ring;
 		public List<int> Rings = new List<int>();
 		public int Applicant;
+		// The one who asked to separate by agreement (SeparateWindow), until the partner answers.
+		public int Separating;
 		public COUPLE_STATUS Status = COUPLE_STATUS.COUPLE_STATUS_LOVER;
 		public int Bless;
 		public List<UserBlessInfo> Blesses = new List<UserBlessInfo>();
@@ -157,10 +159,15 @@ namespace GameServer
 					res.type = req.type;
 					res.res = Refused;
 					Account target = Social.Find(state, req.targetsn); 
-					if (target == null || target == acc || Find(state, acc.Usersn) != null || Find(state, target.Usersn) != null)
+					Wallet purse = Shop.Of(state, acc.Usersn);
+					int cost = Tasks.Config(req.type == 1 ? "SENIOR_EXPRESSING_COST" : "EXPRESSING_COST");
+					if (target == null || target == acc || Find(state, acc.Usersn) != null || Find(state, target.Usersn) != null || purse.Gold < cost)
 					{
 						return res;
 					}
+					// The letter's price, the one ConfessReCheckWindow shows, in gold.
+					purse.Gold -= cost;
+					Shop.BagChanged(session);
 					// The letter, kept in the target's letters and sent to it as the notice NoticeMsgMgr shows.
 					CS_PacketCoupleConfessionRes letter = new CS_PacketCoupleConfessionRes();
 					letter.id1 = PacketID.SOCIAL_PROTOCOL;
@@ -222,10 +229,17 @@ namespace GameServer
 					CS_PacketCoupleBreakRes res = new CS_PacketCoupleBreakRes();
 					res.res = Refused;
 					CoupleState c = Find(state, acc.Usersn);
-					if (c == null || (c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && !ForcedSeparation(Shop.Of(state, acc.Usersn))))
+					Wallet w = Shop.Of(state, acc.Usersn);
+					if (c == null || (c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE ? !ForcedSeparation(w) : w.Diamond < Tasks.Config("PARTING_COST")))
 					{
 						return res;
 					}
+					// Lovers part for PARTING_COST diamonds, as the lovers' tree's confirmation shows.
+					if (c.Status != COUPLE_STATUS.COUPLE_STATUS_MARRIAGE)
+					{
+						w.Diamond -= Tasks.Config("PARTING_COST");
+					}
+					Shop.BagChanged(session);
 					data.ByRole.Remove(c.Male);
 					data.ByRole.Remove(c.Female);
 					int partner = Partner(c, acc.Usersn);
@@ -235,6 +249,57 @@ namespace GameServer
 					notice.id2 = PacketID2.SOCIAL_COUPLE_BREAK;
 					notice.res = ret_error_code.SUCC;
 					Social.Push(state, notice, a => a.Usersn == partner);
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_SEPRATE:
+				{
+					// A married couple's separation by agreement: the asker hears SUCC, the partner the question (SUCCEED,
+					// which NoticeMsgMgr asks it to answer).
+					CS_PacketCoupleSeprateRes res = new CS_PacketCoupleSeprateRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null || c.Status != COUPLE_STATUS.COUPLE_STATUS_MARRIAGE)
+					{
+						return res;
+					}
+					c.Separating = acc.Usersn;
+					res.res = ret_error_code.SUCC;
+					CS_PacketCoupleSeprateRes notice = new CS_PacketCoupleSeprateRes();
+					notice.id1 = PacketID.SOCIAL_PROTOCOL;
+					notice.id2 = PacketID2.SOCIAL_COUPLE_SEPRATE;
+					notice.res = Done;
+					Social.Push(state, notice, a => a.Usersn == Partner(c, acc.Usersn));
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_SEPRATE_REPLY:
+				{
+					// The partner's answer: an agreement ends the couple, free, told to both as a break; a refusal to the asker.
+					CS_PacketCoupleSeprateReplyReq req = Serializer.Deserialize<CS_PacketCoupleSeprateReplyReq>(new MemoryStream(body));
+					CS_PacketCoupleSeprateReplyRes res = new CS_PacketCoupleSeprateReplyRes();
+					res.res = Refused;
+					CoupleState c = Find(state, acc.Usersn);
+					if (c == null || c.Separating == 0 || c.Separating == acc.Usersn)
+					{
+						return res;
+					}
+					int asker = c.Separating;
+					c.Separating = 0;
+					res.res = Done;
+					res.accept = req.accept;
+					CS_PacketCoupleSeprateReplyRes told = Serializer.DeepClone(res);
+					told.id1 = PacketID.SOCIAL_PROTOCOL;
+					told.id2 = PacketID2.SOCIAL_COUPLE_SEPRATE_REPLY;
+					Social.Push(state, told, a => a.Usersn == asker);
+					if (req.accept)
+					{
+						data.ByRole.Remove(c.Male);
+						data.ByRole.Remove(c.Female);
+						CS_PacketCoupleBreakRes broken = new CS_PacketCoupleBreakRes();
+						broken.id1 = PacketID.SOCIAL_PROTOCOL;
+						broken.id2 = PacketID2.SOCIAL_COUPLE_BREAK;
+						broken.res = ret_error_code.SUCC;
+						Social.Push(state, broken, a => a.Usersn == c.Male || a.Usersn == c.Female);
+					}
 					return res;
 				}
 				case PacketID2.SOCIAL_COUPLE_MODIFY:
@@ -291,7 +356,7 @@ namespace GameServer
 					res.content = req.content ?? "";
 					res.res = Refused;
 					CoupleState c = Find(state, acc.Usersn);
-					if (c == null || c.Status != COUPLE_STATUS.COUPLE_STATUS_LOVER || c.Applicant != 0 || !c.Rings.Contains(req.itemcode))
+					if (c == null || c.Status != COUPLE_STATUS.COUPLE_STATUS_LOVER || c.Applicant != 0 || !c.Rings.Contains(req.itemcode) || CloseLevel < Tasks.Config("MARRIAGE_LVL"))
 					{
 						return res;
 					}
@@ -371,6 +436,24 @@ namespace GameServer
 					c.Blesses.Add(bless);
 					c.Bless++;
 					res.res = Done;
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_BLESS_LIST:
+				{
+					// The couples' board a page at a time (1-based): type 1 every couple, the most blessed first; type 0
+					// the couples of the role's friends.
+					CS_PacketBlessListReq req = Serializer.Deserialize<CS_PacketBlessListReq>(new MemoryStream(body));
+					CS_PacketBlessListRes res = new CS_PacketBlessListRes();
+					res.page = req.page;
+					res.type = req.type;
+					List<int> friends = Social.Of(state, acc.Usersn).Friends;
+					List<CoupleState> couples = data.ByRole.Values.Distinct().Where(c => req.type != 0 || friends.Contains(c.Male) || friends.Contains(c.Female))
+						.OrderByDescending(c => c.Bless).ThenBy(c => c.Id).Skip((req.page - 1) * BlessPage).Take(req.page < 1 ? 0 : BlessPage).ToList();
+					foreach (CoupleState c in couples)
+					{
+						res.couplebless.Add(new CoupleBlessInfo { coupleid = c.Id, malesn = c.Male, malenick = Nick(state, c.Male), malelevel = 1, malegender = GENDER.GENDER_MALE, femalesn = c.Female,
+							femalenick = Nick(state, c.Female), femalelevel = 1, femalegender = GENDER.GENDER_FEMALE, couplelevel = CloseLevel, bless = c.Bless, malehead_url = "", malehead_md5 = "", femalehead_url = "", femalehead_md5 = "" });
+					}
 					return res;
 				}
 				case PacketID2.SOCIAL_COUPLE_BLESS_INFO:
@@ -523,6 +606,10 @@ namespace GameServer
 			}
 		}
 
+		// Every couple's closeness level: the stand-in keeps no closeness.
+		internal const int CloseLevel = 1;
+		private const int BlessPage = 10;
+
 		internal static int Partner(CoupleState c, int usersn)
 		{
 			return c.Male == usersn ? c.Female : c.Male;
@@ -577,7 +664,7 @@ namespace GameServer
 			info.name = c.Name;
 			info.notice = c.Notice;
 			info.couplestatus = c.Status;
-			info.closelevel = 1;
+			info.closelevel = CloseLevel;
 			info.ringcode = c.Ring;
 			info.ringid.AddRange(c.Rings);
 			info.appmarriagesn = c.Applicant;

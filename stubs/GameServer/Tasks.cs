@@ -9,10 +9,11 @@
 // (ROOM_STARINFO); a star reward is taken once at its stars. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
 // activities (Activities.cs).
 // The quest, growtask, dailysign and config rows are the server's tables (Tables/<key>.json). Rankings list every
-// role of the server in the server's order (level, then who came first).
+// role of the server in the order of the kind's value (Ranking), the couple kinds every couple.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using BELROREN;
@@ -112,6 +113,32 @@ namespace GameServer
 			return 0;
 		}
 
+		/// <summary>The day's quests: those done, the progress of the others, the points and the chests taken.</summary>
+		private static CS_PacketQuestInfoRes QuestList(Session session, TaskData data)
+		{
+			CS_PacketQuestInfoRes res = new CS_PacketQuestInfoRes();
+			res.done_id.AddRange(data.Done);
+			foreach (QuestInfo quest in Tables.Rows<QuestInfo>("quest"))
+			{
+				if (quest.type == 1 && !data.Done.Contains(quest.id))
+				{
+					QuestProcessInfo info = new QuestProcessInfo();
+					info.id = quest.id;
+					info.process = Progress(session, data, quest);
+					res.process_info.Add(info);
+				}
+			}
+			res.activitypoint = data.Points;
+			res.gotactivitypoint.AddRange(data.GotPoints);
+			return res;
+		}
+
+		/// <summary>A quest's progress changed: the day's quests pushed to the role (TaskManager and TaskWindow take them).</summary>
+		public static void QuestsChanged(Session session)
+		{
+			Rooms.Push(session, PacketID.QUEST_PROTOCOL, PacketID2.QUEST_INFO, QuestList(session, Of(session.State, session.Account.Usersn)));
+		}
+
 		/// <summary>The tasks' answers; null for a request that is not theirs.</summary>
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
@@ -124,23 +151,7 @@ namespace GameServer
 			switch (id2)
 			{
 				case PacketID2.QUEST_INFO:
-				{
-					CS_PacketQuestInfoRes res = new CS_PacketQuestInfoRes();
-					res.done_id.AddRange(data.Done);
-					foreach (QuestInfo quest in Tables.Rows<QuestInfo>("quest"))
-					{
-						if (quest.type == 1 && !data.Done.Contains(quest.id))
-						{
-							QuestProcessInfo info = new QuestProcessInfo();
-							info.id = quest.id;
-							info.process = Progress(session, data, quest);
-							res.process_info.Add(info);
-						}
-					}
-					res.activitypoint = data.Points;
-					res.gotactivitypoint.AddRange(data.GotPoints);
-					return res;
-				}
+					return QuestList(session, data);
 				case PacketID2.QUEST_GET:
 				{
 					CS_PacketQuestGetReq req = Serializer.Deserialize<CS_PacketQuestGetReq>(new MemoryStream(body));
@@ -160,7 +171,11 @@ namespace GameServer
 				case PacketID2.QUEST_BADGE_INFO:
 				{
 					CS_PacketBadgeInfoRes res = new CS_PacketBadgeInfoRes();
-					data.SawBadges = true;
+					if (!data.SawBadges)
+					{
+						data.SawBadges = true;
+						QuestsChanged(session);
+					}
 					res.badgeid.AddRange(data.Badges);
 					res.inuse.AddRange(data.Badges.ConvertAll(b => false));
 					return res;
@@ -259,6 +274,7 @@ namespace GameServer
 					{
 						data.SignDays = signed + 1;
 						data.LastSign = DateTime.Today;
+						QuestsChanged(session);
 						Give(session, data, days[signed].male_rewardid, days[signed].female_rewardid, days[signed].cnt);
 						res.res = ret_error_code.SUCCEED;
 					}
@@ -295,7 +311,11 @@ namespace GameServer
 				case PacketID2.QUEST_RANK_INFO:
 				{
 					CS_PacketRankInfoReq req = Serializer.Deserialize<CS_PacketRankInfoReq>(new MemoryStream(body));
-					data.SawRanking = true;
+					if (!data.SawRanking)
+					{
+						data.SawRanking = true;
+						QuestsChanged(session);
+					}
 					return Ranking(session.State, acc, req.type);
 				}
 			}
@@ -330,7 +350,7 @@ namespace GameServer
 		}
 
 		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
-		private static int Config(string key)
+		internal static int Config(string key)
 		{
 			foreach (JsonElement row in Tables.Rows<JsonElement>("config"))
 			{
@@ -382,37 +402,85 @@ namespace GameServer
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
 		}
 
-		/// <summary>Every role of the server in the server's order: the higher level first, then who came first;
-		/// myrank the asking role's place (1-based).</summary>
+		/// <summary>A ranking in the server's order: the couple kinds every couple by its closeness, then the longer
+		/// together; the others every role by the kind's value that the stand-in keeps (level and exp, the stars of the
+		/// songs sung, the friendship points; none for charm, popularity, spending and the horn), then who came first.
+		/// myrank the asking role's place (1-based), its couple's for a couple kind.</summary>
 		public static CS_PacketRankInfoRes Ranking(State state, Account self, RANK_TYPE type)
 		{
-			List<Account> roles = new List<Account>();
-			foreach (Account acc in state.Accounts.Values)
-			{
-				if (Roles.Of(state, acc.Usersn) != null)
-				{
-					roles.Add(acc);
-				}
-			}
-			roles.Sort((a, b) => Roles.Of(state, a.Usersn).Level != Roles.Of(state, b.Usersn).Level ? Roles.Of(state, b.Usersn).Level.CompareTo(Roles.Of(state, a.Usersn).Level) : a.Usersn.CompareTo(b.Usersn));
 			CS_PacketRankInfoRes res = new CS_PacketRankInfoRes();
 			res.type = type;
-			for (int i = 0; i < roles.Count; i++)
+			string kind = type.ToString();
+			if (kind.StartsWith("RANK_TYPE_COUPLE"))
 			{
-				RoleState role = Roles.Of(state, roles[i].Usersn);
-				PacketRankInfo info = new PacketRankInfo();
-				info.rank = i + 1;
-				info.usersn = roles[i].Usersn;
-				info.nick = roles[i].Nick;
-				info.level = role.Level;
-				info.gender = role.Gender;
-				res.rankinfo.Add(info);
-				if (roles[i] == self)
+				List<CoupleState> couples = new List<CoupleState>(new HashSet<CoupleState>(Couple.Of(state).ByRole.Values));
+				couples.Sort((a, b) => a.Since.CompareTo(b.Since));
+				foreach (CoupleState c in couples)
 				{
-					res.myrank = i + 1;
+					PacketRankInfo info = Row(state, c.Male, res);
+					info.coupleid = c.Id;
+					info.couplename = c.Name;
+					info.couple_status = c.Status;
+					info.closelevel = Couple.CloseLevel;
+					info.couplesn = c.Female;
+					Account partner = Social.Find(state, c.Female);
+					info.couplenick = partner == null ? "" : partner.Nick;
+					info.couplegender = GENDER.GENDER_FEMALE;
+					info.couplelevel = Roles.Of(state, c.Female) == null ? 1 : Roles.Of(state, c.Female).Level;
+					if (self.Usersn == c.Male || self.Usersn == c.Female)
+					{
+						res.myrank = info.rank;
+					}
+				}
+				return res;
+			}
+			List<PacketRankInfo> rows = new List<PacketRankInfo>();
+			foreach (Account acc in state.Accounts.Values)
+			{
+				RoleState role = Roles.Of(state, acc.Usersn);
+				if (role == null)
+				{
+					continue;
+				}
+				PacketRankInfo info = Row(state, acc.Usersn, null);
+				info.ksong = Of(state, acc.Usersn).Stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_KSONG).ConvertAll(x => x.star).Sum();
+				info.friendpoint = Social.Point(state, acc.Usersn);
+				rows.Add(info);
+			}
+			Func<PacketRankInfo, long> value = kind.StartsWith("RANK_TYPE_LEVEL") ? r => (long)r.level << 32 | (uint)Roles.Of(state, r.usersn).Exp
+				: type == RANK_TYPE.RANK_TYPE_KSONG ? r => r.ksong
+				: type == RANK_TYPE.RANK_TYPE_DANCE ? r => r.classic + r.vos + r.taiko
+				: kind.StartsWith("RANK_TYPE_FRIEND") ? r => r.friendpoint
+				: (Func<PacketRankInfo, long>)(r => 0);
+			rows.Sort((a, b) => value(a) != value(b) ? value(b).CompareTo(value(a)) : a.usersn.CompareTo(b.usersn));
+			foreach (PacketRankInfo info in rows)
+			{
+				info.rank = res.rankinfo.Count + 1;
+				res.rankinfo.Add(info);
+				if (info.usersn == self.Usersn)
+				{
+					res.myrank = info.rank;
 				}
 			}
 			return res;
+		}
+
+		/// <summary>A role's row: its nick, level and gender; added to the ranking at its end when one is given.</summary>
+		private static PacketRankInfo Row(State state, int usersn, CS_PacketRankInfoRes res)
+		{
+			RoleState role = Roles.Of(state, usersn);
+			Account acc = Social.Find(state, usersn);
+			PacketRankInfo info = new PacketRankInfo();
+			info.usersn = usersn;
+			info.nick = acc == null ? "" : acc.Nick;
+			info.level = role == null ? 1 : role.Level;
+			info.gender = role == null ? GENDER.GENDER_MALE : role.Gender;
+			if (res != null)
+			{
+				info.rank = res.rankinfo.Count + 1;
+				res.rankinfo.Add(info);
+			}
+			return info;
 		}
 	}
 }

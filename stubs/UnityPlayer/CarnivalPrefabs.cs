@@ -1,6 +1,7 @@
 // Stand-in for the carnival's stage objects (art the project does not hold): the chairs, rocking horses, swings,
 // pool, claw machines, tumbler spots, firework slots, wish fountain and holiday tree that CarnivalWindow finds by
-// name below the stage's SceneController, blank; on the stage of a carnival room only (its stage row is a dance room's).
+// name below the stage's SceneController, blank (the meshes a tap highlights with their renderer); on the stage of a
+// carnival room only (its stage row is a dance room's).
 using UnityEngine;
 
 public static class CarnivalPrefabs
@@ -19,6 +20,9 @@ public static class CarnivalPrefabs
 		// The firework slots: as many as the NORMAL_FIRECNT and SENIOR_FIRECNT configs together may name.
 		Many(scene, "yanhua/yanhuo{0}", 0, 8);
 		foreach (string name in new[] { "qie", "penquan", "holiday reward", "daqu/yongchi1" }) Path(scene, name);
+		// The meshes whose material a tap's highlight swaps: each claw machine's glass and the pool's water.
+		for (int i = 1; i <= 3; i++) scene.Find("wawaji/wawaji" + i + "/Line008").gameObject.AddComponent<MeshRenderer>();
+		scene.Find("daqu/yongchi1").gameObject.AddComponent<MeshRenderer>();
 	}
 
 	private static void Many(Transform scene, string path, int first, int count)

@@ -65,14 +65,14 @@ public class CarnivalTests
         BackToHall();
     }
 
-    // At a claw machine (the spot its role reaches there: no stand-in taps the stage) the claw window opens with the
-    // role's coins of the day; a grab spends one, and with none left the server refuses it.
+    // A tap on a claw machine of the stage: the role takes its spot there and the claw window opens with the role's
+    // coins of the day; a grab spends one.
     [Fact]
     public void AClawMachineGrabSpendsACoinOfTheDay()
     {
         const string Claw = "NormalUI/WaWaJiWindow/Mask/";
         EnterOwnRoom();
-        Room.SendRoomEnterPos(SOCIAL_ROOM_POS.POS_CLAWTOY, 0, Vector3.zero, Vector3.forward);
+        _h.Touch("Scene/wawaji/wawaji1");
         _h.Until(() => _h.Windows.Contains("WaWaJiWindow") && PlayerInput.Lookup(Claw + "btnStart") != null);
         GameServer.Claw mine;
         lock (_h.Server) mine = GameServer.Carnival.Of(_h.Server, RoleManager.Instance.UID);
@@ -87,7 +87,7 @@ public class CarnivalTests
         BackToHall();
     }
 
-    // At the fountain the wish pool opens with the server's wishes: the first of them another player's.
+    // A tap on the fountain: the wish pool opens with the server's wishes, the first of them another player's.
     [Fact]
     public void TheWishPoolAtTheFountainShowsTheServersWishes()
     {
@@ -95,8 +95,7 @@ public class CarnivalTests
         int other = RoleManager.Instance.UID + 100000;
         lock (_h.Server) GameServer.Carnival.Wishes(_h.Server).Add(new WishInfo { id = 1, usersn = other, nick = "wisher", title = "a rose", remainsec = 3600 });
         EnterOwnRoom();
-        GameObject fountain = SceneManager.Instance.CurrentController.transform.FindChild("penquan").gameObject;
-        Room.CurrentRoom.GetMyRole().MoveAndTryToUseObj(fountain, SOCIAL_ROOM_POS.POS_NONE, 0, fountain.transform.position, 2.0f);
+        _h.Touch("Scene/penquan");
         _h.Until(() => PlayerInput.Lookup(Pool + "WishPool/DragablePanel/Grid/" + other) != null);
         _h.Click("NormalUI/WishPoolWindow/Container/TopLeft/btnClose");
         _h.Until(() => _h.Windows.Contains("CarnivalWindow") && !_h.Windows.Contains("WishPoolWindow"));

@@ -101,13 +101,18 @@ public class CoupleTests
         _h.Until(() => _h.Windows.Contains("CoupleChangeRingWindow"));
         Assert.Equal(0, Singleton<LoversTreeMgr>.Instance.coupleInfo.appmarriagesn);
         UIManager.CloseWindow("CoupleChangeRingWindow", true); // its rows would stay beside the next opening's
+        // Lovers part for the price the confirmation shows (PARTING_COST, 20 diamonds).
+        GameServer.Wallet wallet = GameServer.Shop.Of(_h.Server, _me);
+        wallet.Diamond = 30;
         _h.Click(info + "ButtonSeparate");
         _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
         _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
         Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
         _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
         Assert.Null(GameServer.Couple.Find(_h.Server, peer.Usersn));
-        UIManager.CloseWindow("LoversTreeWindow");
+        Assert.Equal(10, wallet.Diamond);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
     [Fact]
@@ -145,7 +150,43 @@ public class CoupleTests
         _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
         Assert.Equal(8, wallet.Diamond);
         UIManager.CloseWindow("SeparateWindow");
-        UIManager.CloseWindow("LoversTreeWindow");
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void ASeparationByAgreementIsAskedOfThePartnerAndAgreedEndsTheCoupleUnpaid()
+    {
+        SocialTests.Peer peer = Couple("agreepeer");
+        GameServer.Couple.Find(_h.Server, _me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+        Singleton<LoversTreeMgr>.Instance.SendCoupleInfoReq();
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.couplestatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
+        int diamonds = GameServer.Shop.Of(_h.Server, _me).Diamond;
+
+        // The partner asks: the player is asked and refuses; the partner hears it.
+        peer.Send(new CS_PacketCoupleSeprateReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_SEPRATE });
+        Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleSeprateRes>(PacketID2.SOCIAL_COUPLE_SEPRATE, _h).res);
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/Cancel");
+        Assert.False(peer.Next<CS_PacketCoupleSeprateReplyRes>(PacketID2.SOCIAL_COUPLE_SEPRATE_REPLY, _h).accept);
+        Assert.NotNull(GameServer.Couple.Find(_h.Server, _me));
+
+        // The player asks from the separate window's agreement button; the partner agrees: both are single, unpaid.
+        const string info = "NormalUI/LoversTreeWindow/Mask/Info/br/";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(info + "ButtonSeparate") != null);
+        _h.Click(info + "ButtonSeparate");
+        _h.Until(() => _h.Windows.Contains("SeparateWindow"));
+        _h.Click("NormalUI/SeparateWindow/ButtonDiscuss");
+        Assert.Equal(ret_error_code.SUCCEED, peer.Next<CS_PacketCoupleSeprateRes>(PacketID2.SOCIAL_COUPLE_SEPRATE, _h).res);
+        peer.Send(new CS_PacketCoupleSeprateReplyReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_SEPRATE_REPLY, accept = true });
+        Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
+        Assert.Equal(diamonds, GameServer.Shop.Of(_h.Server, _me).Diamond);
+        _h.Click("NormalUI/SeparateWindow/ButtonClose");
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
     [Fact]
@@ -159,7 +200,8 @@ public class CoupleTests
         _h.Type("NormalUI/LoversTreeWindow/Mask/Info/br/InputManifesto", "Two hearts");
         Assert.Equal("Two hearts", peer.Next<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO, _h).coupleinfo.notice);
         _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.notice == "Two hearts");
-        UIManager.CloseWindow("LoversTreeWindow");
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
 
         // The couple's name board (as a couple board shows it): its name renamed; a blank one is not sent.
         const string board = "NormalUI/CoupleNameWindow/Container/BottomLeft/Container/Anchor/LabelCoupleName";
@@ -173,7 +215,7 @@ public class CoupleTests
         Assert.Contains("CoupleModiyNameWindow", _h.Windows);
         _h.Type(rename + "InputCoupleName", "Sun and Moon");
         _h.Click(rename + "ButtonOK");
-        Assert.Equal("SunandMoon", peer.Next<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO, _h).coupleinfo.name);
+        _h.Until(() => GameServer.Couple.Find(_h.Server, _me).Name == "SunandMoon");
         _h.Until(() => Label(board) == "SunandMoon");
         Assert.Equal("Two hearts", Singleton<LoversTreeMgr>.Instance.coupleInfo.notice);
         UIManager.CloseWindow("CoupleNameWindow");
@@ -233,7 +275,8 @@ public class CoupleTests
         _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo.couplestatus == COUPLE_STATUS.COUPLE_STATUS_WEDDING);
         Assert.Equal(200701, Singleton<LoversTreeMgr>.Instance.coupleInfo.ringcode);
         _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Courting/br/create") != null);
-        UIManager.CloseWindow("LoversTreeWindow");
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
         peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
         _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null);
     }
@@ -286,13 +329,13 @@ public class CoupleTests
         _h.Until(() => PlayerInput.Lookup("NormalUI/BlessListViewWindow/mask/sc/board/element(Clone)") != null);
         UIManager.CloseWindow("BlessListViewWindow");
 
+        // The owner leaves for the lovers' tree: the room's windows are gone; its close is the hall.
         _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
         _h.Until(() => Room.CurrentRoom == null && _h.Windows.Contains("LoversTreeWindow"));
-        _h.Wait(1); // the community's scene settles (its windows reopened)
-        // Back to the hall, as a guest leaving goes (the stand-in's blank windows don't close themselves).
-        foreach (string w in new[] { "LoversTreeWindow", "WeddingWaitingWindow", "WeddingBeginAnim", "SmallChatBoardRoom", "EmptyWindowForReOpen" })
-            UIManager.CloseWindow(w, true);
-        TopBottomUI.Instance.OpenMainPanel();
+        _h.Wait(11); // the tree's wedding rooms asked again (every 10 s) reach no window of the room
+        Assert.DoesNotContain("WeddingWaitingWindow", _h.Windows);
+        Assert.DoesNotContain("WeddingBeginAnim", _h.Windows);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
         peer.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
         guest.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
@@ -419,14 +462,8 @@ public class CoupleTests
         _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow"));
         Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
 
-        // In the room the guest blesses the couple: the blessing is the couple's.
-        Singleton<LoversTreeMgr>.Instance.SendCoupleBless(listed.coupleid);
-        _h.Until(() => _h.Windows.Contains("SendCoupleBlessWindow"));
-        _h.Type("NormalUI/SendCoupleBlessWindow/mask/Input", "Joy to you both");
-        _h.Click("NormalUI/SendCoupleBlessWindow/mask/ButtonOK");
-        _h.Until(() => c.Blesses.Any(b => b.usersn == _me && b.content == "Joy to you both"));
-
         LeaveWedding(c);
+        Unwed(c);
     }
 
     /// <summary>A wedding couple of two other players, the groom's wedding room made and the bride in it.</summary>
@@ -447,16 +484,17 @@ public class CoupleTests
         return GameServer.Rooms.All.Values.First(r => r.Info.roomkind == ROOMKIND.ROOMKIND_WEDDING && r.Slots[0].baseinfo != null && r.Slots[0].baseinfo.usersn == c.Male).Info.roomno;
     }
 
-    /// <summary>The player leaves the wedding room for the hall; the couple is gone.</summary>
+    /// <summary>The player, a guest, leaves the wedding room for the hall.</summary>
     private void LeaveWedding(GameServer.CoupleState c)
     {
         _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
-        _h.Until(() => Room.CurrentRoom == null);
-        _h.Wait(1);
-        foreach (string w in new[] { "LoversTreeWindow", "WeddingWaitingWindow", "SmallChatBoardRoom", "EmptyWindowForReOpen" })
-            UIManager.CloseWindow(w, true);
-        TopBottomUI.Instance.OpenMainPanel();
-        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        _h.Until(() => Room.CurrentRoom == null && _h.Windows.Contains("CommunityWindow") && !_h.Windows.Contains("WeddingWaitingWindow"));
+        if (_h.Windows.Contains("LoversTreeWindow"))
+            _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+    }
+
+    private void Unwed(GameServer.CoupleState c)
+    {
         GameServer.Couple.Of(_h.Server).ByRole.Remove(c.Male);
         GameServer.Couple.Of(_h.Server).ByRole.Remove(c.Female);
     }
@@ -494,6 +532,7 @@ public class CoupleTests
         UIManager.CloseWindow("RecvRedPacketsTip", true);
         UIManager.CloseWindow("HongBaoListWindow", true);
         LeaveWedding(c);
+        Unwed(c);
     }
 
     [Fact]

@@ -68,6 +68,9 @@ public class TaskTests
         Assert.Equal(new[] { new KeyValuePair<int, int>(700001, 200) }, Mine.Rewards.FindAll(r => r.Value == 200));
         Assert.Equal(gold + 200, Gold);
         _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 200);
+        // The 30 points reach the first chest (REWARD_POINT1), which is taken.
+        _h.Click(Task + "DailyTaskBoard/JiFen/30");
+        _h.Until(() => { lock (_h.Server) return Mine.GotPoints.Contains(30); });
         BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
@@ -97,7 +100,37 @@ public class TaskTests
         int mine = server.rankinfo.FindIndex(r => r.usersn == RoleManager.Instance.SelfData.ID) + 1;
         _h.Until(() => PlayerInput.Lookup(Rank + "Title/LabMyRankLv").GetComponent<UILabel>().text == mine.ToString());
         Assert.True(mine < server.myrank);
-        BackToHall("NormalUI/RankingWindow/Mask/TopLeft/ButtonBack", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+
+        // The couples' list holds two other players' couple: its row's blessing, written, is the couple's.
+        Peer lover = new Peer(_h.Server, "rankq");
+        int asn, bsn;
+        lock (_h.Server)
+        {
+            asn = _h.Server.Accounts["rankp"].Usersn;
+            bsn = _h.Server.Accounts["rankq"].Usersn;
+            other.Ask<CS_PacketCoupleConfessionRes>(new CS_PacketCoupleConfessionReq { targetsn = bsn, content = "hi" }, PacketID2.SOCIAL_COUPLE_CONFESSION);
+            lover.Ask<CS_PacketCoupleReplynRes>(new CS_PacketCoupleReplyReq { sourcesn = asn, accept = true, couplename = "Pair" }, PacketID2.SOCIAL_COUPLE_REPLY);
+        }
+        _h.Click(Rank + "SecondClassification/ScrollView/Grid/ToggleLover");
+        UILabel couple = null;
+        _h.Until(() => (couple = Array.Find(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => Array.IndexOf(l.text.Split('\n'), "rankq") >= 0)) != null);
+        Transform row = couple.transform;
+        while (row.parent.name != "Grid") row = row.parent;
+        _h.Click(PlayerInput.PathOf(row));
+        const string Bless = "NormalUI/SocialSystemMenu/Mask/BottomLeft/Container/Anchor/Bless/Button";
+        _h.Until(() => PlayerInput.Lookup(Bless) != null);
+        _h.Click(Bless);
+        _h.Until(() => _h.Windows.Contains("SendCoupleBlessWindow"));
+        _h.Type("NormalUI/SendCoupleBlessWindow/mask/Input", "Joy to you both");
+        _h.Click("NormalUI/SendCoupleBlessWindow/mask/ButtonOK");
+        _h.Until(() => { lock (_h.Server) return GameServer.Couple.Find(_h.Server, asn).Blesses.Exists(b => b.usersn == RoleManager.Instance.SelfData.ID && b.content == "Joy to you both"); });
+
+        // Back on the task list, the ranking's quest is done: the server told it when the ranking was looked at.
+        _h.Click("NormalUI/RankingWindow/Mask/TopLeft/ButtonBack");
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71003/background/Progress/LabProgress") != null);
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71003/background/Progress/LabProgress").GetComponent<UILabel>().text == "1/1");
+        Assert.Contains(71003, Singleton<TaskManager>.Instance.canGetTasks);
+        BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
     [Fact]
@@ -119,7 +152,10 @@ public class TaskTests
         lock (_h.Server) Assert.Equal(1, Activities.Of(_h.Server, RoleManager.Instance.SelfData.ID).GotMask[2001]);
         Assert.Equal(gold + 500, Gold);
         _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 500);
-        BackToHall("NormalUI/ActivityNewWindow/Mask/TopLeft/Return", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+        // The unfinished tier's go-to leaves for the window before, the task list.
+        _h.Click(Board + "2/BtnGoto");
+        _h.Until(() => _h.Windows.Contains("TaskWindow") && !_h.Windows.Contains("ActivityNewWindow"));
+        BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
     [Fact]
