@@ -8,7 +8,10 @@
 // married and everyone in the room sees the wedding begin. A blessing sent to a couple is kept in its list, which
 // either partner reads and deletes from. The wedding rooms are listed by their couple. A red packet sent in a wedding
 // room takes its diamonds from the sender and is offered to everyone in the room; each grab takes an even split of
-// what is left (the last grab the rest), once per role, told to the room.
+// what is left (the last grab the rest), once per role, told to the room. A married couple's separation by agreement is
+// asked of the partner, whose agreement ends it. A confession costs EXPRESSING_COST gold, lovers' parting PARTING_COST
+// diamonds, a proposal wants the closeness of MARRIAGE_LVL (the config table's rows the client shows). The couples'
+// blessing board lists them, the most blessed first, a page at a time.
 // Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;

@@ -4,7 +4,7 @@
 // the last, the growth tasks claimed, the rankings and the badge factory looked at today, the achievements claimed and
 // the rewards given. A quest's progress is read from that state by the window its trace leads to (none: logged in
 // today; the sign window: signed today; a ranking: looked at one today; the activities: took a tier today; the badge
-// factory: looked at today); a growth task's from the days signed, an achievement's from the days signed or the
+// factory: looked at today), and a change of it pushes the day's quests to the role; a growth task's from the days signed, an achievement's from the days signed or the
 // lottery's draws. A song's end gives its singer stars (SongStar, Sing.cs), the best of each song kept and listed
 // (ROOM_STARINFO); a star reward is taken once at its stars. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
 // activities (Activities.cs).
