@@ -199,7 +199,7 @@ namespace GameServer
 
 		private static void BagChanged(Session session)
 		{
-			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
+			Shop.BagChanged(session);
 		}
 	}
 }

@@ -210,6 +210,7 @@ namespace GameServer
 					if (pet != null && StarUp(w, pet))
 					{
 						evolved.res = ret_error_code.SUCCEED;
+						Shop.TellInfo(session);
 					}
 					evolved.evol = pet != null ? pet.maxevol : 0;
 					return evolved;
@@ -364,6 +365,7 @@ namespace GameServer
 					if (c != null && purse.Diamond >= cost)
 					{
 						purse.Diamond -= cost;
+						Shop.TellInfo(session);
 						drawn.taskinfo.AddRange(Board(Nursery(c), true));
 						drawn.res = BabyDone;
 					}
@@ -399,6 +401,7 @@ namespace GameServer
 					if (busyRow != null && payer.Diamond >= busyRow.tasktimesec / 3600 * TaskCompletePrice)
 					{
 						payer.Diamond -= busyRow.tasktimesec / 3600 * TaskCompletePrice;
+						Shop.TellInfo(session);
 						busy.sec = Now();
 						completed.res = BabyDone;
 						TellPartner(session, c, TaskUpdate);

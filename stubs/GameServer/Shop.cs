@@ -2,7 +2,7 @@
 // to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's rows
 // (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
 // the bag. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
-// the money and the bag (Fill). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
+// the money and the bag (Fill), and with GAME_UPDATE_INFO, the money as the top bar reads it (TellInfo). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
 // which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
 // gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
 // Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
@@ -495,9 +495,29 @@ namespace GameServer
 			return res;
 		}
 
+		/// <summary>A change of the bag or the money told to the role's client: the bag (it asks for its userinfo again) and
+		/// the money as the top bar reads it (TellInfo).</summary>
 		internal static void BagChanged(Session session)
 		{
+			TellInfo(session);
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
+		}
+
+		/// <summary>The role's money, stamina, level and exp told to its client (GAME_UPDATE_INFO, whose handler sets each
+		/// of them and refreshes the top bar): called wherever one of them changes.</summary>
+		public static void TellInfo(Session session)
+		{
+			Wallet w = Of(session.State, session.Account.Usersn);
+			PacketBaseInfo role = new PacketBaseInfo();
+			Roles.Fill(session.State, session.Account, role);
+			CS_PacketUpdateInfoRes res = new CS_PacketUpdateInfoRes();
+			res.updateinfo = new PacketUpdateInfo();
+			res.updateinfo.level = role.level;
+			res.updateinfo.exp = role.exp;
+			res.updateinfo.skin = role.skin;
+			res.updateinfo.gcash = w.Gold;
+			res.updateinfo.mcash = w.Diamond;
+			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
 		}
 	}
 }

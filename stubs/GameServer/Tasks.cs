@@ -379,7 +379,7 @@ namespace GameServer
 				}
 				held.itemcnt += count;
 			}
-			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
+			Shop.BagChanged(session);
 		}
 
 		/// <summary>Every role of the server in the server's order: the higher level first, then who came first;

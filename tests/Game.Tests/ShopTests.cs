@@ -88,6 +88,7 @@ public class ShopTests
         Assert.True(BagDataManager.Instance.CheckHasItem(hair.ID));
         _h.Until(() => RoleManager.Instance.SelfData.Gold == 0);
         Assert.Equal(0, _wallet.Gold);
+        _h.Until(() => Label("TopUI/Riches/Riches/goldLabel") == "0");
         Assert.Empty(RoleManager.Instance.Cart.CartItems);
         Assert.DoesNotContain("CartWindow", _h.Windows);
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
