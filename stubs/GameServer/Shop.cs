@@ -1,7 +1,7 @@
 // Stand-in for the game's server: the shop. Keeps per role (by usersn) its money (gold, diamonds) and its bag (item code
 // to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's rows
 // (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
-// the bag. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
+// the bag; the bag's limit is extended (ITEM_BUY_BAG) for an extension card or its price. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
 // the money and the bag (Fill), and with GAME_UPDATE_INFO, the money as the top bar reads it (TellInfo). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
 // which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
 // gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
@@ -134,6 +134,10 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return used;
+				case PacketID2.ITEM_BUY_BAG:
+					CS_PacketItemBuyBagRes extended = new CS_PacketItemBuyBagRes();
+					extended.res = Told(session, ExtendBag(w), ret_error_code.SUCCEED);
+					return extended;
 				case PacketID2.ITEM_LOTTERY_INFO:
 					CS_PacketLotteryInfoRes pool = new CS_PacketLotteryInfoRes();
 					pool.lotteryid.AddRange(Pool(session).Select(r => r.id));
@@ -317,6 +321,32 @@ namespace GameServer
 				}
 			}
 			return ret_error_code.SUCCESS;
+		}
+
+		/// <summary>The bag's limit raised by the extension card's value (the first item of bigtype 1, smalltype 314, as
+		/// BagWindow reads it), for one card held or else the card's shop price; refused when the money is short.</summary>
+		internal static ret_error_code ExtendBag(Wallet w)
+		{
+			ItemDetail card = Items.Value.Values.First(r => (int)r.bigtype == 1 && (int)r.smalltype == 314);
+			PacketItemInfo held;
+			if (w.Bag.TryGetValue(card.itemcode, out held))
+			{
+				if (--held.itemcnt == 0)
+				{
+					w.Bag.Remove(card.itemcode);
+				}
+			}
+			else
+			{
+				ShopDetail row = s_Rows.Value.Values.First(r => r.cid == card.itemcode);
+				if (!Pay(w, (MONEYTYPE)row.moneytype, row.price))
+				{
+					return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+				}
+			}
+			w.BagLimit += card.value;
+			// SUCCEED: BagWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
 		}
 
 		private static List<LotteryInfo> Pool(Session session)

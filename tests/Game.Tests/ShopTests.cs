@@ -118,6 +118,25 @@ public class ShopTests
         BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
 
+    // The bag's icon extends the bag: with no extension card held, once confirmed, for the card's price in diamonds
+    // (shop row 1100008: 20), by the card's ten places, shown as the bag's new limit.
+    [Fact]
+    public void TheBagIsExtendedForTheCardsPrice()
+    {
+        int limit;
+        lock (_h.Server) { _wallet.Bag.Remove(100008); _wallet.Diamond = 100; limit = _wallet.BagLimit; }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100 && !BagDataManager.Instance.CheckHasItem(100008));
+        Settle();
+        Menu("BtnBag", "BagWindow");
+        _h.Click("NormalUI/BagWindow/Mask/TopLeft/BagIcon");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => Label("NormalUI/BagWindow/Mask/TopLeft/LabelBagCount").EndsWith("/" + (limit + 10)));
+        lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+    }
+
     private static string Label(string path)
     {
         return PlayerInput.Lookup(path).GetComponent<UILabel>().text;
