@@ -1,7 +1,8 @@
 // Stand-in for the game's server: the shop. Keeps per role (by usersn) its money (gold, diamonds) and its bag (item code
 // to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's rows
 // (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
-// the bag; the bag's limit is extended (ITEM_BUY_BAG) for an extension card or its price. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
+// the bag, and one discarded (ITEM_SELL) is gone; the bag's limit is extended (ITEM_BUY_BAG) for an extension card or its
+// price. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
 // the money and the bag (Fill), and with GAME_UPDATE_INFO, the money as the top bar reads it (TellInfo). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
 // which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
 // gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
@@ -134,6 +135,13 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return used;
+				case PacketID2.ITEM_SELL:
+					// Items discarded from the bag (BagItem's delete button): each held whose row allows it is gone, all of it.
+					CS_PacketItemSellReq sell = Serializer.Deserialize<CS_PacketItemSellReq>(new MemoryStream(body));
+					CS_PacketItemSellRes sold = new CS_PacketItemSellRes();
+					sold.itemcode.AddRange(sell.itemcode.Where(code => Items.Value.ContainsKey(code) && Items.Value[code].delete && w.Bag.Remove(code)));
+					sold.res = sold.itemcode.Count > 0 ? ret_error_code.SUCCEED : Refused;
+					return sold;
 				case PacketID2.ITEM_BUY_BAG:
 					CS_PacketItemBuyBagRes extended = new CS_PacketItemBuyBagRes();
 					extended.res = Told(session, ExtendBag(w), ret_error_code.SUCCEED);

@@ -6,7 +6,7 @@ using Xunit;
 // The shop from the hall: the lobby menu opens the shop on its first tab; an item tried on is worn by the preview; the
 // buy buttons of two items fill the cart, whose pay is refused while the money is short (nothing taken, the cart stays)
 // and then takes the money and puts both in the bag. The bag from the hall: an item of it used from its tip is gone
-// and its use shown.
+// and its use shown, the rest discarded.
 [Collection("Start")]
 public class ShopTests
 {
@@ -115,6 +115,11 @@ public class ShopTests
         _h.Until(() => BagDataManager.Instance.GetItemNum(Potion) == 1);
         // Its use told as the item's use tip says (its value, 5).
         Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "Shyness +5");
+        // The one left discarded by its delete button, once confirmed.
+        _h.Click(Bag + "Board/DragablePanel/itemParent/b/deleteBtn");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => { lock (_h.Server) return !_wallet.Bag.ContainsKey(Potion); });
         BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
 
