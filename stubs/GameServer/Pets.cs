@@ -361,7 +361,7 @@ namespace GameServer
 					CS_PacketBabyTaskRefreshRes drawn = new CS_PacketBabyTaskRefreshRes();
 					drawn.res = Refused;
 					Wallet purse = Shop.Of(session.State, acc.Usersn);
-					int cost = Config("BABY_TASK_REFRESH_COST");
+					int cost = Shop.Config("BABY_TASK_REFRESH_COST");
 					if (c != null && purse.Diamond >= cost)
 					{
 						purse.Diamond -= cost;
@@ -418,7 +418,7 @@ namespace GameServer
 					BabyInfo back = done != null ? Nursery(c).Babies.Find(x => x.id == done.babyid) : null;
 					if (doneRow != null && back != null)
 					{
-						int times = Config("BABY_TASK_STAR" + done.star);
+						int times = Shop.Config("BABY_TASK_STAR" + done.star);
 						got.babyexp = doneRow.exp * times;
 						back.exp += got.babyexp;
 						LevelUp(back);
@@ -531,13 +531,6 @@ namespace GameServer
 		private static int Now()
 		{
 			return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		}
-
-		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
-		private static int Config(string key)
-		{
-			GlobalConfigInfo row = Tables.Rows<GlobalConfigInfo>("config").Find(r => r.configtype == key);
-			return row != null ? row.value : 0;
 		}
 
 		/// <summary>The couple's task board: drawn anew from the babytask rows when its time is up (or asked), keeping the tasks under way.</summary>

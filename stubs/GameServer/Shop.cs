@@ -5,10 +5,10 @@
 // price. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
 // the money and the bag (Fill), and with GAME_UPDATE_INFO, the money as the top bar reads it (TellInfo). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
 // which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
-// gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
+// gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds (config) and gives the drawn rows' items (no free draws).
 // Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
 // Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
-// Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, one got for each item drawn.
+// Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, got for each draw (config).
 // Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever, for its fragcnt of its star token.
 // Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price; the bubble set (CHAT_SETPAOPAO) is the
 // role's one in use, told in its userinfo (peninfo) and on its chat lines (bgcode).
@@ -35,7 +35,7 @@ namespace GameServer
 		public Dictionary<string, string> Orders = new Dictionary<string, string>();
 		public int Recharged;
 		public List<LotteryLog> Draws = new List<LotteryLog>();
-		// Lottery points: one for each item drawn, spent in the lottery's exchange shop (lotteryshop).
+		// Lottery points: the config's for each draw, spent in the lottery's exchange shop (lotteryshop).
 		public int LotteryPoints;
 		// The mystery shop: the rows offered now (shenmishop pids), which of them are bought, the refreshes left.
 		public List<int> Mystery;
@@ -56,8 +56,6 @@ namespace GameServer
 
 		private static readonly Lazy<List<FragInfo>> s_Frags = new Lazy<List<FragInfo>>(() => Tables.Rows<FragInfo>("frag"));
 		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Tables.Rows<LotteryInfo>("lotterypool"));
-		// A draw's price in diamonds: one, or a batch of five.
-		public const int DrawCost = 20, DrawCost5 = 90;
 		private static readonly Lazy<List<LotteryShopInfo>> s_LotteryShop = new Lazy<List<LotteryShopInfo>>(() => Tables.Rows<LotteryShopInfo>("lotteryshop"));
 		private static readonly Lazy<List<ExchangeShopInfo>> s_Stars = new Lazy<List<ExchangeShopInfo>>(() => Tables.Rows<ExchangeShopInfo>("exchangeshop"));
 		private static readonly Lazy<List<ShenmiShopDetail>> s_Mystery = new Lazy<List<ShenmiShopDetail>>(() => Tables.Rows<ShenmiShopDetail>("shenmishop"));
@@ -65,6 +63,13 @@ namespace GameServer
 		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
 		private static readonly Lazy<Dictionary<int, ChatSettingInfo>> s_Chat = new Lazy<Dictionary<int, ChatSettingInfo>>(() => Tables.Rows<ChatSettingInfo>("chat").ToDictionary(r => r.id));
 		private static readonly Random Rng = new Random();
+
+		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
+		internal static int Config(string key)
+		{
+			GlobalConfigInfo row = Tables.Rows<GlobalConfigInfo>("config").Find(r => r.configtype == key);
+			return row != null ? row.value : 0;
+		}
 
 		public static Wallet Of(State state, int usersn)
 		{
@@ -146,6 +151,10 @@ namespace GameServer
 					CS_PacketItemBuyBagRes extended = new CS_PacketItemBuyBagRes();
 					extended.res = Told(session, ExtendBag(w), ret_error_code.SUCCEED);
 					return extended;
+				case PacketID2.GAME_UPDATE_MONEY:
+					// The lottery asks for the money: told as every change of it is.
+					TellInfo(session);
+					return true;
 				case PacketID2.ITEM_LOTTERY_INFO:
 					CS_PacketLotteryInfoRes pool = new CS_PacketLotteryInfoRes();
 					pool.lotteryid.AddRange(Pool(session).Select(r => r.id));
@@ -368,7 +377,8 @@ namespace GameServer
 		internal static ret_error_code Draw(Session session, Wallet w, int count, List<int> ids)
 		{
 			List<LotteryInfo> pool = Pool(session);
-			int cost = count == 5 ? DrawCost5 : DrawCost;
+			// The price and the lottery points of one draw or a batch of five, as LotteryWindow reads them.
+			int cost = Config(count == 5 ? "LOTTERY_COST5" : "LOTTERY_COST1");
 			if (pool.Count == 0)
 			{
 				return Refused;
@@ -402,12 +412,12 @@ namespace GameServer
 				{
 					item.itemcnt += Math.Max(1, row.itemcnt);
 				}
-				w.LotteryPoints++;
 				LotteryLog log = new LotteryLog();
 				log.itemcode = row.itemcode;
 				log.nick = session.Account.Nick;
 				w.Draws.Insert(0, log);
 			}
+			w.LotteryPoints += Config(count == 5 ? "LOTTERY_POINT5" : "LOTTERY_POINT");
 			// SUCCEED: LotteryWindow reads it through Helper.CheckServerErrorCode.
 			return ret_error_code.SUCCEED;
 		}

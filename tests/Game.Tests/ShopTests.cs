@@ -171,13 +171,15 @@ public class ShopTests
     }
 
     // The lottery's window from the daily task's trace.
+    private const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
+    private const string Trace = Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward";
+
     private void OpenLottery()
     {
-        const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
         Menu("BtnTask", "TaskWindow");
         _h.Click(Task + "Title/DailyTog");
-        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71005") != null);
-        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward");
+        _h.Until(() => PlayerInput.Lookup(Trace) != null);
+        _h.Click(Trace);
         _h.Until(() => _h.Windows.Contains("LotteryWindow"));
     }
 
@@ -210,30 +212,36 @@ public class ShopTests
         BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
-    // The lottery from the daily task's trace: a draw is refused while the diamonds are short (nothing taken), then
-    // takes its cost and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
+    // The lottery from the daily task's trace: the window asks for the money (GAME_UPDATE_MONEY) and shows the price; a
+    // draw is refused while the diamonds are short (nothing taken); opened again with more, a draw takes the price shown
+    // and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
     [Fact]
     public void ALotteryDrawIsRefusedWhileTheDiamondsAreShortThenGivesAPoolItem()
     {
         const string Lottery = "NormalUI/LotteryWindow/Mask/";
-        OpenLottery();
         int bag, points;
         System.Collections.Generic.Dictionary<int, PacketItemInfo> held;
         lock (_h.Server)
         {
-            _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints;
+            _wallet.Diamond = 20 - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints;
             held = _wallet.Bag.ToDictionary(kv => kv.Key, kv => ProtoBuf.Serializer.DeepClone(kv.Value));
         }
+        OpenLottery();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 20 - 1);
+        Assert.Equal("20", Label(Lottery + "LuckyItemContainer/Button/BtnOne/LabCost"));
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
         _h.Wait(1);
-        lock (_h.Server) { Assert.Equal(Shop.DrawCost - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); }
-        lock (_h.Server) _wallet.Diamond = 100;
+        lock (_h.Server) { Assert.Equal(20 - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); _wallet.Diamond = 100; }
+        _h.Click(Lottery + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        _h.Click(Trace);
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
         _h.Until(() => _h.Windows.Contains("CommonRewardWindow"));
         byte gender = (byte)RoleManager.Instance.SelfData.Gender;
         lock (_h.Server)
         {
-            Assert.Equal(100 - Shop.DrawCost, _wallet.Diamond);
+            Assert.Equal(100 - 20, _wallet.Diamond);
             Assert.Equal(points + 1, _wallet.LotteryPoints);
             Assert.Contains(_wallet.Bag.Keys, code => Singleton<DataManager>.Instance._lotteryInfoDatas.GetUnits().Values.Any(r => r.gender == gender && r.itemcode == code));
         }
