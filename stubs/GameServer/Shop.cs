@@ -1,17 +1,20 @@
-// Stand-in for the game's server: the shop. Keeps per role (by usersn) its money (gold, diamonds) and its bag (item code
-// to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's rows
-// (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
-// the bag, and one discarded (ITEM_SELL) is gone; the bag's limit is extended (ITEM_BUY_BAG) for an extension card or its
-// price. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
-// the money and the bag (Fill), and with GAME_UPDATE_INFO, the money as the top bar reads it (TellInfo). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
-// which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
-// gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds (config) and gives the drawn rows' items (no free draws).
-// Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
-// Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
-// Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, got for each draw (config).
-// Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever, for its fragcnt of its star token.
-// Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price; the bubble set (CHAT_SETPAOPAO) is the
-// role's one in use, told in its userinfo (peninfo) and on its chat lines (bgcode).
+// Stand-in for the game's server: the shop. Keeps per role (by usersn) its money (gold, diamonds) and its bag (item
+// code to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's
+// rows (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken
+// from the bag, and one discarded (ITEM_SELL) is gone; the bag's limit is extended (ITEM_BUY_BAG) for an extension card
+// or its price. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which
+// carries the money and the bag (Fill), and with GAME_UPDATE_INFO, the money as the top bar reads it (TellInfo).
+// Recharge: the recharge info (nothing recharged) and an order id for each order asked for, which goes to the platform
+// SDK stand-in and is never paid; the VIP level follows the money recharged (viplevellist), and a level's once-only
+// gift (GAME_VIP_REWARD_GET) is its row's reward for the role's gender. Lottery: the pool (Tables/lotterypool.json) of
+// the role's gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds (config) and gives the drawn
+// rows' items (no free draws). Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment
+// and gives its target item. Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a
+// few a day) costs gold. Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points,
+// got for each draw (config). Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever,
+// for its fragcnt of its star token. Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price;
+// the bubble set (CHAT_SETPAOPAO) is the role's one in use, told in its userinfo (peninfo) and on its chat lines
+// (bgcode).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +37,8 @@ namespace GameServer
 		// pays one, so the money recharged stays 0 and no pid is ever recharged.
 		public Dictionary<string, string> Orders = new Dictionary<string, string>();
 		public int Recharged;
+		// The VIP levels whose once-only gift is got (GAME_VIP_REWARD_GET).
+		public List<int> VipGifts = new List<int>();
 		public List<LotteryLog> Draws = new List<LotteryLog>();
 		// Lottery points: the config's for each draw, spent in the lottery's exchange shop (lotteryshop).
 		public int LotteryPoints;
@@ -62,6 +67,7 @@ namespace GameServer
 		// The mystery shop offers four rows at a time; a new four costs gold, a few times a day.
 		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
 		private static readonly Lazy<Dictionary<int, ChatSettingInfo>> s_Chat = new Lazy<Dictionary<int, ChatSettingInfo>>(() => Tables.Rows<ChatSettingInfo>("chat").ToDictionary(r => r.id));
+		private static readonly Lazy<List<VipLevelInfo>> s_Vip = new Lazy<List<VipLevelInfo>>(() => Tables.Rows<VipLevelInfo>("viplevellist"));
 		private static readonly Random Rng = new Random();
 
 		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
@@ -90,6 +96,7 @@ namespace GameServer
 			info.baseinfo.mcash = w.Diamond;
 			info.baseinfo.baglimit = w.BagLimit;
 			info.baseinfo.lottery = w.LotteryPoints;
+			info.baseinfo.vip = VipLevel(w);
 			info.iteminfo.AddRange(w.Bag.Values);
 			info.peninfo.AddRange(w.Pens);
 		}
@@ -240,7 +247,14 @@ namespace GameServer
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
+					info.gotvipreward.AddRange(w.VipGifts);
 					return info;
+				case PacketID2.GAME_VIP_REWARD_GET:
+					CS_PacketVipOnceRewardGetReq gift = Serializer.Deserialize<CS_PacketVipOnceRewardGetReq>(new MemoryStream(body));
+					CS_PacketVipOnceRewardGetRes given = new CS_PacketVipOnceRewardGetRes();
+					given.viplevel = gift.viplevel;
+					given.res = VipGift(session, w, gift.viplevel);
+					return given;
 				case PacketID2.GAME_GET_CPORDERID:
 					CS_PacketCPOrderIDReq ask = Serializer.Deserialize<CS_PacketCPOrderIDReq>(new MemoryStream(body));
 					CS_PacketCPOrderIDRes order = new CS_PacketCPOrderIDRes();
@@ -338,6 +352,36 @@ namespace GameServer
 				}
 			}
 			return ret_error_code.SUCCESS;
+		}
+
+		/// <summary>The role's VIP level: the highest viplevellist row whose mcash the money recharged reaches.</summary>
+		public static int VipLevel(Wallet w)
+		{
+			return s_Vip.Value.Where(r => r.mcash <= w.Recharged).Max(r => r.level);
+		}
+
+		/// <summary>A VIP level's once-only gift (the reward row of the level's row for the role's gender, as RechargeWindow
+		/// shows it) into the wallet: refused above the role's VIP level, for a level with no gift or one got.</summary>
+		internal static ret_error_code VipGift(Session session, Wallet w, int level)
+		{
+			VipLevelInfo row = s_Vip.Value.FirstOrDefault(r => r.level == level);
+			if (row == null || level > VipLevel(w) || w.VipGifts.Contains(level))
+			{
+				return Refused;
+			}
+			int id = Roles.Of(session.State, session.Account.Usersn).Gender == GENDER.GENDER_MALE ? row.male_once_id : row.female_once_id;
+			RewardDetail reward = Tables.Rows<RewardDetail>("reward").FirstOrDefault(r => r.id == id);
+			if (reward == null)
+			{
+				return Refused;
+			}
+			w.VipGifts.Add(level);
+			for (int i = 0; i < reward.itemcode.Count; i++)
+			{
+				Tasks.Give(session, reward.itemcode[i], reward.itemcnt[i]);
+			}
+			// SUCCEED: RechargeWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
 		}
 
 		/// <summary>The bag's limit raised by the extension card's value (the first item of bigtype 1, smalltype 314, as
@@ -565,6 +609,7 @@ namespace GameServer
 			res.updateinfo.skin = role.skin;
 			res.updateinfo.gcash = w.Gold;
 			res.updateinfo.mcash = w.Diamond;
+			res.updateinfo.viplevel = VipLevel(w);
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
 		}
 	}

@@ -170,6 +170,43 @@ public class ShopTests
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
+    // The VIP window's gift of a level: refused below that level (nothing given); once the role is at it (its recharge,
+    // which only billing gives, set by the test), the level row's gift for the role's gender (reward 9001: 10 diamonds,
+    // 2000 gold) is given once and shown got.
+    [Fact]
+    public void AVipGiftIsGivenOnceAtItsLevel()
+    {
+        const string Vip = "NormalUI/Vip/Mask/Board/";
+        int diamonds, gold;
+        lock (_h.Server) { diamonds = _wallet.Diamond; gold = _wallet.Gold; }
+        _h.Click("NormalUI/CommunityWindow/FunctionTR/BtnVip");
+        _h.Until(() => _h.Windows.Contains("Vip") && Label(Vip + "VipPanel/VipLevel/lab_desc_level") == "VIP1");
+        _h.Click(Vip + "VipPanel/btn_get");
+        _h.Wait(1);
+        lock (_h.Server) Assert.Equal(diamonds, _wallet.Diamond);
+        _h.Click(Vip + "TopLeft/btn_close");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+        lock (_h.Server) _wallet.Recharged = 60;
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.VIPLevel == 1);
+        Settle();
+        _h.Click("NormalUI/CommunityWindow/FunctionTR/BtnVip");
+        _h.Until(() => _h.Windows.Contains("Vip") && Label(Vip + "Information/lab_vip_level") == "VIP 1");
+        _h.Click(Vip + "VipPanel/btn_get");
+        _h.Until(() => _h.Windows.Contains("RewardWindow"));
+        _h.Until(() => PlayerInput.Lookup(Vip + "VipPanel/spr_got") != null);
+        lock (_h.Server)
+        {
+            Assert.Equal(diamonds + 10, _wallet.Diamond);
+            Assert.Equal(gold + 2000, _wallet.Gold);
+            _wallet.Recharged = 0;
+        }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.VIPLevel == 0);
+        BackToHall("Vip", Vip + "TopLeft/btn_close");
+    }
+
     // The lottery's window from the daily task's trace.
     private const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
     private const string Trace = Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward";
