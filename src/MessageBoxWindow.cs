@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The common message box. pars: [text], [title, text], or [text, OnBoolChange]: with a callback
+/// The common message box. pars: [text], [title, text], or [text, OnBoolChange or Action<bool>]: with a callback
 /// it asks, OK answering true and Cancel false; otherwise it only tells, and OK closes it.
 /// </summary>
 public class MessageBoxWindow : UIWindow
@@ -31,9 +31,10 @@ public class MessageBoxWindow : UIWindow
         string text = pars.Length > 0 ? pars[0] as string : string.Empty;
         if (pars.Length > 1)
         {
-            if (pars[1] is OnBoolChange)
+            // An anonymous method handed in as an object comes as its natural type, Action<bool>.
+            if (pars[1] is OnBoolChange || pars[1] is System.Action<bool>)
             {
-                _callback = (OnBoolChange)pars[1];
+                _callback = pars[1] as OnBoolChange ?? new OnBoolChange((System.Action<bool>)pars[1]);
             }
             else if (pars[1] is string)
             {

@@ -14,7 +14,8 @@
 // got for each draw (config). Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever,
 // for its fragcnt of its star token. Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price;
 // the bubble set (CHAT_SETPAOPAO) is the role's one in use, told in its userinfo (peninfo) and on its chat lines
-// (bgcode).
+// (bgcode). The top bar's gold and stamina: today's next buymoney/buytili tier for its diamonds (GAME_BUY_MONEY,
+// GAME_BUY_HEART), as many a day as the VIP level's row allows; the day's counts in GAME_DAILY_INFO.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,6 +33,9 @@ namespace GameServer
 		public int Gold = 3000;
 		public int Diamond = 100;
 		public int BagLimit = 100;
+		public int Tili = 100;
+		// Gold and stamina bought today (the day's number, UTC), each the index of the next buymoney/buytili tier.
+		public int BoughtGold, BoughtTili, BoughtOn;
 		public Dictionary<int, PacketItemInfo> Bag = new Dictionary<int, PacketItemInfo>();
 		// Recharge orders asked for (GAME_GET_CPORDERID), by order id to the recharge table's pid; the SDK stand-in never
 		// pays one, so the money recharged stays 0 and no pid is ever recharged.
@@ -97,6 +101,7 @@ namespace GameServer
 			info.baseinfo.baglimit = w.BagLimit;
 			info.baseinfo.lottery = w.LotteryPoints;
 			info.baseinfo.vip = VipLevel(w);
+			info.baseinfo.tili = w.Tili;
 			info.iteminfo.AddRange(w.Bag.Values);
 			info.peninfo.AddRange(w.Pens);
 		}
@@ -249,6 +254,28 @@ namespace GameServer
 					info.recharge = w.Recharged;
 					info.gotvipreward.AddRange(w.VipGifts);
 					return info;
+				case PacketID2.GAME_DAILY_INFO:
+					Today(w);
+					CS_PacketDailyInfoRes daily = new CS_PacketDailyInfoRes();
+					daily.buymoney = w.BoughtGold;
+					daily.buyheart = w.BoughtTili;
+					return daily;
+				case PacketID2.GAME_BUY_MONEY:
+					CS_PacketBuyMoneyRes goldBought = new CS_PacketBuyMoneyRes();
+					goldBought.res = BuyGold(w);
+					if (goldBought.res == ret_error_code.SUCCEED)
+					{
+						TellInfo(session);
+					}
+					return goldBought;
+				case PacketID2.GAME_BUY_HEART:
+					CS_PacketBuyHeartRes tiliBought = new CS_PacketBuyHeartRes();
+					tiliBought.res = BuyTili(w);
+					if (tiliBought.res == ret_error_code.SUCCEED)
+					{
+						TellInfo(session);
+					}
+					return tiliBought;
 				case PacketID2.GAME_VIP_REWARD_GET:
 					CS_PacketVipOnceRewardGetReq gift = Serializer.Deserialize<CS_PacketVipOnceRewardGetReq>(new MemoryStream(body));
 					CS_PacketVipOnceRewardGetRes given = new CS_PacketVipOnceRewardGetRes();
@@ -381,6 +408,54 @@ namespace GameServer
 				Tasks.Give(session, reward.itemcode[i], reward.itemcnt[i]);
 			}
 			// SUCCEED: RechargeWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>A new day's purchases of gold and stamina start from the first tier.</summary>
+		private static void Today(Wallet w)
+		{
+			int day = (int)(Now / 86400);
+			if (w.BoughtOn != day)
+			{
+				w.BoughtOn = day;
+				w.BoughtGold = w.BoughtTili = 0;
+			}
+		}
+
+		/// <summary>Today's next buymoney tier: its gold for its diamonds; refused past the table or the VIP level's
+		/// purchases a day (viplevellist's buymoney), or when the diamonds are short.</summary>
+		internal static ret_error_code BuyGold(Wallet w)
+		{
+			Today(w);
+			List<BuyMoneyInfo> tiers = Tables.Rows<BuyMoneyInfo>("buymoney");
+			if (w.BoughtGold >= tiers.Count || w.BoughtGold >= s_Vip.Value.First(r => r.level == VipLevel(w)).buymoney)
+			{
+				return Refused;
+			}
+			if (!Pay(w, MONEYTYPE.MCASH, tiers[w.BoughtGold].mcash))
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			w.Gold += tiers[w.BoughtGold++].gcash;
+			// SUCCEED: Riches reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>Today's next buytili tier: its stamina for its diamonds; refused as BuyGold is, by viplevellist's
+		/// buytili.</summary>
+		internal static ret_error_code BuyTili(Wallet w)
+		{
+			Today(w);
+			List<BuyTiliInfo> tiers = Tables.Rows<BuyTiliInfo>("buytili");
+			if (w.BoughtTili >= tiers.Count || w.BoughtTili >= s_Vip.Value.First(r => r.level == VipLevel(w)).buytili)
+			{
+				return Refused;
+			}
+			if (!Pay(w, MONEYTYPE.MCASH, tiers[w.BoughtTili].mcash))
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			w.Tili += tiers[w.BoughtTili++].tili;
 			return ret_error_code.SUCCEED;
 		}
 
@@ -610,6 +685,7 @@ namespace GameServer
 			res.updateinfo.gcash = w.Gold;
 			res.updateinfo.mcash = w.Diamond;
 			res.updateinfo.viplevel = VipLevel(w);
+			res.updateinfo.tili = w.Tili;
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
 		}
 	}

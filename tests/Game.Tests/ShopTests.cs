@@ -207,6 +207,29 @@ public class ShopTests
         BackToHall("Vip", Vip + "TopLeft/btn_close");
     }
 
+    // The top bar's gold and stamina buttons, confirmed, buy today's first buymoney and buytili tiers for diamonds (10
+    // for 1000 gold, 10 for 20 stamina), shown on the bar at once.
+    [Fact]
+    public void GoldAndStaminaAreBoughtFromTheTopBar()
+    {
+        const string Bar = "TopUI/Riches/Riches/";
+        int gold, tili;
+        lock (_h.Server) { _wallet.Diamond = 100; _wallet.BoughtGold = _wallet.BoughtTili = 0; gold = _wallet.Gold; tili = _wallet.Tili; }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
+        Settle();
+        foreach (string button in new[] { "goldButton", "physicalButton" })
+        {
+            _h.Click(Bar + button);
+            _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+            _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        }
+        _h.Until(() => Label(Bar + "physicalLabel") == (tili + 20).ToString());
+        Assert.Equal((gold + 1000).ToString(), Label(Bar + "goldLabel"));
+        lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
+        Settle();
+    }
+
     // The lottery's window from the daily task's trace.
     private const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
     private const string Trace = Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward";
