@@ -135,6 +135,12 @@ public class HallMenuWindow : UIWindow
             TopUI.Instance.ShowTip(tip, 0.5f, null);
             return;
         }
+        // With no pets, a tip is shown instead of the window, as the pet trace does (Helper).
+        if (PetManager.Instance.pets.Count == 0)
+        {
+            TopUI.Instance.ShowTip(Helper.GetLanguage(7000));
+            return;
+        }
         UIManager.OpenWindow(UINames.PetWindow.ToString());
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for the game's server: pets. Keeps per role (by account) its pets (PetInfo); a pet item (bigtype 15) the
 // role holds in its bag (Shop's Wallet) whose kind (petinfo's type) it has no pet of becomes its pet when the pet list
-// is asked for (ITEM_PET_INFO). Pet food (smalltype 324) from the bag raises the pet's mood by the item's value
+// is asked for (ITEM_PET_INFO) or comes into the bag (the list then told to the client). Pet food (smalltype 324) from the bag raises the pet's mood by the item's value
 // (ITEM_PET_FEED); a game's experience goes to the equipped pet (Exp), which levels at the petlevellist threshold up to
 // the maxlevel of its highest star form (petinfo: the item code's last digit is the star); a star up (ITEM_PET_EVOL)
 // takes petstarup's costs from the money and bag once the pet reached that level, and the form shown
@@ -138,6 +138,21 @@ namespace GameServer
 				pet.level = 1;
 				pet.feed = NewFeed;
 				pen.Pets.Add(pet);
+			}
+		}
+
+		/// <summary>A pet item come into the bag hatched now, and the role's pets told to its client (ITEM_PET_INFO, which
+		/// PetManager keeps), so that the hall menu's pet button knows of it.</summary>
+		public static void Hatched(Session session)
+		{
+			Pen pen = Of(session.Account);
+			int had = pen.Pets.Count;
+			Hatch(Shop.Of(session.State, session.Account.Usersn), pen);
+			if (pen.Pets.Count > had)
+			{
+				CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
+				info.petinfo.AddRange(pen.Pets);
+				Rooms.Push(session, PacketID.ITEM_PROTOCOL, PacketID2.ITEM_PET_INFO, info);
 			}
 		}
 

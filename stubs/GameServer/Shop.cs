@@ -662,11 +662,12 @@ namespace GameServer
 			return res;
 		}
 
-		/// <summary>A change of the bag or the money told to the role's client: the bag (it asks for its userinfo again) and
-		/// the money as the top bar reads it (TellInfo).</summary>
+		/// <summary>A change of the bag or the money told to the role's client: the bag (it asks for its userinfo again), the
+		/// money as the top bar reads it (TellInfo) and a pet hatched from it (Pets.Hatched).</summary>
 		internal static void BagChanged(Session session)
 		{
 			TellInfo(session);
+			Pets.Hatched(session);
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
 		}
 

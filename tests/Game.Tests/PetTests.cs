@@ -26,6 +26,14 @@ public class PetTests
 		Pets.Of(_account).Pets.Clear();
 		Give(Puppy, 1);
 		Give(Biscuit, 2);
+		Told(1);
+	}
+
+	// The server's pets as the client asks for them (as at the login).
+	private void Told(int pets)
+	{
+		PetManager.Instance.petInfoReq();
+		_h.Until(() => PetManager.Instance.pets.Count == pets);
 	}
 
 	private void Give(int itemcode, int count)
@@ -51,6 +59,20 @@ public class PetTests
 	{
 		_h.Click(Board + "TopLeft/btn_close");
 		_h.Until(() => !_h.Windows.Contains("PetWindow"));
+	}
+
+	// With no pet, the menu's pet button shows the no-pet tip instead of the window.
+	[Fact]
+	public void WithNoPetThePetButtonTellsSo()
+	{
+		_wallet.Bag.Remove(Puppy);
+		Pets.Of(_account).Pets.Clear();
+		Told(0);
+		_h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+		_h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+		_h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnPet");
+		Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "You have no pet yet.");
+		Assert.DoesNotContain("PetWindow", _h.Windows);
 	}
 
 	[Fact]
