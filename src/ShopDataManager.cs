@@ -80,8 +80,8 @@ public class ShopDataManager : Singleton<ShopDataManager>
 
     /// <summary>
     /// A page of a shop: the shown entries of that shop type and classification; on the dress
-    /// pages only those of the given body. The search filters: money type and label (0 for all)
-    /// and a part of the name; ordertype 1 sorts by price up, 2 down, else by the shop's order.
+    /// pages only those of the given body. The search filters: money type (a MONEYTYPE: diamonds or
+    /// gold) and label (0 for all) and a part of the name; ordertype 1 sorts by price up, 2 down, else by the shop's order.
     /// </summary>
     public List<ShopItem> GetClassifications(int shopType, Gender gender, ShopClassification ssc, bool isSelfGender = true, int moneytype = 0, int ordertype = 0, int tagtype = 0, string searchkey = "")
     {
@@ -101,7 +101,7 @@ public class ShopDataManager : Singleton<ShopDataManager>
                     continue;
                 }
             }
-            if ((moneytype != 0 && (int)item.CostType != moneytype)
+            if ((moneytype != 0 && (item.CostType == CostType.Diamond ? MONEYTYPE.MCASH : MONEYTYPE.GCASH) != (MONEYTYPE)moneytype)
                 || (tagtype != 0 && (int)item.Status != tagtype)
                 || (!string.IsNullOrEmpty(searchkey) && (item.Name == null || !item.Name.Contains(searchkey))))
             {

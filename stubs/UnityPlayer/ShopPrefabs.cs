@@ -2,8 +2,9 @@
 // sale), each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked,
 // each page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view.
 // A page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The bag window's
-// first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group. The lottery
-// window's route (two laps over its 19 cells, LotteryRoutine's inspector array) and its horse lamp.
+// first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group. The shop
+// search's rows of toggles (money, order, tag), each a group. The lottery window's route (two laps over its 19 cells,
+// LotteryRoutine's inspector array) and its horse lamp.
 using UnityEngine;
 
 public static class ShopPrefabs
@@ -26,6 +27,18 @@ public static class ShopPrefabs
 			GameObject sub = root.transform.Find("Mask/BottomRight/Background/SecondClassification/Scroll View/Grid/Toggle").gameObject;
 			sub.GetComponent<UIToggle>().group = 41;
 			sub.SetActive(false);
+		});
+		PlayerLoop.RegisterPrefab("ShopSearchWindow", root =>
+		{
+			string[] rows = { "Money", "Order", "Tag" };
+			int[] counts = { 3, 3, 5 };
+			for (int r = 0; r < rows.Length; r++)
+			{
+				for (int i = 0; i < counts[r]; i++)
+				{
+					root.transform.Find("Mask/Board/" + rows[r] + "/" + i).GetComponent<UIToggle>().group = 60 + r;
+				}
+			}
 		});
 		PlayerLoop.RegisterPrefab("LotteryWindow", root =>
 		{

@@ -94,6 +94,26 @@ public class ShopTests
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
     }
 
+    // The shop page's search: the text typed and the gold chosen in the search window leave the function tab's rows of
+    // that name paid in gold (the pet biscuit, not the cake paid in diamonds).
+    [Fact]
+    public void TheShopsSearchListsTheRowsOfItsTextAndMoney()
+    {
+        const string Search = "NormalUI/ShopSearchWindow/Mask/Board/";
+        Menu("BtnShop", "ShopWindow");
+        _h.Click(Page + "firstClassification/1");
+        _h.Click(Page + "secondClassificationScroll/scrollAdjust/item_01");
+        _h.Click(Page + "search");
+        _h.Until(() => _h.Windows.Contains("ShopSearchWindow"));
+        _h.Type(Search + "Input", "Pet");
+        _h.Click(Search + "Money/2");
+        _h.Click(Search + "BtnOk");
+        Assert.DoesNotContain("ShopSearchWindow", _h.Windows);
+        Assert.NotNull(Cell(100101));
+        Assert.Null(PlayerInput.Lookup(Cells + "item_01"));
+        BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
+    }
+
     [Fact]
     public void AnItemUsedFromItsTipIsGoneFromTheBag()
     {
