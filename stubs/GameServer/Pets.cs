@@ -14,7 +14,9 @@
 // babytask rows (drawn anew each four hours or for a refresh's diamonds): a free baby takes one for the first cost its
 // row shows, is back after its time (or at once for diamonds by the hour), and its reward is the row's experience and
 // items times the star's config; evolution (SOCIAL_COUPLE_BABY_EVOLUP) follows babyevol's row of the forms grown; a
-// baby goes out with one partner at a time (SOCIAL_COUPLE_BABY_OUT).
+// baby goes out with one partner at a time (SOCIAL_COUPLE_BABY_OUT). The baby shop (shop rows of ShopType 4) sells
+// clothes for the couple's baby of their gender (SOCIAL_COUPLE_BABY_AVATAR_BUY), which it is dressed in
+// (SOCIAL_COUPLE_BABY_AVATAR).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -40,6 +42,8 @@ namespace GameServer
 		public int TasksUntil;
 		// The babies' own bag (their props, by item code to count).
 		public Dictionary<int, int> Bag = new Dictionary<int, int>();
+		// The babies' clothes bought in the baby shop, each its baby's until its time.
+		public List<BabyAvatar> Avatars = new List<BabyAvatar>();
 	}
 
 	public static class Pets
@@ -52,7 +56,7 @@ namespace GameServer
 		private const int BabyProp = 807, CloseLevel = 1, LastForm = 3;
 		private static readonly Lazy<List<BabyEvolInfo>> s_BabyEvols = new Lazy<List<BabyEvolInfo>>(() => Tables.Rows<BabyEvolInfo>("babyevol"));
 		private static readonly Lazy<List<BabyTaskInfo>> s_BabyTasks = new Lazy<List<BabyTaskInfo>>(() => Tables.Rows<BabyTaskInfo>("babytask"));
-		private const int NewBabyFeed = 30, MaxBabies = 2;
+		private const int NewBabyFeed = 30, MaxBabies = 2, BabyShop = 4;
 		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
 		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Tables.Rows<BabylevelInfo>("babylevellist"));
 		private static int s_NextBaby = 1;
@@ -178,6 +182,8 @@ namespace GameServer
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_GET:
 				case PacketID2.SOCIAL_COUPLE_BABY_EVOLUP:
 				case PacketID2.SOCIAL_COUPLE_BABY_OUT:
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR_BUY:
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR:
 					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
@@ -273,6 +279,7 @@ namespace GameServer
 				info.taskcomplete_price = TaskCompletePrice;
 				info.itemcode.AddRange(Nursery(c).Bag.Keys);
 				info.itemcnt.AddRange(Nursery(c).Bag.Values);
+				info.babyavatar.AddRange(Nursery(c).Avatars);
 			}
 			return info;
 		}
@@ -510,8 +517,65 @@ namespace GameServer
 						TellPartner(session, c, went);
 					}
 					return went;
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR_BUY:
+					// Baby clothes (the baby shop's rows, ShopType 4) for their prices, each the couple's baby's of its gender
+					// for its days (-1 for ever).
+					CS_PacketBabyAvatarBuyReq buy = Serializer.Deserialize<CS_PacketBabyAvatarBuyReq>(new MemoryStream(body));
+					CS_PacketBabyAvatarBuyRes bought = new CS_PacketBabyAvatarBuyRes();
+					bought.pid.AddRange(buy.pid);
+					bought.res = c != null ? BuyClothes(session, Nursery(c), buy.pid) : Refused;
+					return bought;
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR:
+					// A baby of the couple dressed in clothes bought for it (or its defaults).
+					CS_PacketBabyAvatarReq dress = Serializer.Deserialize<CS_PacketBabyAvatarReq>(new MemoryStream(body));
+					CS_PacketBabyAvatarRes dressed = new CS_PacketBabyAvatarRes();
+					dressed.babyid = dress.babyid;
+					dressed.res = Refused;
+					BabyInfo model = c != null ? Nursery(c).Babies.Find(x => x.id == dress.babyid) : null;
+					if (model != null && dress.itemcode.All(code => model.defaultavatar.Contains(code) || Nursery(c).Avatars.Exists(a => a.babyid == model.id && a.itemcode == code)))
+					{
+						model.avatarid.Clear();
+						model.avatarid.AddRange(dress.itemcode);
+						dressed.itemcode.AddRange(dress.itemcode);
+						dressed.res = BabyDone;
+					}
+					if (c != null)
+					{
+						dressed.babyavatar.AddRange(Nursery(c).Avatars);
+					}
+					return dressed;
 			}
 			return null;
+		}
+
+		/// <summary>The baby shop's rows bought: refused when a row is not the baby shop's or the couple has no baby of its
+		/// item's gender, or the money is short; else the price taken (told) and each item the baby's.</summary>
+		private static ret_error_code BuyClothes(Session session, Nursery n, List<int> pids)
+		{
+			List<ShopDetail> rows = pids.Select(pid => Shop.s_Rows.Value.TryGetValue(pid, out ShopDetail r) && r.shoptype == BabyShop ? r : null).ToList();
+			if (rows.Count == 0 || rows.Any(r => r == null || !n.Babies.Exists(b => b.gender == Shop.Items.Value[r.cid].gender)))
+			{
+				return Refused;
+			}
+			Wallet w = Shop.Of(session.State, session.Account.Usersn);
+			int gold = rows.Where(r => r.moneytype != (int)MONEYTYPE.MCASH).Sum(r => r.price), diamond = rows.Where(r => r.moneytype == (int)MONEYTYPE.MCASH).Sum(r => r.price);
+			if (w.Gold < gold || w.Diamond < diamond)
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			w.Gold -= gold;
+			w.Diamond -= diamond;
+			foreach (ShopDetail r in rows)
+			{
+				BabyAvatar avatar = new BabyAvatar();
+				avatar.babyid = n.Babies.Find(b => b.gender == Shop.Items.Value[r.cid].gender).id;
+				avatar.itemcode = r.cid;
+				avatar.sec = Now() + (r.cnt < 0 ? 20 * 365 * 86400 : (int)r.cnt * 86400);
+				n.Avatars.RemoveAll(a => a.itemcode == r.cid);
+				n.Avatars.Add(avatar);
+			}
+			Shop.TellInfo(session);
+			return BabyDone;
 		}
 
 		/// <summary>Whether the babies' bag holds the row's props; taken when asked.</summary>

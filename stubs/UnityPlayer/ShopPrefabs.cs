@@ -1,10 +1,10 @@
-// Stand-in for the shop window's prefab (art the project does not hold): its three shop pages (normal, boutique,
-// sale), each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked,
-// each page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view.
-// A page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The bag window's
-// first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group. The shop
-// search's rows of toggles (money, order, tag), each a group. The lottery window's route (two laps over its 19 cells,
-// LotteryRoutine's inspector array) and its horse lamp.
+// Stand-in for the shop window's prefab (art the project does not hold): its three shop pages (normal, boutique, sale),
+// each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked, each
+// page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view. A
+// page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The baby shop's page
+// is one of them. The bag window's first tabs (the first, all, starts checked) and its pooled sub tab (a hidden
+// template), each a group. The shop search's rows of toggles (money, order, tag), each a group. The lottery window's
+// route (two laps over its 19 cells, LotteryRoutine's inspector array) and its horse lamp.
 using UnityEngine;
 
 public static class ShopPrefabs
@@ -17,6 +17,7 @@ public static class ShopPrefabs
 			Page<ShopBoutique>(root.transform, "ShopBoutique", 20);
 			Page<ShopSale>(root.transform, "ShopSale", 30);
 		});
+		PlayerLoop.RegisterPrefab("BabyShopWindow", root => Page<ShopBaby>(root.transform, "ShopBaby", 50));
 		PlayerLoop.RegisterPrefab("BagWindow", root =>
 		{
 			foreach (string tab in new[] { "ToggleAll", "ToggleClothes", "ToggleDecorations", "ToggleItems" })

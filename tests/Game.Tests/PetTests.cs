@@ -198,6 +198,7 @@ public class PetTests
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleID != 0);
 		UIManager.CloseWindow("ConfessOKJumpWindow");
 		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+		int gold = _wallet.Gold = 1000;
 		GameNetHandler.Instance.GetSelfUserInfoReq();
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
 
@@ -260,6 +261,18 @@ public class PetTests
 		_h.Until(() => _h.Windows.Contains("BabyOutConfirmWindow"));
 		_h.Click("NormalUI/BabyOutConfirmWindow/Mask/Background/OK");
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].usersn == me);
+
+		// The baby shop (open by the config): the boy's cap put in the cart and paid for its gold, the baby's for its days.
+		const string shop = "NormalUI/BabyShopWindow/Mask/BottomRight/ShopBaby/loopSrollView/itemParent/";
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnShop");
+		_h.Until(() => _h.Windows.Contains("BabyShopWindow") && PlayerInput.Lookup(shop + "item_00") != null);
+		_h.Click(shop + "item_00/buy");
+		_h.Click("NormalUI/BabyShopWindow/Mask/LeftBottom/Cart");
+		_h.Until(() => _h.Windows.Contains("CartWindow"));
+		_h.Click("NormalUI/CartWindow/Mask/Button/Pay");
+		_h.Until(() => BabyManager.Instance.babyAvatars.Exists(a => a.itemcode == 230101 && a.babyid == baby.id));
+		Assert.Equal(gold - 300, _wallet.Gold);
+		UIManager.CloseWindow("BabyShopWindow", true);
 
 		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
