@@ -149,9 +149,17 @@ public class BabyData
         this.exp        = newData.mGrowExp;
 	}
 
+	/// <summary>The dress site of a baby item's small type (the SMALLTYPE_BABY_ sites); DummyData for any other.</summary>
 	public static BabyPart GetBabyPart(int idx)
 	{
 		BabyPart part = BabyPart.DummyData;
+		switch ((BELROREN.SMALLTYPE)idx)
+		{
+			case BELROREN.SMALLTYPE.SMALLTYPE_BABY_HEAD: part = BabyPart.Hair; break;
+			case BELROREN.SMALLTYPE.SMALLTYPE_BABY_FACE: part = BabyPart.Face; break;
+			case BELROREN.SMALLTYPE.SMALLTYPE_BABY_BODY: part = BabyPart.Body; break;
+			case BELROREN.SMALLTYPE.SMALLTYPE_BABY_WING: part = BabyPart.Wing; break;
+		}
 		return part;
 	}
 }

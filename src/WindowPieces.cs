@@ -244,14 +244,47 @@ public class BabyFeedWindow : UIWindow
 }
 
 /// <summary>
-/// Playing with a baby in the couple house.
+/// Playing with a baby in the couple house: the toys the bag holds (small type SMALLTYPE_BABYTOY), each a row named by
+/// its item code under Mask/Board/Grid, whose tap plays with the house's baby (SOCIAL_COUPLE_BABY_PLAY; the house shows
+/// it); its close button hides it.
 /// </summary>
 public class BabyPlayWindow : UIWindow
 {
+    protected override void OnOpen(params object[] pars)
+    {
+        base.OnOpen(pars);
+        UIEventListener.Get(GetChild("Mask/Board/btn_close")).onClick = go => closeWin();
+        ShowToys();
+    }
+
+    private void ShowToys()
+    {
+        GameObject grid = GetChild("Mask/Board/Grid");
+        foreach (Item toy in ItemDataManager.Instance.GetItems(1, (int)BELROREN.SMALLTYPE.SMALLTYPE_BABYTOY))
+        {
+            GameObject row = grid.transform.Find(toy.ID.ToString()).gameObject;
+            row.SetActive(BagDataManager.Instance.CheckHasItem(toy.ID));
+            int code = toy.ID;
+            UIEventListener.Get(row).onClick = go => Play(code);
+        }
+    }
+
+    private void Play(int toy)
+    {
+        BELROREN.CS_PacketBabyPlayReq req = new BELROREN.CS_PacketBabyPlayReq();
+        req.id1 = BELROREN.PacketID.SOCIAL_PROTOCOL;
+        req.id2 = BELROREN.PacketID2.SOCIAL_COUPLE_BABY_PLAY;
+        req.babyid = CoupleHouse.CurrentHouse.m_CurrentBabyId;
+        req.itemcode = toy;
+        req.itemcnt = 1;
+        Singleton<Client>.Instance._tcpClient.Channel.Send(req);
+    }
+
     public void showWin()
     {
         if (Root != null)
             Root.SetActive(true);
+        ShowToys();
     }
 
     public void closeWin()

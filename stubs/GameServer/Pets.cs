@@ -16,7 +16,8 @@
 // items times the star's config; evolution (SOCIAL_COUPLE_BABY_EVOLUP) follows babyevol's row of the forms grown; a
 // baby goes out with one partner at a time (SOCIAL_COUPLE_BABY_OUT). The baby shop (shop rows of ShopType 4) sells
 // clothes for the couple's baby of their gender (SOCIAL_COUPLE_BABY_AVATAR_BUY), which it is dressed in
-// (SOCIAL_COUPLE_BABY_AVATAR).
+// (SOCIAL_COUPLE_BABY_AVATAR). A baby is named (SOCIAL_COUPLE_BABY_RENAME) and played with a toy of the role's bag,
+// which makes it happier (SOCIAL_COUPLE_BABY_PLAY).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -56,7 +57,7 @@ namespace GameServer
 		private const int BabyProp = 807, CloseLevel = 1, LastForm = 3;
 		private static readonly Lazy<List<BabyEvolInfo>> s_BabyEvols = new Lazy<List<BabyEvolInfo>>(() => Tables.Rows<BabyEvolInfo>("babyevol"));
 		private static readonly Lazy<List<BabyTaskInfo>> s_BabyTasks = new Lazy<List<BabyTaskInfo>>(() => Tables.Rows<BabyTaskInfo>("babytask"));
-		private const int NewBabyFeed = 30, MaxBabies = 2, BabyShop = 4;
+		private const int NewBabyFeed = 30, MaxBabies = 2, BabyShop = 4, BabyToy = 332;
 		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
 		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Tables.Rows<BabylevelInfo>("babylevellist"));
 		private static int s_NextBaby = 1;
@@ -184,6 +185,8 @@ namespace GameServer
 				case PacketID2.SOCIAL_COUPLE_BABY_OUT:
 				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR_BUY:
 				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR:
+				case PacketID2.SOCIAL_COUPLE_BABY_RENAME:
+				case PacketID2.SOCIAL_COUPLE_BABY_PLAY:
 					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
@@ -517,6 +520,54 @@ namespace GameServer
 						TellPartner(session, c, went);
 					}
 					return went;
+				case PacketID2.SOCIAL_COUPLE_BABY_RENAME:
+					// A baby of the couple given a name (not empty); both partners hear it.
+					CS_PacketBabyRenameReq rename = Serializer.Deserialize<CS_PacketBabyRenameReq>(new MemoryStream(body));
+					CS_PacketBabyRenameRes renamed = new CS_PacketBabyRenameRes();
+					renamed.babyid = rename.babyid;
+					renamed.usersn = acc.Usersn;
+					renamed.name = rename.name ?? "";
+					renamed.res = Refused;
+					BabyInfo named = c != null && !string.IsNullOrEmpty(rename.name) ? Nursery(c).Babies.Find(x => x.id == rename.babyid) : null;
+					if (named != null)
+					{
+						named.name = rename.name;
+						named.firstname = false;
+						Mirror(named, c);
+						renamed.res = BabyDone;
+						renamed.id1 = PacketID.SOCIAL_PROTOCOL;
+						renamed.id2 = PacketID2.SOCIAL_COUPLE_BABY_RENAME;
+						TellPartner(session, c, renamed);
+					}
+					return renamed;
+				case PacketID2.SOCIAL_COUPLE_BABY_PLAY:
+					// A toy of the role's bag (smalltype 332) played with: the baby's happiness rises by its value up to its
+					// level's row; both partners hear it.
+					CS_PacketBabyPlayReq play = Serializer.Deserialize<CS_PacketBabyPlayReq>(new MemoryStream(body));
+					CS_PacketBabyPlayRes played = new CS_PacketBabyPlayRes();
+					played.babyid = play.babyid;
+					played.itemcode = play.itemcode;
+					played.usersn = acc.Usersn;
+					played.res = Refused;
+					Wallet toys = Shop.Of(session.State, acc.Usersn);
+					BabyInfo player = c != null ? Nursery(c).Babies.Find(x => x.id == play.babyid) : null;
+					ItemDetail toy;
+					if (player != null && play.itemcnt > 0 && Shop.Items.Value.TryGetValue(play.itemcode, out toy) && (int)toy.smalltype == BabyToy && Held(toys, play.itemcode) >= play.itemcnt)
+					{
+						Take(toys, play.itemcode, play.itemcnt);
+						BabylevelInfo cap = s_BabyLevels.Value.Find(r => r.level == player.level);
+						int before = player.happy;
+						player.happy = cap != null ? Math.Min(cap.happy, player.happy + toy.value * play.itemcnt) : player.happy + toy.value * play.itemcnt;
+						played.addhappy = player.happy - before;
+						played.happy = player.happy;
+						Mirror(player, c);
+						played.res = BabyDone;
+						played.id1 = PacketID.SOCIAL_PROTOCOL;
+						played.id2 = PacketID2.SOCIAL_COUPLE_BABY_PLAY;
+						TellPartner(session, c, played);
+					}
+					played.itemcnt = Held(toys, play.itemcode);
+					return played;
 				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR_BUY:
 					// Baby clothes (the baby shop's rows, ShopType 4) for their prices, each the couple's baby's of its gender
 					// for its days (-1 for ever).

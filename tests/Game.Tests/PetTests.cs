@@ -10,7 +10,7 @@ using Xunit;
 [Collection("Start")]
 public class PetTests
 {
-	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101;   // Biscuit: mood +10
+	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101, Rattle = 100332;   // Biscuit: mood +10
 	private const string Board = "NormalUI/PetWindow/Mask/Board/";
 	private readonly StartHarness _h;
 	private readonly Account _account;
@@ -199,6 +199,7 @@ public class PetTests
 		UIManager.CloseWindow("ConfessOKJumpWindow");
 		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
 		int gold = _wallet.Gold = 1000;
+		Give(Rattle, 1);
 		GameNetHandler.Instance.GetSelfUserInfoReq();
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
 
@@ -247,6 +248,13 @@ public class PetTests
 		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnGrowth");
 		_h.Until(() => _h.Windows.Contains("BabyGrowthWindow"));
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/Top/ToggleGrowth");
+		// The growth window's name button names it: the partner hears the new name.
+		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/name/btnChangeName");
+		_h.Until(() => _h.Windows.Contains("BabyModifyNameWindow"));
+		_h.Type("NormalUI/BabyModifyNameWindow/Mask/Board/input_name", "Sunny");
+		_h.Click("NormalUI/BabyModifyNameWindow/Mask/Board/btn_ok");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].name == "Sunny" && !_h.Windows.Contains("BabyModifyNameWindow"));
+		Assert.Equal("Sunny", peer.Next<CS_PacketBabyRenameRes>(PacketID2.SOCIAL_COUPLE_BABY_RENAME, _h).name);
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/btn_Evolution");
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].evol == 2 && _h.Windows.Contains("BabyEvolutionWindow"));
 		// The partner hears it; the next form asks a couple level of 5: refused.
@@ -255,6 +263,15 @@ public class PetTests
 		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyEvolRes>(PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, _h).res);
 		UIManager.CloseWindow("BabyEvolutionWindow", true);
 		UIManager.CloseWindow("BabyGrowthWindow", true);
+
+		// Played with the rattle of the bag (its value, 20): happier, the rattle used; the partner hears it.
+		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyHappy/button");
+		_h.Until(() => _h.Windows.Contains("BabyPlayWindow"));
+		_h.Click("NormalUI/BabyPlayWindow/Mask/Board/Grid/" + Rattle);
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].happy == 20);
+		Assert.False(_wallet.Bag.ContainsKey(Rattle));
+		Assert.Equal(20, peer.Next<CS_PacketBabyPlayRes>(PacketID2.SOCIAL_COUPLE_BABY_PLAY, _h).addhappy);
+		UIManager.CloseWindow("BabyPlayWindow", true);
 
 		// Out with the baby: the house's out asks first (BabyOutConfirmWindow), then the baby goes with the role.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyActivity/button");
