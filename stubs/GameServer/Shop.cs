@@ -422,41 +422,42 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Today's next buymoney tier: its gold for its diamonds; refused past the table or the VIP level's
-		/// purchases a day (viplevellist's buymoney), or when the diamonds are short.</summary>
+		/// <summary>Today's next buymoney tier: its gold for its diamonds; refused as Tier says.</summary>
 		internal static ret_error_code BuyGold(Wallet w)
 		{
 			Today(w);
 			List<BuyMoneyInfo> tiers = Tables.Rows<BuyMoneyInfo>("buymoney");
-			if (w.BoughtGold >= tiers.Count || w.BoughtGold >= s_Vip.Value.First(r => r.level == VipLevel(w)).buymoney)
+			ret_error_code res = Tier(w, w.BoughtGold, tiers.Count, s_Vip.Value.First(r => r.level == VipLevel(w)).buymoney, () => tiers[w.BoughtGold].mcash);
+			if (res == ret_error_code.SUCCEED)
 			{
-				return Refused;
+				w.Gold += tiers[w.BoughtGold++].gcash;
 			}
-			if (!Pay(w, MONEYTYPE.MCASH, tiers[w.BoughtGold].mcash))
-			{
-				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
-			}
-			w.Gold += tiers[w.BoughtGold++].gcash;
-			// SUCCEED: Riches reads it through Helper.CheckServerErrorCode.
-			return ret_error_code.SUCCEED;
+			return res;
 		}
 
-		/// <summary>Today's next buytili tier: its stamina for its diamonds; refused as BuyGold is, by viplevellist's
-		/// buytili.</summary>
+		/// <summary>Today's next buytili tier: its stamina for its diamonds; refused as Tier says.</summary>
 		internal static ret_error_code BuyTili(Wallet w)
 		{
 			Today(w);
 			List<BuyTiliInfo> tiers = Tables.Rows<BuyTiliInfo>("buytili");
-			if (w.BoughtTili >= tiers.Count || w.BoughtTili >= s_Vip.Value.First(r => r.level == VipLevel(w)).buytili)
+			ret_error_code res = Tier(w, w.BoughtTili, tiers.Count, s_Vip.Value.First(r => r.level == VipLevel(w)).buytili, () => tiers[w.BoughtTili].mcash);
+			if (res == ret_error_code.SUCCEED)
+			{
+				w.Tili += tiers[w.BoughtTili++].tili;
+			}
+			return res;
+		}
+
+		/// <summary>A purchase of today's next tier: refused past the table or the VIP level's purchases a day
+		/// (viplevellist's buymoney or buytili), or when the diamonds are short; else its price taken. SUCCEED: Riches
+		/// reads it through Helper.CheckServerErrorCode.</summary>
+		private static ret_error_code Tier(Wallet w, int bought, int tiers, int allowed, Func<int> price)
+		{
+			if (bought >= tiers || bought >= allowed)
 			{
 				return Refused;
 			}
-			if (!Pay(w, MONEYTYPE.MCASH, tiers[w.BoughtTili].mcash))
-			{
-				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
-			}
-			w.Tili += tiers[w.BoughtTili++].tili;
-			return ret_error_code.SUCCEED;
+			return Pay(w, MONEYTYPE.MCASH, price()) ? ret_error_code.SUCCEED : ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
 		}
 
 		/// <summary>The bag's limit raised by the extension card's value (the first item of bigtype 1, smalltype 314, as
