@@ -88,7 +88,7 @@ public class ShopTests
         Assert.True(BagDataManager.Instance.CheckHasItem(hair.ID));
         _h.Until(() => RoleManager.Instance.SelfData.Gold == 0);
         Assert.Equal(0, _wallet.Gold);
-        _h.Until(() => Label("TopUI/Riches/Riches/goldLabel") == "0");
+        _h.Until(() => TopUI.Instance.transform.Find("Riches/Riches/goldLabel").GetComponent<UILabel>().text == "0");
         Assert.Empty(RoleManager.Instance.Cart.CartItems);
         Assert.DoesNotContain("CartWindow", _h.Windows);
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
@@ -111,6 +111,12 @@ public class ShopTests
         Assert.DoesNotContain("ShopSearchWindow", _h.Windows);
         Assert.NotNull(Cell(100101));
         Assert.Null(PlayerInput.Lookup(Cells + "item_01"));
+        // The filters and the tab stay with the page until set back.
+        _h.Click(Page + "search");
+        _h.Type(Search + "Input", "");
+        _h.Click(Search + "Money/0");
+        _h.Click(Search + "BtnOk");
+        _h.Click(Page + "firstClassification/0");
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
     }
 
@@ -227,7 +233,7 @@ public class ShopTests
         BackToHall("Vip", Vip + "TopLeft/btn_close");
     }
 
-    // The top bar's gold and stamina buttons, confirmed, buy today's first buymoney and buytili tiers for diamonds (10
+    // The top bar's gold and stamina buttons (over the bag), confirmed, buy today's first buymoney and buytili tiers for diamonds (10
     // for 1000 gold, 10 for 20 stamina), shown on the bar at once.
     [Fact]
     public void GoldAndStaminaAreBoughtFromTheTopBar()
@@ -238,6 +244,8 @@ public class ShopTests
         Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
         _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
         Settle();
+        // The bag shows the top bar.
+        Menu("BtnBag", "BagWindow");
         foreach (string button in new[] { "goldButton", "physicalButton" })
         {
             _h.Click(Bar + button);
@@ -247,7 +255,7 @@ public class ShopTests
         _h.Until(() => Label(Bar + "physicalLabel") == (tili + 20).ToString());
         Assert.Equal((gold + 1000).ToString(), Label(Bar + "goldLabel"));
         lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
-        Settle();
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
 
     // The lottery's window from the daily task's trace.
