@@ -37,7 +37,7 @@ public class CreateRoleWindow : UIWindow
 
     void CreateRoleRes(System.IO.MemoryStream ms)
     {
-        if (ProtoBuf.Serializer.Deserialize<CS_PacketCreateCharRes>(ms).res == ret_error_code.SUCCEED)
+        if (Helper.CheckServerErrorCode(ProtoBuf.Serializer.Deserialize<CS_PacketCreateCharRes>(ms).res))
         {
             UIManager.CloseWindow(ConfigData.winName);
         }

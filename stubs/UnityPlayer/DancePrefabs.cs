@@ -22,6 +22,8 @@ public static class DancePrefabs
 		{ "m_ArrowGrid", "Arrows" }, { "_replayBack", "Replay" }, { "m_ShowTime", "ShowTime" },
 	};
 
+	private static readonly DanceKeyIndex[] VosKeys = { DanceKeyIndex.DKI_Left4, DanceKeyIndex.DKI_Left3, DanceKeyIndex.DKI_Right1, DanceKeyIndex.DKI_Right2 };
+
 	public static void Register()
 	{
 		Window("ClassicsDanceWindow", typeof(ClassicDanceGame), typeof(ClassicsDanceController));
@@ -29,6 +31,12 @@ public static class DancePrefabs
 		Window("TaiguDanceWindow", typeof(TaiguDanceGame), typeof(TaiguDanceController));
 		// The VOS window's two spotlights, which its controller finds by name.
 		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController), "SpriteLightL", "SpriteLightR");
+		// The tab rows of the rooms' hall (the dance modes), a dance or wedding room (the floor, the
+		// onlookers) and the arena's own ranks (its two pages) are a group each.
+		PlayerLoop.RegisterPrefab("DanceHallWindow", root => ShopPrefabs.Tabs(root, 90, "Mask/BR/Top/GridDance/", "Toggle0", "Toggle1", "Toggle2", "Toggle3", "Toggle4"));
+		PlayerLoop.RegisterPrefab("DanceWaitingWindow", root => ShopPrefabs.Tabs(root, 91, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
+		PlayerLoop.RegisterPrefab("WeddingWaitingWindow", root => ShopPrefabs.Tabs(root, 93, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
+		PlayerLoop.RegisterPrefab("DanceGame1v1MineRank", root => ShopPrefabs.Tabs(root, 94, "mask/br/page/", "Toggle1", "Toggle2"));
 	}
 
 	private static void Window(string name, Type game, Type controller, params string[] named)
@@ -43,6 +51,21 @@ public static class DancePrefabs
 			g.m_Controller = (DanceController)c.AddComponent(controller);
 			Wire(g);
 			Wire(g.m_Controller);
+			// The VOS keys are its four lanes, left to right, hit by a ray on their layer (9).
+			VosDanceController vos = g.m_Controller as VosDanceController;
+			for (int i = 0; vos != null && i < vos.m_Keys.Length; i++)
+			{
+				vos.m_Keys[i].m_KeyId = VosKeys[i];
+				vos.m_Keys[i].gameObject.layer = 9;
+				vos.m_Keys[i].gameObject.AddComponent<BoxCollider>();
+			}
+			// The taiko's drums are buttons whose sprite shows them pressed (a replay presses them by hand).
+			TaiguDanceController taiko = g.m_Controller as TaiguDanceController;
+			foreach (GameObject drum in taiko == null ? new GameObject[0] : new[] { taiko.m_LeftBtn, taiko.m_RightBtn })
+			{
+				if (drum.GetComponent<UISprite>() == null) drum.AddComponent<UISprite>();
+				drum.AddComponent<UIButton>().tweenTarget = drum;
+			}
 			foreach (KeyValuePair<string, string> place in Places)
 			{
 				Transform t = ((Component)g.GetType().GetField(place.Key).GetValue(g)).transform;

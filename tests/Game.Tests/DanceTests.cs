@@ -153,6 +153,7 @@ public class DanceJobTests
 	public void AClassicDanceWithItsNotesHitOutscoresTheMissesAndTheResultShowsTheServersAnswer()
 	{
 		CreateRoom("Steps");
+		int exp = GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp;
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobB");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
@@ -194,6 +195,9 @@ public class DanceJobTests
 		Assert.Equal("+" + self.base_exp, Label("SelfResult/Grid/2exp/anim/LabelExp"));
 		Assert.Equal("+" + self.base_gcash, Label("SelfResult/Grid/1coin/anim/LabelCoin"));
 		Assert.Equal("2", Label("Grid/0/lab_combo"));
+		// The game's experience is the role's, told to its client.
+		_h.Until(() => RoleManager.Instance.SelfData.Exp == GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp);
+		Assert.Equal(exp + self.base_exp + self.bonus_exp, RoleManager.Instance.SelfData.Exp);
 
 		// OK closes the result and the game, the room waits again; the player leaves it for the hall.
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
@@ -204,6 +208,49 @@ public class DanceJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+	[Fact]
+	public void ASongAndASceneChosenInTheRoomsSettingAreSeenByBothAndDanced()
+	{
+		CreateRoom("Chosen");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobS");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		// The setting lists the dance songs of the room's mode (classic: every open song, the random row first) and
+		// the stages open to everyone; the master picks Quick Steps (10004, its row named by its order) and Neon Street.
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		Assert.NotNull(PlayerInput.Lookup("NormalUI/DanceSettingWindow/Songs/Grid/00_00000"));
+		Assert.Null(PlayerInput.Lookup("NormalUI/DanceSettingWindow/Scenes/Grid/4"));
+		_h.Click("NormalUI/DanceSettingWindow/Songs/Grid/01_49996");
+		_h.Click("NormalUI/DanceSettingWindow/Scenes/Grid/2");
+		_h.Click("NormalUI/DanceSettingWindow/Close");
+		Assert.Equal(10004, b.Expect<CS_PacketChangeMusicRes>(PacketID2.ROOM_CHANGE_MUSIC).musicid);
+		Assert.Equal(2, b.Expect<CS_PacketChangeStageRes>(PacketID2.ROOM_CHANGE_STAGE).stageid);
+		_h.Until(() => Room.CurrentRoom.RoomInfo.stageid == 2 && !Room.CurrentRoom.RoomInfo.randstage);
+		UILabel song = PlayerInput.Lookup(Waiting + "Top/Clip/LabelSongName").GetComponent<UILabel>();
+		_h.Until(() => song.text == "Quick Steps");
+		Assert.Equal("Neon Street", PlayerInput.Lookup(Waiting + "Top/LabelSceneName").GetComponent<UILabel>().text);
+
+		// The dance is that song on that stage.
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+		_h.Click(Waiting + "BottomRight/Begin");
+		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		_h.Until(() => _h.Windows.Contains("ClassicsDanceWindow"));
+		DanceGame game = PlayerInput.Lookup("NormalUI/ClassicsDanceWindow").GetComponent<DanceGame>();
+		_h.Until(() => game.m_SongData != null);
+		Assert.Equal(10004u, game.m_SongData.ID);
+		Assert.Equal("Stage_Street", SceneManager.Instance.Current);
+		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
 	[Fact]
 	public void ATaikoDanceChosenInTheRoomsSettingScoresItsDrumHitsAndReachesTheResult()
 	{
@@ -251,8 +298,22 @@ public class DanceJobTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 
+	/// <summary>The path of an object as the player names it, "name[i]" for the i-th active one of its name.</summary>
+	private static string PathOf(UnityEngine.Transform t)
+	{
+		string path = "";
+		for (; t != null; t = t.parent)
+		{
+			int k = 0;
+			for (int c = 0; t.parent != null && c < t.GetSiblingIndex(); c++)
+				if (t.parent.GetChild(c).name == t.name && t.parent.GetChild(c).gameObject.activeSelf) k++;
+			path = "/" + t.name + (k > 0 ? "[" + k + "]" : "") + path;
+		}
+		return path.Substring(1);
+	}
+
 	[Fact]
-	public void ABubbleAndAVosDanceChosenInTheRoomsSettingRunToTheirResults()
+	public void ABubbleAndAVosDanceChosenInTheRoomsSettingScoreTheirTouchedNotes()
 	{
 		CreateRoom("Modes");
 		// Mode 4 plays in the bubble window, mode 2 in the VOS one; the master alone may start.
@@ -264,8 +325,25 @@ public class DanceJobTests
 			_h.Until(() => (int)Room.CurrentRoom.RoomInfo.gamemode == mode.Key);
 			_h.Click(Waiting + "BottomRight/Begin");
 			_h.Until(() => _h.Windows.Contains(mode.Value));
+			DanceController dance = PlayerInput.Lookup("NormalUI/" + mode.Value + "/m_Controller").GetComponent<DanceController>();
+			_h.Until(() => dance.m_JudgeLine > 0);
+			List<ShortNote> notes = new List<ShortNote>();
+			foreach (List<ShortNote> key in ((Dictionary<DanceKeyIndex, List<ShortNote>>)typeof(DanceController)
+				.GetField("m_AllShortNotes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dance)).Values)
+				notes.AddRange(key);
+			notes.Sort((x, y) => x.Line.CompareTo(y.Line));
+			// Each note touched as the line reaches it: the bubble where it shows, the VOS key of its lane.
+			foreach (ShortNote note in notes)
+			{
+				_h.Until(() => dance.m_JudgeLine >= note.Line - 0.5f && (mode.Key == 2 || note.NoteObject != null));
+				_h.Touch(mode.Key == 4 ? PathOf(note.NoteObject.transform)
+					: "NormalUI/" + mode.Value + "/m_Controller/m_Keys/" + System.Array.FindIndex(((VosDanceController)dance).m_Keys, k => k.m_KeyId == note.KeyIndex));
+			}
 			_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
-			Assert.Equal(RoleManager.Instance.SelfData.Name, ((DanceRecorder)GameRecordManager.Instance.CurRecorder).baseInfo.results[0].nick);
+			PacketRecord self = ((DanceRecorder)GameRecordManager.Instance.CurRecorder).baseInfo.results[0];
+			Assert.Equal(RoleManager.Instance.SelfData.Name, self.nick);
+			Assert.Equal(notes.Count, self.perfect + self.great + self.cool + self.bad);
+			Assert.True(self.score > 0);
 			_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
 			_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains(mode.Value));
 		}
