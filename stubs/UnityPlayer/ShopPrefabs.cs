@@ -19,7 +19,11 @@ public static class ShopPrefabs
 			Page<ShopSale>(root.transform, "ShopSale", 30);
 			Tabs(root, 50, "Mask/SelectShop/Left/LayerOtherShop/layer/", "ToggleShopNormal", "ToggleShopBoutique", "ToggleShopSale");
 		});
-		PlayerLoop.RegisterPrefab("BabyShopWindow", root => Page<ShopBaby>(root.transform, "ShopBaby", 70));
+		PlayerLoop.RegisterPrefab("BabyShopWindow", root =>
+		{
+			Page<ShopBaby>(root.transform, "ShopBaby", 130);
+			Tabs(root, 74, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2");
+		});
 		PlayerLoop.RegisterPrefab("LuckyDrawWindow", root => Tabs(root, 51, "Mask/Background/Title/", "Toggle1", "Toggle2"));
 		PlayerLoop.RegisterPrefab("BuyPropWindow", root => Tabs(root, 52, "Mask/Board/item_view/", "BuyItem_0", "BuyItem_1", "BuyItem_2"));
 		PlayerLoop.RegisterPrefab("BagWindow", root =>
@@ -35,9 +39,9 @@ public static class ShopPrefabs
 		});
 		PlayerLoop.RegisterPrefab("ShopSearchWindow", root =>
 		{
-			Tabs(root, 60, "Mask/Board/Money/", "0", "1", "2");
-			Tabs(root, 61, "Mask/Board/Order/", "0", "1", "2");
-			Tabs(root, 62, "Mask/Board/Tag/", "0", "1", "2", "3", "4");
+			Tabs(root, 120, "Mask/Board/Money/", "0", "1", "2");
+			Tabs(root, 121, "Mask/Board/Order/", "0", "1", "2");
+			Tabs(root, 122, "Mask/Board/Tag/", "0", "1", "2", "3", "4");
 		});
 		PlayerLoop.RegisterPrefab("LotteryWindow", root =>
 		{

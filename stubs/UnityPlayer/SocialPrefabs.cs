@@ -55,7 +55,6 @@ public static class SocialPrefabs
 			root.transform.Find("Mask/BoardRight/layerItems/SecondClassification/Scroll View/Grid/Toggle").gameObject.SetActive(false);
 		});
 		PlayerLoop.RegisterPrefab("WishPoolWindow", root => ShopPrefabs.Tabs(root, 76, "Container/Mask/Wish/Box/Toggles/", "AllWish", "FriendWish", "MyWish"));
-		PlayerLoop.RegisterPrefab("BabyShopWindow", root => ShopPrefabs.Tabs(root, 74, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2"));
 		PlayerLoop.RegisterPrefab("BabyTaskWindow", root => ShopPrefabs.Tabs(root, 75, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2"));
 	}
 }
