@@ -1,6 +1,6 @@
 // Stand-in for the game's server: pets. Keeps per role (by account) its pets (PetInfo); a pet item (bigtype 15) the
 // role holds in its bag (Shop's Wallet) whose kind (petinfo's type) it has no pet of becomes its pet when the pet list
-// is asked for (ITEM_PET_INFO). Pet food (smalltype 324) from the bag raises the pet's mood by the item's value
+// is asked for (ITEM_PET_INFO) or comes into the bag (the list then told to the client). Pet food (smalltype 324) from the bag raises the pet's mood by the item's value
 // (ITEM_PET_FEED); a game's experience goes to the equipped pet (Exp), which levels at the petlevellist threshold up to
 // the maxlevel of its highest star form (petinfo: the item code's last digit is the star); a star up (ITEM_PET_EVOL)
 // takes petstarup's costs from the money and bag once the pet reached that level, and the form shown
@@ -14,7 +14,10 @@
 // babytask rows (drawn anew each four hours or for a refresh's diamonds): a free baby takes one for the first cost its
 // row shows, is back after its time (or at once for diamonds by the hour), and its reward is the row's experience and
 // items times the star's config; evolution (SOCIAL_COUPLE_BABY_EVOLUP) follows babyevol's row of the forms grown; a
-// baby goes out with one partner at a time (SOCIAL_COUPLE_BABY_OUT).
+// baby goes out with one partner at a time (SOCIAL_COUPLE_BABY_OUT). The baby shop (shop rows of ShopType 4) sells
+// clothes for the couple's baby of their gender (SOCIAL_COUPLE_BABY_AVATAR_BUY), which it is dressed in
+// (SOCIAL_COUPLE_BABY_AVATAR). A baby is named (SOCIAL_COUPLE_BABY_RENAME) and played with a toy of the role's bag,
+// which makes it happier (SOCIAL_COUPLE_BABY_PLAY).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -40,6 +43,8 @@ namespace GameServer
 		public int TasksUntil;
 		// The babies' own bag (their props, by item code to count).
 		public Dictionary<int, int> Bag = new Dictionary<int, int>();
+		// The babies' clothes bought in the baby shop, each its baby's until its time.
+		public List<BabyAvatar> Avatars = new List<BabyAvatar>();
 	}
 
 	public static class Pets
@@ -52,7 +57,7 @@ namespace GameServer
 		private const int BabyProp = 807, CloseLevel = 1, LastForm = 3;
 		private static readonly Lazy<List<BabyEvolInfo>> s_BabyEvols = new Lazy<List<BabyEvolInfo>>(() => Tables.Rows<BabyEvolInfo>("babyevol"));
 		private static readonly Lazy<List<BabyTaskInfo>> s_BabyTasks = new Lazy<List<BabyTaskInfo>>(() => Tables.Rows<BabyTaskInfo>("babytask"));
-		private const int NewBabyFeed = 30, MaxBabies = 2;
+		private const int NewBabyFeed = 30, MaxBabies = 2, BabyShop = 4, BabyToy = 332;
 		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
 		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Tables.Rows<BabylevelInfo>("babylevellist"));
 		private static int s_NextBaby = 1;
@@ -141,6 +146,21 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>A pet item come into the bag hatched now, and the role's pets told to its client (ITEM_PET_INFO, which
+		/// PetManager keeps), so that the hall menu's pet button knows of it.</summary>
+		public static void Hatched(Session session)
+		{
+			Pen pen = Of(session.Account);
+			int had = pen.Pets.Count;
+			Hatch(Shop.Of(session.State, session.Account.Usersn), pen);
+			if (pen.Pets.Count > had)
+			{
+				CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
+				info.petinfo.AddRange(pen.Pets);
+				Rooms.Push(session, PacketID.ITEM_PROTOCOL, PacketID2.ITEM_PET_INFO, info);
+			}
+		}
+
 		public static object Build(Session session, PacketID2 id2, byte[] body)
 		{
 			Account acc = session.Account;
@@ -163,6 +183,10 @@ namespace GameServer
 				case PacketID2.SOCIAL_COUPLE_BABY_TASK_GET:
 				case PacketID2.SOCIAL_COUPLE_BABY_EVOLUP:
 				case PacketID2.SOCIAL_COUPLE_BABY_OUT:
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR_BUY:
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR:
+				case PacketID2.SOCIAL_COUPLE_BABY_RENAME:
+				case PacketID2.SOCIAL_COUPLE_BABY_PLAY:
 					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
@@ -210,6 +234,7 @@ namespace GameServer
 					if (pet != null && StarUp(w, pet))
 					{
 						evolved.res = ret_error_code.SUCCEED;
+						Shop.TellInfo(session);
 					}
 					evolved.evol = pet != null ? pet.maxevol : 0;
 					return evolved;
@@ -257,6 +282,7 @@ namespace GameServer
 				info.taskcomplete_price = TaskCompletePrice;
 				info.itemcode.AddRange(Nursery(c).Bag.Keys);
 				info.itemcnt.AddRange(Nursery(c).Bag.Values);
+				info.babyavatar.AddRange(Nursery(c).Avatars);
 			}
 			return info;
 		}
@@ -360,10 +386,11 @@ namespace GameServer
 					CS_PacketBabyTaskRefreshRes drawn = new CS_PacketBabyTaskRefreshRes();
 					drawn.res = Refused;
 					Wallet purse = Shop.Of(session.State, acc.Usersn);
-					int cost = Config("BABY_TASK_REFRESH_COST");
+					int cost = Shop.Config("BABY_TASK_REFRESH_COST");
 					if (c != null && purse.Diamond >= cost)
 					{
 						purse.Diamond -= cost;
+						Shop.TellInfo(session);
 						drawn.taskinfo.AddRange(Board(Nursery(c), true));
 						drawn.res = BabyDone;
 					}
@@ -399,6 +426,7 @@ namespace GameServer
 					if (busyRow != null && payer.Diamond >= busyRow.tasktimesec / 3600 * TaskCompletePrice)
 					{
 						payer.Diamond -= busyRow.tasktimesec / 3600 * TaskCompletePrice;
+						Shop.TellInfo(session);
 						busy.sec = Now();
 						completed.res = BabyDone;
 						TellPartner(session, c, TaskUpdate);
@@ -415,7 +443,7 @@ namespace GameServer
 					BabyInfo back = done != null ? Nursery(c).Babies.Find(x => x.id == done.babyid) : null;
 					if (doneRow != null && back != null)
 					{
-						int times = Config("BABY_TASK_STAR" + done.star);
+						int times = Shop.Config("BABY_TASK_STAR" + done.star);
 						got.babyexp = doneRow.exp * times;
 						back.exp += got.babyexp;
 						LevelUp(back);
@@ -492,8 +520,113 @@ namespace GameServer
 						TellPartner(session, c, went);
 					}
 					return went;
+				case PacketID2.SOCIAL_COUPLE_BABY_RENAME:
+					// A baby of the couple given a name (not empty); both partners hear it.
+					CS_PacketBabyRenameReq rename = Serializer.Deserialize<CS_PacketBabyRenameReq>(new MemoryStream(body));
+					CS_PacketBabyRenameRes renamed = new CS_PacketBabyRenameRes();
+					renamed.babyid = rename.babyid;
+					renamed.usersn = acc.Usersn;
+					renamed.name = rename.name ?? "";
+					renamed.res = Refused;
+					BabyInfo named = c != null && !string.IsNullOrEmpty(rename.name) ? Nursery(c).Babies.Find(x => x.id == rename.babyid) : null;
+					if (named != null)
+					{
+						named.name = rename.name;
+						named.firstname = false;
+						Mirror(named, c);
+						renamed.res = BabyDone;
+						renamed.id1 = PacketID.SOCIAL_PROTOCOL;
+						renamed.id2 = PacketID2.SOCIAL_COUPLE_BABY_RENAME;
+						TellPartner(session, c, renamed);
+					}
+					return renamed;
+				case PacketID2.SOCIAL_COUPLE_BABY_PLAY:
+					// A toy of the role's bag (smalltype 332) played with: the baby's happiness rises by its value up to its
+					// level's row; both partners hear it.
+					CS_PacketBabyPlayReq play = Serializer.Deserialize<CS_PacketBabyPlayReq>(new MemoryStream(body));
+					CS_PacketBabyPlayRes played = new CS_PacketBabyPlayRes();
+					played.babyid = play.babyid;
+					played.itemcode = play.itemcode;
+					played.usersn = acc.Usersn;
+					played.res = Refused;
+					Wallet toys = Shop.Of(session.State, acc.Usersn);
+					BabyInfo player = c != null ? Nursery(c).Babies.Find(x => x.id == play.babyid) : null;
+					ItemDetail toy;
+					if (player != null && play.itemcnt > 0 && Shop.Items.Value.TryGetValue(play.itemcode, out toy) && (int)toy.smalltype == BabyToy && Held(toys, play.itemcode) >= play.itemcnt)
+					{
+						Take(toys, play.itemcode, play.itemcnt);
+						BabylevelInfo cap = s_BabyLevels.Value.Find(r => r.level == player.level);
+						int before = player.happy;
+						player.happy = cap != null ? Math.Min(cap.happy, player.happy + toy.value * play.itemcnt) : player.happy + toy.value * play.itemcnt;
+						played.addhappy = player.happy - before;
+						played.happy = player.happy;
+						Mirror(player, c);
+						played.res = BabyDone;
+						played.id1 = PacketID.SOCIAL_PROTOCOL;
+						played.id2 = PacketID2.SOCIAL_COUPLE_BABY_PLAY;
+						TellPartner(session, c, played);
+					}
+					played.itemcnt = Held(toys, play.itemcode);
+					return played;
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR_BUY:
+					// Baby clothes (the baby shop's rows, ShopType 4) for their prices, each the couple's baby's of its gender
+					// for its days (-1 for ever).
+					CS_PacketBabyAvatarBuyReq buy = Serializer.Deserialize<CS_PacketBabyAvatarBuyReq>(new MemoryStream(body));
+					CS_PacketBabyAvatarBuyRes bought = new CS_PacketBabyAvatarBuyRes();
+					bought.pid.AddRange(buy.pid);
+					bought.res = c != null ? BuyClothes(session, Nursery(c), buy.pid) : Refused;
+					return bought;
+				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR:
+					// A baby of the couple dressed in clothes bought for it (or its defaults).
+					CS_PacketBabyAvatarReq dress = Serializer.Deserialize<CS_PacketBabyAvatarReq>(new MemoryStream(body));
+					CS_PacketBabyAvatarRes dressed = new CS_PacketBabyAvatarRes();
+					dressed.babyid = dress.babyid;
+					dressed.res = Refused;
+					BabyInfo model = c != null ? Nursery(c).Babies.Find(x => x.id == dress.babyid) : null;
+					if (model != null && dress.itemcode.All(code => model.defaultavatar.Contains(code) || Nursery(c).Avatars.Exists(a => a.babyid == model.id && a.itemcode == code)))
+					{
+						model.avatarid.Clear();
+						model.avatarid.AddRange(dress.itemcode);
+						dressed.itemcode.AddRange(dress.itemcode);
+						dressed.res = BabyDone;
+					}
+					if (c != null)
+					{
+						dressed.babyavatar.AddRange(Nursery(c).Avatars);
+					}
+					return dressed;
 			}
 			return null;
+		}
+
+		/// <summary>The baby shop's rows bought: refused when a row is not the baby shop's or the couple has no baby of its
+		/// item's gender, or the money is short; else the price taken (told) and each item the baby's.</summary>
+		private static ret_error_code BuyClothes(Session session, Nursery n, List<int> pids)
+		{
+			List<ShopDetail> rows = pids.Select(pid => Shop.s_Rows.Value.TryGetValue(pid, out ShopDetail r) && r.shoptype == BabyShop ? r : null).ToList();
+			if (rows.Count == 0 || rows.Any(r => r == null || !n.Babies.Exists(b => b.gender == Shop.Items.Value[r.cid].gender)))
+			{
+				return Refused;
+			}
+			Wallet w = Shop.Of(session.State, session.Account.Usersn);
+			int gold = rows.Where(r => r.moneytype != (int)MONEYTYPE.MCASH).Sum(r => r.price), diamond = rows.Where(r => r.moneytype == (int)MONEYTYPE.MCASH).Sum(r => r.price);
+			if (w.Gold < gold || w.Diamond < diamond)
+			{
+				return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+			}
+			w.Gold -= gold;
+			w.Diamond -= diamond;
+			foreach (ShopDetail r in rows)
+			{
+				BabyAvatar avatar = new BabyAvatar();
+				avatar.babyid = n.Babies.Find(b => b.gender == Shop.Items.Value[r.cid].gender).id;
+				avatar.itemcode = r.cid;
+				avatar.sec = Now() + (r.cnt < 0 ? 20 * 365 * 86400 : (int)r.cnt * 86400);
+				n.Avatars.RemoveAll(a => a.itemcode == r.cid);
+				n.Avatars.Add(avatar);
+			}
+			Shop.TellInfo(session);
+			return BabyDone;
 		}
 
 		/// <summary>Whether the babies' bag holds the row's props; taken when asked.</summary>
@@ -528,13 +661,6 @@ namespace GameServer
 		private static int Now()
 		{
 			return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-		}
-
-		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
-		private static int Config(string key)
-		{
-			GlobalConfigInfo row = Tables.Rows<GlobalConfigInfo>("config").Find(r => r.configtype == key);
-			return row != null ? row.value : 0;
 		}
 
 		/// <summary>The couple's task board: drawn anew from the babytask rows when its time is up (or asked), keeping the tasks under way.</summary>

@@ -81,14 +81,7 @@ namespace GameServer
 				role.Exp -= levels[role.Level - 1].exp;
 				role.Level++;
 			}
-			CS_PacketUpdateInfoRes res = new CS_PacketUpdateInfoRes();
-			res.updateinfo = new PacketUpdateInfo();
-			res.updateinfo.level = role.Level;
-			res.updateinfo.exp = role.Exp;
-			res.updateinfo.gcash = Shop.Of(session.State, acc.Usersn).Gold;
-			res.updateinfo.mcash = Shop.Of(session.State, acc.Usersn).Diamond;
-			res.updateinfo.skin = role.Skin;
-			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
+			Shop.TellInfo(session);
 			return role.Level;
 		}
 

@@ -1,16 +1,21 @@
-// Stand-in for the game's server: the shop. Keeps per role (by usersn) its money (gold, diamonds) and its bag (item code
-// to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's rows
-// (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken from
-// the bag. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which carries
-// the money and the bag (Fill). Recharge: the recharge info (nothing recharged) and an order id for each order asked for,
-// which goes to the platform SDK stand-in and is never paid. Lottery: the pool (Tables/lotterypool.json) of the role's
-// gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds and gives the drawn rows' items (no free draws).
-// Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment and gives its target item.
-// Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a few a day) costs gold.
-// Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points, one got for each item drawn.
-// Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever, for its fragcnt of its star token.
-// Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price; the bubble set (CHAT_SETPAOPAO) is the
-// role's one in use, told in its userinfo (peninfo) and on its chat lines (bgcode).
+// Stand-in for the game's server: the shop. Keeps per role (by usersn) its money (gold, diamonds) and its bag (item
+// code to PacketItemInfo: a count, or for a time item its expiry); a purchase (ITEM_SHOP_BUY) prices the shop table's
+// rows (Tables/shop.json) against the money, takes the price and adds the items, and an item used (ITEM_USE) is taken
+// from the bag, and one discarded (ITEM_SELL) is gone; the bag's limit is extended (ITEM_BUY_BAG) for an extension card
+// or its price. A change is told to the client with GAME_UPDATE_BAG, on which it asks for its userinfo again, which
+// carries the money and the bag (Fill), and with GAME_UPDATE_INFO, the money as the top bar reads it (TellInfo).
+// Recharge: the recharge info (nothing recharged) and an order id for each order asked for, which goes to the platform
+// SDK stand-in and is never paid; the VIP level follows the money recharged (viplevellist), and a level's once-only
+// gift (GAME_VIP_REWARD_GET) is its row's reward for the role's gender. Lottery: the pool (Tables/lotterypool.json) of
+// the role's gender; a draw (ITEM_LOTTERY, one or a batch of five) takes its diamonds (config) and gives the drawn
+// rows' items (no free draws). Fragments: a combine (ITEM_FRAG_EXCHANGE) takes the frag table's number of a fragment
+// and gives its target item. Mystery shop: four shenmishop rows for the role's gender, each bought once; a refresh (a
+// few a day) costs gold. Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points,
+// got for each draw (config). Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever,
+// for its fragcnt of its star token. Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price;
+// the bubble set (CHAT_SETPAOPAO) is the role's one in use, told in its userinfo (peninfo) and on its chat lines
+// (bgcode). The top bar's gold and stamina: today's next buymoney/buytili tier for its diamonds (GAME_BUY_MONEY,
+// GAME_BUY_HEART), as many a day as the VIP level's row allows; the day's counts in GAME_DAILY_INFO.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,13 +33,18 @@ namespace GameServer
 		public int Gold = 3000;
 		public int Diamond = 100;
 		public int BagLimit = 100;
+		public int Tili = 100;
+		// Gold and stamina bought today (the day's number, UTC), each the index of the next buymoney/buytili tier.
+		public int BoughtGold, BoughtTili, BoughtOn;
 		public Dictionary<int, PacketItemInfo> Bag = new Dictionary<int, PacketItemInfo>();
 		// Recharge orders asked for (GAME_GET_CPORDERID), by order id to the recharge table's pid; the SDK stand-in never
 		// pays one, so the money recharged stays 0 and no pid is ever recharged.
 		public Dictionary<string, string> Orders = new Dictionary<string, string>();
 		public int Recharged;
+		// The VIP levels whose once-only gift is got (GAME_VIP_REWARD_GET).
+		public List<int> VipGifts = new List<int>();
 		public List<LotteryLog> Draws = new List<LotteryLog>();
-		// Lottery points: one for each item drawn, spent in the lottery's exchange shop (lotteryshop).
+		// Lottery points: the config's for each draw, spent in the lottery's exchange shop (lotteryshop).
 		public int LotteryPoints;
 		// The mystery shop: the rows offered now (shenmishop pids), which of them are bought, the refreshes left.
 		public List<int> Mystery;
@@ -55,15 +65,21 @@ namespace GameServer
 
 		private static readonly Lazy<List<FragInfo>> s_Frags = new Lazy<List<FragInfo>>(() => Tables.Rows<FragInfo>("frag"));
 		private static readonly Lazy<List<LotteryInfo>> s_Pool = new Lazy<List<LotteryInfo>>(() => Tables.Rows<LotteryInfo>("lotterypool"));
-		// A draw's price in diamonds: one, or a batch of five.
-		public const int DrawCost = 20, DrawCost5 = 90;
 		private static readonly Lazy<List<LotteryShopInfo>> s_LotteryShop = new Lazy<List<LotteryShopInfo>>(() => Tables.Rows<LotteryShopInfo>("lotteryshop"));
 		private static readonly Lazy<List<ExchangeShopInfo>> s_Stars = new Lazy<List<ExchangeShopInfo>>(() => Tables.Rows<ExchangeShopInfo>("exchangeshop"));
 		private static readonly Lazy<List<ShenmiShopDetail>> s_Mystery = new Lazy<List<ShenmiShopDetail>>(() => Tables.Rows<ShenmiShopDetail>("shenmishop"));
 		// The mystery shop offers four rows at a time; a new four costs gold, a few times a day.
 		public const int MysteryOffer = 4, MysteryRefreshes = 3, MysteryRefreshCost = 20;
 		private static readonly Lazy<Dictionary<int, ChatSettingInfo>> s_Chat = new Lazy<Dictionary<int, ChatSettingInfo>>(() => Tables.Rows<ChatSettingInfo>("chat").ToDictionary(r => r.id));
+		private static readonly Lazy<List<VipLevelInfo>> s_Vip = new Lazy<List<VipLevelInfo>>(() => Tables.Rows<VipLevelInfo>("viplevellist"));
 		private static readonly Random Rng = new Random();
+
+		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
+		internal static int Config(string key)
+		{
+			GlobalConfigInfo row = Tables.Rows<GlobalConfigInfo>("config").Find(r => r.configtype == key);
+			return row != null ? row.value : 0;
+		}
 
 		public static Wallet Of(State state, int usersn)
 		{
@@ -84,6 +100,8 @@ namespace GameServer
 			info.baseinfo.mcash = w.Diamond;
 			info.baseinfo.baglimit = w.BagLimit;
 			info.baseinfo.lottery = w.LotteryPoints;
+			info.baseinfo.vip = VipLevel(w);
+			info.baseinfo.tili = w.Tili;
 			info.iteminfo.AddRange(w.Bag.Values);
 			info.peninfo.AddRange(w.Pens);
 		}
@@ -138,6 +156,21 @@ namespace GameServer
 						BagChanged(session);
 					}
 					return used;
+				case PacketID2.ITEM_SELL:
+					// Items discarded from the bag (BagItem's delete button): each held whose row allows it is gone, all of it.
+					CS_PacketItemSellReq sell = Serializer.Deserialize<CS_PacketItemSellReq>(new MemoryStream(body));
+					CS_PacketItemSellRes sold = new CS_PacketItemSellRes();
+					sold.itemcode.AddRange(sell.itemcode.Where(code => Items.Value.ContainsKey(code) && Items.Value[code].delete && w.Bag.Remove(code)));
+					sold.res = sold.itemcode.Count > 0 ? ret_error_code.SUCCEED : Refused;
+					return sold;
+				case PacketID2.ITEM_BUY_BAG:
+					CS_PacketItemBuyBagRes extended = new CS_PacketItemBuyBagRes();
+					extended.res = Told(session, ExtendBag(w), ret_error_code.SUCCEED);
+					return extended;
+				case PacketID2.GAME_UPDATE_MONEY:
+					// The lottery asks for the money: told as every change of it is.
+					TellInfo(session);
+					return true;
 				case PacketID2.ITEM_LOTTERY_INFO:
 					CS_PacketLotteryInfoRes pool = new CS_PacketLotteryInfoRes();
 					pool.lotteryid.AddRange(Pool(session).Select(r => r.id));
@@ -223,7 +256,36 @@ namespace GameServer
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
+					info.gotvipreward.AddRange(w.VipGifts);
 					return info;
+				case PacketID2.GAME_DAILY_INFO:
+					Today(w);
+					CS_PacketDailyInfoRes daily = new CS_PacketDailyInfoRes();
+					daily.buymoney = w.BoughtGold;
+					daily.buyheart = w.BoughtTili;
+					return daily;
+				case PacketID2.GAME_BUY_MONEY:
+					CS_PacketBuyMoneyRes goldBought = new CS_PacketBuyMoneyRes();
+					goldBought.res = BuyGold(w);
+					if (goldBought.res == ret_error_code.SUCCEED)
+					{
+						TellInfo(session);
+					}
+					return goldBought;
+				case PacketID2.GAME_BUY_HEART:
+					CS_PacketBuyHeartRes tiliBought = new CS_PacketBuyHeartRes();
+					tiliBought.res = BuyTili(w);
+					if (tiliBought.res == ret_error_code.SUCCEED)
+					{
+						TellInfo(session);
+					}
+					return tiliBought;
+				case PacketID2.GAME_VIP_REWARD_GET:
+					CS_PacketVipOnceRewardGetReq gift = Serializer.Deserialize<CS_PacketVipOnceRewardGetReq>(new MemoryStream(body));
+					CS_PacketVipOnceRewardGetRes given = new CS_PacketVipOnceRewardGetRes();
+					given.viplevel = gift.viplevel;
+					given.res = VipGift(session, w, gift.viplevel);
+					return given;
 				case PacketID2.GAME_GET_CPORDERID:
 					CS_PacketCPOrderIDReq ask = Serializer.Deserialize<CS_PacketCPOrderIDReq>(new MemoryStream(body));
 					CS_PacketCPOrderIDRes order = new CS_PacketCPOrderIDRes();
@@ -323,6 +385,111 @@ namespace GameServer
 			return ret_error_code.SUCCESS;
 		}
 
+		/// <summary>The role's VIP level: the highest viplevellist row whose mcash the money recharged reaches.</summary>
+		public static int VipLevel(Wallet w)
+		{
+			return s_Vip.Value.Where(r => r.mcash <= w.Recharged).Max(r => r.level);
+		}
+
+		/// <summary>A VIP level's once-only gift (the reward row of the level's row for the role's gender, as RechargeWindow
+		/// shows it) into the wallet: refused above the role's VIP level, for a level with no gift or one got.</summary>
+		internal static ret_error_code VipGift(Session session, Wallet w, int level)
+		{
+			VipLevelInfo row = s_Vip.Value.FirstOrDefault(r => r.level == level);
+			if (row == null || level > VipLevel(w) || w.VipGifts.Contains(level))
+			{
+				return Refused;
+			}
+			int id = Roles.Of(session.State, session.Account.Usersn).Gender == GENDER.GENDER_MALE ? row.male_once_id : row.female_once_id;
+			RewardDetail reward = Tables.Rows<RewardDetail>("reward").FirstOrDefault(r => r.id == id);
+			if (reward == null)
+			{
+				return Refused;
+			}
+			w.VipGifts.Add(level);
+			for (int i = 0; i < reward.itemcode.Count; i++)
+			{
+				Tasks.Give(session, reward.itemcode[i], reward.itemcnt[i]);
+			}
+			// SUCCEED: RechargeWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
+		/// <summary>A new day's purchases of gold and stamina start from the first tier.</summary>
+		private static void Today(Wallet w)
+		{
+			int day = (int)(Now / 86400);
+			if (w.BoughtOn != day)
+			{
+				w.BoughtOn = day;
+				w.BoughtGold = w.BoughtTili = 0;
+			}
+		}
+
+		/// <summary>Today's next buymoney tier: its gold for its diamonds; refused as Tier says.</summary>
+		internal static ret_error_code BuyGold(Wallet w)
+		{
+			Today(w);
+			List<BuyMoneyInfo> tiers = Tables.Rows<BuyMoneyInfo>("buymoney");
+			ret_error_code res = Tier(w, w.BoughtGold, tiers.Count, s_Vip.Value.First(r => r.level == VipLevel(w)).buymoney, () => tiers[w.BoughtGold].mcash);
+			if (res == ret_error_code.SUCCEED)
+			{
+				w.Gold += tiers[w.BoughtGold++].gcash;
+			}
+			return res;
+		}
+
+		/// <summary>Today's next buytili tier: its stamina for its diamonds; refused as Tier says.</summary>
+		internal static ret_error_code BuyTili(Wallet w)
+		{
+			Today(w);
+			List<BuyTiliInfo> tiers = Tables.Rows<BuyTiliInfo>("buytili");
+			ret_error_code res = Tier(w, w.BoughtTili, tiers.Count, s_Vip.Value.First(r => r.level == VipLevel(w)).buytili, () => tiers[w.BoughtTili].mcash);
+			if (res == ret_error_code.SUCCEED)
+			{
+				w.Tili += tiers[w.BoughtTili++].tili;
+			}
+			return res;
+		}
+
+		/// <summary>A purchase of today's next tier: refused past the table or the VIP level's purchases a day
+		/// (viplevellist's buymoney or buytili), or when the diamonds are short; else its price taken. SUCCEED: Riches
+		/// reads it through Helper.CheckServerErrorCode.</summary>
+		private static ret_error_code Tier(Wallet w, int bought, int tiers, int allowed, Func<int> price)
+		{
+			if (bought >= tiers || bought >= allowed)
+			{
+				return Refused;
+			}
+			return Pay(w, MONEYTYPE.MCASH, price()) ? ret_error_code.SUCCEED : ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+		}
+
+		/// <summary>The bag's limit raised by the extension card's value (the first item of bigtype 1, smalltype 314, as
+		/// BagWindow reads it), for one card held or else the card's shop price; refused when the money is short.</summary>
+		internal static ret_error_code ExtendBag(Wallet w)
+		{
+			ItemDetail card = Items.Value.Values.First(r => (int)r.bigtype == 1 && (int)r.smalltype == 314);
+			PacketItemInfo held;
+			if (w.Bag.TryGetValue(card.itemcode, out held))
+			{
+				if (--held.itemcnt == 0)
+				{
+					w.Bag.Remove(card.itemcode);
+				}
+			}
+			else
+			{
+				ShopDetail row = s_Rows.Value.Values.First(r => r.cid == card.itemcode);
+				if (!Pay(w, (MONEYTYPE)row.moneytype, row.price))
+				{
+					return ret_error_code.ERROR_SHOP_BUY_NO_MONEY;
+				}
+			}
+			w.BagLimit += card.value;
+			// SUCCEED: BagWindow reads it through Helper.CheckServerErrorCode.
+			return ret_error_code.SUCCEED;
+		}
+
 		private static List<LotteryInfo> Pool(Session session)
 		{
 			byte gender = (byte)Roles.Of(session.State, session.Account.Usersn).Gender;
@@ -334,7 +501,8 @@ namespace GameServer
 		internal static ret_error_code Draw(Session session, Wallet w, int count, List<int> ids)
 		{
 			List<LotteryInfo> pool = Pool(session);
-			int cost = count == 5 ? DrawCost5 : DrawCost;
+			// The price and the lottery points of one draw or a batch of five, as LotteryWindow reads them.
+			int cost = Config(count == 5 ? "LOTTERY_COST5" : "LOTTERY_COST1");
 			if (pool.Count == 0)
 			{
 				return Refused;
@@ -368,12 +536,12 @@ namespace GameServer
 				{
 					item.itemcnt += Math.Max(1, row.itemcnt);
 				}
-				w.LotteryPoints++;
 				LotteryLog log = new LotteryLog();
 				log.itemcode = row.itemcode;
 				log.nick = session.Account.Nick;
 				w.Draws.Insert(0, log);
 			}
+			w.LotteryPoints += Config(count == 5 ? "LOTTERY_POINT5" : "LOTTERY_POINT");
 			// SUCCEED: LotteryWindow reads it through Helper.CheckServerErrorCode.
 			return ret_error_code.SUCCEED;
 		}
@@ -499,9 +667,32 @@ namespace GameServer
 			return res;
 		}
 
+		/// <summary>A change of the bag or the money told to the role's client: the bag (it asks for its userinfo again), the
+		/// money as the top bar reads it (TellInfo) and a pet hatched from it (Pets.Hatched).</summary>
 		internal static void BagChanged(Session session)
 		{
+			TellInfo(session);
+			Pets.Hatched(session);
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
+		}
+
+		/// <summary>The role's money, stamina, level and exp told to its client (GAME_UPDATE_INFO, whose handler sets each
+		/// of them and refreshes the top bar): called wherever one of them changes.</summary>
+		public static void TellInfo(Session session)
+		{
+			Wallet w = Of(session.State, session.Account.Usersn);
+			PacketBaseInfo role = new PacketBaseInfo();
+			Roles.Fill(session.State, session.Account, role);
+			CS_PacketUpdateInfoRes res = new CS_PacketUpdateInfoRes();
+			res.updateinfo = new PacketUpdateInfo();
+			res.updateinfo.level = role.level;
+			res.updateinfo.exp = role.exp;
+			res.updateinfo.skin = role.skin;
+			res.updateinfo.gcash = w.Gold;
+			res.updateinfo.mcash = w.Diamond;
+			res.updateinfo.viplevel = VipLevel(w);
+			res.updateinfo.tili = w.Tili;
+			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
 		}
 	}
 }

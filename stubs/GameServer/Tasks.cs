@@ -399,7 +399,7 @@ namespace GameServer
 				}
 				held.itemcnt += count;
 			}
-			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_BAG, new CS_PacketUserinfoSelfReq());
+			Shop.BagChanged(session);
 		}
 
 		/// <summary>A ranking in the server's order: the couple kinds every couple by its closeness, then the longer

@@ -1,10 +1,11 @@
-// Stand-in for the shop window's prefab (art the project does not hold): its three shop pages (normal, boutique,
-// sale), each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked,
-// each page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view.
-// A page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The bag window's
-// first tabs (the first, all, starts checked) and its pooled sub tab (a hidden template), each a group. The lottery
-// window's route (two laps over its 19 cells, LotteryRoutine's inspector array) and its horse lamp. Each tab row (the
-// shop's three shops, the lucky draw's two pools, the props to buy) is a group of its own, as the prefabs hold them.
+// Stand-in for the shop window's prefab (art the project does not hold): its three shop pages (normal, boutique, sale),
+// each a placeholder that has the objects its fields name, with its four first tabs (the first starts checked, each
+// page's tabs and sub tabs a group of their own) and its sub-tab grid, where it pages, inside their scroll view. A
+// page's gender starts as Common, the value ShopWindow reads for a page that has not started yet. The baby shop's page
+// is one of them. The bag window's first tabs (the first, all, starts checked) and its pooled sub tab (a hidden
+// template), each a group. The lottery window's route (two laps over its 19 cells, LotteryRoutine's inspector array)
+// and its horse lamp. Each tab row (the shop's three shops, the lucky draw's two pools, the props to buy, the shop
+// search's money, order and tag) is a group of its own, as the prefabs hold them.
 using UnityEngine;
 
 public static class ShopPrefabs
@@ -18,6 +19,11 @@ public static class ShopPrefabs
 			Page<ShopSale>(root.transform, "ShopSale", 30);
 			Tabs(root, 50, "Mask/SelectShop/Left/LayerOtherShop/layer/", "ToggleShopNormal", "ToggleShopBoutique", "ToggleShopSale");
 		});
+		PlayerLoop.RegisterPrefab("BabyShopWindow", root =>
+		{
+			Page<ShopBaby>(root.transform, "ShopBaby", 130);
+			Tabs(root, 74, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2");
+		});
 		PlayerLoop.RegisterPrefab("LuckyDrawWindow", root => Tabs(root, 51, "Mask/Background/Title/", "Toggle1", "Toggle2"));
 		PlayerLoop.RegisterPrefab("BuyPropWindow", root => Tabs(root, 52, "Mask/Board/item_view/", "BuyItem_0", "BuyItem_1", "BuyItem_2"));
 		PlayerLoop.RegisterPrefab("BagWindow", root =>
@@ -30,6 +36,12 @@ public static class ShopPrefabs
 			GameObject sub = root.transform.Find("Mask/BottomRight/Background/SecondClassification/Scroll View/Grid/Toggle").gameObject;
 			sub.GetComponent<UIToggle>().group = 41;
 			sub.SetActive(false);
+		});
+		PlayerLoop.RegisterPrefab("ShopSearchWindow", root =>
+		{
+			Tabs(root, 120, "Mask/Board/Money/", "0", "1", "2");
+			Tabs(root, 121, "Mask/Board/Order/", "0", "1", "2");
+			Tabs(root, 122, "Mask/Board/Tag/", "0", "1", "2", "3", "4");
 		});
 		PlayerLoop.RegisterPrefab("LotteryWindow", root =>
 		{

@@ -10,7 +10,7 @@ using Xunit;
 [Collection("Start")]
 public class PetTests
 {
-	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101;   // Biscuit: mood +10
+	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101, Rattle = 100332;   // Biscuit: mood +10
 	private const string Board = "NormalUI/PetWindow/Mask/Board/";
 	private readonly StartHarness _h;
 	private readonly Account _account;
@@ -26,6 +26,14 @@ public class PetTests
 		Pets.Of(_account).Pets.Clear();
 		Give(Puppy, 1);
 		Give(Biscuit, 2);
+		Told(1);
+	}
+
+	// The server's pets as the client asks for them (as at the login).
+	private void Told(int pets)
+	{
+		PetManager.Instance.petInfoReq();
+		_h.Until(() => PetManager.Instance.pets.Count == pets);
 	}
 
 	private void Give(int itemcode, int count)
@@ -51,6 +59,20 @@ public class PetTests
 	{
 		_h.Click(Board + "TopLeft/btn_close");
 		_h.Until(() => !_h.Windows.Contains("PetWindow"));
+	}
+
+	// With no pet, the menu's pet button shows the no-pet tip instead of the window.
+	[Fact]
+	public void WithNoPetThePetButtonTellsSo()
+	{
+		_wallet.Bag.Remove(Puppy);
+		Pets.Of(_account).Pets.Clear();
+		Told(0);
+		_h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+		_h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+		_h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnPet");
+		Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "You have no pet yet.");
+		Assert.DoesNotContain("PetWindow", _h.Windows);
 	}
 
 	[Fact]
@@ -176,6 +198,8 @@ public class PetTests
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleID != 0);
 		UIManager.CloseWindow("ConfessOKJumpWindow");
 		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+		int gold = _wallet.Gold = 1000;
+		Give(Rattle, 1);
 		GameNetHandler.Instance.GetSelfUserInfoReq();
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
 
@@ -224,6 +248,13 @@ public class PetTests
 		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnGrowth");
 		_h.Until(() => _h.Windows.Contains("BabyGrowthWindow"));
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/Top/ToggleGrowth");
+		// The growth window's name button names it: the partner hears the new name.
+		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/name/btnChangeName");
+		_h.Until(() => _h.Windows.Contains("BabyModifyNameWindow"));
+		_h.Type("NormalUI/BabyModifyNameWindow/Mask/Board/input_name", "Sunny");
+		_h.Click("NormalUI/BabyModifyNameWindow/Mask/Board/btn_ok");
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].name == "Sunny" && !_h.Windows.Contains("BabyModifyNameWindow"));
+		Assert.Equal("Sunny", peer.Next<CS_PacketBabyRenameRes>(PacketID2.SOCIAL_COUPLE_BABY_RENAME, _h).name);
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/btn_Evolution");
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].evol == 2 && _h.Windows.Contains("BabyEvolutionWindow"));
 		// The partner hears it; the next form asks a couple level of 5: refused.
@@ -233,11 +264,32 @@ public class PetTests
 		UIManager.CloseWindow("BabyEvolutionWindow", true);
 		UIManager.CloseWindow("BabyGrowthWindow", true);
 
+		// Played with the rattle of the bag (its value, 20): happier, the rattle used; the partner hears it.
+		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyHappy/button");
+		_h.Until(() => _h.Windows.Contains("BabyPlayWindow"));
+		_h.Click("NormalUI/BabyPlayWindow/Mask/Board/Grid/" + Rattle);
+		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].happy == 20);
+		Assert.False(_wallet.Bag.ContainsKey(Rattle));
+		Assert.Equal(20, peer.Next<CS_PacketBabyPlayRes>(PacketID2.SOCIAL_COUPLE_BABY_PLAY, _h).addhappy);
+		UIManager.CloseWindow("BabyPlayWindow", true);
+
 		// Out with the baby: the house's out asks first (BabyOutConfirmWindow), then the baby goes with the role.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyActivity/button");
 		_h.Until(() => _h.Windows.Contains("BabyOutConfirmWindow"));
 		_h.Click("NormalUI/BabyOutConfirmWindow/Mask/Background/OK");
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].usersn == me);
+
+		// The baby shop (open by the config): the boy's cap put in the cart and paid for its gold, the baby's for its days.
+		const string shop = "NormalUI/BabyShopWindow/Mask/BottomRight/ShopBaby/loopSrollView/itemParent/";
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnShop");
+		_h.Until(() => _h.Windows.Contains("BabyShopWindow") && PlayerInput.Lookup(shop + "item_00") != null);
+		_h.Click(shop + "item_00/buy");
+		_h.Click("NormalUI/BabyShopWindow/Mask/LeftBottom/Cart");
+		_h.Until(() => _h.Windows.Contains("CartWindow"));
+		_h.Click("NormalUI/CartWindow/Mask/Button/Pay");
+		_h.Until(() => BabyManager.Instance.babyAvatars.Exists(a => a.itemcode == 230101 && a.babyid == baby.id));
+		Assert.Equal(gold - 300, _wallet.Gold);
+		UIManager.CloseWindow("BabyShopWindow", true);
 
 		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");

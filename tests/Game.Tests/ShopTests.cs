@@ -6,7 +6,7 @@ using Xunit;
 // The shop from the hall: the lobby menu opens the shop on its first tab; an item tried on is worn by the preview; the
 // buy buttons of two items fill the cart, whose pay is refused while the money is short (nothing taken, the cart stays)
 // and then takes the money and puts both in the bag. The bag from the hall: an item of it used from its tip is gone
-// and its use shown.
+// and its use shown, the rest discarded.
 [Collection("Start")]
 public class ShopTests
 {
@@ -88,8 +88,35 @@ public class ShopTests
         Assert.True(BagDataManager.Instance.CheckHasItem(hair.ID));
         _h.Until(() => RoleManager.Instance.SelfData.Gold == 0);
         Assert.Equal(0, _wallet.Gold);
+        _h.Until(() => TopUI.Instance.transform.Find("Riches/Riches/goldLabel").GetComponent<UILabel>().text == "0");
         Assert.Empty(RoleManager.Instance.Cart.CartItems);
         Assert.DoesNotContain("CartWindow", _h.Windows);
+        BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
+    }
+
+    // The shop page's search: the text typed and the gold chosen in the search window leave the function tab's rows of
+    // that name paid in gold (the pet biscuit, not the cake paid in diamonds).
+    [Fact]
+    public void TheShopsSearchListsTheRowsOfItsTextAndMoney()
+    {
+        const string Search = "NormalUI/ShopSearchWindow/Mask/Board/";
+        Menu("BtnShop", "ShopWindow");
+        _h.Click(Page + "firstClassification/1");
+        _h.Click(Page + "secondClassificationScroll/scrollAdjust/item_01");
+        _h.Click(Page + "search");
+        _h.Until(() => _h.Windows.Contains("ShopSearchWindow"));
+        _h.Type(Search + "Input", "Pet");
+        _h.Click(Search + "Money/2");
+        _h.Click(Search + "BtnOk");
+        Assert.DoesNotContain("ShopSearchWindow", _h.Windows);
+        Assert.NotNull(Cell(100101));
+        Assert.Null(PlayerInput.Lookup(Cells + "item_01"));
+        // The filters and the tab stay with the page until set back.
+        _h.Click(Page + "search");
+        _h.Type(Search + "Input", "");
+        _h.Click(Search + "Money/0");
+        _h.Click(Search + "BtnOk");
+        _h.Click(Page + "firstClassification/0");
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
     }
 
@@ -130,6 +157,30 @@ public class ShopTests
         _h.Until(() => BagDataManager.Instance.GetItemNum(Potion) == 1);
         // Its use told as the item's use tip says (its value, 5).
         Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "Shyness +5");
+        // The one left discarded by its delete button, once confirmed.
+        _h.Click(Bag + "Board/DragablePanel/itemParent/b/deleteBtn");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => { lock (_h.Server) return !_wallet.Bag.ContainsKey(Potion); });
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+    }
+
+    // The bag's icon extends the bag: with no extension card held, once confirmed, for the card's price in diamonds
+    // (shop row 1100008: 20), by the card's ten places, shown as the bag's new limit.
+    [Fact]
+    public void TheBagIsExtendedForTheCardsPrice()
+    {
+        int limit;
+        lock (_h.Server) { _wallet.Bag.Remove(100008); _wallet.Diamond = 100; limit = _wallet.BagLimit; }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100 && !BagDataManager.Instance.CheckHasItem(100008));
+        Settle();
+        Menu("BtnBag", "BagWindow");
+        _h.Click("NormalUI/BagWindow/Mask/TopLeft/BagIcon");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => Label("NormalUI/BagWindow/Mask/TopLeft/LabelBagCount").EndsWith("/" + (limit + 10)));
+        lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
         BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
 
@@ -161,14 +212,78 @@ public class ShopTests
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
+    // The VIP window's gift of a level: refused below that level (nothing given); once the role is at it (its recharge,
+    // which only billing gives, set by the test), the level row's gift for the role's gender (reward 9001: 10 diamonds,
+    // 2000 gold) is given once and shown got.
+    [Fact]
+    public void AVipGiftIsGivenOnceAtItsLevel()
+    {
+        const string Vip = "NormalUI/Vip/Mask/Board/";
+        int diamonds, gold;
+        lock (_h.Server) { diamonds = _wallet.Diamond; gold = _wallet.Gold; }
+        _h.Click("NormalUI/CommunityWindow/FunctionTR/BtnVip");
+        _h.Until(() => _h.Windows.Contains("Vip") && Label(Vip + "VipPanel/VipLevel/lab_desc_level") == "VIP1");
+        _h.Click(Vip + "VipPanel/btn_get");
+        _h.Wait(1);
+        lock (_h.Server) Assert.Equal(diamonds, _wallet.Diamond);
+        _h.Click(Vip + "TopLeft/btn_close");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+        lock (_h.Server) _wallet.Recharged = 60;
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.VIPLevel == 1);
+        Settle();
+        _h.Click("NormalUI/CommunityWindow/FunctionTR/BtnVip");
+        _h.Until(() => _h.Windows.Contains("Vip") && Label(Vip + "Information/lab_vip_level") == "VIP 1");
+        _h.Click(Vip + "VipPanel/btn_get");
+        _h.Until(() => _h.Windows.Contains("RewardWindow"));
+        _h.Until(() => PlayerInput.Lookup(Vip + "VipPanel/spr_got") != null);
+        lock (_h.Server)
+        {
+            Assert.Equal(diamonds + 10, _wallet.Diamond);
+            Assert.Equal(gold + 2000, _wallet.Gold);
+            _wallet.Recharged = 0;
+        }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.VIPLevel == 0);
+        BackToHall("Vip", Vip + "TopLeft/btn_close");
+    }
+
+    // The top bar's gold and stamina buttons (over the bag), confirmed, buy today's first buymoney and buytili tiers for diamonds (10
+    // for 1000 gold, 10 for 20 stamina), shown on the bar at once.
+    [Fact]
+    public void GoldAndStaminaAreBoughtFromTheTopBar()
+    {
+        const string Bar = "TopUI/Riches/Riches/";
+        int gold, tili;
+        lock (_h.Server) { _wallet.Diamond = 100; _wallet.BoughtGold = _wallet.BoughtTili = 0; gold = _wallet.Gold; tili = _wallet.Tili; }
+        Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
+        Settle();
+        // The bag shows the top bar.
+        Menu("BtnBag", "BagWindow");
+        foreach (string button in new[] { "goldButton", "physicalButton" })
+        {
+            _h.Click(Bar + button);
+            _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+            _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        }
+        _h.Until(() => Label(Bar + "physicalLabel") == (tili + 20).ToString());
+        Assert.Equal((gold + 1000).ToString(), Label(Bar + "goldLabel"));
+        lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+    }
+
     // The lottery's window from the daily task's trace.
+    private const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
+    private const string Trace = Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward";
+
     private void OpenLottery()
     {
-        const string Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
         Menu("BtnTask", "TaskWindow");
         _h.Click(Task + "Title/DailyTog");
-        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71005") != null);
-        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71005/background/btnGetTaskReward");
+        _h.Until(() => PlayerInput.Lookup(Trace) != null);
+        _h.Click(Trace);
         _h.Until(() => _h.Windows.Contains("LotteryWindow"));
     }
 
@@ -201,30 +316,36 @@ public class ShopTests
         BackToHall("TaskWindow", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
-    // The lottery from the daily task's trace: a draw is refused while the diamonds are short (nothing taken), then
-    // takes its cost and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
+    // The lottery from the daily task's trace: the window asks for the money (GAME_UPDATE_MONEY) and shows the price; a
+    // draw is refused while the diamonds are short (nothing taken); opened again with more, a draw takes the price shown
+    // and puts a pool item of the role's gender in the bag; the reward window's OK lets it go back.
     [Fact]
     public void ALotteryDrawIsRefusedWhileTheDiamondsAreShortThenGivesAPoolItem()
     {
         const string Lottery = "NormalUI/LotteryWindow/Mask/";
-        OpenLottery();
         int bag, points;
         System.Collections.Generic.Dictionary<int, PacketItemInfo> held;
         lock (_h.Server)
         {
-            _wallet.Diamond = Shop.DrawCost - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints;
+            _wallet.Diamond = 20 - 1; bag = _wallet.Bag.Count; points = _wallet.LotteryPoints;
             held = _wallet.Bag.ToDictionary(kv => kv.Key, kv => ProtoBuf.Serializer.DeepClone(kv.Value));
         }
+        OpenLottery();
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 20 - 1);
+        Assert.Equal("20", Label(Lottery + "LuckyItemContainer/Button/BtnOne/LabCost"));
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
         _h.Wait(1);
-        lock (_h.Server) { Assert.Equal(Shop.DrawCost - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); }
-        lock (_h.Server) _wallet.Diamond = 100;
+        lock (_h.Server) { Assert.Equal(20 - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); _wallet.Diamond = 100; }
+        _h.Click(Lottery + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        _h.Click(Trace);
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");
         _h.Until(() => _h.Windows.Contains("CommonRewardWindow"));
         byte gender = (byte)RoleManager.Instance.SelfData.Gender;
         lock (_h.Server)
         {
-            Assert.Equal(100 - Shop.DrawCost, _wallet.Diamond);
+            Assert.Equal(100 - 20, _wallet.Diamond);
             Assert.Equal(points + 1, _wallet.LotteryPoints);
             Assert.Contains(_wallet.Bag.Keys, code => Singleton<DataManager>.Instance._lotteryInfoDatas.GetUnits().Values.Any(r => r.gender == gender && r.itemcode == code));
         }
