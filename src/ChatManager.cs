@@ -150,9 +150,24 @@ public class ChatManager : Singleton<ChatManager>
         client.Dispatcher.Register(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_BABY_TALK, new HandleMsgCallback(OnCoupleHouseTalkRes));
     }
 
+    /// <summary>
+    /// The player's own private line is kept as it goes out (CreateBySelf, with the player it goes to), since the
+    /// server's answer names no target.
+    /// </summary>
     public void SendChatPrivateReq(int targetsn, string content, int type)
     {
         SendChatReq(PacketID.CHAT_PROTOCOL, PacketID2.CHAT_PRIVATE, targetsn, content, type);
+        ChatMessage mine = ChatMessage.CreateBySelf(targetsn, content, ChatChannel.Private, type);
+        if (mine != null)
+        {
+            UserSimpleInfo self = new UserSimpleInfo();
+            self.usersn = RoleManager.Instance.SelfData.ID;
+            self.name = RoleManager.Instance.SelfData.Name;
+            self.level = RoleManager.Instance.SelfData.Level;
+            UpdateUserSimpleInfo(self);
+            mine.SetIdx();
+            AddMessage(mine);
+        }
     }
 
     public void SendChatRoomReq(string content, int type)

@@ -34,10 +34,11 @@ public class SuperHorn : LuaBehaviour
     void OnEnable()
     {
         _lamp.gameObject.SetActive(false);
+        regionmsg();
     }
     void OnDisable()
     {
-
+        unregionmsg();
     }
     void regionmsg()
     {

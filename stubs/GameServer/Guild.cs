@@ -1,7 +1,8 @@
 // Stand-in for the game's server: the guilds (name, badge, notice, level, members with their duties and
 // contribution, applications, the log of what was done) shared by every session of a state, and the guild
 // requests' answers; what a duty may do is its row of the guildright table; the applicant whose application
-// is taken and the member kicked out get the guild notice (GUILD_NOTICE) on their own connections.
+// is taken and the member kicked out get the guild notice (GUILD_NOTICE) on their own connections, the member
+// appointed the appointment's answer, the role invited the invitation (GUILD_INVITE's notice code).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -107,6 +108,13 @@ namespace GameServer
 				if (a.Usersn == usersn) return a;
 			}
 			return null;
+		}
+
+		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
+		private static int Config(string key)
+		{
+			GlobalConfigInfo row = Tables.Rows<GlobalConfigInfo>("config").Find(r => r.configtype == key);
+			return row != null ? row.value : 0;
 		}
 
 		private static string Nick(State state, int usersn)
@@ -367,6 +375,59 @@ namespace GameServer
 					}
 					res.targetduty = target == null ? GUILDDUTY.GUILD_DUTY_NONE : target.Duty;
 					res.myduty = self == null ? GUILDDUTY.GUILD_DUTY_NONE : self.Duty;
+					Session appointed;
+					if (res.res == ret_error_code.SUCCEED && all.Sessions.TryGetValue(target.Usersn, out appointed))
+					{
+						// The member appointed hears the same answer, its own duty as its myduty, so that its guild windows
+						// show it.
+						CS_PacketGuildAppointMentRes told = Serializer.DeepClone(res);
+						told.myduty = target.Duty;
+						Rooms.Push(appointed, PacketID.GUILD_PROTOCOL, PacketID2.GUILD_APPOINTMENT, told);
+					}
+					return res;
+				}
+				case PacketID2.GUILD_ENLARGE:
+				{
+					// A duty with FamSetting adds FAMILY_EXPAND_NUM places, up to the cap of the guild's level (its
+					// guildlevellist row), for the guild's points: GUILD_EXPAND_COST and GUILD_EXPAND_GROW more for each
+					// enlargement bought before, as GuildSetWindow prices it.
+					CS_PacketGuildEnlargeRes res = new CS_PacketGuildEnlargeRes();
+					res.res = Refused;
+					int step = Config("FAMILY_EXPAND_NUM");
+					List<GuildLevellist> levels = Tables.Rows<GuildLevellist>("guildlevellist");
+					if (mine != null && Right(self.Duty).FamSetting && step > 0 && mine.Level <= levels.Count && mine.MaxUser + step <= levels[mine.Level - 1].maxuser)
+					{
+						int cost = Config("GUILD_EXPAND_COST") + (mine.MaxUser - levels[0].maxuser) / step * Config("GUILD_EXPAND_GROW");
+						if (mine.Points >= cost)
+						{
+							mine.Points -= cost;
+							mine.MaxUser += step;
+							res.res = ret_error_code.SUCCEED;
+						}
+					}
+					return res;
+				}
+				case PacketID2.GUILD_INVITE:
+				{
+					// A duty with the Invite right asks a role of no guild; it hears the invitation as the notice code and
+					// takes it by applying as invited (GUILD_APP).
+					CS_PacketGuildInviteReq req = Serializer.Deserialize<CS_PacketGuildInviteReq>(new MemoryStream(body));
+					CS_PacketGuildInviteRes res = new CS_PacketGuildInviteRes();
+					res.res = Refused;
+					GuildMember other;
+					Account target = Find(state, req.targetsn);
+					if (mine != null && Right(self.Duty).Invite && target != null && MemberOf(state, req.targetsn, out other) == null && mine.Members.Count < mine.MaxUser)
+					{
+						CS_PacketGuildInviteRes notice = new CS_PacketGuildInviteRes();
+						notice.res = ret_error_code.ERROR_GUILD_INVITE_NOTICE;
+						notice.sourcesn = acc.Usersn;
+						notice.sourcenick = acc.Nick;
+						notice.guildid = mine.Id;
+						notice.guildname = mine.Name;
+						Session to = Roles.SessionOf(state, req.targetsn);
+						if (to != null) Rooms.Push(to, PacketID.GUILD_PROTOCOL, PacketID2.GUILD_INVITE, notice);
+						res.res = ret_error_code.SUCCESS;
+					}
 					return res;
 				}
 				case PacketID2.GUILD_KICK:

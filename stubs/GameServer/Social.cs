@@ -1,4 +1,5 @@
-// Stand-in for the game's server: chat (relayed to the other players' sessions), friends and the black list; mail is
+// Stand-in for the game's server: chat (relayed to the other players' sessions, a guild's line to its members), friends, the
+// fans (the roles that follow one), the roles online (GAME_USER_LIST) and the black list; mail is
 // Mail.cs's, asked first.
 // Delivers to the other clients through the connected sessions Rooms keeps, and keeps per
 // role (by usersn) who it follows and whom it black-lists. A horn (small or big) spends one horn item of its kind from the
@@ -31,6 +32,7 @@ namespace GameServer
 
 	public static class Social
 	{
+		private const int FanPage = 10;
 		private static readonly ConditionalWeakTable<State, Dictionary<int, SocialData>> s_Data = new ConditionalWeakTable<State, Dictionary<int, SocialData>>();
 
 		public static SocialData Of(State state, int usersn)
@@ -174,6 +176,7 @@ namespace GameServer
 				case PacketID2.CHAT_XIAOLABA:
 				case PacketID2.CHAT_DALABA:
 				case PacketID2.CHAT_PRIVATE:
+				case PacketID2.CHAT_GUILD:
 					return Chat(session, id2, Serializer.Deserialize<CS_PacketChatPrivateReq>(new MemoryStream(body)));
 				case PacketID2.SOCIAL_FRIEND_LIST:
 				{
@@ -191,6 +194,26 @@ namespace GameServer
 						}
 					}
 					res.res = ret_error_code.SUCCESS;
+					return res;
+				}
+				case PacketID2.SOCIAL_FAN_INFO:
+				{
+					// The roles that follow this one (have it in their friend list), a page of FanPage at a time.
+					CS_PacketFanInfoReq req = Serializer.Deserialize<CS_PacketFanInfoReq>(new MemoryStream(body));
+					CS_PacketFanInfoRes res = new CS_PacketFanInfoRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = id2, pageNo = req.pageNo, res = ret_error_code.SUCCEED };
+					res.info.AddRange(state.Accounts.Values.Where(a => Of(state, a.Usersn).Friends.Contains(acc.Usersn)).OrderBy(a => a.Usersn)
+						.Skip((Math.Max(req.pageNo, 1) - 1) * FanPage).Take(FanPage).Select(a => Info(state, acc.Usersn, a)));
+					return res;
+				}
+				case PacketID2.GAME_USER_LIST:
+				{
+					// The roles online but this one, with their level and guild.
+					CS_PacketUserlistRes res = new CS_PacketUserlistRes { id1 = PacketID.GAME_PROTOCOL, id2 = id2 };
+					foreach (Account a in state.Accounts.Values.Where(a => a != acc && Roles.SessionOf(state, a.Usersn) != null))
+					{
+						RoleState role = Roles.Of(state, a.Usersn);
+						res.userinfo.Add(new UserListInfo { usersn = a.Usersn, nick = a.Nick, level = role == null ? 1 : role.Level, icon = role == null ? 0 : role.Icon, head_url = "", head_md5 = "", guildid = Guild.Info(state, a.Usersn).guildid });
+					}
 					return res;
 				}
 				case PacketID2.SOCIAL_BLACK_LIST:
@@ -352,18 +375,21 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A line to the lobby (every role), a horn (every role) or one role (private): each that has not
-		/// black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer.
+		/// A line to the lobby (every role), a horn (every role), the guild (its members) or one role (private): each
+		/// that has not black-listed the sender gets it as a chat notice, the sender too, which is the sender's answer
+		/// (a private line's answer is only SUCCESS).
 		/// </summary>
 		private static object Chat(Session session, PacketID2 id2, CS_PacketChatPrivateReq req)
 		{
 			State state = session.State;
 			Account acc = session.Account;
-			string name = id2 == PacketID2.CHAT_LOBBY ? "Lobby" : id2 == PacketID2.CHAT_XIAOLABA ? "Xiaolaba" : id2 == PacketID2.CHAT_DALABA ? "Dalaba" : "Private";
+			string name = id2 == PacketID2.CHAT_LOBBY ? "Lobby" : id2 == PacketID2.CHAT_XIAOLABA ? "Xiaolaba" : id2 == PacketID2.CHAT_DALABA ? "Dalaba" : id2 == PacketID2.CHAT_GUILD ? "Guild" : "Private";
+			GuildMember member;
+			GuildData guild = Guild.MemberOf(state, acc.Usersn, out member);
 			dynamic res = Activator.CreateInstance(typeof(TCPClient).Assembly.GetType("BELROREN.CS_PacketChat" + name + "Res"));
 			res.id1 = PacketID.CHAT_PROTOCOL;
 			res.id2 = id2;
-			if (string.IsNullOrEmpty(req.content) || (id2 == PacketID2.CHAT_PRIVATE && Find(state, req.targetsn) == null))
+			if (string.IsNullOrEmpty(req.content) || (id2 == PacketID2.CHAT_PRIVATE && Find(state, req.targetsn) == null) || (id2 == PacketID2.CHAT_GUILD && guild == null))
 			{
 				res.res = ret_error_code.NONE;
 				return res;
@@ -393,7 +419,8 @@ namespace GameServer
 			res.level = 1;
 			res.url = "";
 			res.urlmd5 = "";
-			Push(state, res, (Func<Account, bool>)(a => a != acc && !Of(state, a.Usersn).Black.Contains(acc.Usersn) && (id2 != PacketID2.CHAT_PRIVATE || a.Usersn == req.targetsn)));
+			Push(state, res, (Func<Account, bool>)(a => a != acc && !Of(state, a.Usersn).Black.Contains(acc.Usersn) && (id2 != PacketID2.CHAT_PRIVATE || a.Usersn == req.targetsn)
+				&& (id2 != PacketID2.CHAT_GUILD || guild.Members.Exists(m => m.Usersn == a.Usersn))));
 			if (id2 == PacketID2.CHAT_DALABA)
 			{
 				// The banner: the same line under CHAT_DALABA_HENGFU, read when SUCCESS.
@@ -401,6 +428,11 @@ namespace GameServer
 				banner.id2 = PacketID2.CHAT_DALABA_HENGFU;
 				banner.res = ret_error_code.SUCCESS;
 				Push(state, banner, (Func<Account, bool>)(a => !Of(state, a.Usersn).Black.Contains(acc.Usersn)));
+			}
+			if (id2 == PacketID2.CHAT_PRIVATE)
+			{
+				// The sender keeps its own private line as it sends it: its answer carries none.
+				res.res = ret_error_code.SUCCESS;
 			}
 			return res;
 		}

@@ -45,6 +45,7 @@ public static class Player
 			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
 			TopUIPrefab.Parts(root);
 			SingPrefabs.MusicBox(root);
+			SocialPrefabs.Horns(root);
 		});
 		// A role's object moves by the character controller on it.
 		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());

@@ -2,7 +2,8 @@
 // PresentWindow lists when it opens (the presents of the shop, those held shown with their count and sent from the
 // bag), and its item cell is a hidden template that the list clones. The chat window's channel button carries its
 // pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists. The
-// comment window's input writes on the game's own label (MyUILabel), as the window reads it.
+// comment window's input writes on the game's own label (MyUILabel), as the window reads it. TopUI carries the big
+// horn's banners (Horns).
 using UnityEngine;
 
 public static class SocialPrefabs
@@ -33,5 +34,15 @@ public static class SocialPrefabs
 			Transform input = root.transform.Find("PrivateUI/InputChat");
 			input.GetComponent<UIInput>().label = input.Find("Label").gameObject.AddComponent<MyUILabel>();
 		});
+	}
+
+	/// <summary>TopUI's big horn banners: SuperHorn (its lamp, hidden while a dance game runs) and SuperHorn2 (the chat square's
+	/// banner on a widget of its own), each with the objects its fields name.</summary>
+	public static void Horns(GameObject topUI)
+	{
+		DancePrefabs.Wire(topUI.transform.Find("SuperHorn").gameObject.AddComponent<SuperHorn>());
+		GameObject square = topUI.transform.Find("SuperHorn2").gameObject;
+		square.AddComponent<UIWidget>();
+		DancePrefabs.Wire(square.AddComponent<SuperHorn2>());
 	}
 }
