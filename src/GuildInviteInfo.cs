@@ -50,10 +50,10 @@ public class GuildInviteInfo : ChildWindow
         }
         else
         {
-            PacketBaseInfo pi = data as PacketBaseInfo;
+            UserListInfo pi = data as UserListInfo;
             nameLab.text = pi.nick;
             levelLab.text = "Lv." + pi.level;
-            RoleData.GetHeadIcon(pi.usersn, iconTex, pi.icon, pi.headurl, pi.headmd5);
+            RoleData.GetHeadIcon(pi.usersn, iconTex, pi.icon, pi.head_url, pi.head_md5);
             _id = pi.usersn;
         }
         // Setting the toggle fires onChange, which calls onSelect straight back with this row's id

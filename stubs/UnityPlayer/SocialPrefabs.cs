@@ -29,6 +29,9 @@ public static class SocialPrefabs
 			pop._downtag = channel.Find("Down").GetComponent<UIWidget>();
 			pop._items.AddRange(new string[] { "Channel", "World", "Area", "Guild", "Room" });
 		});
+		// The reward window's and the guild shop's grids: the first child is the cell each clones (TableUISet).
+		PlayerLoop.RegisterPrefab("RewardWindow", root => root.transform.Find("Mask/Board/Grid/Item"));
+		PlayerLoop.RegisterPrefab("GuildShopWindow", root => root.transform.Find("Mask/Board/Grid/GuildShopInfo"));
 		PlayerLoop.RegisterPrefab("CommentPhotoWindow", root =>
 		{
 			Transform input = root.transform.Find("PrivateUI/InputChat");

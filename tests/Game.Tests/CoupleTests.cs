@@ -34,7 +34,9 @@ public class CoupleTests
         _h.Until(() => _h.Windows.Contains("ConfessReCheckWindow"));
         _h.Type("NormalUI/ConfessReCheckWindow/Mask/Background/Board/Input", letter);
         _h.Click("NormalUI/ConfessReCheckWindow/Mask/Background/OKOne");
-        UIManager.CloseWindow("SocialSystemWindow");
+        // The social page's back returns to the hall.
+        _h.Click("NormalUI/SocialSystemWindow/Mask/TopLeft/ButtonBack");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
     private static string Label(string path)

@@ -94,6 +94,8 @@ public class GuildTests
         // A plain member promoted goes up to the elder's duty, the one above the guildright table's plain duties.
         MenuOnMember("guildelder", 2);
         _h.Until(() => GuildManager.Instance.members.Single(m => m.usersn == peer.Usersn).duty == GUILDDUTY.GUILD_DUTY_CP);
+        // The member appointed is told, its own duty the new one.
+        Assert.Equal(GUILDDUTY.GUILD_DUTY_CP, peer.Next<CS_PacketGuildAppointMentRes>(PacketID2.GUILD_APPOINTMENT, _h).myduty);
         Assert.Equal(GUILDDUTY.GUILD_DUTY_CP, guild.Members.Single(m => m.Usersn == peer.Usersn).Duty);
         Assert.Equal("Elder", Text(MemberRow("guildelder") + "/Content/lab_job"));
 
@@ -255,13 +257,93 @@ public class GuildTests
         _h.Until(() => _h.Windows.Contains("RewardWindow"));
         Assert.Equal(gold + 200, wallet.Gold);
         Assert.Equal(roses + 1, wallet.Bag[100501].itemcnt);
-        BELROREN.UIManager.CloseWindow("RewardWindow");
+        // The reward window shows the gift's title and its items, and closes by its button.
+        Assert.Equal(Helper.GetLanguage(3003), Text("NormalUI/RewardWindow/Mask/Board/Title"));
+        Assert.Equal("x1", Text("NormalUI/RewardWindow/Mask/Board/Grid/Item1/LabNum"));
+        _h.Click("NormalUI/RewardWindow/Mask/Board/BtnClose");
+        _h.Until(() => !_h.Windows.Contains("RewardWindow"));
 
         // A second sign the same day is refused: no gift.
         _h.Click(Guild + "MyGuildActive/Right/buttons/btn_checkin");
         _h.Wait(0.5f);
         Assert.DoesNotContain("RewardWindow", _h.Windows);
         Assert.Equal(gold + 200, wallet.Gold);
+        CloseGuild();
+    }
+    [Fact]
+    public void AGuildLineReachesTheGuildsMembersAndNoOneElse()
+    {
+        OpenOwnGuild();
+        SocialTests.Peer member = new SocialTests.Peer(_h.Port, "guildtalker", _h);
+        Apply(member, GuildManager.Instance.SelfGuildId);
+        Accept(member);
+        SocialTests.Peer outsider = new SocialTests.Peer(_h.Port, "guildoutsider", _h);
+        CloseGuild();
+
+        // The hall's chat on the guild channel (the channel pop's fourth).
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnChat");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Channel") != null);
+        _h.Click("NormalUI/ChatWindow/Bottom/Channel");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Channel/Select(Clone)[4]") != null);
+        _h.Click("NormalUI/ChatWindow/Bottom/Channel/Select(Clone)[3]");
+        _h.Type("NormalUI/ChatWindow/Bottom/Input", "guild meeting");
+        _h.Click("NormalUI/ChatWindow/Bottom/Send");
+        Assert.Equal("guild meeting", member.Next<CS_PacketChatGuildRes>(PacketID2.CHAT_GUILD, _h).content);
+        member.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_GUILD, content = "coming" });
+        _h.Until(() => Text("NormalUI/ChatWindow/Board/Lines").Contains("guildtalker[-]: coming"));
+        Assert.Contains("guild meeting", Text("NormalUI/ChatWindow/Board/Lines"));
+        Assert.Empty(outsider.All<CS_PacketChatGuildRes>(PacketID2.CHAT_GUILD));
+        // One of no guild is refused.
+        outsider.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_GUILD, content = "let me in" });
+        Assert.NotEqual(ret_error_code.ERROR_CHAT_NOTICE, outsider.Next<CS_PacketChatGuildRes>(PacketID2.CHAT_GUILD, _h).res);
+        _h.Wait(0.5f);
+        Assert.DoesNotContain("let me in", Text("NormalUI/ChatWindow/Board/Lines"));
+        _h.Click("NormalUI/ChatWindow/Close");
+    }
+
+    [Fact]
+    public void APlayerInvitedFromTheGuildWindowHearsItAndJoinsByIt()
+    {
+        const string Invite = "NormalUI/GuildInviteWindow/Mask/Board/";
+        OpenOwnGuild();
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "guildinvitee", _h);
+        int members = GuildManager.Instance.members.Count;
+        // The invite window lists the players online of no guild; the one ticked is invited.
+        _h.Click(Guild + "MyGuildActive/Right/buttons/btn_invite");
+        string row = null;
+        _h.Until(() => (row = Enumerable.Range(0, 8).Select(i => Invite + "candidate_list/Grid/player_" + i)
+            .FirstOrDefault(r => PlayerInput.Lookup(r) != null && Text(r + "/Content/lab_name") == "guildinvitee")) != null);
+        _h.Click(row + "/tog_select");
+        _h.Click(Invite + "Bottom/btn_ensure");
+        CS_PacketGuildInviteRes heard = peer.Next<CS_PacketGuildInviteRes>(PacketID2.GUILD_INVITE, _h);
+        Assert.Equal(ret_error_code.ERROR_GUILD_INVITE_NOTICE, heard.res);
+        Assert.Equal(GuildManager.Instance.SelfGuildInfoDetail.name, heard.guildname);
+        _h.Until(() => PlayerInput.Lookup(row) == null);
+
+        // Taken as its game takes it (an application marked invited), it is in even though the guild asks to accept.
+        peer.Send(new CS_PacketGuildAppReq { id1 = PacketID.GUILD_PROTOCOL, id2 = PacketID2.GUILD_APP, guildid = heard.guildid, invited = true });
+        Assert.Equal(ret_error_code.error_succeed, peer.Next<CS_PacketGuildAppRes>(PacketID2.GUILD_APP, _h).res);
+        _h.Click(Invite + "Background/btn_close");
+        _h.Click("NormalUI/GuildWindow/Mask/TopLeft/btn_close");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        OpenOwnGuild();
+        _h.Until(() => GuildManager.Instance.members.Count == members + 1);
+        CloseGuild();
+    }
+
+    [Fact]
+    public void EnlargingAGuildAtItsLevelsCapSaysWhichLevelRaisesIt()
+    {
+        OpenOwnGuild();
+        _h.Click(Guild + "MyGuildActive/Right/buttons/btn_setting");
+        _h.Until(() => _h.Windows.Contains("GuildSetWindow"));
+        // Level 1 holds 20 and FAMILY_EXPAND_NUM is 5: the message names level 2 (25) and nothing is asked.
+        _h.Click("NormalUI/GuildSetWindow/Mask/Board/Modify/Information/btn_expand_guild");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        Assert.Equal(20, GameServer.Guild.Of(_h.Server).Guilds[GuildManager.Instance.SelfGuildId].MaxUser);
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Click("NormalUI/GuildSetWindow/Mask/Board/Left/Background/btn_close");
+        _h.Until(() => !_h.Windows.Contains("GuildSetWindow"));
         CloseGuild();
     }
 }

@@ -222,7 +222,8 @@ public class SocialTests
         _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
         _h.Until(() => !SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn));
         Assert.DoesNotContain(peer.Usersn, GameServer.Social.Of(_h.Server, me).Friends);
-        UIManager.CloseWindow("SocialSystemWindow");
+
+        BackFromTheSocialPage();
     }
 
     [Fact]
@@ -297,8 +298,7 @@ public class SocialTests
         Assert.Equal(new[] { rose }, log.itemcode.ToArray());
         Assert.Equal(new[] { 2 }, log.itemcnt.ToArray());
         UIManager.CloseWindow("PresentWindow");
-        UIManager.CloseWindow("SocialSystemWindow");
-        UIManager.CloseWindow("SocialSystemMenu");
+        BackFromTheSocialPage();
     }
 
     [Fact]
@@ -337,6 +337,8 @@ public class SocialTests
         Assert.Equal(_nick, banner.sourcenick);
         _h.Until(() => Lines().Contains("big news"));
         Assert.DoesNotContain("no horn here", Lines());
+        // The banner shows on TopUI's big horn lamp and on the chat square's banner.
+        _h.Until(() => SuperHorn.ins != null && SuperHorn.ins._label.text.Contains("big news") && UnityEngine.Object.FindObjectOfType<SuperHorn2>().content.text.Contains("big news"));
         Assert.False(mine.Bag.ContainsKey(100004));
         UIManager.CloseWindow("ChatWindow");
     }
@@ -391,6 +393,134 @@ public class SocialTests
         _h.Until(() => PlayerInput.Lookup(win + "Boards/Gift/Panel/Grid/1/SprFinish") != null);
         Assert.Null(PlayerInput.Lookup(win + "Boards/Gift/Panel/Grid/1/BtnGet"));
         _h.Click(win + "ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+    private const string Page = "NormalUI/SocialSystemWindow/Mask/BottomRight/";
+
+    /// <summary>The social page from the lobby menu, the other player searched by number (the menu on it then offered).</summary>
+    private void FindOnTheSocialPage(Peer peer)
+    {
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnSocial") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSocial");
+        _h.Until(() => PlayerInput.Lookup(Page + "Bottom/InputUserId") != null);
+        _h.Type(Page + "Bottom/InputUserId", peer.Usersn.ToString());
+        _h.Click(Page + "Bottom/BtnSearch");
+        _h.Until(() => SocialSystemMgr.Ins.SearchList.Any(f => f.usersn == peer.Usersn) && PlayerInput.Lookup("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonPrivateChat") != null);
+    }
+
+    /// <summary>The social page's back, which goes back to the hall.</summary>
+    private void BackFromTheSocialPage()
+    {
+        _h.Click("NormalUI/SocialSystemWindow/Mask/TopLeft/ButtonBack");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow") && !_h.Windows.Contains("SocialSystemWindow"));
+    }
+
+    [Fact]
+    public void AnOwnPrivateLineShowsInTheSendersChatOnTheOneItWentTo()
+    {
+        Peer peer = new Peer(_h.Port, "whisperpeer", _h);
+        // A private chat opens on a role: the other player makes its own.
+        peer.Send(new CS_PacketEnterGameReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_ENTER_GAME, gsid = 1 });
+        peer.Send(new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "whisperpeer", gender = GENDER.GENDER_MALE });
+        peer.Next<CS_PacketCreateCharRes>(PacketID2.GAME_CREATE_CHAR, _h);
+        FindOnTheSocialPage(peer);
+        // The private chat takes the next role detail that comes: the page's own detail requests are answered first.
+        _h.Wait(1);
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonPrivateChat");
+        _h.Until(() => ChatManager.Instance.GetUserSimpleInfoBySn(peer.Usersn) != null && PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
+        Say("just for you");
+        Assert.Equal("just for you", peer.Next<CS_PacketChatPrivateRes>(PacketID2.CHAT_PRIVATE, _h).content);
+        _h.Until(() => Lines().Contains(_nick + "[-]: just for you"));
+        peer.Send(new CS_PacketChatPrivateReq { id1 = PacketID.CHAT_PROTOCOL, id2 = PacketID2.CHAT_PRIVATE, targetsn = RoleManager.Instance.SelfData.ID, content = "and back" });
+        _h.Until(() => Lines().Contains("whisperpeer[-]: and back"));
+        UIManager.CloseWindow("ChatWindow");
+        BackFromTheSocialPage();
+    }
+
+    // A present received in the hall, after the social page was left by its back: the game stays in the hall (FirstWindow
+    // is not opened again to take the bag's userinfo as an entry) and the gift page of the role's own card shows it.
+    [Fact]
+    public void APresentReceivedInTheHallAfterTheSocialPageShowsOnTheGiftPage()
+    {
+        const int rose = 100501;
+        Peer peer = new Peer(_h.Port, "roseswain", _h);
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnSocial") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSocial");
+        _h.Until(() => _h.Windows.Contains("SocialSystemWindow"));
+        BackFromTheSocialPage();
+        int entries = _h.Opened.Count(w => w == "FirstWindow"), had = BagDataManager.Instance.GetItemNum(rose);
+
+        peer.Send(new CS_PacketItemSendPresentReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SEND_PRESENT, itemcode = rose, itemcnt = 1, targetsn = RoleManager.Instance.SelfData.ID });
+        Assert.Equal(ret_error_code.SUCCESS, peer.Next<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT, _h).res);
+        _h.Until(() => BagDataManager.Instance.GetItemNum(rose) == had + 1);
+        _h.Wait(1);
+        Assert.Equal(entries, _h.Opened.Count(w => w == "FirstWindow"));
+        Assert.Contains("CommunityWindow", _h.Windows);
+
+        const string card = "NormalUI/PersonalWindow/Mask/Board/personal_normal(Clone)/";
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnMine") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnMine");
+        _h.Until(() => PlayerInput.Lookup(card + "Tab3") != null);
+        _h.Click(card + "Tab3");
+        _h.Until(() => PlayerInput.Lookup(card + "Gift/HasGift/Scroll View/Grid/UserDetailGiftItem(Clone)") != null);
+        UIManager.CloseWindow("PersonalWindow");
+    }
+
+    // The cart's Get asks a friend for its items (AskForGift): the friend finds the ask in its mails and pays it, and
+    // the items come to the player's Email as a mail.
+    [Fact]
+    public void ItemsAskedForFromTheCartArePaidByTheFriendAndComeAsAMail()
+    {
+        const string shop = "NormalUI/ShopWindow/Mask/BottomRight/ShopNormal/loopSrollView/itemParent/", ask = "NormalUI/AskForGift/Mask/";
+        Peer peer = new Peer(_h.Port, "askedpeer", _h);
+        int me = RoleManager.Instance.SelfData.ID;
+        FindOnTheSocialPage(peer);
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonAddFriend");
+        _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn));
+        BackFromTheSocialPage();
+
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnShop") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnShop");
+        _h.Until(() => PlayerInput.Lookup(shop + "item_00") != null);
+        Item hair = PlayerInput.Lookup(shop + "item_00").GetComponent<ShopItemInfo>()._ItemData;
+        _h.Click(shop + "item_00/buy");
+        _h.Click("NormalUI/ShopWindow/Mask/LeftBottom/Cart");
+        _h.Until(() => _h.Windows.Contains("CartWindow"));
+        _h.Click("NormalUI/CartWindow/Mask/Button/Get");
+        _h.Until(() => PlayerInput.Lookup(ask + "AskLst/friendLst/background/DragablePanel/Grid/" + peer.Usersn) != null);
+        _h.Click(ask + "AskLst/friendLst/background/DragablePanel/Grid/" + peer.Usersn + "/background/Toggle");
+        _h.Type(ask + "Msg", "this one please");
+        _h.Click(ask + "BtnOk");
+        _h.Until(() => !_h.Windows.Contains("AskForGift"));
+        Assert.Empty(RoleManager.Instance.Cart.CartItems);
+
+        // The friend's mails hold the ask, the hair's shop row in it; it pays it for the player.
+        peer.Send(new CS_PacketNoteListReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_NOTE_LIST });
+        PacketNoteInfoLite asked = peer.Next<CS_PacketNoteListRes>(PacketID2.ITEM_NOTE_LIST, _h).notelist.Single();
+        Assert.Equal(NOTE_TYPE.NOTE_TYPE_TAKE, asked.type);
+        Assert.Equal(me, asked.sendersn);
+        ShopBatch batch = new ShopBatch();
+        batch.shopid.AddRange(asked.pid);
+        batch.buycnt.AddRange(asked.pidcnt);
+        GameServer.Shop.Of(_h.Server, peer.Usersn).Gold = 100000;
+        peer.Send(new CS_PacketItemShopSendReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_SEND, targetsn = me, noteid = asked.id, shopbatch = batch, content = "here" });
+        Assert.Equal(ret_error_code.SUCCEED, peer.Next<CS_PacketItemShopSendRes>(PacketID2.ITEM_SHOP_SEND, _h).res);
+        UIManager.CloseWindow("MessageBoxWindow");
+        _h.Click("NormalUI/ShopWindow/Mask/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+
+        const string mails = "NormalUI/Email/Board/Grid/";
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnEmail") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnEmail");
+        _h.Until(() => PlayerInput.Lookup(mails + "Mail0") != null);
+        Assert.Equal("A gift from askedpeer", PlayerInput.Lookup(mails + "Mail0/Title").GetComponent<UILabel>().text);
+        Assert.Equal(asked.pid, GameServer.Mail.Of(_h.Server, me).Single().Info.pid);
+        _h.Click("NormalUI/Email/Close");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 }
