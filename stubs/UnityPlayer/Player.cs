@@ -49,6 +49,7 @@ public static class Player
 			Camera topCamera = root.AddComponent<Camera>();
 			topCamera.orthographic = true;
 			topCamera.orthographicSize = Screen.height / 2f;
+			SocialPrefabs.Horns(root);
 		});
 		// A role's object moves by the character controller on it.
 		PlayerLoop.RegisterPrefab("Role", root => root.GetComponent<RoleController>().controller = root.GetComponent<CharacterController>());

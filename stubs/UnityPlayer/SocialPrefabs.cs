@@ -4,6 +4,7 @@
 // pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists. The
 // comment window's input writes on the game's own label (MyUILabel), as the window reads it. Each tab row of the
 // social, guild, couple, museum, wish pool, pet and baby windows is a group of its own, as the prefabs hold them.
+// TopUI carries the big horn's banners (Horns).
 using UnityEngine;
 
 public static class SocialPrefabs
@@ -30,6 +31,9 @@ public static class SocialPrefabs
 			pop._downtag = channel.Find("Down").GetComponent<UIWidget>();
 			pop._items.AddRange(new string[] { "Channel", "World", "Area", "Guild", "Room" });
 		});
+		// The reward window's and the guild shop's grids: the first child is the cell each clones (TableUISet).
+		PlayerLoop.RegisterPrefab("RewardWindow", root => root.transform.Find("Mask/Board/Grid/Item"));
+		PlayerLoop.RegisterPrefab("GuildShopWindow", root => root.transform.Find("Mask/Board/Grid/GuildShopInfo"));
 		PlayerLoop.RegisterPrefab("CommentPhotoWindow", root =>
 		{
 			Transform input = root.transform.Find("PrivateUI/InputChat");
@@ -56,5 +60,15 @@ public static class SocialPrefabs
 		});
 		PlayerLoop.RegisterPrefab("WishPoolWindow", root => ShopPrefabs.Tabs(root, 76, "Container/Mask/Wish/Box/Toggles/", "AllWish", "FriendWish", "MyWish"));
 		PlayerLoop.RegisterPrefab("BabyTaskWindow", root => ShopPrefabs.Tabs(root, 75, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2"));
+	}
+
+	/// <summary>TopUI's big horn banners: SuperHorn (its lamp, hidden while a dance game runs) and SuperHorn2 (the chat square's
+	/// banner on a widget of its own), each with the objects its fields name.</summary>
+	public static void Horns(GameObject topUI)
+	{
+		DancePrefabs.Wire(topUI.transform.Find("SuperHorn").gameObject.AddComponent<SuperHorn>());
+		GameObject square = topUI.transform.Find("SuperHorn2").gameObject;
+		square.AddComponent<UIWidget>();
+		DancePrefabs.Wire(square.AddComponent<SuperHorn2>());
 	}
 }
