@@ -307,6 +307,10 @@ public class GuildTests
         const string Invite = "NormalUI/GuildInviteWindow/Mask/Board/";
         OpenOwnGuild();
         SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "guildinvitee", _h);
+        // It makes its role and comes into the game, as its game does.
+        peer.Send(new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "guildinvitee", gender = GENDER.GENDER_FEMALE });
+        peer.Send(new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_USERINFO_SELF });
+        peer.Next<CS_PacketUserinfoSelfRes>(PacketID2.GAME_USERINFO_SELF, _h);
         int members = GuildManager.Instance.members.Count;
         // The invite window lists the players online of no guild; the one ticked is invited.
         _h.Click(Guild + "MyGuildActive/Right/buttons/btn_invite");

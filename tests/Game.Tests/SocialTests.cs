@@ -361,6 +361,8 @@ public class SocialTests
         Say("on the world");
         Assert.Equal("on the world", peer.Next<CS_PacketChatDalabaRes>(PacketID2.CHAT_DALABA, _h).content);
         Assert.Empty(peer.All<CS_PacketChatLobbyRes>(PacketID2.CHAT_LOBBY));
+        // The pop's board shrinks back before the chat closes (a closed window stops its animation midway).
+        _h.Wait(1);
         UIManager.CloseWindow("ChatWindow");
     }
 
@@ -405,6 +407,9 @@ public class SocialTests
         _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
         _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnSocial") != null);
         _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSocial");
+        _h.Until(() => _h.Windows.Contains("SocialSystemMenu"));
+        // The page opens on the tab it was left on; the friends' tab shows the search bar.
+        _h.Click(Page + "SecondClassification/ToggleFriend");
         _h.Until(() => PlayerInput.Lookup(Page + "Bottom/InputUserId") != null);
         _h.Type(Page + "Bottom/InputUserId", peer.Usersn.ToString());
         _h.Click(Page + "Bottom/BtnSearch");
