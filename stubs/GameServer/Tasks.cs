@@ -44,8 +44,8 @@ namespace GameServer
 
 	public static class Tasks
 	{
-		// ret_error_code names no refused claim; the stand-in's one refusal code (as Session's).
-		public const ret_error_code Refused = ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR;
+		// ret_error_code names no refused claim; the general refusal, as the other areas send it.
+		public const ret_error_code Refused = ret_error_code.NONE;
 		private static readonly ConditionalWeakTable<State, Dictionary<int, TaskData>> s_Data = new ConditionalWeakTable<State, Dictionary<int, TaskData>>();
 		private static readonly JsonSerializerOptions Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
 

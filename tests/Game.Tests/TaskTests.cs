@@ -162,13 +162,13 @@ public class TaskTests
     public void ActivityTiersAreTakenOnceAndAtTheirGoal()
     {
         Peer p = new Peer(new State(), "actp");
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71004 }, PacketID2.QUEST_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71004 }, PacketID2.QUEST_GET).res);
         // Level 1: the second tier (level 5) is refused, the first taken once.
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 2 }, PacketID2.GAME_ACTIVITY_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 2 }, PacketID2.GAME_ACTIVITY_GET).res);
         CS_PacketActivityGetRes got = p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 1 }, PacketID2.GAME_ACTIVITY_GET);
         Assert.Equal(ret_error_code.SUCCEED, got.res);
         Assert.Equal(1, got.gotmask);
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 1 }, PacketID2.GAME_ACTIVITY_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketActivityGetRes>(new CS_PacketActivityGetReq { id = 2001, getid = 1 }, PacketID2.GAME_ACTIVITY_GET).res);
         Activity_Process process = p.Ask<CS_PacketActivityInfoRes>(new CS_PacketActivityInfoReq(), PacketID2.GAME_ACTIVITY_INFO).activityprocess.Find(a => a.id == 2001);
         Assert.Equal(1, process.gotmask);
         Assert.Equal(1, process.process);
@@ -205,15 +205,15 @@ public class TaskTests
     public void SigningIsOnceADayAndGrowthTasksFollowTheDaysSigned()
     {
         Peer p = new Peer(new State(), "signp");
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80001 }, PacketID2.GAME_GROWTASK_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80001 }, PacketID2.GAME_GROWTASK_GET).res);
         Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketSignGetRes>(new CS_PacketSignGetReq(), PacketID2.GAME_SIGN_GET).res);
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketSignGetRes>(new CS_PacketSignGetReq(), PacketID2.GAME_SIGN_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketSignGetRes>(new CS_PacketSignGetReq(), PacketID2.GAME_SIGN_GET).res);
         CS_PacketSignInfoRes info = p.Ask<CS_PacketSignInfoRes>(new CS_PacketSignInfoReq(), PacketID2.GAME_SIGN_INFO);
         Assert.Equal(1, info.signday);
         Assert.True(info.signed_today);
         // One day signed: the first growth task is taken, its next one waits for three.
         Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80001 }, PacketID2.GAME_GROWTASK_GET).res);
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80002 }, PacketID2.GAME_GROWTASK_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80002 }, PacketID2.GAME_GROWTASK_GET).res);
         CS_PacketGrowTaskInfoRes grow = p.Ask<CS_PacketGrowTaskInfoRes>(new CS_PacketGrowTaskInfoReq(), PacketID2.GAME_GROWTASK_INFO);
         Assert.Equal(new List<int> { 80002 }, grow.taskid);
         Assert.Equal(new List<int> { 1 }, grow.process);
@@ -224,9 +224,9 @@ public class TaskTests
     {
         Peer p = new Peer(new State(), "questp");
         // Not looked at a ranking yet: that quest is refused; the login quest is taken once.
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71003 }, PacketID2.QUEST_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71003 }, PacketID2.QUEST_GET).res);
         Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71001 }, PacketID2.QUEST_GET).res);
-        Assert.Equal(ret_error_code.ERROR_ROOMENTER_PASSWORD_ERROR, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71001 }, PacketID2.QUEST_GET).res);
+        Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71001 }, PacketID2.QUEST_GET).res);
         p.Ask<CS_PacketRankInfoRes>(new CS_PacketRankInfoReq { type = RANK_TYPE.RANK_TYPE_LEVEL }, PacketID2.QUEST_RANK_INFO);
         Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketQuestGetRes>(new CS_PacketQuestGetReq { questid = 71003 }, PacketID2.QUEST_GET).res);
         CS_PacketQuestInfoRes info = p.Ask<CS_PacketQuestInfoRes>(new CS_PacketQuestInfoReq(), PacketID2.QUEST_INFO);
