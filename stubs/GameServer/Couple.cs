@@ -163,7 +163,7 @@ namespace GameServer
 					res.res = Refused;
 					Account target = Social.Find(state, req.targetsn); 
 					Wallet purse = Shop.Of(state, acc.Usersn);
-					int cost = Tasks.Config(req.type == 1 ? "SENIOR_EXPRESSING_COST" : "EXPRESSING_COST");
+					int cost = Shop.Config(req.type == 1 ? "SENIOR_EXPRESSING_COST" : "EXPRESSING_COST");
 					if (target == null || target == acc || Find(state, acc.Usersn) != null || Find(state, target.Usersn) != null || purse.Gold < cost)
 					{
 						return res;
@@ -233,14 +233,14 @@ namespace GameServer
 					res.res = Refused;
 					CoupleState c = Find(state, acc.Usersn);
 					Wallet w = Shop.Of(state, acc.Usersn);
-					if (c == null || (c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE ? !ForcedSeparation(w) : w.Diamond < Tasks.Config("PARTING_COST")))
+					if (c == null || (c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE ? !ForcedSeparation(w) : w.Diamond < Shop.Config("PARTING_COST")))
 					{
 						return res;
 					}
 					// Lovers part for PARTING_COST diamonds, as the lovers' tree's confirmation shows.
 					if (c.Status != COUPLE_STATUS.COUPLE_STATUS_MARRIAGE)
 					{
-						w.Diamond -= Tasks.Config("PARTING_COST");
+						w.Diamond -= Shop.Config("PARTING_COST");
 					}
 					Shop.BagChanged(session);
 					data.ByRole.Remove(c.Male);
@@ -359,7 +359,7 @@ namespace GameServer
 					res.content = req.content ?? "";
 					res.res = Refused;
 					CoupleState c = Find(state, acc.Usersn);
-					if (c == null || c.Status != COUPLE_STATUS.COUPLE_STATUS_LOVER || c.Applicant != 0 || !c.Rings.Contains(req.itemcode) || CloseLevel < Tasks.Config("MARRIAGE_LVL"))
+					if (c == null || c.Status != COUPLE_STATUS.COUPLE_STATUS_LOVER || c.Applicant != 0 || !c.Rings.Contains(req.itemcode) || CloseLevel < Shop.Config("MARRIAGE_LVL"))
 					{
 						return res;
 					}

@@ -111,12 +111,6 @@ namespace GameServer
 		}
 
 		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
-		private static int Config(string key)
-		{
-			GlobalConfigInfo row = Tables.Rows<GlobalConfigInfo>("config").Find(r => r.configtype == key);
-			return row != null ? row.value : 0;
-		}
-
 		private static string Nick(State state, int usersn)
 		{
 			Account a = Find(state, usersn);
@@ -393,11 +387,11 @@ namespace GameServer
 					// enlargement bought before, as GuildSetWindow prices it.
 					CS_PacketGuildEnlargeRes res = new CS_PacketGuildEnlargeRes();
 					res.res = Refused;
-					int step = Config("FAMILY_EXPAND_NUM");
+					int step = Shop.Config("FAMILY_EXPAND_NUM");
 					List<GuildLevellist> levels = Tables.Rows<GuildLevellist>("guildlevellist");
 					if (mine != null && Right(self.Duty).FamSetting && step > 0 && mine.Level <= levels.Count && mine.MaxUser + step <= levels[mine.Level - 1].maxuser)
 					{
-						int cost = Config("GUILD_EXPAND_COST") + (mine.MaxUser - levels[0].maxuser) / step * Config("GUILD_EXPAND_GROW");
+						int cost = Shop.Config("GUILD_EXPAND_COST") + (mine.MaxUser - levels[0].maxuser) / step * Shop.Config("GUILD_EXPAND_GROW");
 						if (mine.Points >= cost)
 						{
 							mine.Points -= cost;

@@ -214,7 +214,7 @@ namespace GameServer
 					CS_PacketPointRewardGetRes res = new CS_PacketPointRewardGetRes();
 					res.point = req.point;
 					res.res = Refused;
-					int need = Config(req.point.ToString());
+					int need = Shop.Config(req.point.ToString());
 					// TaskWindow names its chests by their thresholds, so the chests taken are kept as thresholds.
 					if (need > 0 && data.Points >= need && !data.GotPoints.Contains(need))
 					{
@@ -347,20 +347,6 @@ namespace GameServer
 		{
 			DateTime now = DateTime.Today;
 			return data.LastSign.Year == now.Year && data.LastSign.Month == now.Month ? data.SignDays : 0;
-		}
-
-		/// <summary>A value of the config table (its row by configtype), 0 when it has none.</summary>
-		internal static int Config(string key)
-		{
-			foreach (JsonElement row in Tables.Rows<JsonElement>("config"))
-			{
-				JsonElement type, value;
-				if (row.TryGetProperty("configtype", out type) && type.ToString() == key && row.TryGetProperty("value", out value))
-				{
-					return value.GetInt32();
-				}
-			}
-			return 0;
 		}
 
 		/// <summary>The reward for the role's gender, kept with the role's rewards and put into its money or bag.</summary>
