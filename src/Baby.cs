@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class Baby : LuaBehaviour
 {
-    public Role m_Owner;
+    [NonSerialized] public Role m_Owner;   // the role followed, set by Follow at run time; no prefab holds it
     public Vector3 m_TargetPos;
     public Animator m_Animator;
     private float m_Speed = 0.1f;

@@ -56,11 +56,16 @@ public class PersonalDetail : ChildWindow
 
 	public void HideInfo()
 	{
+		Close();
+	}
+
+	/// <summary>The card closed (hidden or its window closed) closes its pages.</summary>
+	public override void OnClose()
+	{
 		foreach (ChildWindow page in mPages.Values)
 		{
 			page.Close();
 		}
-		m_Root.SetActive(false);
 	}
 
 	private void Select(int type)

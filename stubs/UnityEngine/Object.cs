@@ -249,7 +249,8 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
 		// A game script on a placeholder is as its prefab would hold it: each empty public field that names an object
-		// of the prefab names a blank child of that field's name (a list, none), and so on a few levels down.
+		// of the prefab names a blank child of that field's name (a list, none), and so on a few levels down; a field not
+		// serialized ([NonSerialized]) no prefab holds.
 		private static void FillAsPrefab(Component script, int depth)
 		{
 			if (depth > 2 || script.GetType().Assembly.GetName().Name != "Assembly-CSharp") return;
@@ -258,7 +259,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
 				{
 					Type type = f.FieldType;
-					if (f.GetValue(script) != null || !(type.IsArray || typeof(Object).IsAssignableFrom(type)) || type.IsAbstract) continue;
+					if (f.GetValue(script) != null || f.IsNotSerialized || !(type.IsArray || typeof(Object).IsAssignableFrom(type)) || type.IsAbstract) continue;
 					if (type.IsArray)
 					{
 						f.SetValue(script, Array.CreateInstance(type.GetElementType(), 0));

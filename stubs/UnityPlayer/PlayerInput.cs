@@ -126,9 +126,14 @@ public static class PlayerInput
 		return found;
 	}
 
+	/// <summary>The path Lookup takes to the object: a name shared with active siblings before it gets their count, "Name[i]".</summary>
 	public static string PathOf(Transform t)
 	{
-		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+		if (t.parent == null) return t.name;
+		int n = 0;
+		for (int c = 0; t.parent.GetChild(c) != t; c++)
+			if (t.parent.GetChild(c).name == t.name && t.parent.GetChild(c).gameObject.activeSelf) n++;
+		return PathOf(t.parent) + "/" + t.name + (n > 0 ? "[" + n + "]" : "");
 	}
 
 	/// <summary>The windows open now, by name.</summary>

@@ -206,7 +206,7 @@ public class PetTests
 		// The couple house: with no baby its adopt window opens; a boy is adopted.
 		_h.Until(() => PlayerInput.Lookup("CoupleHouse") != null);
 		_h.Click("CoupleHouse");
-		_h.Until(() => _h.Windows.Contains("BabyAdoptWindow") && _h.Windows.Contains("CoupleHouseWindow"));
+		_h.Until(() => _h.Windows.Contains("BabyAdoptWindow") && !_h.Windows.Contains("CoupleHouseWindow"));
 		_h.Click("NormalUI/BabyAdoptWindow/Container/NewBaby/Boy/BtnAdopt");
 		_h.Until(() => BabyManager.Instance.MyBabyInfo.Count == 1);
 		BabyInfo baby = BabyManager.Instance.MyBabyInfo[0];
@@ -227,7 +227,10 @@ public class PetTests
 
 		// A task from the house's task board: the first (feed 10, half an hour) is started, finished at once (no charge
 		// under an hour) and its reward taken: its 20 experience (star 1) go to the baby, and it leaves the board.
-		UIManager.CloseWindow("BabyAdoptWindow", true);
+		// The adopt window's OK goes back to the house's window.
+		_h.Until(() => PlayerInput.Lookup("NormalUI/BabyAdoptWindow/Container/BtnOk") != null);
+		_h.Click("NormalUI/BabyAdoptWindow/Container/BtnOk");
+		_h.Until(() => _h.Windows.Contains("CoupleHouseWindow") && !_h.Windows.Contains("BabyAdoptWindow"));
 		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnTask");
 		_h.Until(() => _h.Windows.Contains("BabyTaskWindow") && BabyManager.Instance.m_TaskList.Count == 2);
 		const string row = "NormalUI/BabyTaskWindow/Mask/BoardRight/bg/task_list/Grid/TaskInfo(Clone)/";
@@ -242,7 +245,7 @@ public class PetTests
 		_h.Click(row + "btn_Reward");
 		_h.Until(() => BabyManager.Instance.m_TaskList.Count == 1 && BabyManager.Instance.MyBabyInfo[0].exp == 40 && _h.Windows.Contains("CommonRewardWindow"));
 		UIManager.CloseWindow("CommonRewardWindow", true);
-		UIManager.CloseWindow("BabyTaskWindow", true);
+		_h.Click("NormalUI/BabyTaskWindow/Mask/TopLeft/Return");
 
 		// Level 2 is the first form's growth (babyevol): the growth window's evolve grows it to the second form.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnGrowth");
@@ -262,7 +265,7 @@ public class PetTests
 		peer.Send(new CS_PacketBabyEvolReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, babyid = baby.id });
 		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyEvolRes>(PacketID2.SOCIAL_COUPLE_BABY_EVOLUP, _h).res);
 		UIManager.CloseWindow("BabyEvolutionWindow", true);
-		UIManager.CloseWindow("BabyGrowthWindow", true);
+		UIManager.ReturnOpenWindow();   // the growth window's return, hidden under the evolution (a Lua window)
 
 		// Played with the rattle of the bag (its value, 20): happier, the rattle used; the partner hears it.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyHappy/button");
@@ -289,12 +292,13 @@ public class PetTests
 		_h.Click("NormalUI/CartWindow/Mask/Button/Pay");
 		_h.Until(() => BabyManager.Instance.babyAvatars.Exists(a => a.itemcode == 230101 && a.babyid == baby.id));
 		Assert.Equal(gold - 300, _wallet.Gold);
-		UIManager.CloseWindow("BabyShopWindow", true);
+		_h.Click("NormalUI/BabyShopWindow/Mask/TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("CoupleHouseWindow") && !_h.Windows.Contains("BabyShopWindow"));
 
 		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
 		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
-		UIManager.CloseWindow("CoupleHouseWindow", true);
+		Assert.Empty(_h.Windows.Where(w => w.StartsWith("Baby") || w == "CoupleHouseWindow" || w == "EmptyWindowForReOpen"));
 		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
 	}
