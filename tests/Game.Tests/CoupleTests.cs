@@ -251,6 +251,7 @@ public class CoupleTests
         _h.Click(info + "ButtonReq");
         _h.Until(() => PlayerInput.Lookup(ring + "NoHas/ButtonBuy") != null);
         Assert.Equal("Silver Promise Ring", Label(ring + "LabelItemName"));
+        Assert.Equal("Rose Gold Ring", Label(ring.Replace("(Clone)/", "(Clone)[1]/") + "LabelItemName"));   // the second row, by its n-th step
         GameServer.Wallet wallet = GameServer.Shop.Of(_h.Server, _me);
         int gold = wallet.Gold += 1000;
         _h.Click(ring + "NoHas/ButtonBuy");
@@ -590,6 +591,7 @@ public class CoupleTests
 
         _h.Click("NormalUI/RankingWindow/Mask/TopLeft/ButtonBack");
         _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        Assert.DoesNotContain("CoupleBoardWindow", _h.Windows);
         _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
 

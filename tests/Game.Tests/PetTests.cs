@@ -298,7 +298,7 @@ public class PetTests
 		// Back to the community: the house window's return leaves the house.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
 		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
-		Assert.Empty(_h.Windows.Where(w => w.StartsWith("Baby") || w == "CoupleHouseWindow" || w == "EmptyWindowForReOpen"));
+		Assert.DoesNotContain(_h.Windows, w => w.StartsWith("Baby") || w == "CoupleHouseWindow" || w == "EmptyWindowForReOpen");
 		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
 	}
