@@ -135,10 +135,14 @@ public class BabyData
 		}
 	}
     /// <summary>
-    /// newData must be non-null. feed, happy, activity, firstname and mParts are left as they were.
+    /// newData must be non-null. firstname and mParts are left as they were; feed, happy and activity come from the names
+    /// BabyManager keeps up to date from the feed and play answers.
     /// </summary>
     public void UpdateData(BELROREN.BabyInfo newData)
     {
+        this.feed       = newData.feed;
+        this.happy      = newData.happy;
+        this.activity   = newData.activity;
         this.id         = newData.mBabyId;
         this.coupleid   = newData.mCoupleId;
         this.name       = newData.mBabyName;

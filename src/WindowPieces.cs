@@ -227,7 +227,9 @@ public class DanceMovieWindow : UIWindow
 }
 
 /// <summary>
-/// Feeding a baby in the couple house.
+/// Feeding a baby in the couple house: the foods the bag holds (small type SMALLTYPE_BABYFOOD), each a row named by its
+/// item code under Mask/Board/Grid, whose tap feeds the house's baby (SOCIAL_COUPLE_BABY_FEED; the house shows it); its
+/// close button hides it and shows the house's roles and babies again, as the feed button hid them.
 /// </summary>
 public class BabyFeedWindow : UIWindow
 {
@@ -236,10 +238,58 @@ public class BabyFeedWindow : UIWindow
         get { return IsOpen(); }
     }
 
+    protected override void OnOpen(params object[] pars)
+    {
+        base.OnOpen(pars);
+        UIEventListener.Get(GetChild("Mask/Board/btn_close")).onClick = go => closeWin();
+        ShowFoods();
+    }
+
+    private void ShowFoods()
+    {
+        GameObject grid = GetChild("Mask/Board/Grid");
+        foreach (Item food in ItemDataManager.Instance.GetItems(1, (int)BELROREN.SMALLTYPE.SMALLTYPE_BABYFOOD))
+        {
+            GameObject row = grid.transform.Find(food.ID.ToString()).gameObject;
+            row.SetActive(BagDataManager.Instance.CheckHasItem(food.ID));
+            int code = food.ID;
+            UIEventListener.Get(row).onClick = go => Feed(code);
+        }
+    }
+
+    private void Feed(int food)
+    {
+        BELROREN.CS_PacketBabyFeedReq req = new BELROREN.CS_PacketBabyFeedReq();
+        req.id1 = BELROREN.PacketID.SOCIAL_PROTOCOL;
+        req.id2 = BELROREN.PacketID2.SOCIAL_COUPLE_BABY_FEED;
+        req.babyid = CoupleHouse.CurrentHouse.m_CurrentBabyId;
+        req.itemcode = food;
+        req.itemcnt = 1;
+        Singleton<Client>.Instance._tcpClient.Channel.Send(req);
+    }
+
     public void showWin()
     {
         if (Root != null)
             Root.SetActive(true);
+        ShowFoods();
+    }
+
+    public void closeWin()
+    {
+        if (Root != null)
+            Root.SetActive(false);
+        CameraControl.Instance.CancelSpecialCamera();
+        foreach (Baby baby in CoupleHouse.CurrentHouse.m_Babies)
+        {
+            if (baby)
+                baby.Hide(false);
+        }
+        foreach (Role role in CoupleHouse.CurrentHouse.m_Roles)
+        {
+            if (role)
+                role.Hide(false);
+        }
     }
 }
 

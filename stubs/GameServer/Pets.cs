@@ -9,7 +9,7 @@
 // shows the counts of the answers.
 // Babies: kept per couple (Couple's id). A married couple's role enters its house (SOCIAL_COUPLE_BABY_INROOM); the
 // couple adopts up to two babies (SOCIAL_COUPLE_BABY_ADOPT, a random gender when none is asked); food from a partner's
-// bag (any item, its value) feeds a baby up to the babylevellist feed of its level and is its growth experience, which
+// bag (smalltype 331, its value) feeds a baby up to the babylevellist feed of its level and is its growth experience, which
 // levels it at that row's exp (SOCIAL_COUPLE_BABY_FEED, told to both partners). The couple's task board holds the
 // babytask rows (drawn anew each four hours or for a refresh's diamonds): a free baby takes one for the first cost its
 // row shows, is back after its time (or at once for diamonds by the hour), and its reward is the row's experience and
@@ -57,7 +57,7 @@ namespace GameServer
 		private const int BabyProp = 807, CloseLevel = 1, LastForm = 3;
 		private static readonly Lazy<List<BabyEvolInfo>> s_BabyEvols = new Lazy<List<BabyEvolInfo>>(() => Tables.Rows<BabyEvolInfo>("babyevol"));
 		private static readonly Lazy<List<BabyTaskInfo>> s_BabyTasks = new Lazy<List<BabyTaskInfo>>(() => Tables.Rows<BabyTaskInfo>("babytask"));
-		private const int NewBabyFeed = 30, MaxBabies = 2, BabyShop = 4, BabyToy = 332;
+		private const int NewBabyFeed = 30, MaxBabies = 2, BabyShop = 4, BabyToy = 332, BabyFood = 331;
 		private static readonly Dictionary<int, Nursery> s_Nurseries = new Dictionary<int, Nursery>();
 		private static readonly Lazy<List<BabylevelInfo>> s_BabyLevels = new Lazy<List<BabylevelInfo>>(() => Tables.Rows<BabylevelInfo>("babylevellist"));
 		private static int s_NextBaby = 1;
@@ -359,7 +359,7 @@ namespace GameServer
 					Wallet w = Shop.Of(session.State, acc.Usersn);
 					BabyInfo b = c != null ? Nursery(c).Babies.Find(x => x.id == feed.babyid) : null;
 					ItemDetail food;
-					if (b != null && feed.itemcnt > 0 && Shop.Items.Value.TryGetValue(feed.itemcode, out food) && Held(w, feed.itemcode) >= feed.itemcnt)
+					if (b != null && feed.itemcnt > 0 && Shop.Items.Value.TryGetValue(feed.itemcode, out food) && (int)food.smalltype == BabyFood && Held(w, feed.itemcode) >= feed.itemcnt)
 					{
 						Take(w, feed.itemcode, feed.itemcnt);
 						int before = b.feed;
@@ -547,6 +547,7 @@ namespace GameServer
 					CS_PacketBabyPlayRes played = new CS_PacketBabyPlayRes();
 					played.babyid = play.babyid;
 					played.itemcode = play.itemcode;
+					played.itemcnt = play.itemcnt;
 					played.usersn = acc.Usersn;
 					played.res = Refused;
 					Wallet toys = Shop.Of(session.State, acc.Usersn);
@@ -566,7 +567,6 @@ namespace GameServer
 						played.id2 = PacketID2.SOCIAL_COUPLE_BABY_PLAY;
 						TellPartner(session, c, played);
 					}
-					played.itemcnt = Held(toys, play.itemcode);
 					return played;
 				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR_BUY:
 					// Baby clothes (the baby shop's rows, ShopType 4) for their prices, each the couple's baby's of its gender

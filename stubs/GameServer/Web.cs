@@ -1,7 +1,7 @@
 // Stand-in for the game's web services on this machine: an HttpListener on the address of the game's settings
 // (ClientConfig's gamemsgurl and shareUrl), answering each form the game posts with the JSON its reader parses. It
 // keeps, in memory, the customer service's questions (by the player's uid) with the service's reply to each, and the
-// files uploaded to the media server (MEDIA_PHPSVRINFO_GET's address) and to the share server.
+// files uploaded to the media server (MEDIA_PHPSVRINFO_GET's address) and to the share server; the charge ads' list and picture.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -180,6 +180,18 @@ namespace GameServer
 					response.AddHeader("url", s_Root.TrimEnd('/') + shared);
 					res["url"] = s_Root.TrimEnd('/') + shared;
 					return Json(res);
+				// The charge ads (the settings' chargeAdUrl, read by GameUpdater and ChargeBrocastWindow): one, dated by the day
+				// it is asked for, whose picture (beside the list, blank) leads to the recharge window.
+				case "chargead.json":
+					Dictionary<string, object> ad = new Dictionary<string, object>();
+					ad["index"] = 1;
+					ad["date"] = DateTime.Now.ToString("yyyyMMdd");
+					ad["image"] = "chargead1.png";
+					ad["goto"] = (int)TraceWindowType.PAY_WINDOW;
+					ad["param"] = 0;
+					return JsonSerializer.SerializeToUtf8Bytes(new List<object> { ad });
+				case "chargead1.png":
+					return Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==");
 				case "SubmitImage":
 					string file = "/gm/images/" + uid + "_" + (Files.Count + 1) + ".jpg";
 					Files[file] = files["image"];

@@ -42,7 +42,18 @@ public static class Player
 		PlayerLoop.RegisterPrefab("TopUI", root =>
 		{
 			DancePrefabs.Wire(root.transform.Find("TrottingHorseLamp").gameObject.AddComponent<TrottingHorseLamp>());
-			DancePrefabs.Wire(root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>());
+			Riches riches = root.transform.Find("Riches/Riches").gameObject.AddComponent<Riches>();
+			DancePrefabs.Wire(riches);
+			// The money bar: a container of its own (windows show it, its script then reads the role's money), and a group for
+			// each money, the parent of its label and buttons that Riches hides or shows (the claw's and the card's hidden).
+			root.transform.Find("Riches").gameObject.AddComponent<TopUIContainer>().uiName = TopName.Riches;
+			foreach (string[] g in new[] { new[] { "Gold", "goldLabel", "goldButton", "goldiconButton" }, new[] { "Diamond", "diamondLabel", "diamondButton", "diamondiconButton" },
+				new[] { "Physical", "physicalLabel", "nextTimeLabel", "physicalButton", "physicaliconButton" }, new[] { "Discount", "discountLab", "discountBtn" }, new[] { "WaWa", "wawajiLab", "wawajiBtn", "wawajiiconButton" } })
+			{
+				Transform group = DancePrefabs.Child(riches.transform, g[0]);
+				group.gameObject.SetActive(g[0] != "Discount" && g[0] != "WaWa");
+				for (int i = 1; i < g.Length; i++) riches.transform.Find(g[i]).SetParent(group, false);
+			}
 			TopUIPrefab.Parts(root);
 			SingPrefabs.MusicBox(root);
 			// Its camera draws as NormalUI's does (a screen pixel a unit): a bubble is touched where this one shows it.

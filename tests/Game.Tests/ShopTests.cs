@@ -88,7 +88,7 @@ public class ShopTests
         Assert.True(BagDataManager.Instance.CheckHasItem(hair.ID));
         _h.Until(() => RoleManager.Instance.SelfData.Gold == 0);
         Assert.Equal(0, _wallet.Gold);
-        _h.Until(() => TopUI.Instance.transform.Find("Riches/Riches/goldLabel").GetComponent<UILabel>().text == "0");
+        _h.Until(() => TopUI.Instance.transform.Find("Riches/Riches/Gold/goldLabel").GetComponent<UILabel>().text == "0");
         Assert.Empty(RoleManager.Instance.Cart.CartItems);
         Assert.DoesNotContain("CartWindow", _h.Windows);
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
@@ -262,14 +262,14 @@ public class ShopTests
         Settle();
         // The bag shows the top bar.
         Menu("BtnBag", "BagWindow");
-        foreach (string button in new[] { "goldButton", "physicalButton" })
+        foreach (string button in new[] { "Gold/goldButton", "Physical/physicalButton" })
         {
             _h.Click(Bar + button);
             _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
             _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
         }
-        _h.Until(() => Label(Bar + "physicalLabel") == (tili + 20).ToString());
-        Assert.Equal((gold + 1000).ToString(), Label(Bar + "goldLabel"));
+        _h.Until(() => Label(Bar + "Physical/physicalLabel") == (tili + 20).ToString());
+        Assert.Equal((gold + 1000).ToString(), Label(Bar + "Gold/goldLabel"));
         lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
         BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
