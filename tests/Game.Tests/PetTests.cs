@@ -10,7 +10,7 @@ using Xunit;
 [Collection("Start")]
 public class PetTests
 {
-	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101, Rattle = 100332;   // Biscuit: mood +10
+	private const int Puppy = 500011, Biscuit = 100101, Horn = 100004, StarStone = 100201, Scooter = 600001, Throne = 600101, Rattle = 100332, Milk = 100331;   // Biscuit: mood +10
 	private const string Board = "NormalUI/PetWindow/Mask/Board/";
 	private readonly StartHarness _h;
 	private readonly Account _account;
@@ -39,6 +39,11 @@ public class PetTests
 	private void Give(int itemcode, int count)
 	{
 		_wallet.Bag[itemcode] = new PacketItemInfo { itemcode = itemcode, itemcnt = count, in_intime = true };
+	}
+
+	private static string Label(string path)
+	{
+		return GameObject.Find(path).GetComponent<UILabel>().text;
 	}
 
 	private static string Text(string path)
@@ -200,6 +205,7 @@ public class PetTests
 		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
 		int gold = _wallet.Gold = 1000;
 		Give(Rattle, 1);
+		Give(Milk, 1);
 		GameNetHandler.Instance.GetSelfUserInfoReq();
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE);
 
@@ -213,15 +219,18 @@ public class PetTests
 		Assert.Equal(GENDER.GENDER_MALE, baby.gender);
 		Assert.Equal(30, baby.feed);
 
-		// The partner feeds it four cakes (30 each): full at its level's 100, and their 120 growth make it level 2.
-		Shop.Of(_h.Server, peer.Usersn).Bag[100102] = new PacketItemInfo { itemcode = 100102, itemcnt = 4, in_intime = true };
-		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 4 });
+		// The partner feeds it four milk bottles (30 each): full at its level's 100, and their 120 growth make it level 2.
+		Shop.Of(_h.Server, peer.Usersn).Bag[Milk] = new PacketItemInfo { itemcode = Milk, itemcnt = 4, in_intime = true };
+		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = Milk, itemcnt = 4 });
 		Assert.Equal(ret_error_code.SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].feed == 100);
 		BabyManager.GetBabyInfo();
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].level == 2);
 		Assert.Equal(20, BabyManager.Instance.MyBabyInfo[0].exp);
-		// No food left: refused.
+		// No food left: refused; nor is a pet's cake baby food.
+		Shop.Of(_h.Server, peer.Usersn).Bag[100102] = new PacketItemInfo { itemcode = 100102, itemcnt = 1, in_intime = true };
+		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = Milk, itemcnt = 1 });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = 100102, itemcnt = 1 });
 		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 
@@ -264,14 +273,24 @@ public class PetTests
 		UIManager.CloseWindow("BabyEvolutionWindow", true);
 		UIManager.CloseWindow("BabyGrowthWindow", true);
 
-		// Played with the rattle of the bag (its value, 20): happier, the rattle used; the partner hears it.
-		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyHappy/button");
+		// Played with the rattle of the bag (its value, 20): happier on the house's bar (level 2's 120), the rattle used; the
+		// partner hears it.
+		const string bars = "NormalUI/CoupleHouseWindow/Container/TopRight/";
+		_h.Click(bars + "BabyHappy/button");
 		_h.Until(() => _h.Windows.Contains("BabyPlayWindow"));
 		_h.Click("NormalUI/BabyPlayWindow/Mask/Board/Grid/" + Rattle);
-		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].happy == 20);
+		_h.Until(() => Label(bars + "BabyHappy/progressBar/label") == "20/120");
 		Assert.False(_wallet.Bag.ContainsKey(Rattle));
 		Assert.Equal(20, peer.Next<CS_PacketBabyPlayRes>(PacketID2.SOCIAL_COUPLE_BABY_PLAY, _h).addhappy);
 		UIManager.CloseWindow("BabyPlayWindow", true);
+
+		// Fed through the house's feed window with the milk of the bag: its 30 fill the bar from 90 to level 2's 120.
+		_h.Click(bars + "BabyFeed/button");
+		_h.Until(() => _h.Windows.Contains("BabyFeedWindow"));
+		_h.Click("NormalUI/BabyFeedWindow/Mask/Board/Grid/" + Milk);
+		_h.Until(() => Label(bars + "BabyFeed/progressBar/label") == "120/120");
+		Assert.False(_wallet.Bag.ContainsKey(Milk));
+		_h.Click("NormalUI/BabyFeedWindow/Mask/Board/btn_close");
 
 		// Out with the baby: the house's out asks first (BabyOutConfirmWindow), then the baby goes with the role.
 		_h.Click("NormalUI/CoupleHouseWindow/Container/TopRight/BabyActivity/button");
@@ -283,6 +302,7 @@ public class PetTests
 		const string shop = "NormalUI/BabyShopWindow/Mask/BottomRight/ShopBaby/loopSrollView/itemParent/";
 		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnShop");
 		_h.Until(() => _h.Windows.Contains("BabyShopWindow") && PlayerInput.Lookup(shop + "item_00") != null);
+		Assert.Equal("300", Label(shop + "item_00/goldCost"));
 		_h.Click(shop + "item_00/buy");
 		_h.Click("NormalUI/BabyShopWindow/Mask/LeftBottom/Cart");
 		_h.Until(() => _h.Windows.Contains("CartWindow"));
