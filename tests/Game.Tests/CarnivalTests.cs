@@ -66,7 +66,7 @@ public class CarnivalTests
     }
 
     // A tap on a claw machine of the stage: the role takes its spot there and the claw window opens with the role's
-    // coins of the day; a grab spends one.
+    // coins of the day; a grab spends one, and one is bought from the top bar.
     [Fact]
     public void AClawMachineGrabSpendsACoinOfTheDay()
     {
@@ -82,6 +82,10 @@ public class CarnivalTests
         _h.Wait(2);
         _h.Click(Claw + "btnGrap");
         _h.Until(() => { lock (_h.Server) return mine.Tokens == coins - 1; });
+        // The top bar shows the claw's coins (not the gold's), whose buy button buys the day's first tier for diamonds.
+        _h.Click("TopUI/Riches/Riches/WaWa/wawajiBtn");
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => { lock (_h.Server) return mine.Bought == 1 && mine.Tokens == coins; });
         _h.Click(Claw + "TopLeft/ButtonBack");
         _h.Until(() => _h.Windows.Contains("CarnivalWindow") && !_h.Windows.Contains("WaWaJiWindow"));
         BackToHall();
