@@ -249,7 +249,7 @@ public class ShopTests
         BackToHall("Vip", Vip + "TopLeft/btn_close");
     }
 
-    // The top bar's gold and stamina buttons (over the bag), confirmed, buy today's first buymoney and buytili tiers for diamonds (10
+    // The top bar's gold and stamina buttons (over the dance hall), confirmed, buy today's first buymoney and buytili tiers for diamonds (10
     // for 1000 gold, 10 for 20 stamina), shown on the bar at once.
     [Fact]
     public void GoldAndStaminaAreBoughtFromTheTopBar()
@@ -260,8 +260,9 @@ public class ShopTests
         Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
         _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
         Settle();
-        // The bag shows the top bar.
-        Menu("BtnBag", "BagWindow");
+        // The dance hall shows the top bar (the bag's has its discount cards in the stamina's place).
+        _h.Click("DanceHall");
+        _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
         foreach (string button in new[] { "Gold/goldButton", "Physical/physicalButton" })
         {
             _h.Click(Bar + button);
@@ -271,7 +272,7 @@ public class ShopTests
         _h.Until(() => Label(Bar + "Physical/physicalLabel") == (tili + 20).ToString());
         Assert.Equal((gold + 1000).ToString(), Label(Bar + "Gold/goldLabel"));
         lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
-        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+        BackToHall("DanceHallWindow", "NormalUI/DanceHallWindow/Mask/TL/Back");
     }
 
     // The lottery's window from the daily task's trace.
