@@ -88,7 +88,7 @@ public class ShopTests
         Assert.True(BagDataManager.Instance.CheckHasItem(hair.ID));
         _h.Until(() => RoleManager.Instance.SelfData.Gold == 0);
         Assert.Equal(0, _wallet.Gold);
-        _h.Until(() => TopUI.Instance.transform.Find("Riches/Riches/goldLabel").GetComponent<UILabel>().text == "0");
+        _h.Until(() => TopUI.Instance.transform.Find("Riches/Riches/Gold/goldLabel").GetComponent<UILabel>().text == "0");
         Assert.Empty(RoleManager.Instance.Cart.CartItems);
         Assert.DoesNotContain("CartWindow", _h.Windows);
         BackToHall("ShopWindow", "NormalUI/ShopWindow/Mask/TopLeft/Return");
@@ -249,7 +249,7 @@ public class ShopTests
         BackToHall("Vip", Vip + "TopLeft/btn_close");
     }
 
-    // The top bar's gold and stamina buttons (over the bag), confirmed, buy today's first buymoney and buytili tiers for diamonds (10
+    // The top bar's gold and stamina buttons (over the dance hall), confirmed, buy today's first buymoney and buytili tiers for diamonds (10
     // for 1000 gold, 10 for 20 stamina), shown on the bar at once.
     [Fact]
     public void GoldAndStaminaAreBoughtFromTheTopBar()
@@ -260,18 +260,19 @@ public class ShopTests
         Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
         _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
         Settle();
-        // The bag shows the top bar.
-        Menu("BtnBag", "BagWindow");
-        foreach (string button in new[] { "goldButton", "physicalButton" })
+        // The dance hall shows the top bar (the bag's has its discount cards in the stamina's place).
+        _h.Click("DanceHall");
+        _h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+        foreach (string button in new[] { "Gold/goldButton", "Physical/physicalButton" })
         {
             _h.Click(Bar + button);
             _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
             _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
         }
-        _h.Until(() => Label(Bar + "physicalLabel") == (tili + 20).ToString());
-        Assert.Equal((gold + 1000).ToString(), Label(Bar + "goldLabel"));
+        _h.Until(() => Label(Bar + "Physical/physicalLabel") == (tili + 20).ToString());
+        Assert.Equal((gold + 1000).ToString(), Label(Bar + "Gold/goldLabel"));
         lock (_h.Server) Assert.Equal(80, _wallet.Diamond);
-        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+        BackToHall("DanceHallWindow", "NormalUI/DanceHallWindow/Mask/TL/Back");
     }
 
     // The lottery's window from the daily task's trace.
