@@ -167,7 +167,7 @@ public class InviteNaiveBoyWindow : UIWindow
     void UpFinish(string url)
     {
         Debugger.Log(url);
-        UIManager.OpenWindow("RalvilorSelectSharePlatform", url, ShareType.ShareImage, string.Empty, new VoidCallBack(() =>
+        UIManager.OpenWindow("SelectSharePlatform", url, ShareType.ShareImage, string.Empty, new VoidCallBack(() =>
         {
             // Closing the share panel also closes this window.
             UIManager.CloseWindow("InviteNaiveBoyWindow", true);

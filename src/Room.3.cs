@@ -39,6 +39,9 @@ public partial class Room{
 			}
 			else if(sLastRoomKind == ROOMKIND.ROOMKIND_KTV){
 				Singleton<ChatRecord>.Instance.ktvend();
+				// The room's song picker and a song's window, left open by a leave, go with the room.
+				UIManager.CloseWindow("SingSelectSongWindow");
+				UIManager.CloseWindow("SingGameWindow", true);
 				SoundController.Instance.PlayBackground(1, true);
 				UIManager.OpenWindow("SingHallWindow");
 			}

@@ -419,6 +419,7 @@ public partial class Room {
         // player swap in the same index yields a new object.
         if (_roles[index] == null || _roles[index].Data.ID != SlotID(slot)) {
             if (_roles[index] != null) {
+                WaitingRoomChatBubble.HideBubble(_roles[index]);
                 UnityEngine.Object.Destroy(_roles[index].gameObject);
             }
             RoleData data;

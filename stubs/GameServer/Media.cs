@@ -74,13 +74,15 @@ namespace GameServer
 		}
 
 		/// <summary>A museum list of that type: every role's (all; the latest first), the role's friends' (the latest
-		/// first), or the role's own (me, or no mode: its page's).</summary>
+		/// first), or the role's own (me, or no mode: its page's; me of videos: all its recordings).</summary>
 		private static List<MEDIA_INFO> Museum(Session session, int usersn, MEDIA_TYPE type, MEDIA_INFO_MODE mode)
 		{
 			List<MEDIA_INFO> found = new List<MEDIA_INFO>();
 			if (mode == MEDIA_INFO_MODE.MEDIA_NONE || mode == MEDIA_INFO_MODE.MEDIA_ME)
 			{
-				return Of(session.State, usersn).FindAll(m => m.type == type);
+				// The role's own video list (the museum's Mine, all) is every recording: its dances, songs and videos.
+				bool all = mode == MEDIA_INFO_MODE.MEDIA_ME && type == MEDIA_TYPE.MEDIA_VIDEO;
+				return Of(session.State, usersn).FindAll(m => m.type == type || all && (m.type == MEDIA_TYPE.MEDIA_DANCE || m.type == MEDIA_TYPE.MEDIA_KTV));
 			}
 			List<int> friends = Social.Of(session.State, usersn).Friends;
 			foreach (List<MEDIA_INFO> role in s_Media.GetOrCreateValue(session.State).Values)
