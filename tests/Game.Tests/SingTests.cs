@@ -65,12 +65,9 @@ public class SingTests
         Assert.True(record.miss > 0);
         Assert.True(record.score > 0);
         Assert.DoesNotContain("SingGameWindow", _h.Windows);
-        // The result asks the room to pamper the singer with gifts.
-        _h.Until(() => _h.Windows.Contains("PamperKtvGiftWindow"));
 
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
-        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
         LeaveRoom();
     }
 
@@ -128,7 +125,6 @@ public class SingTests
         _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
-        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
@@ -171,7 +167,6 @@ public class SingTests
         _h.Until(() => Room.CurrentRoom.Songs.Count == 0 && _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
-        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
     }
 
     [Fact]
@@ -206,6 +201,33 @@ public class SingTests
     {
         _h.Click(Waiting + "TopLeft/Return");
         _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void LeavingAKtvRoomAfterAGuestsSongLeavesNoWindowOverTheHall()
+    {
+        CreateRoom("Guests");
+        // Another player enters and sings; its song's result shows, and the master takes the first seat again.
+        SocialTests.Peer guest = new SocialTests.Peer(_h.Port, "ktvguest", _h);
+        guest.Send(new BELROREN.CS_PacketRoomEtnerReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_ENTER, roomno = Room.CurrentRoom.RoomInfo.roomno });
+        _h.Until(() => Room.CurrentRoom.Players.Count > 1);
+        guest.Send(new BELROREN.CS_PacketRoomSelectSongReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_SELECT_SONG, song = 20004 });
+        _h.Until(() => _h.Windows.Contains("SingGameWindow"));
+        guest.Send(new BELROREN.CS_PacketGameEndReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_GAMEEND, score = 100 });
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
+        _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+        _h.Until(() => !_h.Windows.Contains("DanceResultWindow"));
+
+        // The song picker open, the master leaves: neither it, the room's chat bubbles nor a window of the result stay over the hall.
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => _h.Windows.Contains("SingSelectSongWindow"));
+        _h.Click(Waiting + "TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
+        Assert.DoesNotContain("SingSelectSongWindow", _h.Windows);
+        Assert.DoesNotContain("WaitingRoomChatBubble", _h.Windows);
+        Assert.DoesNotContain("PamperKtvGiftWindow", _h.Windows);
         _h.Click("NormalUI/SingHallWindow/Mask/TL/Back");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
@@ -271,7 +293,6 @@ public class SingTests
         BELROREN.UIManager.CloseWindow("InviteNaiveBoyWindow", true);
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
-        BELROREN.UIManager.CloseWindow("PamperKtvGiftWindow");
         LeaveRoom();
     }
 
