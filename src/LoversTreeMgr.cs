@@ -15,9 +15,10 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
     public enum UITag
     {
         CoupleChange,
+        // 1: the letters' count (the couple and ranking panels redraw their letter badge on it).
+        LoversNumGet,
         NameChange,
         NameBoardChange,
-        LoversNumGet,
         RankOpen,
         RankClose,
         RedPacket,
@@ -150,15 +151,19 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
     }
 
     /// <summary>
-    /// The couple is over: the player is single again.
+    /// The couple is over: the role is single (its couple id, as its info asked again says), which the windows are
+    /// told while the couple they read is still kept; then the couple is cleared and the tree shows its single panel,
+    /// the ranking.
     /// </summary>
     public void ToSingleDog()
     {
+        RoleManager.Instance.SelfData.CoupleID = 0;
+        DispatchChange(UITag.CoupleChange);
         coupleInfo = null;
         couplesn = 0;
         couplename = string.Empty;
         coupleState = null;
-        DispatchChange(UITag.CoupleChange);
+        Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_LoversTree, MsgAction.MA_Show, 0);
     }
 
     public void SendCoupleRankListReq(bool _ifSearch = false)

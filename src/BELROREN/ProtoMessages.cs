@@ -5961,6 +5961,34 @@ namespace BELROREN
 	[global::System.Serializable, ProtoContract(Name=@"ConfessInfo")]
 	public partial class ConfessInfo : IExtensible
 	{
+		private int _sourcesn;
+		[ProtoMember(1, IsRequired=false, Name=@"sourcesn", DataFormat=DataFormat.TwosComplement)]
+		public int sourcesn
+		{
+			get { return this._sourcesn; }
+			set { this._sourcesn = value; }
+		}
+		private string _sourcenick = "";
+		[ProtoMember(2, IsRequired=false, Name=@"sourcenick", DataFormat=DataFormat.Default)]
+		public string sourcenick
+		{
+			get { return this._sourcenick; }
+			set { this._sourcenick = value; }
+		}
+		private string _content = "";
+		[ProtoMember(3, IsRequired=false, Name=@"content", DataFormat=DataFormat.Default)]
+		public string content
+		{
+			get { return this._content; }
+			set { this._content = value; }
+		}
+		private int _type;
+		[ProtoMember(4, IsRequired=false, Name=@"type", DataFormat=DataFormat.TwosComplement)]
+		public int type
+		{
+			get { return this._type; }
+			set { this._type = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 		{

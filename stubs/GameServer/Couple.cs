@@ -1,5 +1,5 @@
 // Stand-in for the game's server: couples. A confession (a love letter) to a single role is kept in its letters
-// and goes to it as a notice; its accept makes the two a couple, told to both; a break asked by one ends it, told
+// and goes to it as a notice; its accept makes the two a couple, told to both, its refusal mails the sender the refusal letter; a break asked by one ends it, told
 // to both. A ring bought from the shop (its price and the bag are Shop's) is the couple's; a proposal with one of its
 // rings makes the proposer the applicant, told to the partner, whose accept sets the couple to wedding status.
 // A married couple's break is the forced separation, paid with a separation card or its price. The couple's name,
@@ -151,7 +151,7 @@ namespace GameServer
 					res.res = ret_error_code.SUCC;
 					foreach (CS_PacketCoupleConfessionRes letter in Letters(data, acc.Usersn))
 					{
-						res.confessinfo.Add(new ConfessInfo());
+						res.confessinfo.Add(new ConfessInfo { sourcesn = letter.sourcesn, sourcenick = letter.sourcenick, content = letter.content, type = letter.type });
 					}
 					return res;
 				}
@@ -200,9 +200,16 @@ namespace GameServer
 						return res;
 					}
 					res.targetnick = source.Nick;
-					if (!req.accept || Find(state, acc.Usersn) != null || Find(state, source.Usersn) != null)
+					if (!req.accept)
 					{
-						// A refusal, or one of the two is taken by now: the letter is gone, nobody is coupled.
+						// A refusal: the letter is gone, answered; the sender gets the refusal letter as a mail.
+						Mail.Send(state, acc, source.Usersn, NOTE_TYPE.NOTE_TYPE_COUPLE_REFUSE, null, req.title, req.content);
+						res.res = ret_error_code.SUCC;
+						return res;
+					}
+					if (Find(state, acc.Usersn) != null || Find(state, source.Usersn) != null)
+					{
+						// One of the two is taken by now: the letter is gone, nobody is coupled.
 						return res;
 					}
 					CoupleState c = new CoupleState();

@@ -47,7 +47,12 @@ public static class SocialPrefabs
 		PlayerLoop.RegisterPrefab("InteractWindow", root => ShopPrefabs.Tabs(root, 65, "Mask/Board/TopButtons/", "Bag_Tog", "Shop_Tog"));
 		PlayerLoop.RegisterPrefab("GuildInviteWindow", root => ShopPrefabs.Tabs(root, 66, "Mask/Board/TopButtons/", "Friend_Tog", "Player_Tog"));
 		PlayerLoop.RegisterPrefab("GuildSetWindow", root => ShopPrefabs.Tabs(root, 67, "Mask/Board/Left/Buttons/", "tog_modify", "tog_member", "tog_application", "tog_invite"));
-		PlayerLoop.RegisterPrefab("CoupleRankWindow", root => ShopPrefabs.Tabs(root, 68, "br/top/", "Togglezhufu", "Togglehaoyou", "Togglexingfu"));
+		// The couples' ranking is the lovers' tree's panel Mask/Rank (CoupleRankWindow binds to it), not a prefab of its own.
+		PlayerLoop.RegisterPrefab("LoversTreeWindow", root => ShopPrefabs.Tabs(root, 68, "Mask/Rank/br/top/", "Togglezhufu", "Togglehaoyou", "Togglexingfu"));
+		// The red packet picker's grid of rows, each a grid of bags: its first row and that row's first bag are the templates.
+		PlayerLoop.RegisterPrefab("HongBaoSendWindow", root => root.transform.Find("mask/Grid/0/0"));
+		// The love letters received: the grid's first row is the letter row each clones.
+		PlayerLoop.RegisterPrefab("MyRecvLoveLetter", root => root.transform.Find("Mask/Background/Grid/Letter"));
 		PlayerLoop.RegisterPrefab("MuseumWindow", root => ShopPrefabs.Tabs(root, 69, "Container/Center/tab/", "ToggleKtv", "ToggleDance", "ToggleNear", "ToggleMine", "ToggleSearch"));
 		PlayerLoop.RegisterPrefab("PetWindow", root => ShopPrefabs.Tabs(root, 70, "Mask/Board/Right/TopButtons/", "tog_feed", "tog_upgrade"));
 		PlayerLoop.RegisterPrefab("BabyGrowthWindow", root =>
