@@ -113,6 +113,7 @@ public class CoupleTests
         _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null && RoleManager.Instance.SelfData.CoupleID == 0);
         Assert.Null(GameServer.Couple.Find(_h.Server, peer.Usersn));
         Assert.Equal(10, wallet.Diamond);
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Rank/br/bottom/ButtonConfess") != null && PlayerInput.Lookup(info + "ButtonSeparate") == null);
         _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
@@ -364,6 +365,60 @@ public class CoupleTests
         _h.Wait(0.5f);
         Assert.Null(GameServer.Couple.Find(_h.Server, _me));
         Assert.Empty(GameServer.Couple.Of(_h.Server).Letters[_me]);
+        _h.Until(() => !_h.Windows.Contains("ConfessOKJumpWindow"));
+    }
+
+    [Fact]
+    public void ALetterRefusedFromTheLettersListIsMailedToItsSenderAndItsBadgeGoes()
+    {
+        SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "shypeer", _h);
+        peer.Send(Letter(_me, "Coffee someday?"));
+        _h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
+        _h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonClose");
+        // Single, the tree opens on its ranking, whose letter badge counts the letter; its button lists the letters.
+        const string letters = "NormalUI/LoversTreeWindow/Mask/Rank/br/bottom/ButtonLoveLetter";
+        const string row = "NormalUI/MyRecvLoveLetter/Mask/Background/Grid/Letter";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(letters + "/LabelNum") != null);
+        Assert.Equal("1", Label(letters + "/LabelNum"));
+        _h.Click(letters);
+        _h.Until(() => PlayerInput.Lookup(row) != null);
+        Assert.Equal("shypeer", Label(row + "/LabelName"));
+        Assert.Equal("Coffee someday?", Label(row + "/LabelContent"));
+
+        // The letter tapped opens to be answered; refused, its sender is mailed the refusal and the badge goes.
+        _h.Click(row);
+        _h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
+        _h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonRefuse");
+        _h.Until(() => PlayerInput.Lookup(letters + "/LabelNum") == null);
+        Assert.Equal(NOTE_TYPE.NOTE_TYPE_COUPLE_REFUSE, GameServer.Mail.Of(_h.Server, peer.Usersn).Single().Info.type);
+        Assert.Null(GameServer.Couple.Find(_h.Server, _me));
+        _h.Until(() => !_h.Windows.Contains("ConfessOKJumpWindow"));
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
+
+    [Fact]
+    public void APartnersBreakUpLeavesThePlayerTheSingleTree()
+    {
+        SocialTests.Peer peer = Couple("partpeer");
+        const string info = "NormalUI/LoversTreeWindow/Mask/Info/br/";
+        const string single = "NormalUI/LoversTreeWindow/Mask/Rank/br/bottom/ButtonConfess";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(info + "ButtonSeparate") != null);
+        // The partner parts: the player's tree leaves the couple for the ranking, and opens on it again.
+        peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+        Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
+        _h.Until(() => PlayerInput.Lookup(single) != null && PlayerInput.Lookup(info + "ButtonSeparate") == null);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(single) != null);
+        Assert.Null(PlayerInput.Lookup(info + "ButtonSeparate"));
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
 
     [Fact]
