@@ -3,7 +3,8 @@
 // bag), and its item cell is a hidden template that the list clones. The chat window's channel button carries its
 // pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists. The
 // comment window's input writes on the game's own label (MyUILabel), as the window reads it. Each tab row of the
-// social, guild, couple, museum, wish pool, pet and baby windows is a group of its own, as the prefabs hold them.
+// social, guild, couple (the lovers' tree's ranking), museum, wish pool, pet and baby windows is a group of its own, as
+// the prefabs hold them. The red packet picker's and the love letters' lists hold their row templates.
 // TopUI carries the big horn's banners (Horns).
 using UnityEngine;
 
