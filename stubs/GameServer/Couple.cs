@@ -1,7 +1,8 @@
 // Stand-in for the game's server: couples. A confession (a love letter) to a single role is kept in its letters
-// and goes to it as a notice; its accept makes the two a couple, told to both, its refusal mails the sender the refusal letter; a break asked by one ends it, told
-// to both. A ring bought from the shop (its price and the bag are Shop's) is the couple's; a proposal with one of its
-// rings makes the proposer the applicant, told to the partner, whose accept sets the couple to wedding status.
+// and goes to it as a notice; its accept makes the two a couple, told to both, its refusal mails the sender the
+// refusal letter; a break asked by one ends it, told to both. A ring bought from the shop (its price and the bag are
+// Shop's) is the couple's; a proposal with one of its rings makes the proposer the applicant, told to the partner,
+// whose accept sets the couple to wedding status.
 // A married couple's break is the forced separation, paid with a separation card or its price. The couple's name,
 // declaration and ring are changed by either partner, told to both. A wedding couple's room (a wedding room, on the
 // scene table's wedding stage) is started by either partner once both sit in its first two slots: the couple is
