@@ -3,7 +3,8 @@
 // bag), and its item cell is a hidden template that the list clones. The chat window's channel button carries its
 // pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists. The
 // comment window's input writes on the game's own label (MyUILabel), as the window reads it. Each tab row of the
-// social, guild, couple, museum, wish pool, pet and baby windows is a group of its own, as the prefabs hold them.
+// social, guild, couple (the lovers' tree's ranking), museum, wish pool, pet and baby windows is a group of its own, as
+// the prefabs hold them. The red packet picker's and the love letters' lists hold their row templates.
 // TopUI carries the big horn's banners (Horns).
 using UnityEngine;
 
@@ -47,7 +48,12 @@ public static class SocialPrefabs
 		PlayerLoop.RegisterPrefab("InteractWindow", root => ShopPrefabs.Tabs(root, 65, "Mask/Board/TopButtons/", "Bag_Tog", "Shop_Tog"));
 		PlayerLoop.RegisterPrefab("GuildInviteWindow", root => ShopPrefabs.Tabs(root, 66, "Mask/Board/TopButtons/", "Friend_Tog", "Player_Tog"));
 		PlayerLoop.RegisterPrefab("GuildSetWindow", root => ShopPrefabs.Tabs(root, 67, "Mask/Board/Left/Buttons/", "tog_modify", "tog_member", "tog_application", "tog_invite"));
-		PlayerLoop.RegisterPrefab("CoupleRankWindow", root => ShopPrefabs.Tabs(root, 68, "br/top/", "Togglezhufu", "Togglehaoyou", "Togglexingfu"));
+		// The couples' ranking is the lovers' tree's panel Mask/Rank (CoupleRankWindow binds to it), not a prefab of its own.
+		PlayerLoop.RegisterPrefab("LoversTreeWindow", root => ShopPrefabs.Tabs(root, 68, "Mask/Rank/br/top/", "Togglezhufu", "Togglehaoyou", "Togglexingfu"));
+		// The red packet picker's grid of rows, each a grid of bags: its first row and that row's first bag are the templates.
+		PlayerLoop.RegisterPrefab("HongBaoSendWindow", root => root.transform.Find("mask/Grid/0/0"));
+		// The love letters received: the grid's first row is the letter row each clones.
+		PlayerLoop.RegisterPrefab("MyRecvLoveLetter", root => root.transform.Find("Mask/Background/Grid/Letter"));
 		PlayerLoop.RegisterPrefab("MuseumWindow", root => ShopPrefabs.Tabs(root, 69, "Container/Center/tab/", "ToggleKtv", "ToggleDance", "ToggleNear", "ToggleMine", "ToggleSearch"));
 		PlayerLoop.RegisterPrefab("PetWindow", root => ShopPrefabs.Tabs(root, 70, "Mask/Board/Right/TopButtons/", "tog_feed", "tog_upgrade"));
 		PlayerLoop.RegisterPrefab("BabyGrowthWindow", root =>
