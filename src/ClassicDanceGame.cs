@@ -73,9 +73,9 @@ public class ClassicDanceGame : DanceGame
             // Uses the live key count, so the last id in the snapshot is the one sent with rank
             // on.
             if (i == m_preUserScore.Keys.Count - 1)
-                GetScore(key, m_preUserScore[key]);
+                base.GetScore(key, m_preUserScore[key]);
             else
-                GetScore(key, m_preUserScore[key], false);
+                base.GetScore(key, m_preUserScore[key], false);
         }
     }
 

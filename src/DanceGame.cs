@@ -1678,6 +1678,8 @@ public class DanceGame : LuaBehaviour
     {
 
         m_RoleScores[id] = score;
+        if (m_RoleDatas.ContainsKey(id))
+            m_RoleDatas[id].runningResult = score;
 
         // Leader and team position swaps happen at most once per second of music time, so dancers
         // do not keep shuffling. Scores are still stored every time.

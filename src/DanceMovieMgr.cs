@@ -304,10 +304,11 @@ public class DanceMovieMgr : Singleton<DanceMovieMgr>
                 }
             }
         }
-        // Every kept result is forced to a top result: 8 stars, S rank, gift 12, no currency or
-        // experience.
+        // Every kept result is the local player's, forced to a top result: 8 stars, S rank, gift 12,
+        // no currency or experience.
         foreach (PacketRecord a in records)
         {
+            a.nick = RoleManager.Instance.SelfData.Name;
             a.star_num = 8;
             a.star_desc = -1;
             a.miss_heartgift = true;

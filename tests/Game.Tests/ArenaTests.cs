@@ -44,6 +44,7 @@ public class ArenaTests
             uint combo = 0;
             _h.Until(() => { combo = System.Math.Max(combo, dance.m_ComboNum); return _h.Windows.Contains("DanceResultWindow"); }, 60);
             Assert.Equal(movie.Item3, combo);
+            Assert.Equal(RoleManager.Instance.SelfData.Name, Find("NormalUI/DanceResultWindow/Grid/0/lab_name").GetComponent<UILabel>().text);
 
             // The movie's end: its OK closes the result and the dance, back to the movies.
             _h.Until(() => _h.Windows.Contains("DanceMovieSuffixWindow"));

@@ -195,6 +195,8 @@ public class DanceJobTests
 		Assert.Equal("+" + self.base_exp, Label("SelfResult/Grid/2exp/anim/LabelExp"));
 		Assert.Equal("+" + self.base_gcash, Label("SelfResult/Grid/1coin/anim/LabelCoin"));
 		Assert.Equal("2", Label("Grid/0/lab_combo"));
+		// The dance's running ranking showed the player first with that score.
+		Assert.Equal(self.score.ToString(), PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_RankGridSingle/m_RankItem(Clone)/m_DanceScore").GetComponent<UILabel>().text);
 		// The game's experience is the role's, told to its client.
 		_h.Until(() => RoleManager.Instance.SelfData.Exp == GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp);
 		Assert.Equal(exp + self.base_exp + self.bonus_exp, RoleManager.Instance.SelfData.Exp);
