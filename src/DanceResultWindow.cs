@@ -649,6 +649,10 @@ public class DanceResultWindow : UIWindow
             }
             
         }
+        else if (UIManager.GetWindow("SingGameWindow") != null && UIManager.GetWindow("SingGameWindow").IsOpen())
+        {
+            // A KTV queue's next song began while this result showed: its recorder and its game go on.
+        }
         else
         {
             Singleton<GameRecordManager>.Instance.SetRecorder(null);

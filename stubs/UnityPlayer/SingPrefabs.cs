@@ -1,7 +1,7 @@
 // Stand-in for the singing windows' prefabs (art the project does not hold): the sing game window's lyric
 // controller with the objects its inspector fields name (the note lanes from the silent row up, the note bar, the
 // three lyric rows, the count-down digits and the judgement marks by DanceScore), and the song picker with its
-// first list (hot songs) chosen and its song row; a stage's singing spots (the four seats' and the singer's) and its four seats with
+// first list (hot songs) chosen, its lists' tabs a group, and its song row; a stage's singing spots (the four seats' and the singer's) and its four seats with
 // their state marks; TopUI's music box (its container, the name label, the buttons and the progress mark). The tab
 // rows of the KTV and anchor rooms (the queue, the players) and of the mixer (its four modes) are a group each.
 using UnityEngine;
@@ -58,6 +58,7 @@ public static class SingPrefabs
 		PlayerLoop.RegisterPrefab("SingSelectSongWindow", root =>
 		{
 			Child(root.transform, "ToggleHot").gameObject.AddComponent<UIToggle>().value = true;
+			ShopPrefabs.Tabs(root, 83, "", "ToggleHot", "ToggleClassic", "ToggleMale", "ToggleFemale", "ToggleMy");
 			SongRow(Child(root.transform, "Scroll View/Grid"));
 		});
 	}

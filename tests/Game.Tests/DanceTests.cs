@@ -247,6 +247,23 @@ public class DanceJobTests
 		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
 		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+
+		// A second song, Slow Waltz in Blue (three beats a bar), is danced to its result as well.
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		_h.Click("NormalUI/DanceSettingWindow/Songs/Grid/01_49997");
+		_h.Click("NormalUI/DanceSettingWindow/Close");
+		_h.Until(() => song.text == "Slow Waltz in Blue");
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+		_h.Click(Waiting + "BottomRight/Begin");
+		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		Assert.Equal("Slow Waltz in Blue-ClassicEasy", Label("SelfResult/gamemodetip"));
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
 		_h.Click(Waiting + "TopLeft/Return");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
