@@ -195,6 +195,8 @@ public class DanceJobTests
 		Assert.Equal("+" + self.base_exp, Label("SelfResult/Grid/2exp/anim/LabelExp"));
 		Assert.Equal("+" + self.base_gcash, Label("SelfResult/Grid/1coin/anim/LabelCoin"));
 		Assert.Equal("2", Label("Grid/0/lab_combo"));
+		// The dance's running ranking showed the player first with that score.
+		Assert.Equal(self.score.ToString(), PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_RankGridSingle/m_RankItem(Clone)/m_DanceScore").GetComponent<UILabel>().text);
 		// The game's experience is the role's, told to its client.
 		_h.Until(() => RoleManager.Instance.SelfData.Exp == GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp);
 		Assert.Equal(exp + self.base_exp + self.bonus_exp, RoleManager.Instance.SelfData.Exp);
@@ -243,6 +245,23 @@ public class DanceJobTests
 		Assert.Equal("Stage_Street", SceneManager.Instance.Current);
 		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
 		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+
+		// A second song, Slow Waltz in Blue (three beats a bar), is danced to its result as well.
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		_h.Click("NormalUI/DanceSettingWindow/Songs/Grid/01_49997");
+		_h.Click("NormalUI/DanceSettingWindow/Close");
+		_h.Until(() => song.text == "Slow Waltz in Blue");
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+		_h.Click(Waiting + "BottomRight/Begin");
+		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		Assert.Equal("Slow Waltz in Blue-ClassicEasy", Label("SelfResult/gamemodetip"));
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
 		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
 		_h.Click(Waiting + "TopLeft/Return");
