@@ -50,6 +50,8 @@ public class DailySign : UIWindow
 
     protected override void OnClose()
     {
+        // A day's item tried on from a cell (RoleDressingWindow, with its role boards) goes with the board.
+        BELROREN.UIManager.CloseWindow("RoleDressingWindow", true);
         base.OnClose();
     }
 

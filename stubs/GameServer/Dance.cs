@@ -195,6 +195,8 @@ namespace GameServer
 				r.perfect = p.Counts[4];
 				int hits = r.bad + r.cool + r.great + r.perfect;
 				r.rank_panding = hits == 0 ? RANK_PANDING.RANK_F : r.miss == 0 ? RANK_PANDING.RANK_S : r.miss <= hits ? RANK_PANDING.RANK_B : RANK_PANDING.RANK_C;
+				// The dance's stars, the best of its mode, song and difficulty kept for the role (its ranking's row).
+				r.star_num = Tasks.SongStar(room.Sessions[i].State, r.usersn, room.Info.gamemode, room.Info.musicid, room.Info.diff, p.Counts, false);
 				records.Add(r);
 				accounts[r] = room.Sessions[i].Account;
 			}

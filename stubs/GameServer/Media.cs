@@ -118,6 +118,8 @@ namespace GameServer
 					list.res = ret_error_code.SUCCEED;
 					list.pageNo = get.pageNo;
 					List<MEDIA_INFO> found = Museum(session, get.usersn, get.type, get.mode);
+					// A list of the museum's (it opens on the role's own; a page's photos ask with no mode) counts for its daily quest.
+					if (get.mode != MEDIA_INFO_MODE.MEDIA_NONE) Tasks.Did(session, TraceWindowType.MUSEM_WINDOW);
 					// The museum asks a page at a time (from 1).
 					list.info.AddRange(Page(found, get.pageNo));
 					return list;

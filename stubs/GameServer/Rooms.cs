@@ -291,6 +291,8 @@ namespace GameServer
 			notice.userinfo = user;
 			Tell(room, session, PacketID2.ROOM_ENTER_NOTICE, notice);
 			Updated(room);
+			// A carnival room (the carnival hall's) counts for its daily quest.
+			if (room.Info.roomkind == ROOMKIND.ROOMKIND_SNS) Tasks.Did(session, TraceWindowType.GotoHDHomePage);
 			res.res = ret_error_code.SUCCEED;
 			res.roominfo = room.Info;
 			return res;

@@ -542,6 +542,7 @@ namespace GameServer
 				w.Draws.Insert(0, log);
 			}
 			w.LotteryPoints += Config(count == 5 ? "LOTTERY_POINT5" : "LOTTERY_POINT");
+			Tasks.Did(session, TraceWindowType.LOTTERY_WINDOW);
 			// SUCCEED: LotteryWindow reads it through Helper.CheckServerErrorCode.
 			return ret_error_code.SUCCEED;
 		}

@@ -4,12 +4,13 @@
 // the last, the growth tasks claimed, the rankings and the badge factory looked at today, the achievements claimed and
 // the rewards given. A quest's progress is read from that state by the window its trace leads to (none: logged in
 // today; the sign window: signed today; a ranking: looked at one today; the activities: took a tier today; the badge
-// factory: looked at today), and a change of it pushes the day's quests to the role; a growth task's from the days signed, an achievement's from the days signed or the
-// lottery's draws. A song's end gives its singer stars (SongStar, Sing.cs), the best of each song kept and listed
+// factory: looked at today; the lottery, the museum, a carnival room: drawn, looked at, gone to today), and a change of it pushes the day's quests to the role; a growth task's from the days signed, an achievement's from the days signed or the
+// lottery's draws. A song's end gives its singer stars (SongStar, Sing.cs), a dance's its dancers (Dance.cs), the best of each song kept and listed
 // (ROOM_STARINFO); a star reward is taken once at its stars. Rewards go into the role's money or bag (Shop.cs). Other requests go on to the
 // activities (Activities.cs).
 // The quest, growtask, dailysign and config rows are the server's tables (Tables/<key>.json). Rankings list every
-// role of the server in the order of the kind's value (Ranking), the couple kinds every couple.
+// role of the server in the order of the kind's value (Ranking: the dance's, the stars of its modes' dances), the couple
+// kinds every couple.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,6 +29,9 @@ namespace GameServer
 		public int Points;
 		public List<int> GotPoints = new List<int>();
 		public bool SawRanking;
+		// The windows of the other daily quests' traces that the role did today: the lottery drawn, the museum looked
+		// at, a carnival room gone to (Did).
+		public List<TraceWindowType> Traced = new List<TraceWindowType>();
 		public int SignDays;
 		public DateTime LastSign;
 		public List<int> GrowDone = new List<int>();
@@ -65,6 +69,7 @@ namespace GameServer
 				data.Points = 0;
 				data.GotPoints.Clear();
 				data.SawRanking = false;
+				data.Traced.Clear();
 				data.SawBadges = false;
 			}
 			return data;
@@ -94,7 +99,19 @@ namespace GameServer
 			{
 				return data.SawBadges ? 1 : 0;
 			}
-			return 0;
+			return data.Traced.Contains(trace) ? 1 : 0;
+		}
+
+		/// <summary>The role did today what a quest's trace leads to (a draw: Shop.cs; the museum's lists: Media.cs; a
+		/// carnival room entered: Rooms.cs); the first time a day, the day's quests are pushed to it.</summary>
+		public static void Did(Session session, TraceWindowType trace)
+		{
+			TaskData data = Of(session.State, session.Account.Usersn);
+			if (!data.Traced.Contains(trace))
+			{
+				data.Traced.Add(trace);
+				QuestsChanged(session);
+			}
 		}
 
 		/// <summary>An achievement's progress (a quest of type 2), counted over all days: the days signed, the lottery's
@@ -219,6 +236,13 @@ namespace GameServer
 					if (need > 0 && data.Points >= need && !data.GotPoints.Contains(need))
 					{
 						data.GotPoints.Add(need);
+						// The chest's gift, as TaskWindow shows it: 300019 to 300022 a boy's, 350019 to 350022 a girl's.
+						RoleState role = Roles.Of(session.State, acc.Usersn);
+						RewardDetail gift = Tables.Rows<RewardDetail>("reward").Find(r => r.id == (role != null && role.Gender == GENDER.GENDER_FEMALE ? 350019 : 300019) + (int)req.point);
+						for (int i = 0; gift != null && i < gift.itemcode.Count && i < gift.itemcnt.Count; i++)
+						{
+							Give(session, data, gift.itemcode[i], gift.itemcode[i], gift.itemcnt[i]);
+						}
 						res.res = ret_error_code.SUCCEED;
 					}
 					return res;
@@ -390,7 +414,7 @@ namespace GameServer
 
 		/// <summary>A ranking in the server's order: the couple kinds every couple by its closeness, then the longer
 		/// together; the others every role by the kind's value that the stand-in keeps (level and exp, the stars of the
-		/// songs sung, the friendship points; none for charm, popularity, spending and the horn), then who came first.
+		/// songs sung and danced, the friendship points; none for charm, popularity, spending and the horn), then who came first.
 		/// myrank the asking role's place (1-based), its couple's for a couple kind.</summary>
 		public static CS_PacketRankInfoRes Ranking(State state, Account self, RANK_TYPE type)
 		{
@@ -429,7 +453,12 @@ namespace GameServer
 					continue;
 				}
 				PacketRankInfo info = Row(state, acc.Usersn, null);
-				info.ksong = Of(state, acc.Usersn).Stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_KSONG).ConvertAll(x => x.star).Sum();
+				List<StarInfo> stars = Of(state, acc.Usersn).Stars;
+				info.ksong = stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_KSONG).ConvertAll(x => x.star).Sum();
+				// The dances' stars (Dance.cs) by mode, the bubble's with the taiko's, as RankingWindow sums its own.
+				info.classic = stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_CLASSIC).ConvertAll(x => x.star).Sum();
+				info.vos = stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_VOS).ConvertAll(x => x.star).Sum();
+				info.taiko = stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_TAIKO || x.gamemode == GAMEMODE.SINGLE_GAMEMODE_PAOPAO).ConvertAll(x => x.star).Sum();
 				info.friendpoint = Social.Point(state, acc.Usersn);
 				rows.Add(info);
 			}
