@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using BELROREN;
 using GameServer;
 using ProtoBuf;
@@ -68,9 +69,18 @@ public class TaskTests
         Assert.Equal(new[] { new KeyValuePair<int, int>(700001, 200) }, Mine.Rewards.FindAll(r => r.Value == 200));
         Assert.Equal(gold + 200, Gold);
         _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 200);
-        // The 30 points reach the first chest (REWARD_POINT1), which is taken.
+        // The 30 points reach the first chest (REWARD_POINT1), which is taken: marked, its gift (500 gold) given and shown.
         _h.Click(Task + "DailyTaskBoard/JiFen/30");
-        _h.Until(() => { lock (_h.Server) return Mine.GotPoints.Contains(30); });
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/JiFen/30/libaoSpr")?.GetComponent<UISprite>().spriteName == "pic_richang_libao1_2");
+        Assert.Equal(new List<int> { 30 }, Mine.GotPoints);
+        Assert.Equal(gold + 200 + 500, Gold);
+        Assert.Equal("500", PlayerInput.Lookup("NormalUI/CommonRewardWindow/Mask/DragablePanel/Grid/RewardItem(Clone)/_lab").GetComponent<UILabel>().text);
+        _h.Click("NormalUI/CommonRewardWindow/Mask/BtnOk");
+        // The second chest is out of reach: a tap shows what it holds.
+        _h.Click(Task + "DailyTaskBoard/JiFen/60");
+        _h.Until(() => _h.Windows.Contains("RewardWindow"));
+        Assert.Equal("x1000", PlayerInput.Lookup("NormalUI/RewardWindow/Mask/Board/Grid/Item/LabNum").GetComponent<UILabel>().text);
+        _h.Click("NormalUI/RewardWindow/Mask/Board/BtnClose");
         BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
@@ -101,6 +111,20 @@ public class TaskTests
         _h.Until(() => PlayerInput.Lookup(Rank + "Title/LabMyRankLv").GetComponent<UILabel>().text == mine.ToString());
         Assert.True(mine < server.myrank);
 
+        // The other player dances a classic song without a miss: its three stars are its row's on the dance list, which
+        // the server orders by the stars.
+        lock (_h.Server) other.Dance(4, 4);
+        _h.Click(Rank + "SecondClassification/ScrollView/Grid/ToggleDance");
+        _h.Until(() => Array.Exists(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => l.text == "rankp" && RowOf(l).Find("labNum").GetComponent<UILabel>().text == "3"));
+        List<int> stars = other.Ask<CS_PacketRankInfoRes>(new CS_PacketRankInfoReq { type = RANK_TYPE.RANK_TYPE_DANCE }, PacketID2.QUEST_RANK_INFO).rankinfo.ConvertAll(r => r.classic + r.vos + r.taiko);
+        Assert.Equal(stars.OrderByDescending(n => n), stars);
+        // The rankings' rewards: a row per RankRewardInfo row, and a close.
+        _h.Click(Rank + "Board/btnReward");
+        _h.Until(() => _h.Windows.Contains("RankRewardWindow"));
+        Assert.Equal("Dance", PlayerInput.Lookup("NormalUI/RankRewardWindow/Mask/Board/Grid/Row1/rankName").GetComponent<UILabel>().text);
+        _h.Click("NormalUI/RankRewardWindow/Mask/Board/btn_close");
+        _h.Until(() => !_h.Windows.Contains("RankRewardWindow"));
+
         // The couples' list holds two other players' couple: its row's blessing, written, is the couple's.
         Peer lover = new Peer(_h.Server, "rankq");
         int asn, bsn;
@@ -114,9 +138,7 @@ public class TaskTests
         _h.Click(Rank + "SecondClassification/ScrollView/Grid/ToggleLover");
         UILabel couple = null;
         _h.Until(() => (couple = Array.Find(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => Array.IndexOf(l.text.Split('\n'), "rankq") >= 0)) != null);
-        Transform row = couple.transform;
-        while (row.parent.name != "Grid") row = row.parent;
-        _h.Click(PlayerInput.PathOf(row));
+        _h.Click(PlayerInput.PathOf(RowOf(couple)));
         const string Bless = "NormalUI/SocialSystemMenu/Mask/BottomLeft/Container/Anchor/Bless/Button";
         _h.Until(() => PlayerInput.Lookup(Bless) != null);
         _h.Click(Bless);
@@ -131,6 +153,14 @@ public class TaskTests
         _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71003/background/Progress/LabProgress").GetComponent<UILabel>().text == "1/1");
         Assert.Contains(71003, Singleton<TaskManager>.Instance.canGetTasks);
         BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+    }
+
+    // A ranking list's row, the grid's child that holds the label.
+    private static Transform RowOf(UILabel label)
+    {
+        Transform row = label.transform;
+        while (row.parent.name != "Grid") row = row.parent;
+        return row;
     }
 
     [Fact]
@@ -189,12 +219,29 @@ public class TaskTests
             Ask<CS_PacketCreateCharRes>(new CS_PacketCreateCharReq { nick = name, gender = GENDER.GENDER_FEMALE }, PacketID2.GAME_CREATE_CHAR);
         }
 
-        public T Ask<T>(object req, PacketID2 id2)
+        // A classic dance of a room of its own, alone: the judgements sent, then its end; the room left.
+        public void Dance(params int[] judgements)
+        {
+            Ask<CS_PacketRoomCreateRes>(new CS_PacketRoomCreateReq { roomname = "d", roomkind = ROOMKIND.ROOMKIND_NORMAL, gamemode = GAMEMODE.GAMEMODE_CLASSICS, musicid = 10004, musicdiff = 1 }, PacketID2.ROOM_CREATE);
+            Ask<CS_PacketGameStartRes>(new CS_PacketGameStartReq(), PacketID2.ROOM_GAME_START);
+            PacketInGameEcho echo = new PacketInGameEcho();
+            foreach (int j in judgements) echo.panding.Add((PANJUNG)j);
+            Answer(new CS_PacketGameInGameReq { echo = echo }, PacketID2.ROOM_GAME_INGAME);
+            Answer(new CS_PacketGameEndReq(), PacketID2.ROOM_GAMEEND);
+            Ask<CS_PacketRoomLeaveRes>(new CS_PacketRoomLeaveReq(), PacketID2.ROOM_LEAVE);
+        }
+
+        private object Answer(object req, PacketID2 id2)
         {
             MemoryStream ms = new MemoryStream();
             Serializer.NonGeneric.Serialize(ms, req);
-            object res = _session.Answer(0, (int)id2, ms.ToArray());
-            ms = new MemoryStream();
+            return _session.Answer(0, (int)id2, ms.ToArray());
+        }
+
+        public T Ask<T>(object req, PacketID2 id2)
+        {
+            object res = Answer(req, id2);
+            MemoryStream ms = new MemoryStream();
             Serializer.NonGeneric.Serialize(ms, res);
             ms.Position = 0;
             return Serializer.Deserialize<T>(ms);
