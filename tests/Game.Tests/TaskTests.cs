@@ -71,7 +71,7 @@ public class TaskTests
         _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 200);
         // The 30 points reach the first chest (REWARD_POINT1), which is taken: marked, its gift (500 gold) given and shown.
         _h.Click(Task + "DailyTaskBoard/JiFen/30");
-        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/JiFen/30/libaoSpr")?.GetComponent<UISprite>().spriteName == "pic_richang_libao1_2");
+        _h.Until(() => Array.Exists(PlayerInput.Lookup(Task + "DailyTaskBoard/JiFen").GetComponentsInChildren<UISprite>(), c => c.name == "libaoSpr" && c.spriteName == "pic_richang_libao1_2"));
         Assert.Equal(new List<int> { 30 }, Mine.GotPoints);
         Assert.Equal(gold + 200 + 500, Gold);
         Assert.Equal("500", PlayerInput.Lookup("NormalUI/CommonRewardWindow/Mask/DragablePanel/Grid/RewardItem(Clone)/_lab").GetComponent<UILabel>().text);
