@@ -34,6 +34,13 @@ public class CarnivalTests
         _h.Type("NormalUI/CreateCarnivalRoomWindow/Roomname", "Fair");
         _h.Click("NormalUI/CreateCarnivalRoomWindow/Ensure");
         _h.Until(() => _h.Windows.Contains("CarnivalWindow") && Room.CurrentRoom.GetMyRole() != null);
+        // The day's carnival quest as it was, told to the client: once done, its task button claims it and leads here no
+        // more (the tests after).
+        lock (_h.Server)
+        {
+            GameServer.Tasks.Of(_h.Server, RoleManager.Instance.SelfData.ID).Traced.Clear();
+            GameServer.Tasks.QuestsChanged(Array.Find(GameServer.Rooms.All[Room.CurrentRoom.RoomInfo.roomno].Sessions, s => s != null && s.Account.Usersn == RoleManager.Instance.SelfData.ID));
+        }
     }
 
     // Out of the room to the carnival hall, and from there back to the community.
