@@ -93,7 +93,12 @@ public class TaskTests
         _h.Until(() => PlayerInput.Lookup(Sign + "Board/Scroll View/Container/Day/get") != null);
         Assert.Equal(DateTime.Today, Mine.LastSign);
         Assert.Null(PlayerInput.Lookup(Sign + "Board/Scroll View/Container/Day1/get"));
+        // The signed day's item tried on goes with the board.
+        _h.Click(Sign + "Board/Scroll View/Container/Day/gray");
+        _h.Until(() => _h.Windows.Contains("RoleDressingWindow"));
         BackToHall(Sign + "ButtonClose");
+        Assert.DoesNotContain("RoleDressingWindow", _h.Windows);
+        Assert.DoesNotContain("RoleBoardWindow", _h.Windows);
     }
 
     [Fact]
