@@ -246,13 +246,23 @@ public class ChatManager : Singleton<ChatManager>
     private void OnChatXiaolabaRes(MemoryStream ms)
     {
         ms.Position = 0;
-        AddMessage(ChatMessage.CreateByMsg(Serializer.Deserialize<CS_PacketChatXiaolabaRes>(ms)));
+        CS_PacketChatXiaolabaRes res = Serializer.Deserialize<CS_PacketChatXiaolabaRes>(ms);
+        if (res.res != ret_error_code.ERROR_CHAT_NOTICE)
+        {
+            Helper.CheckServerErrorCode(res.res);
+        }
+        AddMessage(ChatMessage.CreateByMsg(res));
     }
 
     private void OnChatDalabaRes(MemoryStream ms)
     {
         ms.Position = 0;
-        AddMessage(ChatMessage.CreateByMsg(Serializer.Deserialize<CS_PacketChatDalabaRes>(ms)));
+        CS_PacketChatDalabaRes res = Serializer.Deserialize<CS_PacketChatDalabaRes>(ms);
+        if (res.res != ret_error_code.ERROR_CHAT_NOTICE)
+        {
+            Helper.CheckServerErrorCode(res.res);
+        }
+        AddMessage(ChatMessage.CreateByMsg(res));
     }
 
     private void OnCoupleHouseTalkRes(MemoryStream ms)

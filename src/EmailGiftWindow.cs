@@ -453,9 +453,8 @@ public class EmailGiftWindow : UIWindow
                     String tip = string.Empty;
                     tip = string.Format(Helper.GetLanguage(2076), readRes.noteinfo.sendernick);
                     // The payment is not sent yet. It goes out only from ReturnCallBack, after the
-                    // player confirms in the hint window, and that window is given both totals to
-                    // show.
-                    UIManager.OpenWindow("MessageHintWindow", tip, new OnBoolChange(ReturnCallBack),needDiamondsNum,needGoldNum);
+                    // player confirms in the message box (the totals are shown in this window).
+                    UIManager.OpenWindow("MessageBoxWindow", tip, new OnBoolChange(ReturnCallBack),needDiamondsNum,needGoldNum);
                     break;
                 }
         }

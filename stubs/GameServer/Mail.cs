@@ -86,7 +86,8 @@ namespace GameServer
 					res.res = note == null ? Refused : note.Info.pid.Count > 0 ? Done : ret_error_code.SUCCESS;
 					if (note != null)
 					{
-						res.noteinfo = note.Info;
+						// The answer shows the mail as it was before this reading (an ask not yet handled is unread).
+						res.noteinfo = Serializer.DeepClone(note.Info);
 						res.content = note.Content;
 						note.Info.readflag = true;
 					}

@@ -73,7 +73,8 @@ public class UISprite : UIBasicSprite
 
 	public UISpriteData GetAtlasSprite()
 	{
-		return this.atlas != null ? this.atlas.GetSprite(this.spriteName) : null;
+		// No atlas (no art here): a blank sprite of that name, as the other placeholders are blank.
+		return this.atlas != null ? this.atlas.GetSprite(this.spriteName) : new UISpriteData { name = this.spriteName };
 	}
 }
 
