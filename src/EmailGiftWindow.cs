@@ -490,10 +490,9 @@ public class EmailGiftWindow : UIWindow
                     req.noteid = readRes.noteid;
                     req.title = string.Empty; 
                     req.content = string.Empty;
-                    // The refuse request is sent here directly, and then a second request is made
-                    // through EmailManager as well.
+                    // Sent once: a second refusal of the same ask (EmailManager.RequestRefusePayEmail)
+                    // finds it gone and is answered with a refusal.
                     Singleton<Client>.Instance._tcpClient.Channel.Send(req);
-                    EmailManager.Ins.RequestRefusePayEmail(emailId);
                    
                     break;
                 }
