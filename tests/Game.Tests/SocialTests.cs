@@ -530,4 +530,89 @@ public class SocialTests
         _h.Click("NormalUI/Email/Close");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
+
+    // The cart's Send gives its items to a friend (GiftGiving): the player pays the price it shows, and the items
+    // come to the friend as a mail with the player's words.
+    [Fact]
+    public void AGiftGivenFromTheCartIsPaidByThePlayerAndComesToTheFriendAsAMail()
+    {
+        const string shop = "NormalUI/ShopWindow/Mask/BottomRight/ShopNormal/loopSrollView/itemParent/", give = "NormalUI/GiftGiving/Mask/";
+        Peer peer = new Peer(_h.Port, "givenpeer", _h);
+        int me = RoleManager.Instance.SelfData.ID;
+        FindOnTheSocialPage(peer);
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonAddFriend");
+        _h.Until(() => SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn));
+        BackFromTheSocialPage();
+
+        GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, me);
+        mine.Gold = 100000;
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnShop") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnShop");
+        _h.Until(() => PlayerInput.Lookup(shop + "item_00") != null);
+        _h.Click(shop + "item_00/buy");
+        _h.Click("NormalUI/ShopWindow/Mask/LeftBottom/Cart");
+        _h.Until(() => _h.Windows.Contains("CartWindow"));
+        _h.Click("NormalUI/CartWindow/Mask/Button/Send");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => PlayerInput.Lookup(give + "AskLst/friendLst/background/DragablePanel/Grid/" + peer.Usersn) != null);
+        int price = int.Parse(PlayerInput.Lookup(give + "OneCost/CutOffLab").GetComponent<UILabel>().text);
+        _h.Click(give + "AskLst/friendLst/background/DragablePanel/Grid/" + peer.Usersn + "/background/Toggle");
+        _h.Type(give + "Msg", "for you");
+        _h.Click(give + "BtnOk");
+        _h.Until(() => !_h.Windows.Contains("GiftGiving"));
+        Assert.Empty(RoleManager.Instance.Cart.CartItems);
+        Assert.Equal(100000 - price, mine.Gold);
+        GameServer.Note given = GameServer.Mail.Of(_h.Server, peer.Usersn).Single();
+        Assert.Equal(NOTE_TYPE.NOTE_TYPE_SEND, given.Info.type);
+        Assert.Equal(me, given.Info.sendersn);
+        Assert.Equal("for you", given.Content);
+        _h.Click("NormalUI/ShopWindow/Mask/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        // No friend left for the tests after (the social page's menu acts on the first of its list).
+        SocialSystemMgr.Ins.SendDelFriendtReq(peer.Usersn);
+        _h.Until(() => !SocialSystemMgr.Ins.FriendList.Any(f => f.usersn == peer.Usersn));
+    }
+
+    // Another player asks the player for a bag extension card (20 diamonds): the ask, opened from the mails, is paid
+    // by Accept and the box's OK; the card goes to the asker as a mail and the ask is gone.
+    [Fact]
+    public void AnAskOpenedFromTheMailsIsPaidByAcceptAndGoesToTheAsker()
+    {
+        const string mails = "NormalUI/Email/Board/Grid/", ask = "NormalUI/EmailGiftWindow/Container/Mask/EmailAera/Box/InBox/EmailContent/RewardPrayContainer/";
+        Peer peer = new Peer(_h.Port, "askingpeer", _h);
+        peer.Send(new CS_PacketEnterGameReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_ENTER_GAME, gsid = 1 });
+        peer.Send(new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "askingpeer", gender = GENDER.GENDER_MALE });
+        peer.Next<CS_PacketCreateCharRes>(PacketID2.GAME_CREATE_CHAR, _h);
+        int me = RoleManager.Instance.SelfData.ID;
+        GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, me);
+        mine.Diamond = 100;
+        Singleton<Client>.Instance._tcpClient.Channel.Send(new CS_PacketUpdateMoneyReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_UPDATE_MONEY });
+        _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
+        ShopBatch batch = new ShopBatch();
+        batch.shopid.Add(1100008);
+        batch.buycnt.Add(1);
+        peer.Send(new CS_PacketItemShopTakeReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_TAKE, targetsn = me, shopbatch = batch, content = "a card please" });
+        peer.Next<CS_PacketItemShopSendRes>(PacketID2.ITEM_SHOP_TAKE, _h);
+
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnEmail") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnEmail");
+        _h.Until(() => PlayerInput.Lookup(mails + "Mail0") != null);
+        string asked = Enumerable.Range(0, 20).Select(i => mails + "Mail" + i).First(m => PlayerInput.Lookup(m + "/Title").GetComponent<UILabel>().text == "askingpeer asks you for a gift");
+        _h.Click(asked);
+        _h.Until(() => PlayerInput.Lookup(ask + "btnAccept") != null);
+        _h.Click(ask + "btnAccept");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => _h.Windows.Contains("Email") && !_h.Windows.Contains("EmailGiftWindow"));
+        GameServer.Note paid = GameServer.Mail.Of(_h.Server, peer.Usersn).Single();
+        Assert.Equal(NOTE_TYPE.NOTE_TYPE_SEND, paid.Info.type);
+        Assert.Equal(new[] { 1100008 }, paid.Info.pid.ToArray());
+        Assert.Equal(80, mine.Diamond);
+        Assert.DoesNotContain(GameServer.Mail.Of(_h.Server, me), n => n.Info.type == NOTE_TYPE.NOTE_TYPE_TAKE);
+        _h.Click("NormalUI/Email/Close");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+    }
 }
