@@ -328,7 +328,8 @@ public class SocialTests
         _h.Until(() => PlayerInput.Lookup("NormalUI/ChatWindow/Bottom/Send") != null);
 
         Say("no horn here");
-        _h.Wait(0.5f);
+        // The refusal is shown as the other areas show theirs.
+        _h.Until(() => PlayerInput.Lookup("TopUI/Tip")?.GetComponent<UILabel>().text == Helper.GetErrorCode((int)ret_error_code.NONE));
         Assert.Empty(peer.All<CS_PacketChatDalabaRes>(PacketID2.CHAT_DALABA));
 
         mine.Bag[100004] = new PacketItemInfo { itemcode = 100004, itemcnt = 1 };
