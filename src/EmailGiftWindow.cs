@@ -453,9 +453,8 @@ public class EmailGiftWindow : UIWindow
                     String tip = string.Empty;
                     tip = string.Format(Helper.GetLanguage(2076), readRes.noteinfo.sendernick);
                     // The payment is not sent yet. It goes out only from ReturnCallBack, after the
-                    // player confirms in the hint window, and that window is given both totals to
-                    // show.
-                    UIManager.OpenWindow("MessageHintWindow", tip, new OnBoolChange(ReturnCallBack),needDiamondsNum,needGoldNum);
+                    // player confirms in the message box (the totals are shown in this window).
+                    UIManager.OpenWindow("MessageBoxWindow", tip, new OnBoolChange(ReturnCallBack),needDiamondsNum,needGoldNum);
                     break;
                 }
         }
@@ -491,10 +490,9 @@ public class EmailGiftWindow : UIWindow
                     req.noteid = readRes.noteid;
                     req.title = string.Empty; 
                     req.content = string.Empty;
-                    // The refuse request is sent here directly, and then a second request is made
-                    // through EmailManager as well.
+                    // Sent once: a second refusal of the same ask (EmailManager.RequestRefusePayEmail)
+                    // finds it gone and is answered with a refusal.
                     Singleton<Client>.Instance._tcpClient.Channel.Send(req);
-                    EmailManager.Ins.RequestRefusePayEmail(emailId);
                    
                     break;
                 }
