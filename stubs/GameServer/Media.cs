@@ -120,8 +120,9 @@ namespace GameServer
 					list.res = ret_error_code.SUCCEED;
 					list.pageNo = get.pageNo;
 					List<MEDIA_INFO> found = Museum(session, get.usersn, get.type, get.mode);
-					// A list of the museum's (it opens on the role's own; a page's photos ask with no mode) counts for its daily quest.
-					if (get.mode != MEDIA_INFO_MODE.MEDIA_NONE) Tasks.Did(session, TraceWindowType.MUSEM_WINDOW);
+					// A list of the museum's (it opens on the role's own videos) counts for its daily quest: not a page's photos
+					// (no mode), nor the song album a KTV result asks (GameNetHandler.GetKTVUserAlbumReq).
+					if (get.mode != MEDIA_INFO_MODE.MEDIA_NONE && !(get.type == MEDIA_TYPE.MEDIA_KTV && get.mode == MEDIA_INFO_MODE.MEDIA_ME)) Tasks.Did(session, TraceWindowType.MUSEM_WINDOW);
 					// The museum asks a page at a time (from 1).
 					list.info.AddRange(Page(found, get.pageNo));
 					return list;
