@@ -353,12 +353,19 @@ public class MediaTests
         _game.Click("NormalUI/SingHallWindow/Mask/TL/Back");
         _game.Until(() => _game.Windows.Contains("CommunityWindow"));
 
-        // The museum from its daily task's trace: the recording goes up from Mine and takes the one song place.
+        // The museum from its daily task's trace: the recording goes up from Mine and takes the one song place. A new day
+        // at the server, told to the client: TaskTests looked at the museum by its quest, which leads there no more.
         _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
         _game.Until(() => _game.Windows.Contains("HallMenuWindow"));
         _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
         _game.Until(() => _game.Windows.Contains("TaskWindow"));
         _game.Click(Task + "Title/DailyTog");
+        lock (_game.Server)
+        {
+            GameServer.Tasks.Of(_game.Server, self.ID).Day = default;
+            GameServer.Tasks.QuestsChanged(GameServer.Rooms.Connected().First(c => c.Key.Account != null && c.Key.Account.Usersn == self.ID).Key);
+        }
+        _game.Wait(1);
         _game.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward") != null);
         _game.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward");
         _game.Until(() => PlayerInput.Lookup(Museum + "Center/tab/ToggleMine") != null);
