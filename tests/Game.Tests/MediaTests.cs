@@ -365,8 +365,7 @@ public class MediaTests
             GameServer.Tasks.Of(_game.Server, self.ID).Day = default;
             GameServer.Tasks.QuestsChanged(GameServer.Rooms.Connected().First(c => c.Key.Account != null && c.Key.Account.Usersn == self.ID).Key);
         }
-        _game.Wait(1);
-        _game.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward") != null);
+        _game.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward/LabelGoTo") != null);
         _game.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward");
         _game.Until(() => PlayerInput.Lookup(Museum + "Center/tab/ToggleMine") != null);
         _game.Click(Museum + "Center/tab/ToggleMine");

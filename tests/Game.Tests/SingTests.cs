@@ -191,19 +191,21 @@ public class SingTests
     {
         CreateRoom("Queue");
 
-        // While Little Lantern plays, Two Umbrellas (the hot list's other row) is queued; it starts when the first ends, and
-        // goes on when the first's result closes by itself.
-        SingController first = Choose();
-        _h.Until(() => first.musicTime > 0f);
+        // The classic tab (a tab at a time) lists the classic songs alone; the hot tab lists its own again.
         _h.Click(Waiting + "BottomRight/Normal/SelectSong");
         _h.Until(() => _h.Windows.Contains("SingSelectSongWindow") && PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29997") != null);
-        // The classic tab (a tab at a time) lists the classic songs alone; the hot tab lists its own again.
         _h.Click("NormalUI/SingSelectSongWindow/ToggleClassic");
         _h.Until(() => PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29998") != null);
         Assert.False(At<UIToggle>("NormalUI/SingSelectSongWindow/ToggleHot").value);
         Assert.Null(PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29997"));
         _h.Click("NormalUI/SingSelectSongWindow/ToggleHot");
         _h.Until(() => PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29997") != null);
+        // While Little Lantern plays, Two Umbrellas (the hot list's other row) is queued; it starts when the first ends, and
+        // goes on when the first's result closes by itself.
+        SingController first = Choose();
+        _h.Until(() => first.musicTime > 0f);
+        _h.Click(Waiting + "BottomRight/Normal/SelectSong");
+        _h.Until(() => _h.Windows.Contains("SingSelectSongWindow") && PlayerInput.Lookup("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29997") != null);
         _h.Click("NormalUI/SingSelectSongWindow/Scroll View/Grid/00_29997");
         _h.Click("NormalUI/SingSelectSongWindow/OK");
         _h.Until(() => Room.CurrentRoom.Songs.Count == 2);
