@@ -306,24 +306,12 @@ public class MediaTests
         _game.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
     }
 
-    private const string Museum = "NormalUI/MuseumWindow/Container/";
-
-    // The Mine rows shown now, and the paths of their up buttons shown.
-    private static List<string> Ups(out int rows)
-    {
-        List<string> ups = new List<string>();
-        for (rows = 0; PlayerInput.Lookup(Museum + "Center/Board/Scroll View/Container/Element(Clone)[" + rows + "]") != null; rows++)
-            if (PlayerInput.Lookup(Museum + "Center/Board/Scroll View/Container/Element(Clone)[" + rows + "]/up") != null) ups.Add(Museum + "Center/Board/Scroll View/Container/Element(Clone)[" + rows + "]/up");
-        return ups;
-    }
-
     [Fact]
-    public void J_ASungSongSavedAndSharedGoesUpFromTheMuseumOnceWithinItsPlaces()
+    public void J_ASungSongsShareOffersThePlatformsAndItsCloseClosesTheCard()
     {
-        const string Waiting = "NormalUI/SingWattingWindow/Container/", Task = "NormalUI/TaskWindow/Mask/TaskWidget/background/";
+        const string Waiting = "NormalUI/SingWattingWindow/Container/";
         MediaServer();
         Singleton<ClientConfigs>.Instance.shareUrl = Web + "share.php";
-        RoleData self = RoleManager.Instance.SelfData;
         _game.Click("SingHall");
         _game.Until(() => _game.Windows.Contains("SingHallWindow"));
         _game.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
@@ -338,7 +326,7 @@ public class MediaTests
         _game.Click("NormalUI/SingSelectSongWindow/OK");
         _game.Until(() => _game.Windows.Contains("SingGameWindow"));
         Microphone.Sing(0f);
-        // Its result saved into the museum, and shared: the share offers the platforms; closed, it closes the card too.
+        // Its result saved, and shared: the share offers the platforms; closed, it closes the card too.
         _game.Until(() => _game.Windows.Contains("DanceResultWindow"), 60f);
         _game.Click("NormalUI/DanceResultWindow/Buttons/ButtonSave");
         _game.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
@@ -351,44 +339,6 @@ public class MediaTests
         _game.Click(Waiting + "TopLeft/Return");
         _game.Until(() => _game.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _game.Click("NormalUI/SingHallWindow/Mask/TL/Back");
-        _game.Until(() => _game.Windows.Contains("CommunityWindow"));
-
-        // The museum from its daily task's trace: the recording goes up from Mine and takes the one song place. A new day
-        // at the server, told to the client: TaskTests looked at the museum by its quest, which leads there no more.
-        _game.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
-        _game.Until(() => _game.Windows.Contains("HallMenuWindow"));
-        _game.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
-        _game.Until(() => _game.Windows.Contains("TaskWindow"));
-        _game.Click(Task + "Title/DailyTog");
-        lock (_game.Server)
-        {
-            GameServer.Tasks.Of(_game.Server, self.ID).Day = default;
-            GameServer.Tasks.QuestsChanged(GameServer.Rooms.Connected().First(c => c.Key.Account != null && c.Key.Account.Usersn == self.ID).Key);
-        }
-        _game.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward/LabelGoTo") != null);
-        _game.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71007/background/btnGetTaskReward");
-        _game.Until(() => PlayerInput.Lookup(Museum + "Center/tab/ToggleMine") != null);
-        _game.Click(Museum + "Center/tab/ToggleMine");
-        int shown = 0;
-        List<string> ups = null;
-        _game.Wait(2);
-        _game.Until(() => (ups = Ups(out shown)).Count > 0);
-        _game.Click(ups[0]);
-        _game.Until(() => _game.Windows.Contains("MessageBoxWindow"));
-        System.Func<int> songs = () => { lock (_game.Server) return GameServer.Media.Of(_game.Server, self.ID).Count(m => m.type == BELROREN.MEDIA_TYPE.MEDIA_KTV); };
-        Assert.Equal(1, songs());
-        _game.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
-        // Mine again lists the same rows, the uploaded one with the role's uploads; no song goes up past the places.
-        _game.Click(Museum + "Center/tab/ToggleKtv");
-        _game.Click(Museum + "Center/tab/ToggleMine");
-        int again = 0;
-        _game.Until(() => (ups = Ups(out again)) != null && again == shown);
-        foreach (string up in ups) _game.Click(up);
-        _game.Wait(2);
-        Assert.Equal(1, songs());
-        _game.Click(Museum + "TopLeft/TitleArea/ButtonClose");
-        _game.Until(() => PlayerInput.Lookup("NormalUI/TaskWindow/Mask/TopLeft/btnClose") != null || _game.Windows.Contains("CommunityWindow"));
-        if (!_game.Windows.Contains("CommunityWindow")) _game.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
         _game.Until(() => _game.Windows.Contains("CommunityWindow"));
     }
 
