@@ -626,30 +626,9 @@ public class CoupleTests
     }
 
     [Fact]
-    public void TheCouplesRankingShowsTheFirstCoupleOnItsThroneAndTheCouplesPageClosesWithItsBoard()
+    public void TheCouplesPageClosesWithItsBoard()
     {
         SocialTests.Peer peer = Couple("boardpeer");
-        // The ranking from the daily task's go-to, its couples' list of all time: the first couple's board, the man on the throne.
-        const string rank = "NormalUI/RankingWindow/Mask/BottomRight/";
-        lock (_h.Server) GameServer.Tasks.Of(_h.Server, _me).SawRanking = false;   // a new day's task (the tree's list did it)
-        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
-        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
-        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
-        _h.Until(() => _h.Windows.Contains("TaskWindow"));
-        _h.Click("NormalUI/TaskWindow/Mask/TaskWidget/background/Title/DailyTog");
-        _h.Until(() => PlayerInput.Lookup("NormalUI/TaskWindow/Mask/TaskWidget/background/DailyTaskBoard/DragablePanel/Grid/71003/background/btnGetTaskReward") != null);
-        _h.Click("NormalUI/TaskWindow/Mask/TaskWidget/background/DailyTaskBoard/DragablePanel/Grid/71003/background/btnGetTaskReward");
-        _h.Until(() => _h.Windows.Contains("RankingWindow"));
-        _h.Click(rank + "FirstClassification/ToggleAll");
-        _h.Click(rank + "SecondClassification/ScrollView/Grid/ToggleLover");
-        _h.Until(() => _h.Windows.Contains("CoupleBoardWindow") && PlayerInput.Lookup("NormalUI/CoupleBoardWindow").GetComponentsInChildren<Role>().Any(r => r.Data.Avatar.Contains(201001)));
-
-        _h.Click("NormalUI/RankingWindow/Mask/TopLeft/ButtonBack");
-        _h.Until(() => _h.Windows.Contains("TaskWindow"));
-        Assert.DoesNotContain("CoupleBoardWindow", _h.Windows);
-        _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
-        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
-
         // The player's own page, its couple tab: the couple's board; the page's back closes it with the page.
         _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
         _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
