@@ -217,6 +217,8 @@ namespace GameServer
 				{
 					byte[] data = s_Voice.Receive(ref from);
 					List<IPEndPoint> to = new List<IPEndPoint>();
+					// Rooms.All before s_Heard, in the order a request thread takes them (Build, then Voice).
+					lock (Rooms.All)
 					lock (s_Heard)
 					{
 						if (data.Length == 12)
@@ -231,16 +233,13 @@ namespace GameServer
 							{
 								if (heard.Value.Equals(from)) sender = heard.Key;
 							}
-							lock (Rooms.All)
+							foreach (RoomState r in Rooms.All.Values)
 							{
-								foreach (RoomState r in Rooms.All.Values)
+								if (r.Info.roomkind != ROOMKIND.ROOMKIND_KTV || !Array.Exists(r.Sessions, x => x != null && x.Account != null && x.Account.Usersn == sender)) continue;
+								foreach (Session x in r.Sessions)
 								{
-									if (r.Info.roomkind != ROOMKIND.ROOMKIND_KTV || !Array.Exists(r.Sessions, x => x != null && x.Account != null && x.Account.Usersn == sender)) continue;
-									foreach (Session x in r.Sessions)
-									{
-										IPEndPoint at;
-										if (x != null && x.Account != null && x.Account.Usersn != sender && s_Heard.TryGetValue(x.Account.Usersn, out at)) to.Add(at);
-									}
+									IPEndPoint at;
+									if (x != null && x.Account != null && x.Account.Usersn != sender && s_Heard.TryGetValue(x.Account.Usersn, out at)) to.Add(at);
 								}
 							}
 						}
