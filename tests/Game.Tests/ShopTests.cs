@@ -338,7 +338,7 @@ public class ShopTests
         _h.Wait(1);
         lock (_h.Server) { Assert.Equal(20 - 1, _wallet.Diamond); Assert.Equal(bag, _wallet.Bag.Count); _wallet.Diamond = 100; }
         _h.Click(Lottery + "TopLeft/Return");
-        _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        _h.Until(() => PlayerInput.Lookup(Trace) != null);
         _h.Click(Trace);
         _h.Until(() => RoleManager.Instance.SelfData.Diamond == 100);
         _h.Click(Lottery + "LuckyItemContainer/Button/BtnOne");

@@ -71,7 +71,7 @@ public class TaskTests
         _h.Until(() => RoleManager.Instance.SelfData.Gold == gold + 200);
         // The 30 points reach the first chest (REWARD_POINT1), which is taken: marked, its gift (500 gold) given and shown.
         _h.Click(Task + "DailyTaskBoard/JiFen/30");
-        _h.Until(() => Array.Exists(PlayerInput.Lookup(Task + "DailyTaskBoard/JiFen").GetComponentsInChildren<UISprite>(), c => c.name == "libaoSpr" && c.spriteName == "pic_richang_libao1_2"));
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/JiFen/30/libaoSpr")?.GetComponent<UISprite>().spriteName == "pic_richang_libao1_2");
         Assert.Equal(new List<int> { 30 }, Mine.GotPoints);
         Assert.Equal(gold + 200 + 500, Gold);
         Assert.Equal("500", PlayerInput.Lookup("NormalUI/CommonRewardWindow/Mask/DragablePanel/Grid/RewardItem(Clone)/_lab").GetComponent<UILabel>().text);
@@ -81,6 +81,11 @@ public class TaskTests
         _h.Until(() => _h.Windows.Contains("RewardWindow"));
         Assert.Equal("x1000", PlayerInput.Lookup("NormalUI/RewardWindow/Mask/Board/Grid/Item/LabNum").GetComponent<UILabel>().text);
         _h.Click("NormalUI/RewardWindow/Mask/Board/BtnClose");
+        BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+        // Opened again, the window shows its one set of chests, the first still taken.
+        OpenDailyTasks();
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/JiFen/30/libaoSpr").GetComponent<UISprite>().spriteName == "pic_richang_libao1_2");
+        Assert.Equal(new[] { "30", "60", "90", "120" }, Array.ConvertAll(PlayerInput.Lookup(Task + "DailyTaskBoard/JiFen").GetComponentsInChildren<UILabel>(), l => l.text));
         BackToHall("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
