@@ -334,7 +334,7 @@ public enum LoversUiType
 public static class ITEM_TYPE
 {
     public const int WEAR_MALE = 0;
-    public const int WEAR_FEMALE = 1;
+    public const int WEAR_FEMALE = 0;
     public const int ITEM_TYPE_PACK = 4;
     public const int ITEM_TYPE_BPARTY = 5;
     public const int ITEM_TYPE_SRCFRAGMENT = 12;

@@ -98,12 +98,12 @@ public class TaskTests
         _h.Until(() => PlayerInput.Lookup(Sign + "Board/Scroll View/Container/Day/get") != null);
         Assert.Equal(DateTime.Today, Mine.LastSign);
         Assert.Null(PlayerInput.Lookup(Sign + "Board/Scroll View/Container/Day1/get"));
-        // The signed day's item tried on goes with the board.
+        // The signed day's gold is no garment: a tap shows its tip, not a dressing.
         _h.Click(Sign + "Board/Scroll View/Container/Day/gray");
-        _h.Until(() => _h.Windows.Contains("RoleDressingWindow"));
-        BackToHall(Sign + "ButtonClose");
+        _h.Until(() => _h.Windows.Contains("ItemTipCenter"));
+        Assert.Equal("Gold", PlayerInput.Lookup("NormalUI/ItemTipCenter/Tip/Sprite/LabName").GetComponent<UILabel>().text);
         Assert.DoesNotContain("RoleDressingWindow", _h.Windows);
-        Assert.DoesNotContain("RoleBoardWindow", _h.Windows);
+        BackToHall("NormalUI/ItemTipCenter/Tip/Sprite/BtnOk", Sign + "ButtonClose");
     }
 
     [Fact]
