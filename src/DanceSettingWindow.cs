@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// The room master's setting of a dance room, opened by name from the waiting room: each mode button
-/// ("Mode/<n>", n the base mode 1 to 4) asks the room for that mode, its team mode kept, and the window closes.
+/// ("Mode/<n>", n the base mode 1 to 4) asks the room for that mode, its team mode kept, and a song of that mode
+/// when the room's song has no chart in it; the window closes.
 /// The song list ("Songs/Grid", a DanceSongItem row a dance song of the room's mode, the random row first) and the
 /// scenes ("Scenes/Grid/<id>", the stages open to everyone, and "Random") ask the room for the song or the stage.
 /// </summary>
@@ -57,7 +58,11 @@ public class DanceSettingWindow : UIWindow
 
     private void OnClickMode(GameObject go)
     {
-        Room.ChangeModeReq((GAMEMODE)(int.Parse(go.name) + Room.CurrentRoom.RoomInfo.teammode * 100), false);
+        GAMEMODE mode = (GAMEMODE)int.Parse(go.name);
+        PacketRoomInfo info = Room.CurrentRoom.RoomInfo;
+        Room.ChangeModeReq((GAMEMODE)((int)mode + info.teammode * 100), false);
+        if (!info.randmusic && !MusicManager.Instance.GetDanceSongData((uint)info.musicid).IsInModel(mode))
+            Room.ChangeMusicReq(MusicManager.Instance.RandDanceSong(mode, info.diff), info.diff, info.speed, false);
         UIManager.CloseWindow(ConfigData.winName);
     }
 

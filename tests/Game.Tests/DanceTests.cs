@@ -335,13 +335,21 @@ public class DanceJobTests
 	public void ABubbleAndAVosDanceChosenInTheRoomsSettingScoreTheirTouchedNotes()
 	{
 		CreateRoom("Modes");
+		// The room's song first is Slow Waltz in Blue, charted for classic alone: the change to bubble leaves the room
+		// a song of that mode, Neon Heartbeat, which both modes then play.
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		_h.Click("NormalUI/DanceSettingWindow/Songs/Grid/01_49997");
+		_h.Click("NormalUI/DanceSettingWindow/Close");
+		UILabel song = PlayerInput.Lookup(Waiting + "Top/Clip/LabelSongName").GetComponent<UILabel>();
+		_h.Until(() => song.text == "Slow Waltz in Blue");
 		// Mode 4 plays in the bubble window, mode 2 in the VOS one; the master alone may start.
 		foreach (KeyValuePair<int, string> mode in new Dictionary<int, string> { { 4, "BubbleDanceWindow" }, { 2, "DanceControllerWindow" } })
 		{
 			_h.Click(Waiting + "BottomRight/Grid/Setting");
 			_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
 			_h.Click("NormalUI/DanceSettingWindow/Mode/" + mode.Key);
-			_h.Until(() => (int)Room.CurrentRoom.RoomInfo.gamemode == mode.Key);
+			_h.Until(() => (int)Room.CurrentRoom.RoomInfo.gamemode == mode.Key && song.text == "Neon Heartbeat");
 			_h.Click(Waiting + "BottomRight/Begin");
 			_h.Until(() => _h.Windows.Contains(mode.Value));
 			DanceController dance = PlayerInput.Lookup("NormalUI/" + mode.Value + "/m_Controller").GetComponent<DanceController>();
