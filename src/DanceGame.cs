@@ -2495,7 +2495,8 @@ public class DanceGame : LuaBehaviour
             }
             else
             {
-                Room.LeaveRoomReq();
+                // The room left, its game's window goes with it.
+                Room.LeaveRoomReq(() => UIManager.CloseWindow(name, true));
             }
             Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
             SoundController.Instance.PlayBackground(1);

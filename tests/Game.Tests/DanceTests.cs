@@ -264,8 +264,16 @@ public class DanceJobTests
 		Assert.Equal("Slow Waltz in Blue-ClassicEasy", Label("SelfResult/gamemodetip"));
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
 		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
-		_h.Click(Waiting + "TopLeft/Return");
+
+		// Gone to watch, the player leaves b's next dance by its Back: the dance's window goes with the room.
+		_h.Click(Waiting + "BottomRight/Watch");
+		_h.Until(() => Room.CurrentRoom.RoomInfo.mastersn != RoleManager.Instance.UID);
+		b.Send(new CS_PacketGameStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_START });
+		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Back") != null);
+		_h.Click("NormalUI/ClassicsDanceWindow/m_Back");
+		_h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		Assert.DoesNotContain("ClassicsDanceWindow", _h.Windows);
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
