@@ -264,8 +264,16 @@ public class DanceJobTests
 		Assert.Equal("Slow Waltz in Blue-ClassicEasy", Label("SelfResult/gamemodetip"));
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
 		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
-		_h.Click(Waiting + "TopLeft/Return");
+
+		// Gone to watch, the player leaves b's next dance by its Back: the dance's window goes with the room.
+		_h.Click(Waiting + "BottomRight/Watch");
+		_h.Until(() => Room.CurrentRoom.RoomInfo.mastersn != RoleManager.Instance.UID);
+		b.Send(new CS_PacketGameStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_START });
+		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Back") != null);
+		_h.Click("NormalUI/ClassicsDanceWindow/m_Back");
+		_h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		Assert.DoesNotContain("ClassicsDanceWindow", _h.Windows);
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
@@ -335,13 +343,21 @@ public class DanceJobTests
 	public void ABubbleAndAVosDanceChosenInTheRoomsSettingScoreTheirTouchedNotes()
 	{
 		CreateRoom("Modes");
+		// The room's song first is Slow Waltz in Blue, charted for classic alone: the change to bubble leaves the room
+		// a song of that mode, Neon Heartbeat, which both modes then play.
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		_h.Click("NormalUI/DanceSettingWindow/Songs/Grid/01_49997");
+		_h.Click("NormalUI/DanceSettingWindow/Close");
+		UILabel song = PlayerInput.Lookup(Waiting + "Top/Clip/LabelSongName").GetComponent<UILabel>();
+		_h.Until(() => song.text == "Slow Waltz in Blue");
 		// Mode 4 plays in the bubble window, mode 2 in the VOS one; the master alone may start.
 		foreach (KeyValuePair<int, string> mode in new Dictionary<int, string> { { 4, "BubbleDanceWindow" }, { 2, "DanceControllerWindow" } })
 		{
 			_h.Click(Waiting + "BottomRight/Grid/Setting");
 			_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
 			_h.Click("NormalUI/DanceSettingWindow/Mode/" + mode.Key);
-			_h.Until(() => (int)Room.CurrentRoom.RoomInfo.gamemode == mode.Key);
+			_h.Until(() => (int)Room.CurrentRoom.RoomInfo.gamemode == mode.Key && song.text == "Neon Heartbeat");
 			_h.Click(Waiting + "BottomRight/Begin");
 			_h.Until(() => _h.Windows.Contains(mode.Value));
 			DanceController dance = PlayerInput.Lookup("NormalUI/" + mode.Value + "/m_Controller").GetComponent<DanceController>();
