@@ -441,6 +441,7 @@ public class CoupleHouse
         if (res.res == ERROR_TYPE.ERROR_SUCCESS)
         {
             UpdateRole();
+            ClientMsgDispatcher.Instance.Dispatch(MsgHandle.MH_Baby, MsgAction.MA_RefreshBaby);
         }
     }
     void OnBabyCallBackRes(MemoryStream ms)
@@ -450,6 +451,7 @@ public class CoupleHouse
         if (res.res == ERROR_TYPE.ERROR_SUCCESS)
         {
             UpdateRole();
+            ClientMsgDispatcher.Instance.Dispatch(MsgHandle.MH_Baby, MsgAction.MA_RefreshBaby);
         }
     }
     static public void SendEnterCoupleHouse(bool enter)
