@@ -45,6 +45,8 @@ namespace GameServer
 		public Dictionary<int, int> Bag = new Dictionary<int, int>();
 		// The babies' clothes bought in the baby shop, each its baby's until its time.
 		public List<BabyAvatar> Avatars = new List<BabyAvatar>();
+		// The couple's roles in their house, as each entered it.
+		public List<PacketSlotUserInfo> House = new List<PacketSlotUserInfo>();
 	}
 
 	public static class Pets
@@ -307,10 +309,15 @@ namespace GameServer
 			{
 				case PacketID2.SOCIAL_COUPLE_BABY_INROOM:
 					CS_PacketBabyInRoomReq enter = Serializer.Deserialize<CS_PacketBabyInRoomReq>(new MemoryStream(body));
-					CS_PacketBabyInRoomRes entered = new CS_PacketBabyInRoomRes();
+					CS_PacketBabyInRoomRes entered = new CS_PacketBabyInRoomRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_INROOM };
 					entered.usersn = acc.Usersn;
 					// Only a married couple has a house (the building's own check); others stay out.
 					entered.inRoom = enter.inRoom && c != null && c.Status == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+					// The house keeps the roles inside that are online; the one entering or leaving leaves its place there.
+					if (c != null)
+					{
+						Nursery(c).House.RemoveAll(u => u.baseinfo.usersn == acc.Usersn || Roles.SessionOf(session.State, u.baseinfo.usersn) == null);
+					}
 					if (entered.inRoom)
 					{
 						PacketSlotUserInfo user = new PacketSlotUserInfo();
@@ -324,7 +331,13 @@ namespace GameServer
 						user.posx = enter.posx;
 						user.posy = enter.posy;
 						user.posz = enter.posz;
-						entered.userinfo.Add(user);
+						Nursery(c).House.Add(user);
+						entered.userinfo.AddRange(Nursery(c).House);
+					}
+					// The partner inside hears it with the roles present, as the client takes them (CoupleHouse.OnEnterCoupleHouseRes).
+					if (c != null && Nursery(c).House.Exists(u => u.baseinfo.usersn == Couple.Partner(c, acc.Usersn)))
+					{
+						TellPartner(session, c, entered);
 					}
 					return entered;
 				case PacketID2.SOCIAL_COUPLE_BABY_ADOPT:
