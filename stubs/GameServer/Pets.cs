@@ -383,6 +383,10 @@ namespace GameServer
 						fed.feed = b.feed;
 						// The partner hears it too (BabyManager spends the item only for the one who fed).
 						TellPartner(session, c, Framed(fed));
+						// Its growth (experience, level) is in no answer: both clients are told to ask the babies again.
+						CS_PacketBabyUpdateRes grew = new CS_PacketBabyUpdateRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_UPDATE, babyid = b.id };
+						Rooms.Push(session, grew.id1, grew.id2, grew);
+						TellPartner(session, c, grew);
 					}
 					fed.feed = b != null ? b.feed : 0;
 					return fed;
