@@ -247,13 +247,21 @@ public class BabyFeedWindow : UIWindow
 
     private void ShowFoods()
     {
-        GameObject grid = GetChild("Mask/Board/Grid");
-        foreach (Item food in ItemDataManager.Instance.GetItems(1, (int)BELROREN.SMALLTYPE.SMALLTYPE_BABYFOOD))
+        ShowBagRows(GetChild("Mask/Board/Grid"), BELROREN.SMALLTYPE.SMALLTYPE_BABYFOOD, Feed);
+    }
+
+    /// <summary>
+    /// The rows of the grid named by the item codes of that small type: those the bag holds shown, a tap handing on
+    /// the item's code (the feed and play windows' lists).
+    /// </summary>
+    internal static void ShowBagRows(GameObject grid, BELROREN.SMALLTYPE smalltype, Action<int> tap)
+    {
+        foreach (Item item in ItemDataManager.Instance.GetItems(1, (int)smalltype))
         {
-            GameObject row = grid.transform.Find(food.ID.ToString()).gameObject;
-            row.SetActive(BagDataManager.Instance.CheckHasItem(food.ID));
-            int code = food.ID;
-            UIEventListener.Get(row).onClick = go => Feed(code);
+            GameObject row = grid.transform.Find(item.ID.ToString()).gameObject;
+            row.SetActive(BagDataManager.Instance.CheckHasItem(item.ID));
+            int code = item.ID;
+            UIEventListener.Get(row).onClick = go => tap(code);
         }
     }
 
@@ -309,14 +317,7 @@ public class BabyPlayWindow : UIWindow
 
     private void ShowToys()
     {
-        GameObject grid = GetChild("Mask/Board/Grid");
-        foreach (Item toy in ItemDataManager.Instance.GetItems(1, (int)BELROREN.SMALLTYPE.SMALLTYPE_BABYTOY))
-        {
-            GameObject row = grid.transform.Find(toy.ID.ToString()).gameObject;
-            row.SetActive(BagDataManager.Instance.CheckHasItem(toy.ID));
-            int code = toy.ID;
-            UIEventListener.Get(row).onClick = go => Play(code);
-        }
+        BabyFeedWindow.ShowBagRows(GetChild("Mask/Board/Grid"), BELROREN.SMALLTYPE.SMALLTYPE_BABYTOY, Play);
     }
 
     private void Play(int toy)
