@@ -218,13 +218,19 @@ public class PetTests
 		BabyInfo baby = BabyManager.Instance.MyBabyInfo[0];
 		Assert.Equal(GENDER.GENDER_MALE, baby.gender);
 		Assert.Equal(30, baby.feed);
+		// The adopt window's OK goes back to the house's window, which shows the baby's bars and its buttons.
+		const string bars = "NormalUI/CoupleHouseWindow/Container/TopRight/";
+		_h.Until(() => PlayerInput.Lookup("NormalUI/BabyAdoptWindow/Container/BtnOk") != null);
+		_h.Click("NormalUI/BabyAdoptWindow/Container/BtnOk");
+		_h.Until(() => _h.Windows.Contains("CoupleHouseWindow") && !_h.Windows.Contains("BabyAdoptWindow"));
+		Assert.NotNull(PlayerInput.Lookup("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnTask"));
+		Assert.Equal("30/100", Label(bars + "BabyFeed/progressBar/label"));
 
 		// The partner feeds it four milk bottles (30 each): full at its level's 100, and their 120 growth make it level 2.
 		Shop.Of(_h.Server, peer.Usersn).Bag[Milk] = new PacketItemInfo { itemcode = Milk, itemcnt = 4, in_intime = true };
 		peer.Send(new CS_PacketBabyFeedReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_FEED, babyid = baby.id, itemcode = Milk, itemcnt = 4 });
 		Assert.Equal(ret_error_code.SUCCESS, peer.Next<CS_PacketBabyFeedRes>(PacketID2.SOCIAL_COUPLE_BABY_FEED, _h).res);
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].feed == 100);
-		BabyManager.GetBabyInfo();
 		_h.Until(() => BabyManager.Instance.MyBabyInfo[0].level == 2);
 		Assert.Equal(20, BabyManager.Instance.MyBabyInfo[0].exp);
 		// No food left: refused; nor is a pet's cake baby food.
@@ -236,10 +242,6 @@ public class PetTests
 
 		// A task from the house's task board: the first (feed 10, half an hour) is started, finished at once (no charge
 		// under an hour) and its reward taken: its 20 experience (star 1) go to the baby, and it leaves the board.
-		// The adopt window's OK goes back to the house's window.
-		_h.Until(() => PlayerInput.Lookup("NormalUI/BabyAdoptWindow/Container/BtnOk") != null);
-		_h.Click("NormalUI/BabyAdoptWindow/Container/BtnOk");
-		_h.Until(() => _h.Windows.Contains("CoupleHouseWindow") && !_h.Windows.Contains("BabyAdoptWindow"));
 		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnTask");
 		_h.Until(() => _h.Windows.Contains("BabyTaskWindow") && BabyManager.Instance.m_TaskList.Count == 2);
 		const string row = "NormalUI/BabyTaskWindow/Mask/BoardRight/bg/task_list/Grid/TaskInfo(Clone)/";
@@ -260,6 +262,8 @@ public class PetTests
 		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Grid/btnGrowth");
 		_h.Until(() => _h.Windows.Contains("BabyGrowthWindow"));
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/Top/ToggleGrowth");
+		Assert.Equal("Lv 2", Label("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/level/labellevel"));
+		Assert.Equal("40/200", Label("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/level/progressBar/label"));
 		// The growth window's name button names it: the partner hears the new name.
 		_h.Click("NormalUI/BabyGrowthWindow/Mask/BoardRight/layerGrowth/name/btnChangeName");
 		_h.Until(() => _h.Windows.Contains("BabyModifyNameWindow"));
@@ -278,7 +282,6 @@ public class PetTests
 
 		// Played with the rattle of the bag (its value, 20): happier on the house's bar (level 2's 120), the rattle used; the
 		// partner hears it.
-		const string bars = "NormalUI/CoupleHouseWindow/Container/TopRight/";
 		_h.Click(bars + "BabyHappy/button");
 		_h.Until(() => _h.Windows.Contains("BabyPlayWindow"));
 		_h.Click("NormalUI/BabyPlayWindow/Mask/Board/Grid/" + Rattle);
@@ -286,6 +289,13 @@ public class PetTests
 		Assert.False(_wallet.Bag.ContainsKey(Rattle));
 		Assert.Equal(20, peer.Next<CS_PacketBabyPlayRes>(PacketID2.SOCIAL_COUPLE_BABY_PLAY, _h).addhappy);
 		UIManager.CloseWindow("BabyPlayWindow", true);
+		// The partner comes into the house (its role shows in the player's) and plays with a rattle of its own: the
+		// player's bar shows it too.
+		peer.Send(new CS_PacketBabyInRoomReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_INROOM, inRoom = true, posx = -1, posz = 0.5f });
+		_h.Until(() => CoupleHouse.CurrentHouse.GetRole(peer.Usersn) != null && CoupleHouse.CurrentHouse.GetRole(me) != null);
+		Shop.Of(_h.Server, peer.Usersn).Bag[Rattle] = new PacketItemInfo { itemcode = Rattle, itemcnt = 1, in_intime = true };
+		peer.Send(new CS_PacketBabyPlayReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_PLAY, babyid = baby.id, itemcode = Rattle, itemcnt = 1 });
+		_h.Until(() => Label(bars + "BabyHappy/progressBar/label") == "40/120");
 
 		// Fed through the house's feed window with the milk of the bag: its 30 fill the bar from 90 to level 2's 120.
 		_h.Click(bars + "BabyFeed/button");
