@@ -178,10 +178,10 @@ public class CoupleChangeRingWindow : UIWindow, ChatWindowUpdate
             // item2 is used without a null check, so a ring with no shop entry throws on CostType.
             ShopItem item2 = ShopDataManager.Instance.GetItemByItemId(ringid);
 
-            // The default marks a diamond price, and only Coin cost types switch the marker.
+            // The default marks a diamond price; a gold price switches to the gold sign.
             string cost = "[:(102)]"; //钻石
 
-            if (item2.CostType == CostType.Coin) //通货
+            if (item2.CostType == CostType.Gold)
             {
                 cost = "[:(103)]";
             }
