@@ -22,7 +22,8 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         RankOpen,
         RankClose,
         RedPacket,
-        WeddingSetting,
+        // 8: the wedding rooms' list (the ranking's wedding board redraws on it).
+        WeddingSetting = 8,
     }
 
     /// <summary>
