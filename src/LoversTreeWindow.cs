@@ -5,7 +5,8 @@ using ChatInfo;
 /// The lovers' tree: one panel at a time slides in (MA_Show of MH_LoversTree names it): 0 the couples'
 /// ranking, 1 the player's couple, 2 the courting (marriage and wedding) panel; a wedding room list (3)
 /// opens as its own window. It opens on the player's couple when there is one, else on the ranking. One of the
-/// community's halls: it closes for the hall's window, and for the wedding room it opens.
+/// community's halls: it closes for the hall's window, and for the wedding room it opens, closing the letters' list
+/// opened over it.
 /// </summary>
 public class LoversTreeWindow : UIWindow, ChatWindowUpdate
 {
@@ -50,6 +51,7 @@ public class LoversTreeWindow : UIWindow, ChatWindowUpdate
     {
         Singleton<ClientMsgDispatcher>.Instance.Unregister(MsgHandle.MH_LoversTree, MsgAction.MA_Show, OnShow);
         Singleton<LoversTreeMgr>.Instance.LeaveWindow();
+        UIManager.CloseWindow("MyRecvLoveLetter");
         foreach (MoveInterface panel in _panels)
         {
             panel.Destroy();
