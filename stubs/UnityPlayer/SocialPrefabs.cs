@@ -49,11 +49,16 @@ public static class SocialPrefabs
 		PlayerLoop.RegisterPrefab("GuildInviteWindow", root => ShopPrefabs.Tabs(root, 66, "Mask/Board/TopButtons/", "Friend_Tog", "Player_Tog"));
 		PlayerLoop.RegisterPrefab("GuildSetWindow", root => ShopPrefabs.Tabs(root, 67, "Mask/Board/Left/Buttons/", "tog_modify", "tog_member", "tog_application", "tog_invite"));
 		// The couples' ranking is the lovers' tree's panel Mask/Rank (CoupleRankWindow binds to it), not a prefab of its own;
-		// its blessings' tab starts checked, the board the panel shows when it comes in.
+		// its blessings' tab starts checked, the board the panel shows when it comes in. The tree's panels start hidden
+		// until the tree opens one.
 		PlayerLoop.RegisterPrefab("LoversTreeWindow", root =>
 		{
 			ShopPrefabs.Tabs(root, 68, "Mask/Rank/br/top/", "Togglezhufu", "Togglehaoyou", "Togglexingfu");
 			root.transform.Find("Mask/Rank/br/top/Togglezhufu").GetComponent<UIToggle>().value = true;
+			foreach (string panel in new[] { "Rank", "Info", "Courting" })
+			{
+				root.transform.Find("Mask/" + panel).gameObject.SetActive(false);
+			}
 		});
 		// The red packet picker's grid of rows, each a grid of bags: its first row and that row's first bag are the templates.
 		PlayerLoop.RegisterPrefab("HongBaoSendWindow", root => root.transform.Find("mask/Grid/0/0"));
