@@ -257,6 +257,7 @@ public class CoupleTests
         int gold = wallet.Gold += 1000;
         _h.Click(ring + "NoHas/ButtonBuy");
         _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        Assert.StartsWith("Pay 1000[:(103)] for", Label("NormalUI/MessageBoxWindow/Mask/Background/Label"));
         _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
         _h.Until(() => PlayerInput.Lookup(ring + "Has/ButtonMarriage") != null);
         Assert.Equal(gold - 1000, wallet.Gold);
@@ -383,6 +384,7 @@ public class CoupleTests
         _h.Click("LoversTree");
         _h.Until(() => PlayerInput.Lookup(letters + "/LabelNum") != null);
         Assert.Equal("1", Label(letters + "/LabelNum"));
+        Assert.True(PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Rank/br/top/Togglezhufu").GetComponent<UIToggle>().value);
         _h.Click(letters);
         _h.Until(() => PlayerInput.Lookup(row) != null);
         Assert.Equal("shypeer", Label(row + "/LabelName"));
@@ -396,8 +398,12 @@ public class CoupleTests
         Assert.Equal(NOTE_TYPE.NOTE_TYPE_COUPLE_REFUSE, GameServer.Mail.Of(_h.Server, peer.Usersn).Single().Info.type);
         Assert.Null(GameServer.Couple.Find(_h.Server, _me));
         _h.Until(() => !_h.Windows.Contains("ConfessOKJumpWindow"));
+        // The tree closed under the letters' list closes the list with it.
+        _h.Click(letters);
+        _h.Until(() => _h.Windows.Contains("MyRecvLoveLetter"));
         _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        Assert.DoesNotContain("MyRecvLoveLetter", _h.Windows);
     }
 
     [Fact]
@@ -413,6 +419,7 @@ public class CoupleTests
         peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
         Assert.Equal(ret_error_code.SUCC, peer.Next<CS_PacketCoupleBreakRes>(PacketID2.SOCIAL_COUPLE_BREAK, _h).res);
         _h.Until(() => PlayerInput.Lookup(single) != null && PlayerInput.Lookup(info + "ButtonSeparate") == null);
+        Assert.True(PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Rank/br/top/Togglezhufu").GetComponent<UIToggle>().value);
         _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
         _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
         _h.Click("LoversTree");
@@ -501,21 +508,21 @@ public class CoupleTests
     [Fact]
     public void AGuestEntersAWeddingRoomFromTheListAndSendsABlessing()
     {
-        RoomTests.Player groom, bride;
-        GameServer.CoupleState c = Wedding("wedgroom", "wedbride", out groom, out bride);
-        int gsn = c.Male, bsn = c.Female, roomno = RoomOf(c);
-
-        // The player opens the lovers' tree, its wedding rooms tab lists the room; its enter goes to the groom's room.
+        // The player opens the lovers' tree on its wedding rooms tab; a room made then shows on it when the list
+        // (asked every 10 s) brings it; its enter goes to the groom's room.
         _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
         _h.Click("LoversTree");
         const string rank = "NormalUI/LoversTreeWindow/Mask/Rank/br/";
-        _h.Until(() => Singleton<LoversTreeMgr>.Instance.weddingRoomInfoList.Any(r => r.roomno == roomno));
-        PacketWeddingRoomInfo listed = Singleton<LoversTreeMgr>.Instance.weddingRoomInfoList.First(r => r.roomno == roomno);
+        _h.Until(() => PlayerInput.Lookup(rank + "top/Togglexingfu") != null);
+        _h.Click(rank + "top/Togglexingfu");
+        RoomTests.Player groom, bride;
+        GameServer.CoupleState c = Wedding("wedgroom", "wedbride", out groom, out bride);
+        int gsn = c.Male, bsn = c.Female, roomno = RoomOf(c);
+        _h.Until(() => PlayerInput.Lookup(rank + "boardxingfu/Scroll View/Container/element(Clone)/ButtonEnter") != null
+            && Label(rank + "boardxingfu/Scroll View/Container/element(Clone)/LabelNameshou") == "wedbride");
+        PacketWeddingRoomInfo listed = Singleton<LoversTreeMgr>.Instance.weddingRoomInfoList.Single(r => r.roomno == roomno);
         Assert.Equal(gsn, listed.creatersn);
         Assert.Equal(bsn, listed.couplesn);
-        _h.Click(rank + "top/Togglexingfu");
-        _h.Until(() => PlayerInput.Lookup(rank + "boardxingfu/Scroll View/Container/element(Clone)/ButtonEnter") != null);
-        Assert.Equal("wedbride", Label(rank + "boardxingfu/Scroll View/Container/element(Clone)/LabelNameshou"));
         _h.Click(rank + "boardxingfu/Scroll View/Container/element(Clone)/ButtonEnter");
         _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow"));
         Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
