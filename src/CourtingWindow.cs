@@ -67,6 +67,8 @@ internal class CourtingWindow : MoveInterface
 	{
 		base.OnOpen();
 		OnRefresh();
+		// The couple asked anew: its wedding room's time, and where the partner is now (coupleState), come with it.
+		Singleton<LoversTreeMgr>.Instance.SendCoupleInfoReq();
 	}
 
 	public override void OnClose()

@@ -82,6 +82,7 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_MARRIAGE, OnMarriageRes);
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_MARRIAGE_REPLY, OnMarriageReplyRes);
         Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_SEPRATE, OnSeprateRes);
+        Listen(PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_USERSTATUS_GET, OnUserStatusRes);
         // The rings on sale: the worn items of the ring site (small type 2xx is site 7 + xx) that the shop sells.
         List<Item> rings = ItemDataManager.Instance.GetItems((int)ItemType.Clothing, 200 + (int)IndependentPart.Ring);
         ringShopList = rings == null ? new List<Item>() : rings.FindAll(r => ShopDataManager.Instance.GetItemShops(r.ID).Count > 0);
@@ -369,7 +370,25 @@ public class LoversTreeMgr : Singleton<LoversTreeMgr>
         coupleInfo = info;
         couplesn = info.malesn == self ? info.femalesn : info.malesn;
         couplename = info.malesn == self ? info.femalenick : info.malenick;
+        // Where the partner is (its room and the wedding room's time left), kept as coupleState.
+        CS_PacketGetUserStatusReq req = new CS_PacketGetUserStatusReq();
+        req.id1 = PacketID.SOCIAL_PROTOCOL;
+        req.id2 = PacketID2.SOCIAL_USERSTATUS_GET;
+        req.usersn.Add(couplesn);
+        Singleton<Client>.Instance._tcpClient.Channel.Send(req);
         DispatchChange(UITag.CoupleChange);
+    }
+
+    /// <summary>
+    /// The partner's status, whichever asked it.
+    /// </summary>
+    void OnUserStatusRes(MemoryStream _ms)
+    {
+        _ms.Position = 0;
+        CS_PacketGetUserStatusRes res = Serializer.Deserialize<CS_PacketGetUserStatusRes>(_ms);
+        UserStatusInfo info = res.info.Find(i => i.usersn == couplesn);
+        if (info != null)
+            coupleState = info;
     }
 
     /// <summary>

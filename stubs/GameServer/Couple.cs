@@ -12,7 +12,9 @@
 // what is left (the last grab the rest), once per role, told to the room. A married couple's separation by agreement is
 // asked of the partner, whose agreement ends it. A confession costs EXPRESSING_COST gold, lovers' parting PARTING_COST
 // diamonds, a proposal wants the closeness of MARRIAGE_LVL (the config table's rows the client shows). The couples'
-// blessing board lists them, the most blessed first, a page at a time.
+// blessing board lists them, the most blessed first, a page at a time. A wedding couple's room lasts RoomHours from its
+// making, told in their couple; made again meanwhile, it keeps that time. A place at a wedding (MC, best man, bridesmaid)
+// is taken or left by a player in the wedding room, told to the room by its slots.
 // Couples and letters are kept per State, by the roles' usersn.
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +41,8 @@ namespace GameServer
 		public int Bless;
 		public List<UserBlessInfo> Blesses = new List<UserBlessInfo>();
 		public System.DateTime Since = System.DateTime.UtcNow;
+		// Until when (unix seconds) the wedding room the wedding couple made lasts: made again while it lasts, it keeps it.
+		public long RoomEnd;
 	}
 
 	public class CoupleBook
@@ -565,6 +569,30 @@ namespace GameServer
 					RedPacketsChanged(data, room);
 					return res;
 				}
+				case PacketID2.ROOM_WEDDING_STAFF:
+				{
+					// A place at the wedding (the MC's, a best man's, a bridesmaid's) kept on the sender's slot, one player a
+					// place (STAFF_NONE leaves it); the room's slots, which its clients draw the places from, go to everyone in it.
+					CS_PacketRoomWeddingStaffReq req = Serializer.Deserialize<CS_PacketRoomWeddingStaffReq>(new MemoryStream(body));
+					CS_PacketRoomWeddingStaffRes res = new CS_PacketRoomWeddingStaffRes();
+					res.staff = req.staff;
+					res.usersn = acc.Usersn;
+					res.res = Refused;
+					RoomState room = WeddingRoomOf(session);
+					if (room == null || (req.staff != WEDDING_STAFF.STAFF_NONE && room.Slots.Any(u => u.slotstate == SLOT_STATE.STATE_EXIST && u.staff == req.staff)))
+					{
+						return res;
+					}
+					room.Slots[System.Array.IndexOf(room.Sessions, session)].staff = req.staff;
+					res.res = Done;
+					CS_PacketRoomSlotlistRes slots = new CS_PacketRoomSlotlistRes();
+					slots.slotinfo.AddRange(room.Slots);
+					foreach (Session s in room.Sessions.Where(x => x != null))
+					{
+						Rooms.Push(s, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SLOT_LIST, slots);
+					}
+					return res;
+				}
 				case PacketID2.SOCIAL_COUPLE_BLESS_DEL:
 				{
 					CS_PacketBlessDelReq req = Serializer.Deserialize<CS_PacketBlessDelReq>(new MemoryStream(body));
@@ -583,9 +611,15 @@ namespace GameServer
 			return null;
 		}
 
-		/// <summary>A wedding room's stage: the scene table's wedding scene (jurisdiction 100).</summary>
-		public static int WeddingStage()
+		/// <summary>A wedding room's stage: the scene table's wedding scene (jurisdiction 100). A wedding couple's room made
+		/// when no time of theirs lasts starts their room's time.</summary>
+		public static int WeddingStage(Session session)
 		{
+			CoupleState c = session.Account == null ? null : Find(session.State, session.Account.Usersn);
+			if (c != null && c.Status == COUPLE_STATUS.COUPLE_STATUS_WEDDING && SecondsLeft(session.State, session.Account.Usersn) == 0)
+			{
+				c.RoomEnd = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + RoomHours * 3600;
+			}
 			SceneInfo row = Tables.Rows<SceneInfo>("scene").FirstOrDefault(r => r.jurisdiction == 100);
 			return row == null ? 0 : row.id;
 		}
@@ -615,6 +649,16 @@ namespace GameServer
 			{
 				Rooms.Push(s, PacketID.SOCIAL_PROTOCOL, PacketID2.SOCIAL_COUPLE_HONGBAO_INFO, RedPackets(data, room));
 			}
+		}
+
+		// A wedding couple's room lasts this long from its making (the stand-in's: no table gives it).
+		private const int RoomHours = 2;
+
+		/// <summary>The seconds the role's couple's wedding room has left (SOCIAL_USERSTATUS_GET's remainsec).</summary>
+		public static int SecondsLeft(State state, int usersn)
+		{
+			CoupleState c = Find(state, usersn);
+			return c == null ? 0 : (int)System.Math.Max(0, c.RoomEnd - System.DateTimeOffset.UtcNow.ToUnixTimeSeconds());
 		}
 
 		// Every couple's closeness level: the stand-in keeps no closeness.
@@ -681,6 +725,8 @@ namespace GameServer
 			info.appmarriagesn = c.Applicant;
 			info.couplesec = (int)(System.DateTime.UtcNow - c.Since).TotalSeconds;
 			info.bless = c.Bless;
+			info.roomkind = ROOMKIND.ROOMKIND_WEDDING;
+			info.roomtick = (uint)c.RoomEnd;
 			return info;
 		}
 	}

@@ -217,7 +217,7 @@ namespace GameServer
 			room.Info.state = FIELD_STATE.FIELD_STATE_WAIT;
 			// A KTV room's 4 seats (the screens) by the slot in each, all empty (255) until its master takes the first.
 			if (req.roomkind == ROOMKIND.ROOMKIND_KTV) room.Info.ktvpos.AddRange(new[] { 255, 255, 255, 255 });
-			if (req.roomkind == ROOMKIND.ROOMKIND_WEDDING) room.Info.stageid = Couple.WeddingStage();
+			if (req.roomkind == ROOMKIND.ROOMKIND_WEDDING) room.Info.stageid = Couple.WeddingStage(session);
 			for (int i = 0; i < room.Slots.Length; i++)
 			{
 				room.Slots[i] = new PacketSlotUserInfo();

@@ -281,6 +281,16 @@ namespace GameServer
 						info.usersn = sn;
 						info.status = Status(state, sn);
 						Rooms.Where(sn, info);
+						// A role in a room is in it, or in its game once that began; with its couple's wedding room's time left.
+						RoomState room;
+						lock (Rooms.All)
+						{
+							if (Rooms.All.TryGetValue(info.roomno, out room))
+							{
+								info.status = room.Info.state == FIELD_STATE.FIELD_STATE_WAIT ? USER_STATUS.USER_STATUS_INROOM : USER_STATUS.USER_STATUS_GAME;
+								info.remainsec = Couple.SecondsLeft(state, sn);
+							}
+						}
 						res.info.Add(info);
 					}
 					res.res = ret_error_code.SUCCESS;
