@@ -649,4 +649,181 @@ public class CoupleTests
         peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
         _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null);
     }
+    /// <summary>The partner (a peer) buys a ring and proposes; the player accepts on the tree: a wedding couple.</summary>
+    private SocialTests.Peer WeddingCouple(string name)
+    {
+        SocialTests.Peer peer = Couple(name);
+        peer.Send(new CS_PacketCoupleBuyRingReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BUY_RING, itemcode = 200701 });
+        peer.Send(new CS_PacketCoupleMarriageReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_MARRIAGE, itemcode = 200701, content = "Marry me" });
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow2"));
+        _h.Click("NormalUI/MessageBoxWindow2/Mask/Background/OK");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Info/br/ButtonReq") != null);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/Info/br/ButtonReq");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Courting/br/recheck/ButtonYes") != null);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/Courting/br/recheck/ButtonYes");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Courting/br/create") != null);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        return peer;
+    }
+
+    /// <summary>The tree's wedding panel, its "enter" showing the couple's room's hours left.</summary>
+    private void OpenWeddingPanel()
+    {
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/LoversTreeWindow/Mask/Info/br/ButtonReq") != null);
+        _h.Click("NormalUI/LoversTreeWindow/Mask/Info/br/ButtonReq");
+        _h.Until(() => PlayerInput.Lookup(Enter + "LabelTime") != null && Label(Enter + "LabelTime") == "Your wedding room: 2 h left");
+    }
+
+    private const string Enter = "NormalUI/LoversTreeWindow/Mask/Courting/br/enter/";
+
+    [Fact]
+    public void TheTreesEnterJoinsThePartnersWeddingRoomAndMakesItAgainWhileItsTimeLasts()
+    {
+        SocialTests.Peer peer = WeddingCouple("backpeer");
+        // The partner makes their wedding room: the player's tree shows "enter" with its hours and joins that room.
+        peer.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomname = "Ours", roomkind = ROOMKIND.ROOMKIND_WEDDING, passwd = "" });
+        int roomno = peer.Next<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER, _h).roominfo.roomno;
+        OpenWeddingPanel();
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleState != null && Singleton<LoversTreeMgr>.Instance.coupleState.roomno == roomno);
+        _h.Click(Enter + "ButtonEnter");
+        _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow"));
+        Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
+        Assert.Single(GameServer.Rooms.All.Values, r => r.Slots.Any(u => u.slotstate == SLOT_STATE.STATE_EXIST && (u.baseinfo.usersn == peer.Usersn || u.baseinfo.usersn == _me)));
+
+        // Both leave; "enter" makes their room again, the player its host, alone: its leave asks first.
+        _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
+        _h.Until(() => Room.CurrentRoom == null && !_h.Windows.Contains("WeddingWaitingWindow"));
+        peer.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        _h.Until(() => !GameServer.Rooms.All.ContainsKey(roomno));
+        if (_h.Windows.Contains("LoversTreeWindow"))
+            _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        OpenWeddingPanel();
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleState != null && Singleton<LoversTreeMgr>.Instance.coupleState.roomno == 0);
+        _h.Click(Enter + "ButtonEnter");
+        _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow"));
+        Assert.Equal(ROOMKIND.ROOMKIND_WEDDING, Room.CurrentRoom.RoomInfo.roomkind);
+        Assert.NotEqual(roomno, Room.CurrentRoom.RoomInfo.roomno);
+        Assert.Equal(_me, Room.CurrentRoom.RoomInfo.mastersn);
+        _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        Assert.Equal("One of the couple's two places is still empty. Leave the wedding room anyway?", Label("NormalUI/MessageBoxWindow/Mask/Background/Label"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => Room.CurrentRoom == null && !_h.Windows.Contains("WeddingWaitingWindow"));
+        if (_h.Windows.Contains("LoversTreeWindow"))
+            _h.Click("NormalUI/LoversTreeWindow/Mask/ButtonClose");
+        _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+        _h.Until(() => Singleton<LoversTreeMgr>.Instance.coupleInfo == null);
+    }
+
+    [Fact]
+    public void AWeddingRoomsTimeStartsWithAWeddingCouplesRoomAndIsKeptWhenItIsMadeAgainAndTheStatusTellsIt()
+    {
+        RoomTests.Player groom, bride;
+        GameServer.CoupleState c = Wedding("timegroom", "timebride", out groom, out bride);
+        long end = c.RoomEnd;
+        Assert.InRange(end - System.DateTimeOffset.UtcNow.ToUnixTimeSeconds(), 7190, 7200);
+        // The couple's info tells its room's end and kind; a role in the room is in it, with the time left.
+        bride.Send(new CS_PacketCoupleInfoReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_INFO });
+        CoupleInfo info = bride.Expect<CS_PacketCoupleInfoRes>(PacketID2.SOCIAL_COUPLE_INFO).coupleinfo;
+        Assert.Equal((uint)end, info.roomtick);
+        Assert.Equal(ROOMKIND.ROOMKIND_WEDDING, info.roomkind);
+        CS_PacketGetUserStatusReq ask = new CS_PacketGetUserStatusReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_USERSTATUS_GET };
+        ask.usersn.Add(c.Male);
+        bride.Send(ask);
+        UserStatusInfo status = bride.Expect<CS_PacketGetUserStatusRes>(PacketID2.SOCIAL_USERSTATUS_GET).info.Single();
+        Assert.Equal(USER_STATUS.USER_STATUS_INROOM, status.status);
+        Assert.Equal(ROOMKIND.ROOMKIND_WEDDING, status.roomkind);
+        Assert.InRange(status.remainsec, 7190, 7200);
+
+        // Both out: online, in no room; the room made again keeps the couple's time.
+        groom.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        bride.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        groom.Expect<CS_PacketRoomLeaveRes>(PacketID2.ROOM_LEAVE);
+        bride.Expect<CS_PacketRoomLeaveRes>(PacketID2.ROOM_LEAVE);
+        bride.Send(ask);
+        status = bride.Expect<CS_PacketGetUserStatusRes>(PacketID2.SOCIAL_USERSTATUS_GET).info.Single();
+        Assert.Equal(USER_STATUS.USER_STATUS_ONLINE, status.status);
+        Assert.Equal(0, status.roomno);
+        bride.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomkind = ROOMKIND.ROOMKIND_WEDDING });
+        Assert.Equal(ret_error_code.SUCCEED, bride.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER).res);
+        Assert.Equal(end, c.RoomEnd);
+        // Its time over, a room made starts it again; a lover couple's room starts none.
+        c.RoomEnd = 0;
+        bride.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomkind = ROOMKIND.ROOMKIND_WEDDING });
+        bride.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER);
+        Assert.True(c.RoomEnd >= end);
+        c.RoomEnd = 0;
+        c.Status = COUPLE_STATUS.COUPLE_STATUS_LOVER;
+        groom.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomkind = ROOMKIND.ROOMKIND_WEDDING });
+        groom.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER);
+        Assert.Equal(0, c.RoomEnd);
+        groom.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        bride.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        Unwed(c);
+    }
+
+    [Fact]
+    public void AGuestTakesTheMCsRingTheRoomSeesItAndSteppingOffFreesIt()
+    {
+        RoomTests.Player groom, bride;
+        GameServer.CoupleState c = Wedding("mcgroom", "mcbride", out groom, out bride);
+        int roomno = RoomOf(c);
+        // The player, a guest, enters from the tree's wedding board.
+        const string rank = "NormalUI/LoversTreeWindow/Mask/Rank/br/";
+        _h.Until(() => PlayerInput.Lookup("LoversTree") != null);
+        _h.Click("LoversTree");
+        _h.Until(() => PlayerInput.Lookup(rank + "top/Togglexingfu") != null);
+        _h.Click(rank + "top/Togglexingfu");
+        _h.Until(() => PlayerInput.Lookup(rank + "boardxingfu/Scroll View/Container/element(Clone)/ButtonEnter") != null
+            && Label(rank + "boardxingfu/Scroll View/Container/element(Clone)/LabelNameshou") == "mcbride");
+        _h.Click(rank + "boardxingfu/Scroll View/Container/element(Clone)/ButtonEnter");
+        _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow") && PlayerInput.Lookup(Pastor + "/guanbi") != null);
+        Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
+
+        // The MC's ring taken: its place is the player's on the server, the bride is told, the player's avatar stands on it.
+        _h.Click(Pastor);
+        _h.Until(() => PlayerInput.Lookup(Pastor + "/guanbi") == null);
+        Assert.Equal(WEDDING_STAFF.STAFF_MC, Room.CurrentRoom.Players.Single(u => u.slotstate == SLOT_STATE.STATE_EXIST && u.baseinfo.usersn == _me).staff);
+        Assert.Equal(2, PlayerInput.Text("NormalUI/NameBoard").Count(t => t.EndsWith("nameLabel: " + RoleManager.Instance.SelfData.Name)));
+        while (bride.Expect<CS_PacketRoomSlotlistRes>(PacketID2.ROOM_SLOT_LIST).slotinfo.All(u => u.staff != WEDDING_STAFF.STAFF_MC)) { }
+        // Stepped off, the ring is free again.
+        _h.Click(Pastor);
+        _h.Until(() => PlayerInput.Lookup(Pastor + "/guanbi") != null);
+        Assert.All(GameServer.Rooms.All[roomno].Slots, u => Assert.Equal(WEDDING_STAFF.STAFF_NONE, u.staff));
+        LeaveWedding(c);
+        Unwed(c);
+    }
+
+    private const string Pastor = "Scene/weddingPositions/2/LightRing_Pastor";
+
+    [Fact]
+    public void AWeddingPlaceIsOnePlayersTakingAnotherLeavesTheFirstAndNoneIsTakenOutsideAWeddingRoom()
+    {
+        RoomTests.Player groom, bride;
+        GameServer.CoupleState c = Wedding("stgroom", "stbride", out groom, out bride);
+        CS_PacketRoomWeddingStaffReq mc = new CS_PacketRoomWeddingStaffReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_WEDDING_STAFF, staff = WEDDING_STAFF.STAFF_MC };
+        bride.Send(mc);
+        Assert.Equal(ret_error_code.SUCCEED, bride.Expect<CS_PacketRoomWeddingStaffRes>(PacketID2.ROOM_WEDDING_STAFF).res);
+        groom.Send(mc);
+        Assert.Equal(ret_error_code.NONE, groom.Expect<CS_PacketRoomWeddingStaffRes>(PacketID2.ROOM_WEDDING_STAFF).res);
+        GameServer.RoomState room = GameServer.Rooms.All[RoomOf(c)];
+        Assert.Equal(WEDDING_STAFF.STAFF_MC, room.Slots[1].staff);
+        Assert.Equal(WEDDING_STAFF.STAFF_NONE, room.Slots[0].staff);
+        bride.Send(new CS_PacketRoomWeddingStaffReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_WEDDING_STAFF, staff = WEDDING_STAFF.STAFF_BRIDESMAID });
+        bride.Expect<CS_PacketRoomWeddingStaffRes>(PacketID2.ROOM_WEDDING_STAFF);
+        Assert.Equal(WEDDING_STAFF.STAFF_BRIDESMAID, room.Slots[1].staff);
+        groom.Send(mc);
+        Assert.Equal(ret_error_code.SUCCEED, groom.Expect<CS_PacketRoomWeddingStaffRes>(PacketID2.ROOM_WEDDING_STAFF).res);
+        RoomTests.Player other = new RoomTests.Player(_h.Port, "stother");
+        other.Create("");
+        other.Send(mc);
+        Assert.Equal(ret_error_code.NONE, other.Expect<CS_PacketRoomWeddingStaffRes>(PacketID2.ROOM_WEDDING_STAFF).res);
+        foreach (RoomTests.Player p in new[] { groom, bride, other })
+            p.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+        Unwed(c);
+    }
 }
