@@ -2087,6 +2087,7 @@ public class DanceGame : LuaBehaviour
                 //没有结果
                 Room.GetRoomSlotReq(true);
                 GameRecordManager.Instance.SetRecorder(null);
+                UIManager.CloseWindow(name, true);
                 return;
             }
 

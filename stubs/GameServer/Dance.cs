@@ -95,8 +95,8 @@ namespace GameServer
 			{
 				if (room.Sessions[i] != null && !room.Slots[i].ismaster && !room.Slots[i].ready) return res;
 			}
-			Player[] players = new Player[Seats];
-			for (int i = 0; i < Seats; i++)
+			Player[] players = new Player[room.Slots.Length];
+			for (int i = 0; i < players.Length; i++)
 			{
 				if (room.Sessions[i] != null) players[i] = new Player();
 			}
@@ -109,18 +109,27 @@ namespace GameServer
 			return res;
 		}
 
-		// The music starts for the room when the last seated player has loaded the stage.
+		// The music starts for the room when the last seated player has loaded the stage: each client that has loaded it
+		// is told then, a watcher that loads it later at once.
 		private static void Sync(RoomState room, int slot)
 		{
 			Player[] players;
-			if (room == null || !s_Games.TryGetValue(room, out players) || slot >= Seats || players[slot] == null) return;
+			if (room == null || !s_Games.TryGetValue(room, out players) || players[slot] == null) return;
 			players[slot].Synced = true;
-			foreach (Player p in players)
+			if (room.Info.state == FIELD_STATE.FIELD_STATE_PLAYING)
 			{
-				if (p != null && !p.Synced) return;
+				Rooms.Push(room.Sessions[slot], PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SYNC, new CS_PacketGameSyncReq());
+				return;
+			}
+			for (int i = 0; i < Seats; i++)
+			{
+				if (players[i] != null && !players[i].Synced) return;
 			}
 			room.Info.state = FIELD_STATE.FIELD_STATE_PLAYING;
-			Tell(room, null, PacketID2.ROOM_SYNC, new CS_PacketGameSyncReq());
+			for (int i = 0; i < players.Length; i++)
+			{
+				if (players[i] != null && players[i].Synced && room.Sessions[i] != null) Rooms.Push(room.Sessions[i], PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SYNC, new CS_PacketGameSyncReq());
+			}
 		}
 
 		// A player's judgements add to his score and combo; the room sees his score.

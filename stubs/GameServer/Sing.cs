@@ -126,6 +126,8 @@ namespace GameServer
 						return true;
 					case PacketID2.ROOM_GET_UDP_ADDR:
 						return Voice();
+					case PacketID2.ROOM_SET_POS:
+						return Seat(room, slot, (int)Read<CS_PacketRoomSetPosReq>(body).pos);
 					case PacketID2.ROOM_PRAISE:
 					case PacketID2.ROOM_NEGATIVE:
 						if (!ktv.Singing) return null;
@@ -161,6 +163,29 @@ namespace GameServer
 			CS_PacketSetSongReq settings = new CS_PacketSetSongReq();
 			settings.song_info = ktv.Settings;
 			return settings;
+		}
+
+		/// <summary>A player takes a seat (a screen) of the room: the room's ktvpos keeps its slot there, and everyone is told
+		/// (the seat it left first, as leaving a screen). A seat held by another slot, a closed one or one out of the four,
+		/// and the master's move from the first seat, are refused to the asker alone.</summary>
+		private static object Seat(RoomState room, int slot, int pos)
+		{
+			List<int> seats = room.Info.ktvpos;
+			CS_PacketRoomSetPosRes res = new CS_PacketRoomSetPosRes();
+			res.res = ret_error_code.NONE;
+			res.slot = slot;
+			res.pos = (EPOS)pos;
+			int old = seats.IndexOf(slot);
+			if (pos <= 0 || pos >= seats.Count || (seats[pos] != 255 && seats[pos] != slot) || old == 0) return res;
+			if (old > 0 && old != pos)
+			{
+				seats[old] = 255;
+				Tell(room, PacketID2.ROOM_SET_POS, new CS_PacketRoomSetPosRes { res = ret_error_code.SUCCEED, slot = slot, pos = EPOS.E_OBSERVE });
+			}
+			seats[pos] = slot;
+			res.res = ret_error_code.SUCCEED;
+			Tell(room, PacketID2.ROOM_SET_POS, res);
+			return true;
 		}
 
 		/// <summary>The head of the queue starts for everyone in the room.</summary>
