@@ -279,6 +279,43 @@ public class DanceJobTests
 	}
 
 	[Fact]
+	public void AWatcherOfALoneZeroScoreIsBackInTheRoomAndWatchesTheNextDanceToItsResult()
+	{
+		CreateRoom("Watched");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobW");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.SlotID(1) != 0);
+		_h.Click(Waiting + "BottomRight/Watch");
+		_h.Until(() => Room.CurrentRoom.RoomInfo.mastersn != RoleManager.Instance.UID);
+		// b dances alone, one judgement sent: its start, its stage loaded by the watcher, its end.
+		void Round(int judgement)
+		{
+			b.Send(new CS_PacketGameStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_START });
+			_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow") != null && PlayerInput.Lookup("NormalUI/ClassicsDanceWindow").GetComponent<DanceGame>().m_SongData != null);
+			b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+			PacketInGameEcho echo = new PacketInGameEcho { ismiss = judgement == 0 };
+			echo.panding.Add((PANJUNG)judgement);
+			b.Send(new CS_PacketGameInGameReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_INGAME, echo = echo });
+			b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		}
+		// A lone zero score is a round with no result: the watcher is back in the room, the dance's window gone.
+		Round(0);
+		_h.Until(() => !_h.Windows.Contains("ClassicsDanceWindow"));
+		Assert.DoesNotContain("DanceResultWindow", _h.Windows);
+		Assert.Contains(TopUI.Instance.GetComponentsInChildren<UILabel>(true), l => l.text == "This round has no result.");
+		// b's next dance, a perfect note, is watched to its result.
+		Round(4);
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		Assert.Equal("400", Label("Grid/0/lab_score"));
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
 	public void ATaikoDanceChosenInTheRoomsSettingScoresItsDrumHitsAndReachesTheResult()
 	{
 		CreateRoom("Drums");

@@ -290,6 +290,73 @@ public class SingTests
         LeaveRoom();
     }
 
+    // Another player's KTV room, entered from the sing hall's list; its master sits on the first seat.
+    private RoomTests.Player HostsRoom(string host)
+    {
+        RoomTests.Player master = new RoomTests.Player(_h.Port, host);
+        master.Send(new BELROREN.CS_PacketRoomCreateReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_CREATE, roomname = "Seats", roomkind = BELROREN.ROOMKIND.ROOMKIND_KTV, gamemode = BELROREN.GAMEMODE.SINGLE_GAMEMODE_KSONG, stage = 4 });
+        int roomno = master.Expect<BELROREN.CS_PacketRoomEnterRes>(BELROREN.PacketID2.ROOM_ENTER).roominfo.roomno;
+        _h.Click("SingHall");
+        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
+        string row = "NormalUI/SingHallWindow/Mask/BR/Scroll View/Grid/room_9_" + roomno.ToString("00");
+        _h.Until(() => PlayerInput.Lookup(row) != null);
+        _h.Click(row);
+        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom != null && Room.CurrentRoom.IDSlot(RoleManager.Instance.UID) >= 0);
+        return master;
+    }
+
+    [Fact]
+    public void ASeatTakenInAKtvRoomShowsItsPlayerThereToEveryone()
+    {
+        RoomTests.Player master = HostsRoom("seatmaster");
+        Room room = Room.CurrentRoom;
+        int self = room.IDSlot(RoleManager.Instance.UID);
+        Assert.Null(room.GetRole(RoleManager.Instance.UID));
+
+        _h.Click("Scene/Seats/3");
+        BELROREN.CS_PacketRoomSetPosRes seen = master.Expect<BELROREN.CS_PacketRoomSetPosRes>(BELROREN.PacketID2.ROOM_SET_POS);
+        Assert.Equal(self, seen.slot);
+        Assert.Equal(3, (int)seen.pos);
+        _h.Until(() => room.RoomInfo.ktvpos[3] == self);
+        Assert.NotNull(room.GetRole(RoleManager.Instance.UID));
+        Assert.Equal(new[] { 0, 255, 255, self }, room.RoomInfo.ktvpos);
+        LeaveRoom();
+    }
+
+    [Fact]
+    public void ASeatHeldByAnotherStaysItsHoldersAndAMoveFreesTheSeatLeft()
+    {
+        RoomTests.Player master = HostsRoom("seatmaster2");
+        Room room = Room.CurrentRoom;
+        int self = room.IDSlot(RoleManager.Instance.UID);
+        // Another guest takes seat 3 first; the player's tap on it is refused, the seat stays the guest's.
+        RoomTests.Player guest = new RoomTests.Player(_h.Port, "seatguest2");
+        guest.Send(new BELROREN.CS_PacketRoomEtnerReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_ENTER, roomno = room.RoomInfo.roomno });
+        guest.Send(new BELROREN.CS_PacketRoomSetPosReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_SET_POS, pos = (BELROREN.EPOS)3 });
+        _h.Until(() => room.RoomInfo.ktvpos[3] != 255);
+        int other = room.RoomInfo.ktvpos[3];
+        Assert.Equal(other, master.Expect<BELROREN.CS_PacketRoomSetPosRes>(BELROREN.PacketID2.ROOM_SET_POS).slot);
+        _h.Click("Scene/Seats/3");
+        _h.Wait(1.1f);
+
+        // The player sits on seat 2, then moves to seat 1: the seat left is free again for everyone.
+        _h.Click("Scene/Seats/2");
+        _h.Until(() => room.RoomInfo.ktvpos[2] == self);
+        _h.Wait(1.1f);
+        _h.Click("Scene/Seats/1");
+        _h.Until(() => room.RoomInfo.ktvpos[1] == self);
+        // The master was told of no seat for the refused tap: the player's seat 2, then its leaving it for seat 1.
+        foreach (int pos in new[] { 2, 0, 1 })
+        {
+            BELROREN.CS_PacketRoomSetPosRes seen = master.Expect<BELROREN.CS_PacketRoomSetPosRes>(BELROREN.PacketID2.ROOM_SET_POS);
+            Assert.Equal(self, seen.slot);
+            Assert.Equal(pos, (int)seen.pos);
+        }
+        Assert.Equal(new[] { 0, self, 255, other }, room.RoomInfo.ktvpos);
+        Assert.Equal(new[] { 0, self, 255, other }, GameServer.Rooms.All[room.RoomInfo.roomno].Info.ktvpos);
+        LeaveRoom();
+    }
+
     [Fact]
     public void AListenersLikeAndDislikeCountOnTheSingersWindow()
     {
