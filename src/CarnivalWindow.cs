@@ -326,6 +326,9 @@ public class CarnivalWindow : DanceWaitingWindow
         {
             _tumblerGo.SetActive(true);
             _tumblerTime = Helper.GetElement<TumblerTimeCount>(_tumblerGo, "labCount");
+            // The room's tumblers, one an entry by placing order, none knocked down (0) until a knock is told.
+            while (Room.CurrentRoom.TumblersUsnLst.Count < _tumbleCfgCnt)
+                Room.CurrentRoom.TumblersUsnLst.Add(0);
             RandomTumblers();
         }
 

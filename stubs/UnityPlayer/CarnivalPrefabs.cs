@@ -1,7 +1,7 @@
-// Stand-in for the carnival's stage objects (art the project does not hold): the chairs, rocking horses, swings,
-// pool, claw machines, tumbler spots, firework slots, wish fountain and holiday tree that CarnivalWindow finds by
-// name below the stage's SceneController, blank (the meshes a tap highlights with their renderer); on the stage of a
-// carnival room only (its stage row is a dance room's).
+// Stand-in for the carnival's stage objects (art the project does not hold): the chairs, rocking horses, swings (each
+// with its seat, its animator and its sound), pool, claw machines, tumbler spots, firework slots, wish fountain and
+// holiday tree that CarnivalWindow finds by name below the stage's SceneController, blank (the meshes a tap highlights
+// with their renderer); on the stage of a carnival room only (its stage row is a dance room's).
 using UnityEngine;
 
 public static class CarnivalPrefabs
@@ -14,6 +14,8 @@ public static class CarnivalPrefabs
 		Many(scene, "tangyi/tangyi{0}", 1, 10);
 		Many(scene, "muma1/xuanzhuan/muma{0}", 1, 16);
 		Many(scene, "qiuqian/qiuqian{0}/Bip01/Bone01/objqiuqian1", 1, 2);
+		// Each swing's seat, where its riders sit (Role.UseObject).
+		Many(scene, "qiuqian/qiuqian{0}/Bip01/Bone01/pp", 1, 2);
 		Many(scene, "yongchi/pengzhuang{0}", 1, 4);
 		Many(scene, "wawaji/wawaji{0}/Line008", 1, 3);
 		Many(scene, "budaoweng/pos{0}", 1, 20);
@@ -23,6 +25,12 @@ public static class CarnivalPrefabs
 		// The meshes whose material a tap's highlight swaps: each claw machine's glass and the pool's water.
 		for (int i = 1; i <= 3; i++) scene.Find("wawaji/wawaji" + i + "/Line008").gameObject.AddComponent<MeshRenderer>();
 		scene.Find("daqu/yongchi1").gameObject.AddComponent<MeshRenderer>();
+		// A swing pushed plays its clip of the speed and its creak (Room.UpdateQiuQian).
+		for (int i = 1; i <= 2; i++)
+		{
+			scene.Find("qiuqian/qiuqian" + i).gameObject.AddComponent<Animator>();
+			scene.Find("qiuqian/qiuqian" + i).gameObject.AddComponent<AudioSource>();
+		}
 	}
 
 	private static void Many(Transform scene, string path, int first, int count)
