@@ -24,7 +24,7 @@ public class InteractSendWindow : UIWindow
             ShopItem shopItem = (ShopItem)info;
             Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Interact, MsgAction.MA_SetItem, shopItem.ID, (byte)shopItem.CostType, shopItem.Cost);
         }
-        PacketSlotUserInfo target = Room.CurrentRoom == null ? null : Room.CurrentRoom.Players.Find(player => player.baseinfo.usersn == targetSn);
+        PacketSlotUserInfo target = Room.CurrentRoom == null ? null : Room.CurrentRoom.Players.Find(player => player.slotstate == SLOT_STATE.STATE_EXIST && player.baseinfo.usersn == targetSn);
         if (targetSn != 0 && target != null)
         {
             Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, target);

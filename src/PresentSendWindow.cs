@@ -47,7 +47,7 @@ public class PresentSendWindow : UIWindow
         {
             return;
         }
-        PacketSlotUserInfo target = Room.CurrentRoom == null ? null : Room.CurrentRoom.Players.Find(player => player.baseinfo.usersn == _targetSn);
+        PacketSlotUserInfo target = Room.CurrentRoom == null ? null : Room.CurrentRoom.Players.Find(player => player.slotstate == SLOT_STATE.STATE_EXIST && player.baseinfo.usersn == _targetSn);
         if (target != null)
         {
             Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, target, true, count);

@@ -1,6 +1,6 @@
 // Stand-in for the present window's prefab (art the project does not hold): its shop tab starts checked, the tab
 // PresentWindow lists when it opens (the presents of the shop, those held shown with their count and sent from the
-// bag), and its item cell is a hidden template that the list clones. The chat window's channel button carries its
+// bag), and its item cell is a hidden template that the list clones; the interactions' window's alike. The chat window's channel button carries its
 // pop list (ChatChannelPop) with the board, the label of the channel chosen and the channels' names it lists. The
 // comment window's input writes on the game's own label (MyUILabel), as the window reads it. Each tab row of the
 // social, guild, couple (the lovers' tree's ranking), museum, wish pool, pet and baby windows is a group of its own, as
@@ -45,7 +45,12 @@ public static class SocialPrefabs
 		PlayerLoop.RegisterPrefab("FriendShipWindow", root => ShopPrefabs.Tabs(root, 62, "mask/left/Grid/", "perDay", "gift", "rank"));
 		PlayerLoop.RegisterPrefab("InviteChatWindow", root => ShopPrefabs.Tabs(root, 63, "Container/tab/", "ToggleFriend", "ToggleRecent"));
 		PlayerLoop.RegisterPrefab("HallPlayersWindow", root => ShopPrefabs.Tabs(root, 64, "Container/BL/BG/", "ToggleOhers", "ToggleFriends"));
-		PlayerLoop.RegisterPrefab("InteractWindow", root => ShopPrefabs.Tabs(root, 65, "Mask/Board/TopButtons/", "Bag_Tog", "Shop_Tog"));
+		PlayerLoop.RegisterPrefab("InteractWindow", root =>
+		{
+			ShopPrefabs.Tabs(root, 65, "Mask/Board/TopButtons/", "Bag_Tog", "Shop_Tog");
+			root.transform.Find("Mask/Board/TopButtons/Shop_Tog").GetComponent<UIToggle>().value = true;
+			root.transform.Find("Mask/Board/item_list/ItemInfo").gameObject.SetActive(false);
+		});
 		PlayerLoop.RegisterPrefab("GuildInviteWindow", root => ShopPrefabs.Tabs(root, 66, "Mask/Board/TopButtons/", "Friend_Tog", "Player_Tog"));
 		PlayerLoop.RegisterPrefab("GuildSetWindow", root => ShopPrefabs.Tabs(root, 67, "Mask/Board/Left/Buttons/", "tog_modify", "tog_member", "tog_application", "tog_invite"));
 		// The couples' ranking is the lovers' tree's panel Mask/Rank (CoupleRankWindow binds to it), not a prefab of its own;

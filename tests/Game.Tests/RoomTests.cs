@@ -419,4 +419,53 @@ public class RoomJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	private void MakeRoom(string name)
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", name);
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+	}
+
+	private void LeaveRoom()
+	{
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	private const string Chooser = "NormalUI/PresentChoosePlayerWindow/Mask/Board/Scroll View/Grid/";
+
+	[Fact]
+	public void AnInteractionWithARoomPlayerChosenIsPlayedForBothAndPaidForOnce()
+	{
+		MakeRoom("Pats");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobI");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID);
+		int gold = mine.Gold;
+
+		// The interactions' list is the shop's (the pat, not held, at its price); the pat asks for its target.
+		_h.Click(Waiting + "BottomRight/Grid/Interact");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow/Mask/Board/item_list/item_0") != null);
+		Assert.Equal("50", Label("NormalUI/InteractWindow/Mask/Board/item_list/item_0/lab_price"));
+		_h.Click("NormalUI/InteractWindow/Mask/Board/item_list/item_0");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		Assert.Equal("roomjobI", Label(Chooser + "player_0/Content/lab_name"));
+		Assert.Null(PlayerInput.Lookup(Chooser + "player_1"));
+		_h.Click(Chooser + "player_0");
+		CS_PacketRoomActionRes seen = b.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION);
+		Assert.Equal(new[] { RoleManager.Instance.UID, _h.Server.Accounts["roomjobI"].Usersn, 100060 }, new[] { seen.sourcesn, seen.targetsn, seen.itemcode });
+		// Its own action's answer hides the window.
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow") == null);
+		Assert.Equal(gold - 50, mine.Gold);
+		Assert.False(mine.Bag.ContainsKey(100060));
+		LeaveRoom();
+	}
 }

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using BELROREN;
+using UnityEngine;
+
+/// <summary>
+/// The room's player chooser of the gift window (pars 1) and the interaction window (pars 2): a row
+/// (PresentChoosePlayerWindowPlayerInfo) for each other player in a slot of Room.CurrentRoom. The row chosen
+/// (MA_Present) is set as the target (MA_PresentSetTarget): for a present with the send and a count of one, as
+/// PresentWindow reads them, for an interaction the player alone, as InteractWindow does; then the chooser closes.
+/// </summary>
+public class PresentChoosePlayerWindow : UIWindow
+{
+	private int _type;
+	private GameObject _rowPfb;
+	private UIGrid _grid;
+
+	protected override void OnInit()
+	{
+		base.OnInit();
+		_rowPfb = GetChild("Mask/Board/Scroll View/Grid/PlayerInfo");
+		_grid = GetChildComponent<UIGrid>("Mask/Board/Scroll View/Grid");
+		EventDelegate.Add(GetChildComponent<UIButton>("Mask/Board/btn_close").onClick, () => UIManager.CloseWindow(ConfigData.winName));
+		Singleton<ClientMsgDispatcher>.Instance.Register(MsgHandle.MH_Present, MsgAction.MA_Present, new ClinetMessage(OnChosen));
+	}
+
+	protected override void OnDestroy()
+	{
+		Singleton<ClientMsgDispatcher>.Instance.Unregister(MsgHandle.MH_Present, MsgAction.MA_Present, new ClinetMessage(OnChosen));
+		base.OnDestroy();
+	}
+
+	protected override void OnOpen(params object[] pars)
+	{
+		base.OnOpen(pars);
+		_type = (int)pars[0];
+		int count = 0;
+		foreach (PacketSlotUserInfo player in Room.CurrentRoom != null ? Room.CurrentRoom.Players : new List<PacketSlotUserInfo>())
+		{
+			if (player.slotstate != SLOT_STATE.STATE_EXIST || player.baseinfo.usersn == RoleManager.Instance.UID)
+			{
+				continue;
+			}
+			GameObject go = PrefabManager.Instantiate(_rowPfb, _grid.transform);
+			go.name = "player_" + count++;
+			go.SetActive(true);
+			new PresentChoosePlayerWindowPlayerInfo(go).SetData(player);
+		}
+		_grid.Reposition();
+	}
+
+	private void OnChosen(params object[] pars)
+	{
+		PacketSlotUserInfo player = ((PresentChoosePlayerWindowPlayerInfo)pars[0]).Data;
+		UIManager.CloseWindow(ConfigData.winName);
+		if (_type == 1)
+		{
+			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player, true, 1);
+		}
+		else
+		{
+			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player);
+		}
+	}
+}
