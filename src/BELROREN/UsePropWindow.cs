@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System;
 using System.IO;
 using XLua;
+using BELROREN;
 
-namespace BELROREN
-{
     public class UsePropWindow : UIWindow
     {
         private UIButton closeBtn;
@@ -159,6 +158,3 @@ namespace BELROREN
             return false;
         }
     }
-
-   
-}

@@ -468,4 +468,35 @@ public class RoomJobTests
 		Assert.False(mine.Bag.ContainsKey(100060));
 		LeaveRoom();
 	}
+
+	private const string Props = "NormalUI/UsePropWindow/Mask/Board/item_list/Grid/";
+
+	[Fact]
+	public void ARoomPropIsBoughtFromItsListAndPutInUse()
+	{
+		MakeRoom("Props");
+		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID);
+		int gold = mine.Gold;
+		// The room's props: the two VIPs and the exp card, each priced by its shop row until one is held.
+		_h.Click(Waiting + "TopLeft/ButtonItems");
+		_h.Until(() => PlayerInput.Lookup(Props + "item_2/Buttons/btn_buy") != null);
+		Assert.Equal("Double EXP Card", Label(Props + "item_2/lab_name"));
+		Assert.Equal("200", Label(Props + "item_2/BuyPrice/lab_price"));
+		_h.Click(Props + "item_2/Buttons/btn_buy");
+		_h.Until(() => _h.Windows.Contains("BuyPropWindow"));
+		Assert.Equal("1000", Label("NormalUI/BuyPropWindow/Mask/Board/item_view/BuyItem_1/lab_price"));
+		_h.Click("NormalUI/BuyPropWindow/Mask/Board/item_view/BuyItem_1");
+		_h.Click("NormalUI/BuyPropWindow/Mask/Board/btn_ok");
+		_h.Until(() => !_h.Windows.Contains("BuyPropWindow") && PlayerInput.Lookup(Props + "item_2/Buttons/btn_use") != null);
+		Assert.Equal("5", Label(Props + "item_2/Count/lab_count"));
+		Assert.Equal(gold - 1000, mine.Gold);
+
+		_h.Click(Props + "item_2/Buttons/btn_use");
+		_h.Until(() => PlayerInput.Lookup(Props + "item_2/Using") != null);
+		Assert.True(mine.Bag[100065].inuse);
+		Assert.NotNull(PlayerInput.Lookup(Props + "item_2/Buttons/btn_cancel"));
+		_h.Click("NormalUI/UsePropWindow/Mask/Board/Background/btn_close");
+		_h.Until(() => !_h.Windows.Contains("UsePropWindow"));
+		LeaveRoom();
+	}
 }
