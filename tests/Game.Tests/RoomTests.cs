@@ -499,4 +499,99 @@ public class RoomJobTests
 		_h.Until(() => !_h.Windows.Contains("UsePropWindow"));
 		LeaveRoom();
 	}
+
+	[Fact]
+	public void APresentToARoomPlayerChosenFirstReachesThem()
+	{
+		MakeRoom("Gifts");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobP");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		_h.Click(Waiting + "BottomRight/Grid/Gift");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentWindow/Mask/Board/Information/btn_choose") != null);
+		_h.Click("NormalUI/PresentWindow/Mask/Board/Information/btn_choose");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		_h.Click(Chooser + "player_0");
+		_h.Until(() => !_h.Windows.Contains("PresentChoosePlayerWindow"));
+		Assert.Equal("roomjobP", Label("NormalUI/PresentWindow/Mask/Board/Information/Target/lab_name"));
+		_h.Click("NormalUI/PresentWindow/Mask/Board/item_list/item_0");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
+		_h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
+		CS_PacketItemSendPresentRes heard = b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
+		Assert.Equal(RoleManager.Instance.UID, heard.sourcesn);
+		Assert.Equal(1, heard.itemcnt);
+		UIManager.CloseWindow("PresentWindow");
+		LeaveRoom();
+	}
+
+	[Fact]
+	public void TheMountPanelOpensFromTheRoomAndComesBackAfterItsClose()
+	{
+		MakeRoom("Rides");
+		_h.Click(Waiting + "TopRight/ButtonMount");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/MountWindow/Mask/Board/Background/btn_close") != null);
+		_h.Click("NormalUI/MountWindow/Mask/Board/Background/btn_close");
+		Assert.Null(PlayerInput.Lookup("NormalUI/MountWindow"));
+		_h.Click(Waiting + "TopRight/ButtonMount");
+		Assert.NotNull(PlayerInput.Lookup("NormalUI/MountWindow"));
+		LeaveRoom();
+		Assert.DoesNotContain("MountWindow", _h.Windows);
+	}
+
+	// Three other players take the seats and get ready: the master is offered the start.
+	private List<RoomTests.Player> FourReady(string name)
+	{
+		MakeRoom(name);
+		List<RoomTests.Player> others = new List<RoomTests.Player>();
+		for (int i = 1; i < 4; i++)
+		{
+			RoomTests.Player p = new RoomTests.Player(_h.Port, name + i);
+			p.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+			p.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+			others.Add(p);
+		}
+		_h.Until(() => _h.Windows.Contains("MessageBoxCountDownWindow"), 120);
+		Assert.Equal("Everyone is ready. The game starts when the count ends.", Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Label"));
+		return others;
+	}
+
+	[Fact]
+	public void FourPlayersReadyTheMastersCountDownStartsTheDanceAtItsEnd()
+	{
+		List<RoomTests.Player> others = FourReady("countA");
+		Assert.Equal("30", Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Time"));
+		_h.Until(() => Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Time") == "10");
+		_h.Until(() => !_h.Windows.Contains("MessageBoxCountDownWindow"));
+		foreach (RoomTests.Player p in others)
+		{
+			Assert.Equal(ret_error_code.SUCCEED, p.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+			p.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		}
+		_h.Until(() => _h.Windows.Contains("ClassicsDanceWindow"));
+		foreach (RoomTests.Player p in others)
+		{
+			p.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		}
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		LeaveRoom();
+	}
+
+	[Fact]
+	public void TheStartRefusedInTheCountDownKeepsTheRoomWaitingForEveryone()
+	{
+		List<RoomTests.Player> others = FourReady("countB");
+		_h.Click("NormalUI/MessageBoxCountDownWindow/Mask/Background/Cancel");
+		foreach (RoomTests.Player p in others)
+		{
+			p.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START);
+		}
+		_h.Wait(5);
+		Assert.DoesNotContain("MessageBoxCountDownWindow", _h.Windows);
+		Assert.Equal(FIELD_STATE.FIELD_STATE_WAIT, Room.CurrentRoom.RoomInfo.state);
+		Assert.DoesNotContain("ClassicsDanceWindow", _h.Windows);
+		Assert.Throws<TimeoutException>(() => others[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START, 500));
+		LeaveRoom();
+	}
 }
