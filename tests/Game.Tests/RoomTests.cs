@@ -179,6 +179,85 @@ public class RoomTests
 		Assert.Equal(TEAMIDX.TEAM_BLUE, b.Slots()[0].teamidx);
 	}
 
+	private static CS_PacketRoomActionRes Act(Player p, int itemcode, int targetsn)
+	{
+		p.Send(new CS_PacketRoomActionReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ACTION, itemcode = itemcode, targetsn = targetsn });
+		return p.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION);
+	}
+
+	private static PacketBaseInfo Self(Player p)
+	{
+		p.Send(new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_USERINFO_SELF });
+		return p.Expect<CS_PacketUserinfoSelfRes>(PacketID2.GAME_USERINFO_SELF).userinfo.baseinfo;
+	}
+
+	private static void Buy(Player p, int shopid)
+	{
+		p.Send(new CS_PacketItemShopBuyReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_BUY, shopbatch = new ShopBatch { shopid = { shopid }, buycnt = { 1 } } });
+		Assert.Equal(ret_error_code.SUCCESS, p.Expect<CS_PacketItemShopBuyRes>(PacketID2.ITEM_SHOP_BUY).res);
+	}
+
+	[Fact]
+	public void AnInteractionGoesOnlyToAnotherPlayerInTheRoomWithAnInteractionsItemAndAHeldOneIsUsedFirst()
+	{
+		Player a = new Player("roomA6"), b = new Player("roomB6"), c = new Player("roomC6");
+		PacketRoomInfo made = a.Create("");
+		b.Enter(made.roomno, "");
+		int bsn = b.Slots()[1].baseinfo.usersn;
+		int asn = a.Slots()[0].baseinfo.usersn;
+		Assert.Equal(ret_error_code.NONE, Act(a, 100060, asn).res);
+		Assert.Equal(ret_error_code.NONE, Act(a, 100060, bsn + 1000).res);
+		Assert.Equal(ret_error_code.NONE, Act(a, 100501, bsn).res);
+		Assert.Equal(ret_error_code.NONE, Act(c, 100060, bsn).res);
+		Assert.Throws<TimeoutException>(() => b.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION, 500));
+
+		// One held is used, not bought: the gold stays.
+		Buy(a, 1100060);
+		int gold = Self(a).gcash;
+		Assert.Equal(ret_error_code.SUCCESS, Act(a, 100060, bsn).res);
+		Assert.Equal(asn, b.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION).sourcesn);
+		Assert.Equal(gold, Self(a).gcash);
+	}
+
+	[Fact]
+	public void OnlyTheMastersRefusalOfTheStartIsToldToTheRoom()
+	{
+		Player a = new Player("roomA7"), b = new Player("roomB7");
+		b.Enter(a.Create("").roomno, "");
+		b.Send(new CS_PacketRoomDonotStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_DONOT_START });
+		Assert.Throws<TimeoutException>(() => a.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START, 500));
+		a.Send(new CS_PacketRoomDonotStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_DONOT_START });
+		b.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START);
+		a.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START);
+	}
+
+	[Fact]
+	public void ARoomVipUsedLastsItsHoursMoreForEachOfItsKindAndAnotherKindStartsAgain()
+	{
+		Player a = new Player("roomA8");
+		Buy(a, 1100063);
+		Buy(a, 1100063);
+		Buy(a, 1100064);
+		int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		foreach (int code in new[] { 100063, 100063 })
+		{
+			a.Send(new CS_PacketItemUseReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_USE, itemcode = code, itemcnt = 1 });
+			Assert.Equal(ret_error_code.SUCCEED, a.Expect<CS_PacketItemUseRes>(PacketID2.ITEM_USE).res);
+		}
+		PacketBaseInfo top = Self(a);
+		Assert.Equal(100063, top.roomtopcode);
+		Assert.InRange(top.roomtopsec - now, 2 * 86400, 2 * 86400 + 5);
+		a.Send(new CS_PacketItemUseReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_USE, itemcode = 100064, itemcnt = 1 });
+		a.Expect<CS_PacketItemUseRes>(PacketID2.ITEM_USE);
+		top = Self(a);
+		Assert.Equal(100064, top.roomtopcode);
+		Assert.InRange(top.roomtopsec - now, 86400, 86400 + 5);
+		// None left: refused, the time stays.
+		a.Send(new CS_PacketItemUseReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_USE, itemcode = 100064, itemcnt = 1 });
+		Assert.NotEqual(ret_error_code.SUCCEED, a.Expect<CS_PacketItemUseRes>(PacketID2.ITEM_USE).res);
+		Assert.Equal(top.roomtopsec, Self(a).roomtopsec);
+	}
+
 	[Fact]
 	public void AFullRoomRefusesTheNextPlayer()
 	{
