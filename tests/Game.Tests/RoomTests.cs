@@ -545,6 +545,12 @@ public class RoomJobTests
 		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow") == null);
 		Assert.Equal(gold - 50, mine.Gold);
 		Assert.False(mine.Bag.ContainsKey(100060));
+		// The one interacted with plays it too: b's pat back holds this player's role for the pat's time.
+		Role role = Room.CurrentRoom.GetRole(RoleManager.Instance.UID);
+		_h.Until(() => !role.frozen);
+		b.Send(new CS_PacketRoomActionReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ACTION, itemcode = 100060, targetsn = RoleManager.Instance.UID });
+		_h.Until(() => role.frozen);
+		_h.Until(() => !role.frozen);
 		LeaveRoom();
 	}
 
@@ -599,7 +605,8 @@ public class RoomJobTests
 		CS_PacketItemSendPresentRes heard = b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
 		Assert.Equal(RoleManager.Instance.UID, heard.sourcesn);
 		Assert.Equal(1, heard.itemcnt);
-		UIManager.CloseWindow("PresentWindow");
+		_h.Click("NormalUI/PresentWindow/Mask/Board/Background/btn_close");
+		_h.Until(() => !_h.Windows.Contains("PresentWindow"));
 		LeaveRoom();
 	}
 
