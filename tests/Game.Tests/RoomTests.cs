@@ -179,6 +179,85 @@ public class RoomTests
 		Assert.Equal(TEAMIDX.TEAM_BLUE, b.Slots()[0].teamidx);
 	}
 
+	private static CS_PacketRoomActionRes Act(Player p, int itemcode, int targetsn)
+	{
+		p.Send(new CS_PacketRoomActionReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ACTION, itemcode = itemcode, targetsn = targetsn });
+		return p.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION);
+	}
+
+	private static PacketBaseInfo Self(Player p)
+	{
+		p.Send(new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_USERINFO_SELF });
+		return p.Expect<CS_PacketUserinfoSelfRes>(PacketID2.GAME_USERINFO_SELF).userinfo.baseinfo;
+	}
+
+	private static void Buy(Player p, int shopid)
+	{
+		p.Send(new CS_PacketItemShopBuyReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_BUY, shopbatch = new ShopBatch { shopid = { shopid }, buycnt = { 1 } } });
+		Assert.Equal(ret_error_code.SUCCESS, p.Expect<CS_PacketItemShopBuyRes>(PacketID2.ITEM_SHOP_BUY).res);
+	}
+
+	[Fact]
+	public void AnInteractionGoesOnlyToAnotherPlayerInTheRoomWithAnInteractionsItemAndAHeldOneIsUsedFirst()
+	{
+		Player a = new Player("roomA6"), b = new Player("roomB6"), c = new Player("roomC6");
+		PacketRoomInfo made = a.Create("");
+		b.Enter(made.roomno, "");
+		int bsn = b.Slots()[1].baseinfo.usersn;
+		int asn = a.Slots()[0].baseinfo.usersn;
+		Assert.Equal(ret_error_code.NONE, Act(a, 100060, asn).res);
+		Assert.Equal(ret_error_code.NONE, Act(a, 100060, bsn + 1000).res);
+		Assert.Equal(ret_error_code.NONE, Act(a, 100501, bsn).res);
+		Assert.Equal(ret_error_code.NONE, Act(c, 100060, bsn).res);
+		Assert.Throws<TimeoutException>(() => b.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION, 500));
+
+		// One held is used, not bought: the gold stays.
+		Buy(a, 1100060);
+		int gold = Self(a).gcash;
+		Assert.Equal(ret_error_code.SUCCESS, Act(a, 100060, bsn).res);
+		Assert.Equal(asn, b.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION).sourcesn);
+		Assert.Equal(gold, Self(a).gcash);
+	}
+
+	[Fact]
+	public void OnlyTheMastersRefusalOfTheStartIsToldToTheRoom()
+	{
+		Player a = new Player("roomA7"), b = new Player("roomB7");
+		b.Enter(a.Create("").roomno, "");
+		b.Send(new CS_PacketRoomDonotStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_DONOT_START });
+		Assert.Throws<TimeoutException>(() => a.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START, 500));
+		a.Send(new CS_PacketRoomDonotStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_DONOT_START });
+		b.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START);
+		a.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START);
+	}
+
+	[Fact]
+	public void ARoomVipUsedLastsItsHoursMoreForEachOfItsKindAndAnotherKindStartsAgain()
+	{
+		Player a = new Player("roomA8");
+		Buy(a, 1100063);
+		Buy(a, 1100063);
+		Buy(a, 1100064);
+		int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		foreach (int code in new[] { 100063, 100063 })
+		{
+			a.Send(new CS_PacketItemUseReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_USE, itemcode = code, itemcnt = 1 });
+			Assert.Equal(ret_error_code.SUCCEED, a.Expect<CS_PacketItemUseRes>(PacketID2.ITEM_USE).res);
+		}
+		PacketBaseInfo top = Self(a);
+		Assert.Equal(100063, top.roomtopcode);
+		Assert.InRange(top.roomtopsec - now, 2 * 86400, 2 * 86400 + 5);
+		a.Send(new CS_PacketItemUseReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_USE, itemcode = 100064, itemcnt = 1 });
+		a.Expect<CS_PacketItemUseRes>(PacketID2.ITEM_USE);
+		top = Self(a);
+		Assert.Equal(100064, top.roomtopcode);
+		Assert.InRange(top.roomtopsec - now, 86400, 86400 + 5);
+		// None left: refused, the time stays.
+		a.Send(new CS_PacketItemUseReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_USE, itemcode = 100064, itemcnt = 1 });
+		Assert.NotEqual(ret_error_code.SUCCEED, a.Expect<CS_PacketItemUseRes>(PacketID2.ITEM_USE).res);
+		Assert.Equal(top.roomtopsec, Self(a).roomtopsec);
+	}
+
 	[Fact]
 	public void AFullRoomRefusesTheNextPlayer()
 	{
@@ -418,5 +497,187 @@ public class RoomJobTests
 		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	private void MakeRoom(string name)
+	{
+		_h.Click("DanceHall");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
+		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
+		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", name);
+		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
+	}
+
+	private void LeaveRoom()
+	{
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	private const string Chooser = "NormalUI/PresentChoosePlayerWindow/Mask/Board/Scroll View/Grid/";
+
+	[Fact]
+	public void AnInteractionWithARoomPlayerChosenIsPlayedForBothAndPaidForOnce()
+	{
+		MakeRoom("Pats");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobI");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID);
+		int gold = mine.Gold;
+
+		// The interactions' list is the shop's (the pat, not held, at its price); the pat asks for its target.
+		_h.Click(Waiting + "BottomRight/Grid/Interact");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow/Mask/Board/item_list/item_0") != null);
+		Assert.Equal("50", Label("NormalUI/InteractWindow/Mask/Board/item_list/item_0/lab_price"));
+		_h.Click("NormalUI/InteractWindow/Mask/Board/item_list/item_0");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		Assert.Equal("roomjobI", Label(Chooser + "player_0/Content/lab_name"));
+		Assert.Null(PlayerInput.Lookup(Chooser + "player_1"));
+		_h.Click(Chooser + "player_0");
+		CS_PacketRoomActionRes seen = b.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION);
+		Assert.Equal(new[] { RoleManager.Instance.UID, _h.Server.Accounts["roomjobI"].Usersn, 100060 }, new[] { seen.sourcesn, seen.targetsn, seen.itemcode });
+		// Its own action's answer hides the window.
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow") == null);
+		Assert.Equal(gold - 50, mine.Gold);
+		Assert.False(mine.Bag.ContainsKey(100060));
+		// The one interacted with plays it too: b's pat back holds this player's role for the pat's time.
+		Role role = Room.CurrentRoom.GetRole(RoleManager.Instance.UID);
+		_h.Until(() => !role.frozen);
+		b.Send(new CS_PacketRoomActionReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ACTION, itemcode = 100060, targetsn = RoleManager.Instance.UID });
+		_h.Until(() => role.frozen);
+		_h.Until(() => !role.frozen);
+		LeaveRoom();
+	}
+
+	private const string Props = "NormalUI/UsePropWindow/Mask/Board/item_list/Grid/";
+
+	[Fact]
+	public void ARoomPropIsBoughtFromItsListAndPutInUse()
+	{
+		MakeRoom("Props");
+		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID);
+		int gold = mine.Gold;
+		// The room's props: the two VIPs and the exp card, each priced by its shop row until one is held.
+		_h.Click(Waiting + "TopLeft/ButtonItems");
+		_h.Until(() => PlayerInput.Lookup(Props + "item_2/Buttons/btn_buy") != null);
+		Assert.Equal("Double EXP Card", Label(Props + "item_2/lab_name"));
+		Assert.Equal("200", Label(Props + "item_2/BuyPrice/lab_price"));
+		_h.Click(Props + "item_2/Buttons/btn_buy");
+		_h.Until(() => _h.Windows.Contains("BuyPropWindow"));
+		Assert.Equal("1000", Label("NormalUI/BuyPropWindow/Mask/Board/item_view/BuyItem_1/lab_price"));
+		_h.Click("NormalUI/BuyPropWindow/Mask/Board/item_view/BuyItem_1");
+		_h.Click("NormalUI/BuyPropWindow/Mask/Board/btn_ok");
+		_h.Until(() => !_h.Windows.Contains("BuyPropWindow") && PlayerInput.Lookup(Props + "item_2/Buttons/btn_use") != null);
+		Assert.Equal("5", Label(Props + "item_2/Count/lab_count"));
+		Assert.Equal(gold - 1000, mine.Gold);
+
+		_h.Click(Props + "item_2/Buttons/btn_use");
+		_h.Until(() => PlayerInput.Lookup(Props + "item_2/Using") != null);
+		Assert.True(mine.Bag[100065].inuse);
+		Assert.NotNull(PlayerInput.Lookup(Props + "item_2/Buttons/btn_cancel"));
+		_h.Click("NormalUI/UsePropWindow/Mask/Board/Background/btn_close");
+		_h.Until(() => !_h.Windows.Contains("UsePropWindow"));
+		LeaveRoom();
+	}
+
+	[Fact]
+	public void APresentToARoomPlayerChosenFirstReachesThem()
+	{
+		MakeRoom("Gifts");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobP");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		_h.Click(Waiting + "BottomRight/Grid/Gift");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentWindow/Mask/Board/Information/btn_choose") != null);
+		_h.Click("NormalUI/PresentWindow/Mask/Board/Information/btn_choose");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		_h.Click(Chooser + "player_0");
+		_h.Until(() => !_h.Windows.Contains("PresentChoosePlayerWindow"));
+		Assert.Equal("roomjobP", Label("NormalUI/PresentWindow/Mask/Board/Information/Target/lab_name"));
+		_h.Click("NormalUI/PresentWindow/Mask/Board/item_list/item_0");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
+		_h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
+		CS_PacketItemSendPresentRes heard = b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
+		Assert.Equal(RoleManager.Instance.UID, heard.sourcesn);
+		Assert.Equal(1, heard.itemcnt);
+		_h.Click("NormalUI/PresentWindow/Mask/Board/Background/btn_close");
+		_h.Until(() => !_h.Windows.Contains("PresentWindow"));
+		LeaveRoom();
+	}
+
+	[Fact]
+	public void TheMountPanelOpensFromTheRoomAndComesBackAfterItsClose()
+	{
+		MakeRoom("Rides");
+		_h.Click(Waiting + "TopRight/ButtonMount");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/MountWindow/Mask/Board/Background/btn_close") != null);
+		_h.Click("NormalUI/MountWindow/Mask/Board/Background/btn_close");
+		Assert.Null(PlayerInput.Lookup("NormalUI/MountWindow"));
+		_h.Click(Waiting + "TopRight/ButtonMount");
+		Assert.NotNull(PlayerInput.Lookup("NormalUI/MountWindow"));
+		LeaveRoom();
+		Assert.DoesNotContain("MountWindow", _h.Windows);
+	}
+
+	// Three other players take the seats and get ready: the master is offered the start.
+	private List<RoomTests.Player> FourReady(string name)
+	{
+		MakeRoom(name);
+		List<RoomTests.Player> others = new List<RoomTests.Player>();
+		for (int i = 1; i < 4; i++)
+		{
+			RoomTests.Player p = new RoomTests.Player(_h.Port, name + i);
+			p.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+			p.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+			others.Add(p);
+		}
+		_h.Until(() => _h.Windows.Contains("MessageBoxCountDownWindow"), 120);
+		Assert.Equal("Everyone is ready. The game starts when the count ends.", Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Label"));
+		return others;
+	}
+
+	[Fact]
+	public void FourPlayersReadyTheMastersCountDownStartsTheDanceAtItsEnd()
+	{
+		List<RoomTests.Player> others = FourReady("countA");
+		Assert.Equal("30", Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Time"));
+		_h.Until(() => Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Time") == "10");
+		_h.Until(() => !_h.Windows.Contains("MessageBoxCountDownWindow"));
+		foreach (RoomTests.Player p in others)
+		{
+			Assert.Equal(ret_error_code.SUCCEED, p.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+			p.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		}
+		_h.Until(() => _h.Windows.Contains("ClassicsDanceWindow"));
+		foreach (RoomTests.Player p in others)
+		{
+			p.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		}
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		LeaveRoom();
+	}
+
+	[Fact]
+	public void TheStartRefusedInTheCountDownKeepsTheRoomWaitingForEveryone()
+	{
+		List<RoomTests.Player> others = FourReady("countB");
+		_h.Click("NormalUI/MessageBoxCountDownWindow/Mask/Background/Cancel");
+		foreach (RoomTests.Player p in others)
+		{
+			p.Expect<CS_PacketRoomDonotStartReq>(PacketID2.ROOM_DONOT_START);
+		}
+		_h.Wait(5);
+		Assert.DoesNotContain("MessageBoxCountDownWindow", _h.Windows);
+		Assert.Equal(FIELD_STATE.FIELD_STATE_WAIT, Room.CurrentRoom.RoomInfo.state);
+		Assert.DoesNotContain("ClassicsDanceWindow", _h.Windows);
+		Assert.Throws<TimeoutException>(() => others[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START, 500));
+		LeaveRoom();
 	}
 }
