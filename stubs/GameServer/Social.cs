@@ -204,6 +204,17 @@ namespace GameServer
 						.Skip((Math.Max(req.pageNo, 1) - 1) * FanPage).Take(FanPage).Select(a => Info(state, acc.Usersn, a)));
 					return res;
 				}
+				case PacketID2.SOCIAL_NEARBY_LIST:
+				{
+					// The other roles whose city (Role.cs, chosen on the page or the social page) is the asker's, a page of FanPage at a time.
+					CS_PacketNearbyListReq req = Serializer.Deserialize<CS_PacketNearbyListReq>(new MemoryStream(body));
+					CS_PacketNearbyListRes res = new CS_PacketNearbyListRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = id2, pageNo = req.pageNo, res = ret_error_code.SUCCEED };
+					string city = Roles.Of(state, acc.Usersn) == null ? "" : Roles.Of(state, acc.Usersn).Location;
+					res.info.AddRange(state.Accounts.Values.Where(a => a != acc && !string.IsNullOrEmpty(city) && Roles.Of(state, a.Usersn) != null && Roles.Of(state, a.Usersn).Location == city)
+						.OrderBy(a => a.Usersn).Skip((Math.Max(req.pageNo, 1) - 1) * FanPage).Take(FanPage).Select(a => Info(state, acc.Usersn, a)));
+					res.info.ForEach(f => f.city = city);
+					return res;
+				}
 				case PacketID2.SOCIAL_BLACK_LIST:
 				{
 					CS_PacketBlackListRes res = new CS_PacketBlackListRes();
