@@ -3,7 +3,7 @@
 // uploaded media, listed by MEDIA_MEDIAINFO_GET; its last head picture is its head (Roles.Fill). The museum lists
 // them by that request too (every role's, the friends', the role's own; a page of ten at a time), searches them and
 // counts a recording's plays by others and a media's praises. A comment on a media is kept with it (the newest first)
-// and listed a page at a time.
+// and listed a page at a time. A recording is also found by its id (MEDIA_MEDIAINFO_GETBYID, the sing ranking's play).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -190,6 +190,18 @@ namespace GameServer
 						recorded.info.AddRange(Page(Comments(session.State, (ulong)records.media_id), records.pageno));
 					}
 					return recorded;
+				case PacketID2.MEDIA_MEDIAINFO_GETBYID:
+				{
+					// A recording by its id (the sing ranking's play): any role's upload; an unknown id is refused.
+					CS_PacketMediaGetByIDReq byIdReq = Serializer.Deserialize<CS_PacketMediaGetByIDReq>(new MemoryStream(body));
+					CS_PacketMediaGetByIDRes byId = new CS_PacketMediaGetByIDRes { id1 = PacketID.MEDIA_PROTOCOL, id2 = id2, mediaid = byIdReq.mediaid, res = Roles.Refused };
+					foreach (List<MEDIA_INFO> role in s_Media.GetOrCreateValue(session.State).Values)
+					{
+						byId.info = byId.info ?? role.Find(m => (long)m.mediaid == byIdReq.mediaid);
+					}
+					byId.res = byId.info != null ? ret_error_code.SUCCEED : Roles.Refused;
+					return byId;
+				}
 				case PacketID2.GAME_PHOTOS_MEDIAS_UPDATE:
 					// The game tells of an upload done (the list is already the web stand-in's): its role's info is told
 					// again, for a new head picture.

@@ -10,7 +10,7 @@
 // activities (Activities.cs).
 // The quest, growtask, dailysign and config rows are the server's tables (Tables/<key>.json). Rankings list every
 // role of the server in the order of the kind's value (Ranking: the dance's, the stars of its modes' dances), the couple
-// kinds every couple.
+// kinds every couple; a role's row carries the song recording it uploaded last (Media.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -480,7 +480,7 @@ namespace GameServer
 			return res;
 		}
 
-		/// <summary>A role's row: its nick, level and gender; added to the ranking at its end when one is given.</summary>
+		/// <summary>A role's row: its nick, level and gender, its last uploaded song; added to the ranking at its end when one is given.</summary>
 		private static PacketRankInfo Row(State state, int usersn, CS_PacketRankInfoRes res)
 		{
 			RoleState role = Roles.Of(state, usersn);
@@ -490,6 +490,14 @@ namespace GameServer
 			info.nick = acc == null ? "" : acc.Nick;
 			info.level = role == null ? 1 : role.Level;
 			info.gender = role == null ? GENDER.GENDER_MALE : role.Gender;
+			// The song recording the role uploaded last (Media.cs): the sing ranking's song and its play.
+			MEDIA_INFO song = Media.Of(state, usersn).FindLast(m => m.type == MEDIA_TYPE.MEDIA_KTV);
+			if (song != null)
+			{
+				info.musicname = song.name;
+				info.mediaid = song.mediaid;
+				info.replayurl = song.url;
+			}
 			if (res != null)
 			{
 				info.rank = res.rankinfo.Count + 1;

@@ -97,12 +97,18 @@ namespace GameServer
 			byte[] answer;
 			lock (Records)
 			{
-				answer = ctx.Request.HttpMethod == "GET" && Files.ContainsKey(path) ? Files[path] : Answer(name, fields, files, ctx.Response);
+				answer = (ctx.Request.HttpMethod == "GET" || ctx.Request.HttpMethod == "HEAD") && Files.ContainsKey(path) ? Files[path] : Answer(name, fields, files, ctx.Response);
 			}
 			Console.WriteLine("web " + ctx.Request.HttpMethod + " " + path + (answer == null ? ": not found" : ""));
 			if (answer == null)
 			{
 				ctx.Response.StatusCode = 404;
+				answer = new byte[0];
+			}
+			if (ctx.Request.HttpMethod == "HEAD")
+			{
+				// A file's length asked before its download (SongDownTip.GetHttpLength): the headers alone.
+				ctx.Response.ContentLength64 = answer.Length;
 				answer = new byte[0];
 			}
 			ctx.Response.OutputStream.Write(answer, 0, answer.Length);
