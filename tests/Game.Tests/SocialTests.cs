@@ -616,4 +616,59 @@ public class SocialTests
         _h.Click("NormalUI/Email/Close");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
+
+    /// <summary>A second player with a role of that city, as the role made at its first entry.</summary>
+    private Peer InCity(string name, string city)
+    {
+        Peer peer = new Peer(_h.Port, name, _h);
+        peer.Send(new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = name, gender = GENDER.GENDER_FEMALE, location = city });
+        peer.Next<CS_PacketCreateCharRes>(PacketID2.GAME_CREATE_CHAR, _h);
+        return peer;
+    }
+
+    private string[] NearbyNames()
+    {
+        UnityEngine.GameObject board = PlayerInput.Lookup(Page + "Board/DragablePanel/Container");
+        return board == null ? new string[0] : board.GetComponentsInChildren<UILabel>().Where(l => l.name == "LabelName").Select(l => l.text).ToArray();
+    }
+
+    [Fact]
+    public void APlayerOfTheCityChosenOnTheNearbyTabIsListedThere()
+    {
+        Peer near = InCity("nearpeer", "Harbor City"), far = InCity("farpeer", "Riverside");
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnSocial") != null);
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnSocial");
+        _h.Until(() => _h.Windows.Contains("SocialSystemMenu"));
+        _h.Click(Page + "SecondClassification/ToggleFriend");
+        _h.Click(Page + "SecondClassification/ToggleNearby");
+        // A role with no city yet is offered the city picker (its first city, Harbor City); one that has chosen is listed at once.
+        if (PlayerInput.Lookup(Page + "Board/NoCity/ButtonCity") != null)
+        {
+            _h.Click(Page + "Board/NoCity/ButtonCity");
+            _h.Until(() => _h.Windows.Contains("SelectCityWindow"));
+            _h.Click("NormalUI/SelectCityWindow/Mask/Background/Button_OK");
+        }
+        _h.Until(() => NearbyNames().Contains("nearpeer"));
+        lock (_h.Server) Assert.Equal("Harbor City", GameServer.Roles.Of(_h.Server, RoleManager.Instance.SelfData.ID).Location);
+        Assert.DoesNotContain("farpeer", NearbyNames());
+        Assert.DoesNotContain(_nick, NearbyNames());
+        BackFromTheSocialPage();
+    }
+
+    [Fact]
+    public void NearbyListsTheOtherRolesOfTheAskersCityOnlyAndNoneForARoleWithoutOne()
+    {
+        Peer a = InCity("hillpeer1", "Hill Town"), b = InCity("hillpeer2", "Hill Town"), other = InCity("hillpeer3", "Riverside"), none = InCity("hillpeer4", "");
+        System.Func<Peer, CS_PacketNearbyListRes> ask = p =>
+        {
+            p.Send(new CS_PacketNearbyListReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_NEARBY_LIST, pageNo = 1 });
+            return p.Next<CS_PacketNearbyListRes>(PacketID2.SOCIAL_NEARBY_LIST, _h);
+        };
+        CS_PacketNearbyListRes listed = ask(a);
+        Assert.Equal(1, listed.pageNo);
+        Assert.Contains(listed.info, f => f.usersn == b.Usersn && f.city == "Hill Town" && f.status == USER_STATUS.USER_STATUS_ONLINE);
+        Assert.DoesNotContain(listed.info, f => f.usersn == a.Usersn || f.usersn == other.Usersn || f.usersn == none.Usersn);
+        Assert.Empty(ask(none).info);
+    }
 }
