@@ -99,9 +99,11 @@ public class MediaTests
     // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up).
     private void MediaServer()
     {
+        // (Web read first, so the web stand-in is up before the address is asked for.)
+        string upload = Web + "upload.php";
         GameServer.Web.State = _game.Server;
         Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
-        _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web + "upload.php");
+        _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == upload);
     }
 
     // The media server, and a file recorded on the device.
@@ -340,6 +342,52 @@ public class MediaTests
         _game.Until(() => _game.Windows.Contains("SingHallWindow") && Room.CurrentRoom == null);
         _game.Click("NormalUI/SingHallWindow/Mask/TL/Back");
         _game.Until(() => _game.Windows.Contains("CommunityWindow"));
+    }
+
+    // A second player's song recording put on the media server as the game's upload form sends it (MuseumMgr.UpMineFile:
+    // its usersn and type confused by httpconfuse), its name the song's.
+    private static void UploadSong(SocialTests.Peer singer, string song, byte[] bytes)
+    {
+        System.Reflection.MethodInfo confuse = typeof(MuseumMgr).Assembly.GetType("httpconfuse").GetMethod("converToRc4", new[] { typeof(string) });
+        System.Net.Http.MultipartFormDataContent form = new System.Net.Http.MultipartFormDataContent();
+        form.Add(new System.Net.Http.StringContent((string)confuse.Invoke(null, new object[] { singer.Usersn.ToString() })), "\"usersn\"");
+        form.Add(new System.Net.Http.StringContent((string)confuse.Invoke(null, new object[] { ((int)BELROREN.MEDIA_TYPE.MEDIA_KTV).ToString() })), "\"type\"");
+        form.Add(new System.Net.Http.StringContent(song), "\"name\"");
+        form.Add(new System.Net.Http.ByteArrayContent(bytes), "\"upfile\"", "\"song.replay\"");
+        new System.Net.Http.HttpClient().PostAsync(Web + "upload.php", form).Result.EnsureSuccessStatusCode();
+    }
+
+    [Fact]
+    public void K_ASingersRankingRowCarriesTheSongItUploadedWhichIsFoundByItsIdAndAnUnknownIdIsRefused()
+    {
+        MediaServer();
+        SocialTests.Peer singer = new SocialTests.Peer(_game.Port, "rowsinger", _game);
+        singer.Send(new BELROREN.CS_PacketCreateCharReq { id1 = BELROREN.PacketID.GAME_PROTOCOL, id2 = BELROREN.PacketID2.GAME_CREATE_CHAR, nick = "rowsinger", gender = BELROREN.GENDER.GENDER_FEMALE });
+        singer.Next<BELROREN.CS_PacketCreateCharRes>(BELROREN.PacketID2.GAME_CREATE_CHAR, _game);
+        UploadSong(singer, "Little Lantern", Jpeg(5));
+        UploadSong(singer, "Moon River", Jpeg(6));
+        // The singer's row on the sing ranking: its last song, by name, id and address.
+        singer.Send(new BELROREN.CS_PacketRankInfoReq { id1 = BELROREN.PacketID.GAME_PROTOCOL, id2 = BELROREN.PacketID2.QUEST_RANK_INFO, type = BELROREN.RANK_TYPE.RANK_TYPE_KSONG });
+        BELROREN.PacketRankInfo row = singer.Next<BELROREN.CS_PacketRankInfoRes>(BELROREN.PacketID2.QUEST_RANK_INFO, _game).rankinfo.Single(r => r.usersn == singer.Usersn);
+        BELROREN.MEDIA_INFO last;
+        lock (_game.Server) last = GameServer.Media.Of(_game.Server, singer.Usersn).Last();
+        Assert.Equal("Moon River", row.musicname);
+        Assert.Equal(last.mediaid, row.mediaid);
+        Assert.Equal(last.url, row.replayurl);
+        // Asked by its id (the row's play), the recording is answered; an id no media has is refused with the code that has a tip.
+        System.Func<long, BELROREN.CS_PacketMediaGetByIDRes> byId = id =>
+        {
+            singer.Send(new BELROREN.CS_PacketMediaGetByIDReq { id1 = BELROREN.PacketID.MEDIA_PROTOCOL, id2 = BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID, mediaid = id });
+            return singer.Next<BELROREN.CS_PacketMediaGetByIDRes>(BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID, _game);
+        };
+        BELROREN.CS_PacketMediaGetByIDRes found = byId((long)row.mediaid);
+        Assert.Equal(BELROREN.ret_error_code.SUCCEED, found.res);
+        Assert.Equal("Moon River", found.info.name);
+        Assert.Equal(singer.Usersn, found.info.usersn);
+        BELROREN.CS_PacketMediaGetByIDRes unknown = byId(999999);
+        Assert.Equal(BELROREN.ret_error_code.NONE, unknown.res);
+        Assert.Null(unknown.info);
+        Assert.False(string.IsNullOrEmpty(Helper.GetErrorCode((int)unknown.res)));
     }
 
     [Fact]
