@@ -128,6 +128,20 @@ public class TaskTests
         _h.Until(() => Array.Exists(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => l.text == "rankp" && RowOf(l).Find("labNum").GetComponent<UILabel>().text == "3"));
         List<int> stars = other.Ask<CS_PacketRankInfoRes>(new CS_PacketRankInfoReq { type = RANK_TYPE.RANK_TYPE_DANCE }, PacketID2.QUEST_RANK_INFO).rankinfo.ConvertAll(r => r.classic + r.vos + r.taiko);
         Assert.Equal(stars.OrderByDescending(n => n), stars);
+        // A song recording of the other player's, kept by the server as its uploads are (Media.cs): the sing list's row shows
+        // its song, and the selected row's play asks the server for it and plays it (a play of another's recording counts).
+        MEDIA_INFO song;
+        lock (_h.Server) Media.Of(_h.Server, _h.Server.Accounts["rankp"].Usersn).Add(song = new MEDIA_INFO { usersn = _h.Server.Accounts["rankp"].Usersn, nick = "rankp", type = MEDIA_TYPE.MEDIA_KTV, name = "Little Lantern", mediaid = 7u << 20, date = "1700000000" });
+        _h.Click(Rank + "SecondClassification/ScrollView/Grid/ToggleSing");
+        UILabel singer = null;
+        _h.Until(() => (singer = Array.Find(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => l.text == "rankp" && RowOf(l).Find("SingRank/singName").GetComponent<UILabel>().text == "<<Little Lantern>>")) != null);
+        _h.Click(PlayerInput.PathOf(RowOf(singer)));
+        _h.Click(PlayerInput.PathOf(RowOf(singer)) + "/SingRank/btnPlay");
+        _h.Until(() => { lock (_h.Server) return song.plays == 1; });
+        // Its download (the recording and its song), cancelled.
+        _h.Until(() => PlayerInput.Lookup("NormalUI/SongDownTip/mask/Cancel") != null);
+        _h.Click("NormalUI/SongDownTip/mask/Cancel");
+        _h.Until(() => !_h.Windows.Contains("SongDownTip"));
         // The rankings' rewards: a row per RankRewardInfo row, and a close.
         _h.Click(Rank + "Board/btnReward");
         _h.Until(() => _h.Windows.Contains("RankRewardWindow"));
