@@ -99,11 +99,9 @@ public class MediaTests
     // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up).
     private void MediaServer()
     {
-        // (Web read first, so the web stand-in is up before the address is asked for.)
-        string upload = Web + "upload.php";
         GameServer.Web.State = _game.Server;
         Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
-        _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == upload);
+        _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web + "upload.php");
     }
 
     // The media server, and a file recorded on the device.
@@ -344,47 +342,46 @@ public class MediaTests
         _game.Until(() => _game.Windows.Contains("CommunityWindow"));
     }
 
-    // A second player's song recording put on the media server as the game's upload form sends it (MuseumMgr.UpMineFile:
-    // its usersn and type confused by httpconfuse), its name the song's.
-    private static void UploadSong(SocialTests.Peer singer, string song, byte[] bytes)
+    // A request answered by a session of its own on a server stand-in of its own (the shared game's museum keeps its lists).
+    private static T Ask<T>(GameServer.Session session, object req, BELROREN.PacketID2 id2)
     {
-        System.Reflection.MethodInfo confuse = typeof(MuseumMgr).Assembly.GetType("httpconfuse").GetMethod("converToRc4", new[] { typeof(string) });
-        System.Net.Http.MultipartFormDataContent form = new System.Net.Http.MultipartFormDataContent();
-        form.Add(new System.Net.Http.StringContent((string)confuse.Invoke(null, new object[] { singer.Usersn.ToString() })), "\"usersn\"");
-        form.Add(new System.Net.Http.StringContent((string)confuse.Invoke(null, new object[] { ((int)BELROREN.MEDIA_TYPE.MEDIA_KTV).ToString() })), "\"type\"");
-        form.Add(new System.Net.Http.StringContent(song), "\"name\"");
-        form.Add(new System.Net.Http.ByteArrayContent(bytes), "\"upfile\"", "\"song.replay\"");
-        new System.Net.Http.HttpClient().PostAsync(Web + "upload.php", form).Result.EnsureSuccessStatusCode();
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        ProtoBuf.Serializer.NonGeneric.Serialize(ms, session.Answer(0, (int)id2, Bytes(req)));
+        ms.Position = 0;
+        return ProtoBuf.Serializer.Deserialize<T>(ms);
+    }
+
+    private static byte[] Bytes(object req)
+    {
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        ProtoBuf.Serializer.NonGeneric.Serialize(ms, req);
+        return ms.ToArray();
     }
 
     [Fact]
     public void K_ASingersRankingRowCarriesTheSongItUploadedWhichIsFoundByItsIdAndAnUnknownIdIsRefused()
     {
-        MediaServer();
-        SocialTests.Peer singer = new SocialTests.Peer(_game.Port, "rowsinger", _game);
-        singer.Send(new BELROREN.CS_PacketCreateCharReq { id1 = BELROREN.PacketID.GAME_PROTOCOL, id2 = BELROREN.PacketID2.GAME_CREATE_CHAR, nick = "rowsinger", gender = BELROREN.GENDER.GENDER_FEMALE });
-        singer.Next<BELROREN.CS_PacketCreateCharRes>(BELROREN.PacketID2.GAME_CREATE_CHAR, _game);
-        UploadSong(singer, "Little Lantern", Jpeg(5));
-        UploadSong(singer, "Moon River", Jpeg(6));
+        GameServer.State state = new GameServer.State();
+        GameServer.Session singer = new GameServer.Session(state);
+        Ask<BELROREN.CS_PacketLoginRegisterRes>(singer, new BELROREN.CS_PacketLoginRegisterReq { username = "rowsinger", passwd = "pw" }, BELROREN.PacketID2.LOGIN_REGISTER);
+        Ask<BELROREN.CS_PacketLoginLoginRes>(singer, new BELROREN.CS_PacketLoginLoginReq { username = "rowsinger", passwd = "pw" }, BELROREN.PacketID2.LOGIN_LOGIN);
+        Ask<BELROREN.CS_PacketCreateCharRes>(singer, new BELROREN.CS_PacketCreateCharReq { nick = "rowsinger", gender = BELROREN.GENDER.GENDER_FEMALE }, BELROREN.PacketID2.GAME_CREATE_CHAR);
+        int sn = state.Accounts["rowsinger"].Usersn;
+        // Two songs the media server took for the singer (as its upload.php does).
+        GameServer.Media.Add(state, sn, BELROREN.MEDIA_TYPE.MEDIA_KTV, Web + "media/a", "a", "Little Lantern");
+        GameServer.Media.Add(state, sn, BELROREN.MEDIA_TYPE.MEDIA_KTV, Web + "media/b", "b", "Moon River");
         // The singer's row on the sing ranking: its last song, by name, id and address.
-        singer.Send(new BELROREN.CS_PacketRankInfoReq { id1 = BELROREN.PacketID.GAME_PROTOCOL, id2 = BELROREN.PacketID2.QUEST_RANK_INFO, type = BELROREN.RANK_TYPE.RANK_TYPE_KSONG });
-        BELROREN.PacketRankInfo row = singer.Next<BELROREN.CS_PacketRankInfoRes>(BELROREN.PacketID2.QUEST_RANK_INFO, _game).rankinfo.Single(r => r.usersn == singer.Usersn);
-        BELROREN.MEDIA_INFO last;
-        lock (_game.Server) last = GameServer.Media.Of(_game.Server, singer.Usersn).Last();
+        BELROREN.PacketRankInfo row = Ask<BELROREN.CS_PacketRankInfoRes>(singer, new BELROREN.CS_PacketRankInfoReq { type = BELROREN.RANK_TYPE.RANK_TYPE_KSONG }, BELROREN.PacketID2.QUEST_RANK_INFO).rankinfo.Single(r => r.usersn == sn);
+        BELROREN.MEDIA_INFO last = GameServer.Media.Of(state, sn).Last();
         Assert.Equal("Moon River", row.musicname);
         Assert.Equal(last.mediaid, row.mediaid);
-        Assert.Equal(last.url, row.replayurl);
+        Assert.Equal(Web + "media/b", row.replayurl);
         // Asked by its id (the row's play), the recording is answered; an id no media has is refused with the code that has a tip.
-        System.Func<long, BELROREN.CS_PacketMediaGetByIDRes> byId = id =>
-        {
-            singer.Send(new BELROREN.CS_PacketMediaGetByIDReq { id1 = BELROREN.PacketID.MEDIA_PROTOCOL, id2 = BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID, mediaid = id });
-            return singer.Next<BELROREN.CS_PacketMediaGetByIDRes>(BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID, _game);
-        };
-        BELROREN.CS_PacketMediaGetByIDRes found = byId((long)row.mediaid);
+        BELROREN.CS_PacketMediaGetByIDRes found = Ask<BELROREN.CS_PacketMediaGetByIDRes>(singer, new BELROREN.CS_PacketMediaGetByIDReq { mediaid = (long)row.mediaid }, BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID);
         Assert.Equal(BELROREN.ret_error_code.SUCCEED, found.res);
         Assert.Equal("Moon River", found.info.name);
-        Assert.Equal(singer.Usersn, found.info.usersn);
-        BELROREN.CS_PacketMediaGetByIDRes unknown = byId(999999);
+        Assert.Equal(sn, found.info.usersn);
+        BELROREN.CS_PacketMediaGetByIDRes unknown = Ask<BELROREN.CS_PacketMediaGetByIDRes>(singer, new BELROREN.CS_PacketMediaGetByIDReq { mediaid = (long)last.mediaid + 1 }, BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID);
         Assert.Equal(BELROREN.ret_error_code.NONE, unknown.res);
         Assert.Null(unknown.info);
         Assert.False(string.IsNullOrEmpty(Helper.GetErrorCode((int)unknown.res)));

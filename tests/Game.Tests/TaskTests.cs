@@ -130,8 +130,9 @@ public class TaskTests
         Assert.Equal(stars.OrderByDescending(n => n), stars);
         // A song recording of the other player's, kept by the server as its uploads are (Media.cs): the sing list's row shows
         // its song, and the selected row's play asks the server for it and plays it (a play of another's recording counts).
+        // (Its id past those of the museum's test, so it is listed after them there.)
         MEDIA_INFO song;
-        lock (_h.Server) Media.Of(_h.Server, _h.Server.Accounts["rankp"].Usersn).Add(song = new MEDIA_INFO { usersn = _h.Server.Accounts["rankp"].Usersn, nick = "rankp", type = MEDIA_TYPE.MEDIA_KTV, name = "Little Lantern", mediaid = 7u << 20, date = "1700000000" });
+        lock (_h.Server) Media.Of(_h.Server, _h.Server.Accounts["rankp"].Usersn).Add(song = new MEDIA_INFO { usersn = _h.Server.Accounts["rankp"].Usersn, nick = "rankp", type = MEDIA_TYPE.MEDIA_KTV, name = "Little Lantern", mediaid = 1UL << 40, date = "1700000000" });
         _h.Click(Rank + "SecondClassification/ScrollView/Grid/ToggleSing");
         UILabel singer = null;
         _h.Until(() => (singer = Array.Find(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => l.text == "rankp" && RowOf(l).Find("SingRank/singName").GetComponent<UILabel>().text == "<<Little Lantern>>")) != null);
