@@ -342,6 +342,51 @@ public class MediaTests
         _game.Until(() => _game.Windows.Contains("CommunityWindow"));
     }
 
+    // A request answered by a session of its own on a server stand-in of its own (the shared game's museum keeps its lists).
+    private static T Ask<T>(GameServer.Session session, object req, BELROREN.PacketID2 id2)
+    {
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        ProtoBuf.Serializer.NonGeneric.Serialize(ms, session.Answer(0, (int)id2, Bytes(req)));
+        ms.Position = 0;
+        return ProtoBuf.Serializer.Deserialize<T>(ms);
+    }
+
+    private static byte[] Bytes(object req)
+    {
+        System.IO.MemoryStream ms = new System.IO.MemoryStream();
+        ProtoBuf.Serializer.NonGeneric.Serialize(ms, req);
+        return ms.ToArray();
+    }
+
+    [Fact]
+    public void K_ASingersRankingRowCarriesTheSongItUploadedWhichIsFoundByItsIdAndAnUnknownIdIsRefused()
+    {
+        GameServer.State state = new GameServer.State();
+        GameServer.Session singer = new GameServer.Session(state);
+        Ask<BELROREN.CS_PacketLoginRegisterRes>(singer, new BELROREN.CS_PacketLoginRegisterReq { username = "rowsinger", passwd = "pw" }, BELROREN.PacketID2.LOGIN_REGISTER);
+        Ask<BELROREN.CS_PacketLoginLoginRes>(singer, new BELROREN.CS_PacketLoginLoginReq { username = "rowsinger", passwd = "pw" }, BELROREN.PacketID2.LOGIN_LOGIN);
+        Ask<BELROREN.CS_PacketCreateCharRes>(singer, new BELROREN.CS_PacketCreateCharReq { nick = "rowsinger", gender = BELROREN.GENDER.GENDER_FEMALE }, BELROREN.PacketID2.GAME_CREATE_CHAR);
+        int sn = state.Accounts["rowsinger"].Usersn;
+        // Two songs the media server took for the singer (as its upload.php does).
+        GameServer.Media.Add(state, sn, BELROREN.MEDIA_TYPE.MEDIA_KTV, Web + "media/a", "a", "Little Lantern");
+        GameServer.Media.Add(state, sn, BELROREN.MEDIA_TYPE.MEDIA_KTV, Web + "media/b", "b", "Moon River");
+        // The singer's row on the sing ranking: its last song, by name, id and address.
+        BELROREN.PacketRankInfo row = Ask<BELROREN.CS_PacketRankInfoRes>(singer, new BELROREN.CS_PacketRankInfoReq { type = BELROREN.RANK_TYPE.RANK_TYPE_KSONG }, BELROREN.PacketID2.QUEST_RANK_INFO).rankinfo.Single(r => r.usersn == sn);
+        BELROREN.MEDIA_INFO last = GameServer.Media.Of(state, sn).Last();
+        Assert.Equal("Moon River", row.musicname);
+        Assert.Equal(last.mediaid, row.mediaid);
+        Assert.Equal(Web + "media/b", row.replayurl);
+        // Asked by its id (the row's play), the recording is answered; an id no media has is refused with the code that has a tip.
+        BELROREN.CS_PacketMediaGetByIDRes found = Ask<BELROREN.CS_PacketMediaGetByIDRes>(singer, new BELROREN.CS_PacketMediaGetByIDReq { mediaid = (long)row.mediaid }, BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID);
+        Assert.Equal(BELROREN.ret_error_code.SUCCEED, found.res);
+        Assert.Equal("Moon River", found.info.name);
+        Assert.Equal(sn, found.info.usersn);
+        BELROREN.CS_PacketMediaGetByIDRes unknown = Ask<BELROREN.CS_PacketMediaGetByIDRes>(singer, new BELROREN.CS_PacketMediaGetByIDReq { mediaid = (long)last.mediaid + 1 }, BELROREN.PacketID2.MEDIA_MEDIAINFO_GETBYID);
+        Assert.Equal(BELROREN.ret_error_code.NONE, unknown.res);
+        Assert.Null(unknown.info);
+        Assert.False(string.IsNullOrEmpty(Helper.GetErrorCode((int)unknown.res)));
+    }
+
     [Fact]
     public void Z_ADroppedConnectionIsFoundAndTheGameLogsInAgain()
     {
