@@ -1,16 +1,16 @@
 using UnityEngine;
 
 /// <summary>
-/// The on-screen joystick of the scenes where a player walks: dragging the knob away from the
-/// centre walks mRole that way (the screen's up is the camera's forward), letting go stops it.
-/// Unless AlwaysShow, the knob shows only while pressed.
+/// The on-screen joystick of the scenes where a player walks: pressing the knob starts mRole's walk
+/// (Role.BeginMoving, which reports it to the room or the house), dragging it away from the centre
+/// turns the role that way (Role.SetAngle: the knob's angle from the screen's up, added to the
+/// camera's), letting go stops it (Role.EndMoving). Unless AlwaysShow, the knob shows only while pressed.
 /// </summary>
 public class Stick : MonoBehaviour
 {
 	public Role mRole;
 	public Transform knob;
 	public float radius = 80f;
-	public float speed = 3f;
 
 	private bool mAlwaysShow;
 	private bool mPressed;
@@ -37,16 +37,23 @@ public class Stick : MonoBehaviour
 	private void OnPress(bool pressed)
 	{
 		mPressed = pressed;
-		if (!pressed)
+		if (pressed)
+		{
+			if (mRole != null)
+			{
+				mRole.BeginMoving();
+			}
+		}
+		else
 		{
 			mOffset = Vector2.zero;
 			if (knob != null)
 			{
 				knob.localPosition = Vector3.zero;
 			}
-			if (mRole != null)
+			if (mRole != null && mRole.isMoving)
 			{
-				mRole.MoveTo(mRole.transform.position, mRole.transform.forward, true);
+				mRole.EndMoving();
 			}
 		}
 		ShowKnob(mAlwaysShow || pressed);
@@ -63,25 +70,9 @@ public class Stick : MonoBehaviour
 		{
 			knob.localPosition = new Vector3(mOffset.x, mOffset.y, 0f);
 		}
-	}
-
-	private void Update()
-	{
-		if (!mPressed || mRole == null || mOffset.sqrMagnitude < 1f)
+		if (mPressed && mRole != null && mOffset.sqrMagnitude >= 1f)
 		{
-			return;
+			mRole.SetAngle((float)System.Math.Atan2(mOffset.x, mOffset.y) * Mathf.Rad2Deg);
 		}
-		Vector3 forward = Vector3.forward;
-		Vector3 right = Vector3.right;
-		if (Camera.main != null)
-		{
-			forward = Camera.main.transform.forward;
-			forward.y = 0f;
-			forward = forward.normalized;
-			right = new Vector3(forward.z, 0f, -forward.x);
-		}
-		Vector3 direction = (forward * mOffset.y + right * mOffset.x).normalized;
-		float step = speed * Time.deltaTime * (mOffset.magnitude / radius);
-		mRole.MoveTo(mRole.transform.position + direction * step, direction, false);
 	}
 }

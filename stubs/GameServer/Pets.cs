@@ -17,7 +17,9 @@
 // baby goes out with one partner at a time (SOCIAL_COUPLE_BABY_OUT). The baby shop (shop rows of ShopType 4) sells
 // clothes for the couple's baby of their gender (SOCIAL_COUPLE_BABY_AVATAR_BUY), which it is dressed in
 // (SOCIAL_COUPLE_BABY_AVATAR). A baby is named (SOCIAL_COUPLE_BABY_RENAME) and played with a toy of the role's bag,
-// which makes it happier (SOCIAL_COUPLE_BABY_PLAY).
+// which makes it happier (SOCIAL_COUPLE_BABY_PLAY). In the house a role's walk is told to the partner there
+// (SOCIAL_COUPLE_ROOM_WALK), and so is its place: the bed, a chair, the pool, or standing again
+// (SOCIAL_COUPLE_BABY_HOUSE_POS), which its entry in the house keeps.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -189,6 +191,8 @@ namespace GameServer
 				case PacketID2.SOCIAL_COUPLE_BABY_AVATAR:
 				case PacketID2.SOCIAL_COUPLE_BABY_RENAME:
 				case PacketID2.SOCIAL_COUPLE_BABY_PLAY:
+				case PacketID2.SOCIAL_COUPLE_ROOM_WALK:
+				case PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS:
 					return Babies(session, acc, id2, body);
 				case PacketID2.ITEM_PET_INFO:
 					CS_PacketPetInfoRes info = new CS_PacketPetInfoRes();
@@ -340,6 +344,50 @@ namespace GameServer
 						TellPartner(session, c, entered);
 					}
 					return entered;
+				case PacketID2.SOCIAL_COUPLE_ROOM_WALK:
+				{
+					// A walk in the house goes to the partner there; the role's entry keeps where it is now.
+					PacketSlotUserInfo me = c == null ? null : Nursery(c).House.Find(u => u.baseinfo.usersn == acc.Usersn);
+					if (me == null) return true;
+					CS_PacketBabyWalkReq req = Serializer.Deserialize<CS_PacketBabyWalkReq>(new MemoryStream(body));
+					CS_PacketBabyWalkRes res = new CS_PacketBabyWalkRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_ROOM_WALK, usersn = acc.Usersn, finalstep = req.finalstep, posx = req.posx, posy = req.posy, posz = req.posz, dirx = req.dirx, diry = req.diry, dirz = req.dirz };
+					res.pos.AddRange(req.pos);
+					res.dir.AddRange(req.dir);
+					me.posx = req.posx;
+					me.posy = req.posy;
+					me.posz = req.posz;
+					me.dirx = req.dirx;
+					me.diry = req.diry;
+					me.dirz = req.dirz;
+					TellPartner(session, c, res);
+					return res;
+				}
+				case PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS:
+				{
+					// The bed, a chair (or the pool) taken, or left (POS_NONE: the role stands where its entry says): the
+					// role's entry keeps it, and the role and its partner hear it. A chair the partner is on is refused; the
+					// bed has two sides, the second comer takes the other.
+					PacketSlotUserInfo me = c == null ? null : Nursery(c).House.Find(u => u.baseinfo.usersn == acc.Usersn);
+					CS_PacketHouseEnterPosReq req = Serializer.Deserialize<CS_PacketHouseEnterPosReq>(new MemoryStream(body));
+					CS_PacketHouseEnterPosRes res = new CS_PacketHouseEnterPosRes { res = Refused, usersn = acc.Usersn, pos = req.pos, point = req.point };
+					if (me == null) return res;
+					PacketSlotUserInfo other = Nursery(c).House.Find(u => u.baseinfo.usersn != acc.Usersn);
+					if (other != null && req.pos == SOCIAL_ROOM_POS.POS_HOUSE_BED && other.pos == req.pos) res.point = other.point == 0 ? 1 : 0;
+					if (other != null && req.pos == SOCIAL_ROOM_POS.POS_HOUSE_CHAIR && other.pos == req.pos && other.point == req.point) return res;
+					res.res = BabyDone;
+					me.pos = res.pos;
+					me.point = res.point;
+					res.posx = me.posx;
+					res.posy = me.posy;
+					res.posz = me.posz;
+					res.dirx = me.dirx;
+					res.diry = me.diry;
+					res.dirz = me.dirz;
+					res.id1 = PacketID.SOCIAL_PROTOCOL;
+					res.id2 = PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS;
+					if (other != null) TellPartner(session, c, res);
+					return res;
+				}
 				case PacketID2.SOCIAL_COUPLE_BABY_ADOPT:
 					CS_PacketBabyAdoptReq adopt = Serializer.Deserialize<CS_PacketBabyAdoptReq>(new MemoryStream(body));
 					CS_PacketBabyAdoptRes adopted = new CS_PacketBabyAdoptRes();

@@ -1,7 +1,7 @@
 // Stand-in for the game's server: the one channel the roles are in, the rooms (their info, their 8 slots: 4 seats,
 // then the audience), who is in them and in the hall's lobby, and the room requests' answers (create, list, enter,
 // slots, ready, the master's song, stage, mode, name and seat changes, a move between the seats and the audience, the
-// side taken in a team room, leave, invite, chat); notices go to every other client in
+// side taken in a team room, a role's walk, leave, invite, chat); notices go to every other client in
 // the room (and the room list's updates to the clients in the lobby) through the registry of live sessions.
 using System;
 using System.Collections.Generic;
@@ -136,6 +136,8 @@ namespace GameServer
 						return Chat(session, acc, Read<CS_PacketChatPrivateReq>(body));
 					case PacketID2.ROOM_INVITE:
 						return Invite(session, Read<CS_PacketInviteReq>(body));
+					case PacketID2.ROOM_WALK:
+						return Walk(session, Read<CS_PacketRoomWalkReq>(body));
 					case PacketID2.ROOM_LEAVE:
 						CS_PacketRoomLeaveRes left = new CS_PacketRoomLeaveRes();
 						left.res = Leave(session) ? ret_error_code.SUCCEED : Refused;
@@ -557,6 +559,27 @@ namespace GameServer
 			{
 				if (s != null && s != from) Push(s, PacketID.ROOM_PROTOCOL, id2, msg);
 			}
+		}
+
+		/// <summary>A role's walk (its turns, and where it is now) told to every client in its room, the walker's own
+		/// included (its client passes it over); its slot keeps where it is, for the clients that enter later.</summary>
+		private static object Walk(Session session, CS_PacketRoomWalkReq req)
+		{
+			int slot;
+			RoomState room = RoomOf(session, out slot);
+			if (room == null) return true;
+			CS_PacketRoomWalkRes res = new CS_PacketRoomWalkRes { usersn = room.Slots[slot].baseinfo.usersn, finalstep = req.finalstep, posx = req.posx, posy = req.posy, posz = req.posz, dirx = req.dirx, diry = req.diry, dirz = req.dirz };
+			res.pos.AddRange(req.pos);
+			res.dir.AddRange(req.dir);
+			PacketSlotUserInfo user = room.Slots[slot];
+			user.posx = req.posx;
+			user.posy = req.posy;
+			user.posz = req.posz;
+			user.dirx = req.dirx;
+			user.diry = req.diry;
+			user.dirz = req.dirz;
+			Tell(room, session, PacketID2.ROOM_WALK, res);
+			return res;
 		}
 
 		private static void Updated(RoomState room)

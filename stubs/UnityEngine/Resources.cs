@@ -80,8 +80,9 @@ namespace UnityEngine
 			if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 			{
 				GameObject go = GameObject.Placeholder(name);
-				// A prefab carries the game's script of its own name, as the UI prefabs (TopUI, MiddleUI, ...) do.
-				Type script = ScriptNamed(name);
+				// A prefab carries the game's script of its own name, as the UI prefabs (TopUI, MiddleUI, ...) do; the
+				// role's models (Avatar/) carry none: the game adds its Role to "Avatar/Role" itself.
+				Type script = Path.GetFileName(Path.GetDirectoryName(path) ?? "") == "Avatar" ? null : ScriptNamed(name);
 				if (script != null) go.AddComponent(script);
 				PlayerLoop.BuildPrefab(path, go);
 				return type == typeof(Object) || type == typeof(GameObject) ? (Object)go : go.GetComponent(type);

@@ -240,7 +240,7 @@ public static class Player
 	}
 
 	/// <summary>One typed line: click &lt;path&gt;, type &lt;path&gt; &lt;text&gt;, touch &lt;path&gt; (a touch on a stage
-	/// object), wait &lt;seconds&gt;, windows, show &lt;path&gt; (what below it takes a tap or text), text &lt;path&gt; (what
+	/// object), drag &lt;path&gt; &lt;dx&gt; &lt;dy&gt; [seconds] (a joystick's knob pushed, held, let go), wait &lt;seconds&gt;, windows, show &lt;path&gt; (what below it takes a tap or text), text &lt;path&gt; (what
 	/// below it shows), sing &lt;level&gt; (the microphone hears a voice of that
 	/// amplitude, 0..1, from now on; 0 is silence), quit. Gives the seconds to wait before the next line.</summary>
 	public static float Do(string line)
@@ -270,12 +270,19 @@ public static class Player
 					foreach (string path in PlayerInput.Show(rest)) Console.WriteLine("[player]   " + path);
 					break;
 				case "touch": PlayerInput.Touch(rest); break;
+				case "drag":
+					// drag <path> <dx> <dy> [seconds]: the path's words, then the move and its time (1 s unless given).
+					string[] w = rest.Split(' ');
+					int n = w.Length > 3 && float.TryParse(w[w.Length - 3], NumberStyles.Float, CultureInfo.InvariantCulture, out _) ? 3 : 2;
+					if (w.Length <= n) throw new FormatException("drag <path> <dx> <dy> [seconds]");
+					string at = string.Join(" ", w, 0, w.Length - n);
+					return PlayerInput.Drag(at, float.Parse(w[w.Length - n], CultureInfo.InvariantCulture), float.Parse(w[w.Length - n + 1], CultureInfo.InvariantCulture), n == 3 ? float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture) : 1f);
 				case "text":
 					foreach (string shown in PlayerInput.Text(rest)) Console.WriteLine("[player]   " + shown);
 					break;
 				case "sing": Microphone.Sing(float.Parse(rest, CultureInfo.InvariantCulture)); break;
 				case "quit": Application.Quit(); break;
-				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, touch <path>, wait <seconds>, windows, show <path>, text <path>, sing <level>, quit"); break;
+				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, touch <path>, drag <path> <dx> <dy> [seconds], wait <seconds>, windows, show <path>, text <path>, sing <level>, quit"); break;
 			}
 		}
 		catch (Exception e) when (e is ArgumentException || e is FormatException)

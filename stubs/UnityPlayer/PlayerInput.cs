@@ -74,6 +74,40 @@ public static class PlayerInput
 		input[0].Submit();
 	}
 
+	/// <summary>A finger pressed on the object (a joystick's knob), moved steadily by (dx, dy) screen pixels over the
+	/// seconds, then lifted, as NGUI's camera sends it: OnPress(true) now, OnDrag in each frame with that frame's part of
+	/// the move, OnPress(false) once the time is over. Gives the seconds it lasts.</summary>
+	public static float Drag(string path, float dx, float dy, float seconds)
+	{
+		PlayerLoop.RunStarts();
+		GameObject go = Find(path);
+		if (!Takes(go, "OnDrag")) throw new ArgumentException(path + " takes no drag");
+		if (s_Dragged != null) s_Dragged.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+		go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+		s_Dragged = go;
+		s_DragLeft = new Vector2(dx, dy);
+		s_DragTime = Math.Max(seconds, 0f);
+		return s_DragTime;
+	}
+
+	// The drag under way (Drag): its object, the move left to make and the time left to make it in.
+	private static GameObject s_Dragged;
+	private static Vector2 s_DragLeft;
+	private static float s_DragTime;
+
+	private static void Dragging(float deltaTime)
+	{
+		if (s_Dragged == null) return;
+		GameObject go = s_Dragged;
+		Vector2 step = s_DragTime <= deltaTime ? s_DragLeft : s_DragLeft * (deltaTime / s_DragTime);
+		s_DragLeft -= step;
+		s_DragTime -= deltaTime;
+		if (step.sqrMagnitude > 0f) go.SendMessage("OnDrag", step, SendMessageOptions.DontRequireReceiver);
+		if (s_DragTime > 0f) return;
+		s_Dragged = null;
+		go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+	}
+
 	/// <summary>A touch on the object, where it shows on the screen through the camera nearest it (its own, its
 	/// parents', or one beside them; else the main camera): Began in the next frame, Ended in the one after, and the
 	/// rays cast meanwhile hit its collider (one is added where it has none, as the scene's object would carry).</summary>
@@ -155,6 +189,7 @@ public static class PlayerInput
 	/// <summary>One frame of the frame loop, then a line for each window that opened or closed in it.</summary>
 	public static void Frame(float deltaTime)
 	{
+		Dragging(deltaTime);
 		PlayerLoop.Frame(deltaTime);
 		List<string> now = Windows();
 		foreach (string name in s_Open)
