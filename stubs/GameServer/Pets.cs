@@ -359,7 +359,7 @@ namespace GameServer
 					me.dirx = req.dirx;
 					me.diry = req.diry;
 					me.dirz = req.dirz;
-					TellPartner(session, c, res);
+					if (Nursery(c).House.Exists(u => u.baseinfo.usersn != acc.Usersn)) TellPartner(session, c, res);
 					return res;
 				}
 				case PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS:

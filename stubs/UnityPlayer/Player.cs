@@ -241,7 +241,7 @@ public static class Player
 
 	/// <summary>One typed line: click &lt;path&gt;, type &lt;path&gt; &lt;text&gt;, touch &lt;path&gt; (a touch on a stage
 	/// object), drag &lt;path&gt; &lt;dx&gt; &lt;dy&gt; [seconds] (a joystick's knob pushed, held, let go), wait &lt;seconds&gt;, windows, show &lt;path&gt; (what below it takes a tap or text), text &lt;path&gt; (what
-	/// below it shows), sing &lt;level&gt; (the microphone hears a voice of that
+	/// below it shows), where &lt;path&gt; (where it stands), sing &lt;level&gt; (the microphone hears a voice of that
 	/// amplitude, 0..1, from now on; 0 is silence), quit. Gives the seconds to wait before the next line.</summary>
 	public static float Do(string line)
 	{
@@ -277,12 +277,16 @@ public static class Player
 					if (w.Length <= n) throw new FormatException("drag <path> <dx> <dy> [seconds]");
 					string at = string.Join(" ", w, 0, w.Length - n);
 					return PlayerInput.Drag(at, float.Parse(w[w.Length - n], CultureInfo.InvariantCulture), float.Parse(w[w.Length - n + 1], CultureInfo.InvariantCulture), n == 3 ? float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture) : 1f);
+				case "where":
+					Vector3 at3 = PlayerInput.Where(rest);
+					Console.WriteLine("[player]   " + rest + ": " + at3.x.ToString("0.00", CultureInfo.InvariantCulture) + " " + at3.y.ToString("0.00", CultureInfo.InvariantCulture) + " " + at3.z.ToString("0.00", CultureInfo.InvariantCulture));
+					break;
 				case "text":
 					foreach (string shown in PlayerInput.Text(rest)) Console.WriteLine("[player]   " + shown);
 					break;
 				case "sing": Microphone.Sing(float.Parse(rest, CultureInfo.InvariantCulture)); break;
 				case "quit": Application.Quit(); break;
-				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, touch <path>, drag <path> <dx> <dy> [seconds], wait <seconds>, windows, show <path>, text <path>, sing <level>, quit"); break;
+				default: Console.WriteLine("[player] commands: click <path>, type <path> <text>, touch <path>, drag <path> <dx> <dy> [seconds], wait <seconds>, windows, show <path>, text <path>, where <path>, sing <level>, quit"); break;
 			}
 		}
 		catch (Exception e) when (e is ArgumentException || e is FormatException)

@@ -143,6 +143,12 @@ public static class PlayerInput
 		return found;
 	}
 
+	/// <summary>Where the object stands in the world (its transform's position), e.g. a role under "Role Root".</summary>
+	public static Vector3 Where(string path)
+	{
+		return Find(path).transform.position;
+	}
+
 	private static bool Takes(GameObject go, string message)
 	{
 		foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())

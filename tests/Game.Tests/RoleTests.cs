@@ -278,6 +278,46 @@ public class RoleTests
         }
     }
 
+    // A walk with the joystick in a dance room: the knob pushed right walks the role until it is let go, and the other
+    // player in the room is told the walk, with the walker and where it stopped; that player's walk moves its role here.
+    [Fact]
+    public void AWalkWithTheJoystickIsToldToTheRoomAndAnotherPlayersWalkIsSeen()
+    {
+        _game.Click("DanceHall");
+        _game.Until(() => _game.Windows.Contains("DanceHallWindow"));
+        _game.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
+        _game.Until(() => _game.Windows.Contains("CreateDanceRoomWindow"));
+        _game.Type("NormalUI/CreateDanceRoomWindow/Roomname", "Promenade");
+        _game.Click("NormalUI/CreateDanceRoomWindow/Ensure");
+        _game.Until(() => _game.Windows.Contains("DanceWaitingWindow") && Room.CurrentRoom.GetRole(RoleManager.Instance.UID) != null);
+        RoomTests.Player peer = new RoomTests.Player(_game.Port, "walkpeer");
+        peer.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+        int other = _game.Server.Accounts["walkpeer"].Usersn;
+        _game.Until(() => Room.CurrentRoom.GetRole(other) != null);
+
+        Role me = Room.CurrentRoom.GetRole(RoleManager.Instance.UID);
+        UnityEngine.Vector3 start = me.GetPosition();
+        _game.Wait(PlayerInput.Drag("NormalUI/DanceWaitingWindow/Container/Left/Controller", 80, 0, 2));
+        UnityEngine.Vector3 stop = me.GetPosition();
+        Assert.True(UnityEngine.Vector3.Distance(start, stop) > 0.5f);
+        CS_PacketRoomWalkRes walk;
+        while (!(walk = peer.Expect<CS_PacketRoomWalkRes>(PacketID2.ROOM_WALK)).finalstep)
+        {
+            Assert.Equal(RoleManager.Instance.UID, walk.usersn);
+        }
+        Assert.Equal(RoleManager.Instance.UID, walk.usersn);
+        Assert.True(UnityEngine.Vector3.Distance(stop, new UnityEngine.Vector3(walk.posx, walk.posy, walk.posz)) < 0.01f);
+
+        UnityEngine.Vector3 there = Room.CurrentRoom.GetRole(other).GetPosition() + new UnityEngine.Vector3(0.5f, 0, 1f);
+        peer.Send(new CS_PacketRoomWalkReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_WALK, finalstep = true, posx = there.x, posy = there.y, posz = there.z, dirz = 1 });
+        _game.Until(() => UnityEngine.Vector3.Distance(Room.CurrentRoom.GetRole(other).GetPosition(), there) < 0.05f);
+
+        _game.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
+        _game.Until(() => _game.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+        _game.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+        _game.Until(() => _game.Windows.Contains("CommunityWindow"));
+    }
+
     private static void Send<T>(NetworkStream stream, T msg)
     {
         MemoryStream body = new MemoryStream();
