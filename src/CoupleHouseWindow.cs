@@ -602,6 +602,11 @@ public class CoupleHouseWindow : UIWindow
     private void UpdateBaby(params object[] pars)
     {
         if (__Hitfix0_UpdateBaby != null) { __Hitfix0_UpdateBaby(__Hitfix_xluaStateTable, pars); return; }
+        // The roles come with the first baby (CoupleHouse.UpdateRole), maybe after this window opened: the stick walks the own one.
+        if (CoupleHouse.CurrentHouse != null)
+        {
+            _controller.mRole = CoupleHouse.CurrentHouse.GetRole(RoleManager.Instance.UID);
+        }
         // With no baby, a couple below ADOPT_LEVEL sees the adopt prompt layer. A couple at that
         // level or above is sent straight to the adoption window.
         if (BabyManager.Instance.MyBabyInfo.Count == 0)

@@ -332,4 +332,62 @@ public class PetTests
 		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
 	}
+	// The couple house's bed and chairs: a touch on the bed takes the role there, lying, and the partner in the house is
+	// told; the leave button stands it up and a chair takes it next. The chair taken is refused to the partner, whose
+	// place on the bed shows here. The joystick's walk in the house goes to the partner too.
+	[Fact]
+	public void InTheCoupleHouseTheBedAndAChairAreTakenAndLeftAndThePartnerIsToldEach()
+	{
+		int me = _account.Usersn;
+		SocialTests.Peer peer = new SocialTests.Peer(_h.Port, "housepeer", _h);
+		peer.Send(new CS_PacketCoupleConfessionReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_CONFESSION, targetsn = me, content = "Home" });
+		_h.Until(() => _h.Windows.Contains("RecvConfessionWindow"));
+		_h.Click("NormalUI/RecvConfessionWindow/Mask/Background/ButtonAccept");
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleID != 0);
+		UIManager.CloseWindow("ConfessOKJumpWindow");
+		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
+		GameNetHandler.Instance.GetSelfUserInfoReq();
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && PlayerInput.Lookup("CoupleHouse") != null);
+		_h.Click("CoupleHouse");
+		_h.Until(() => _h.Windows.Contains("BabyAdoptWindow"));
+		_h.Click("NormalUI/BabyAdoptWindow/Container/NewBaby/Girl/BtnAdopt");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/BabyAdoptWindow/Container/BtnOk") != null);
+		_h.Click("NormalUI/BabyAdoptWindow/Container/BtnOk");
+		_h.Until(() => _h.Windows.Contains("CoupleHouseWindow") && !_h.Windows.Contains("BabyAdoptWindow"));
+		peer.Send(new CS_PacketBabyInRoomReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_INROOM, inRoom = true, posx = 0.5f, posz = 0.5f });
+		_h.Until(() => CoupleHouse.CurrentHouse.GetRole(peer.Usersn) != null && CoupleHouse.CurrentHouse.GetRole(me) != null);
+		Role mine = CoupleHouse.CurrentHouse.GetRole(me);
+
+		_h.Wait(PlayerInput.Drag("NormalUI/CoupleHouseWindow/Container/Left/Controller", 0, 80, 1));
+		CS_PacketBabyWalkRes walk;
+		while (!(walk = peer.Next<CS_PacketBabyWalkRes>(PacketID2.SOCIAL_COUPLE_ROOM_WALK, _h)).finalstep) { }
+		Assert.Equal(me, walk.usersn);
+		Vector3 stood = mine.GetPosition();
+		Assert.True(Vector3.Distance(stood, new Vector3(walk.posx, walk.posy, walk.posz)) < 0.01f);
+
+		_h.Touch("Scene/bed/bed1");
+		_h.Until(() => CoupleHouse.CurrentHouse.GetSlotInfo(me).pos == SOCIAL_ROOM_POS.POS_HOUSE_BED);
+		Assert.Equal("bed1", mine.transform.parent.name);
+		CS_PacketHouseEnterPosRes told = peer.Next<CS_PacketHouseEnterPosRes>(PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS, _h);
+		Assert.Equal(new[] { me, (int)SOCIAL_ROOM_POS.POS_HOUSE_BED }, new[] { told.usersn, (int)told.pos });
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Leave");
+		_h.Until(() => CoupleHouse.CurrentHouse.GetSlotInfo(me).pos == SOCIAL_ROOM_POS.POS_NONE);
+		Assert.Equal(SOCIAL_ROOM_POS.POS_NONE, peer.Next<CS_PacketHouseEnterPosRes>(PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS, _h).pos);
+		Assert.Same(RoleManager.Instance.RoleRoot.transform, mine.transform.parent);
+		_h.Touch("Scene/yizi/yizi2");
+		_h.Until(() => CoupleHouse.CurrentHouse.GetSlotInfo(me).pos == SOCIAL_ROOM_POS.POS_HOUSE_CHAIR && mine.transform.parent.name == "yizi2");
+		Assert.Equal(1, peer.Next<CS_PacketHouseEnterPosRes>(PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS, _h).point);
+
+		peer.Send(new CS_PacketHouseEnterPosReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS, pos = SOCIAL_ROOM_POS.POS_HOUSE_CHAIR, point = 1 });
+		Assert.Equal(ret_error_code.NONE, peer.Next<CS_PacketHouseEnterPosRes>(PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS, _h).res);
+		peer.Send(new CS_PacketHouseEnterPosReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_HOUSE_POS, pos = SOCIAL_ROOM_POS.POS_HOUSE_BED, point = 0 });
+		_h.Until(() => CoupleHouse.CurrentHouse.GetSlotInfo(peer.Usersn).pos == SOCIAL_ROOM_POS.POS_HOUSE_BED && CoupleHouse.CurrentHouse.GetRole(peer.Usersn).transform.parent.name == "bed1");
+
+		_h.Click("NormalUI/CoupleHouseWindow/Container/BottomRight/Leave");
+		_h.Until(() => CoupleHouse.CurrentHouse.GetSlotInfo(me).pos == SOCIAL_ROOM_POS.POS_NONE);
+		_h.Click("NormalUI/CoupleHouseWindow/Container/TopLeft/Return");
+		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
+		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
+		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
+	}
 }
