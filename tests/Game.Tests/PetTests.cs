@@ -348,12 +348,11 @@ public class PetTests
 		Couple.Find(_h.Server, me).Status = COUPLE_STATUS.COUPLE_STATUS_MARRIAGE;
 		GameNetHandler.Instance.GetSelfUserInfoReq();
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleStatus == COUPLE_STATUS.COUPLE_STATUS_MARRIAGE && PlayerInput.Lookup("CoupleHouse") != null);
+		// The partner has adopted their baby: the house opens on its window.
+		peer.Send(new CS_PacketBabyAdoptReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_ADOPT, gender = GENDER.GENDER_FEMALE });
+		Assert.Equal(ret_error_code.SUCCESS, peer.Next<CS_PacketBabyAdoptRes>(PacketID2.SOCIAL_COUPLE_BABY_ADOPT, _h).res);
 		_h.Click("CoupleHouse");
-		_h.Until(() => _h.Windows.Contains("BabyAdoptWindow"));
-		_h.Click("NormalUI/BabyAdoptWindow/Container/NewBaby/Girl/BtnAdopt");
-		_h.Until(() => PlayerInput.Lookup("NormalUI/BabyAdoptWindow/Container/BtnOk") != null);
-		_h.Click("NormalUI/BabyAdoptWindow/Container/BtnOk");
-		_h.Until(() => _h.Windows.Contains("CoupleHouseWindow") && !_h.Windows.Contains("BabyAdoptWindow"));
+		_h.Until(() => _h.Windows.Contains("CoupleHouseWindow") && CoupleHouse.CurrentHouse.GetRole(me) != null);
 		peer.Send(new CS_PacketBabyInRoomReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BABY_INROOM, inRoom = true, posx = 0.5f, posz = 0.5f });
 		_h.Until(() => CoupleHouse.CurrentHouse.GetRole(peer.Usersn) != null && CoupleHouse.CurrentHouse.GetRole(me) != null);
 		Role mine = CoupleHouse.CurrentHouse.GetRole(me);
