@@ -279,6 +279,9 @@ namespace GameServer
 			user.baseinfo.level = 1;
 			user.baseinfo.headmd5 = "";
 			Roles.Fill(session.State, acc, user.baseinfo);
+			// What the role wears (its wings among them: Room.RoleHasWing), for the room's players to draw it.
+			user.iteminfo.Clear();
+			user.iteminfo.AddRange(Shop.Of(session.State, acc.Usersn).Bag.Values.Where(i => i.inuse));
 			user.guildinfo = new PacketGuildInfo();
 			if (room.Info.mastersn == 0)
 			{
