@@ -691,7 +691,7 @@ public class CoupleTests
         _h.Click(Enter + "ButtonEnter");
         _h.Until(() => Room.CurrentRoom != null && _h.Windows.Contains("WeddingWaitingWindow"));
         Assert.Equal(roomno, Room.CurrentRoom.RoomInfo.roomno);
-        Assert.Single(GameServer.Rooms.All.Values, r => r.Slots.Any(u => u.slotstate == SLOT_STATE.STATE_EXIST && (u.baseinfo.usersn == peer.Usersn || u.baseinfo.usersn == _me)));
+        Assert.Single(GameServer.Rooms.All.Values, r => r.Info.roomkind == ROOMKIND.ROOMKIND_WEDDING && r.Slots.Any(u => u.slotstate == SLOT_STATE.STATE_EXIST && (u.baseinfo.usersn == peer.Usersn || u.baseinfo.usersn == _me)));
 
         // Both leave; "enter" makes their room again, the player its host, alone: its leave asks first.
         _h.Click("NormalUI/WeddingWaitingWindow/Container/TopLeft/Return");

@@ -189,6 +189,8 @@ public class PetTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 		Use(Throne, false);
 		RoleManager.Instance.SelfData.BaozuoID = 0;   // as BagItem's take-off does
+		// The scooter taken off too, so the rooms of the tests after this one show the role on foot.
+		Use(Scooter, false);
 	}
 
 	[Fact]
