@@ -86,6 +86,28 @@ public partial class Room
         }
         else if (_roomInfo.roomkind == ROOMKIND.ROOMKIND_KTV)
         {
+            // A replay plays on the room's stage, as the song did: its scene loaded first (as entering the room loads
+            // it), whose seats the room takes as the waiting window gives them; the song recorded is the room's song, its
+            // singer the player of the slot its result names.
+            if (replay && _scene == null)
+            {
+                KTVGameRecord record = ((SingGameRecorder)GameRecordManager.Instance.CurRecorder)._ktvGameRecord;
+                _songIds.Add(record.songId);
+                _songOwners.Add(_playerInfos[record.results[0].slot].baseinfo.usersn);
+                SceneWaiting waiting = DataManager.Instance._sceneWaitingRooms.GetUnit(_roomInfo.wutai, true);
+                SceneManager.Instance.ChangeScene(waiting != null ? waiting.model : DataManager.Instance._sceneDatas.GetUnit(_roomInfo.stageid, true).model, () =>
+                {
+                    _scene = SceneManager.Instance.CurrentController;
+                    SingRoomPosition[] seats = _scene.GetComponentsInChildren<SingRoomPosition>(true);
+                    for (int i = 0; i < seats.Length && i < _positions.Length; i++)
+                    {
+                        seats[i].Init(i);
+                        _positions[i] = seats[i];
+                    }
+                    StartGame(true);
+                });
+                return;
+            }
             // Read before enterRoomFinish is set, so it is true only on the first StartGame of
             // this room.
             bool isFristEnter = !enterRoomFinish;

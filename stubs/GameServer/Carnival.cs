@@ -24,6 +24,8 @@ namespace GameServer
 		public int Grabs;
 		// The dolls caught, by item code, with their counts (the personal page's Wawa tab).
 		public SortedDictionary<int, int> Dolls = new SortedDictionary<int, int>();
+		// When each doll was caught (the claw ranking's points of all time and of the week, Review.cs).
+		public List<DateTime> Catches = new List<DateTime>();
 		// The coins bought today (the clawcoin tier of the next), the doll caught and not yet taken, the diamonds spent
 		// on coins in all (the claw exchange's progress) and its rewards taken, by threshold.
 		public int Bought;
@@ -183,6 +185,7 @@ namespace GameServer
 				int n;
 				claw.Dolls.TryGetValue(res.itemId, out n);
 				claw.Dolls[res.itemId] = n + 1;
+				claw.Catches.Add(DateTime.Now);
 			}
 			return res;
 		}

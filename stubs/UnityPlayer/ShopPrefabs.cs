@@ -5,7 +5,8 @@
 // is one of them. The bag window's first tabs (the first, all, starts checked) and its pooled sub tab (a hidden
 // template), each a group. The lottery window's route (two laps over its 19 cells, LotteryRoutine's inspector array)
 // and its horse lamp. Each tab row (the shop's three shops, the lucky draw's two pools, the props to buy, the shop
-// search's money, order and tag) is a group of its own, as the prefabs hold them.
+// search's money, order and tag) is a group of its own, as the prefabs hold them. The expression window's faces (the
+// chat font's symbols and their atlas).
 using UnityEngine;
 
 public static class ShopPrefabs
@@ -42,6 +43,21 @@ public static class ShopPrefabs
 			Tabs(root, 120, "Mask/Board/Money/", "0", "1", "2");
 			Tabs(root, 121, "Mask/Board/Order/", "0", "1", "2");
 			Tabs(root, 122, "Mask/Board/Tag/", "0", "1", "2", "3", "4");
+		});
+		// The faces of the chat font, each a symbol of the label (its text, the sprite's name) with its sprite in the
+		// faces' atlas, which the expression window's template button shows.
+		PlayerLoop.RegisterPrefab("InputExpression", root =>
+		{
+			Transform bg = root.transform.Find("Container/center/SpriteBg");
+			MyUILabel label = bg.Find("Label").GetComponent<MyUILabel>();
+			label.symbols = label.gameObject.AddComponent<FontSymbols>();
+			UIAtlas faces = label.gameObject.AddComponent<UIAtlas>();
+			for (int i = 1; i <= 3; i++)
+			{
+				label.symbols.symbols.Add(new BMSymbol { sequence = "[:(" + i + ")]", spriteName = "face" + i });
+				faces.spriteList.Add(new UISpriteData { name = "face" + i });
+			}
+			bg.Find("Scroll View/Anchor/Button/Sprite").GetComponent<UISprite>().atlas = faces;
 		});
 		PlayerLoop.RegisterPrefab("LotteryWindow", root =>
 		{

@@ -1,7 +1,7 @@
 // Stand-in for the tasks' window prefabs (art the project does not hold): the daily sign board's lists hold their
 // cell templates (a day's cell, a row's separator line), which its TableUISet clones. The task window's two tabs
 // (daily, growth) and the growth tasks' kinds, the activities' list, the ranking window's two rows (the time, the kind
-// of list), the rank rewards' row and the claw machine's ranks (week, all) are a group each.
+// of list), the rank rewards' row and the claw machine's ranks (week, all; the week's checked first) are a group each.
 using UnityEngine;
 
 public static class TaskPrefabs
@@ -29,7 +29,11 @@ public static class TaskPrefabs
 		});
 		// The rank rewards' grid: its first child is the row it clones (TableUISet).
 		PlayerLoop.RegisterPrefab("RankRewardWindow", root => root.transform.Find("Mask/Board/Grid/Row"));
-		PlayerLoop.RegisterPrefab("WaWaJiRankWindow", root => ShopPrefabs.Tabs(root, 56, "mask/", "TogRankWeek", "TogRankAll"));
+		PlayerLoop.RegisterPrefab("WaWaJiRankWindow", root =>
+		{
+			ShopPrefabs.Tabs(root, 56, "mask/", "TogRankWeek", "TogRankAll");
+			root.transform.Find("mask/TogRankWeek").GetComponent<UIToggle>().startsActive = true;
+		});
 	}
 
 	private static Transform Child(Transform parent, string path)
