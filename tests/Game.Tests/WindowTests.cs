@@ -22,6 +22,7 @@ public class WindowTests
     private const string Card = "NormalUI/PersonalWindow/Mask/Board/personal_normal(Clone)/";
     private const string Board = "NormalUI/PetWindow/Mask/Board/";
     private const string Tip = "NormalUI/ItemTip2/Mask/Board/Information/";
+    private const TraceWindowType Carnival = (TraceWindowType)69;   // the carnival quest row's traceid, its hall
     private const int WhitePen = 900001, PinkPen = 900002, Puppy = 500011, StarStone = 100201;
     private readonly StartHarness _h;
 
@@ -100,7 +101,9 @@ public class WindowTests
     {
         Wallet wallet = Shop.Of(_h.Server, RoleManager.Instance.UID);
         int diamonds = wallet.Diamond;
+        // The pink pen not held yet, and the diamonds for it (as the role is given them back at the end).
         wallet.Pens.RemoveAll(p => p.itemcode == PinkPen);
+        wallet.Diamond = Math.Max(diamonds, 20);
         CreateKtvRoom("Danmu");
         Sing();
         _h.Click(Game + "TopLeft/Head/btn");
@@ -119,7 +122,7 @@ public class WindowTests
         _h.Click(Review + "Scroll View/Grid/ElementItem(Clone)[1]");
         _h.Click(Review + "ButtonClose");
         _h.Until(() => Shop.InUse(_h.Server, RoleManager.Instance.UID, PENBG_TYPE.TYPE_COLOR_PEN) == PinkPen && ChatManager.Instance.PencilID == PinkPen);
-        Assert.Equal(diamonds - 20, wallet.Diamond);
+        Assert.Equal(Math.Max(diamonds, 20) - 20, wallet.Diamond);
         Assert.False(Cooling());
 
         _h.Click(Game + "BottomRight/Normal/Danmu");
@@ -213,16 +216,23 @@ public class WindowTests
         _h.Until(() => !_h.Windows.Contains("CarnivalWindow") && PlayerInput.Lookup("NormalUI/CarnivalHallWindow/Mask/ButtonClose") != null);
         _h.Click("NormalUI/CarnivalHallWindow/Mask/ButtonClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        Undone(71008, Carnival);
     }
 
-    // The day's task that a trace leads from (the carnival's, the museum's), as a new day has it.
-    private void DailyTrace(int quest, TraceWindowType trace)
+    // The day's quest whose trace leads there (the carnival's, the museum's), not done yet, as a new day has it (and as
+    // the tests after find it again).
+    private void Undone(int quest, TraceWindowType trace)
     {
         lock (_h.Server)
         {
             Tasks.Of(_h.Server, RoleManager.Instance.UID).Traced.Remove(trace);
             Tasks.Of(_h.Server, RoleManager.Instance.UID).Done.Remove(quest);
         }
+    }
+
+    private void DailyTrace(int quest, TraceWindowType trace)
+    {
+        Undone(quest, trace);
         _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
         _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
         _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
@@ -235,7 +245,7 @@ public class WindowTests
 
     private void EnterCarnivalRoom()
     {
-        DailyTrace(71008, (TraceWindowType)69);   // its quest row's traceid, the carnival hall
+        DailyTrace(71008, Carnival);
         _h.Until(() => _h.Windows.Contains("CarnivalHallWindow"));
         _h.Click("NormalUI/CarnivalHallWindow/Mask/CreateRoom");
         _h.Until(() => _h.Windows.Contains("CreateCarnivalRoomWindow"));
@@ -249,15 +259,18 @@ public class WindowTests
     [Fact]
     public void ASavedSongPlayedFromTheMuseumIsReplayedToItsEnd()
     {
-        // The device's museum holds this song's record alone (none left by an earlier run); the voice is heard throughout.
+        // The device's museum holds this song's record alone (none left by an earlier run); the first lines are sung,
+        // the rest silent.
         foreach (string old in System.IO.Directory.GetFiles(Singleton<DirContainer>.Instance.museum, "*.replay"))
         {
             System.IO.File.Delete(old);
         }
         CreateKtvRoom("Keep");
         Sing(true);
-        _h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60f);
+        SingController sung = PlayerInput.Lookup(Game + "LyricController").GetComponent<SingController>();
+        _h.Until(() => sung.musicTime > 12.5f);
         Microphone.Sing(0f);
+        _h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60f);
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonSave");
         _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
         BELROREN.UIManager.CloseWindow("MessageBoxWindow");
@@ -284,6 +297,7 @@ public class WindowTests
         _h.Until(() => _h.Windows.Contains("TaskWindow") && !_h.Windows.Contains("DanceResultWindow"), 60f);
         _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        Undone(71007, TraceWindowType.MUSEM_WINDOW);
     }
 
     // The web services' stand-in (as MediaTests starts it, once for the tests) keeping the uploads for this server, and
