@@ -367,7 +367,8 @@ public class WindowTests
     }
 
     // The pet's rename box shows the name the pet has; a new one given is the pet's (a box cancelled changes nothing). The upgrade
-    // tab's material the role lacks opens its buy tip, whose count raises the price; bought, the material is enough.
+    // tab's material the role lacks opens its buy tip (its name, tip and price), whose count raises the price and never
+    // falls below one; bought, the material is enough.
     [Fact]
     public void APetIsRenamedAndAMaterialBoughtFromItsTip()
     {
@@ -415,12 +416,17 @@ public class WindowTests
         Assert.Equal("1", Text(Tip + "Number/lab_num"));
         _h.Click(Tip + "Number/btn_up");
         Assert.Equal("200", Text(Tip + "Price/lab_price"));
+        Assert.Equal("Raises a pet's stars.", Text(Tip + "lab_tips"));
         _h.Click(Tip + "btn_ok");
         _h.Until(() => !_h.Windows.Contains("ItemTip2") && Text(Board + "Right/Upgrade/Information/lab_item2_value") == "[FFFFFF]1[-]");
         lock (_h.Server) Assert.Equal(2, wallet.Bag[StarStone].itemcnt);
-
-        BELROREN.UIManager.CloseWindow("PetResolveWindow");
+        // The puppy's item, left in the bag, is offered to be resolved.
+        BELROREN.UIManager.CloseWindow("PetResolveWindow", true);
         _h.Click(Board + "TopLeft/btn_close");
         _h.Until(() => !_h.Windows.Contains("PetWindow") && _h.Windows.Contains("CommunityWindow"));
+        // The role without the puppy again, its client told (the pet tests count the pets the server tells).
+        lock (_h.Server) Pets.Of(account).Pets.Clear();
+        PetManager.Instance.petInfoReq();
+        _h.Until(() => PetManager.Instance.pets.Count == 0);
     }
 }
