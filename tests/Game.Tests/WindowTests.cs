@@ -333,7 +333,8 @@ public class WindowTests
         _h.Click(photo);
         // The role's first photo, taken from the gallery when it has none yet.
         _h.Until(() => _h.Windows.Contains("UploadPhotoWindow") || _h.Windows.Contains("PhotoViewWindow"));
-        if (_h.Windows.Contains("UploadPhotoWindow"))
+        bool uploaded = _h.Windows.Contains("UploadPhotoWindow");
+        if (uploaded)
         {
             _h.Click("NormalUI/UploadPhotoWindow/Mask/Board/Texture");
             _h.Click("NormalUI/UploadPhotoWindow/Mask/Board/BtnUpload");
@@ -364,6 +365,11 @@ public class WindowTests
         BELROREN.UIManager.CloseWindow("PhotoViewWindow");
         _h.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        // A photo taken here leaves with the test (the media tests start from a role without photos).
+        if (uploaded)
+        {
+            lock (_h.Server) Media.Of(_h.Server, RoleManager.Instance.UID).RemoveAll(m => m.type == MEDIA_TYPE.MEDIA_PHOTO);
+        }
     }
 
     // The pet's rename box shows the name the pet has; a new one given is the pet's (a box cancelled changes nothing). The upgrade
