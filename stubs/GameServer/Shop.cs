@@ -693,6 +693,10 @@ namespace GameServer
 			res.updateinfo.mcash = w.Diamond;
 			res.updateinfo.viplevel = VipLevel(w);
 			res.updateinfo.tili = w.Tili;
+			// The room VIP's time (Interact.cs), which the client takes from each update as from the userinfo.
+			Interact.Fill(session.State, session.Account.Usersn, role);
+			res.updateinfo.roomtopcode = role.roomtopcode;
+			res.updateinfo.roomtopsec = role.roomtopsec;
 			Rooms.Push(session, PacketID.GAME_PROTOCOL, PacketID2.GAME_UPDATE_INFO, res);
 		}
 	}
