@@ -642,6 +642,11 @@ public class DanceResultWindow : UIWindow
                 {
                     UIManager.CloseWindow(replayed.Game.name, true);
                 }
+                // Its roles go too, and with the last of them their chat bubbles' window (WaitingRoomChatBubble).
+                if (replayed != null)
+                {
+                    replayed.ClearRoles();
+                }
 
                 Singleton<GameRecordManager>.Instance.SetRecorder(null);
                 Singleton<GameRecordManager>.Instance.PlayRecorderEnd();

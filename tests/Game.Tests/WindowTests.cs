@@ -297,6 +297,7 @@ public class WindowTests
         _h.Until(() => _h.Windows.Contains("TaskWindow") && !_h.Windows.Contains("DanceResultWindow"), 60f);
         _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        Assert.DoesNotContain("WaitingRoomChatBubble", _h.Windows);   // the replayed room's roles are gone with their bubbles
         Undone(71007, TraceWindowType.MUSEM_WINDOW);
     }
 
