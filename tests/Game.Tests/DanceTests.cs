@@ -132,18 +132,6 @@ public class DanceJobTests
 	}
 
 	/// <summary>The text of a label of the result window, shown or not yet (its rows show one after another).</summary>
-	/// <summary>A dance room made from the dance hall's create window, as the player makes it; its waiting window open.</summary>
-	private void CreateRoom(string name)
-	{
-		_h.Click("DanceHall");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
-		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
-		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", name);
-		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
-		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
-	}
-
 	private static string Label(string path)
 	{
 		return BELROREN.UIManager.GetWindow("DanceResultWindow").Root.transform.Find(path).GetComponent<UILabel>().text;
@@ -152,7 +140,7 @@ public class DanceJobTests
 	[Fact]
 	public void AClassicDanceWithItsNotesHitOutscoresTheMissesAndTheResultShowsTheServersAnswer()
 	{
-		CreateRoom("Steps");
+		_h.CreateRoom("Dance", "Steps");
 		int exp = GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp;
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobB");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
@@ -213,7 +201,7 @@ public class DanceJobTests
 	[Fact]
 	public void ASongAndASceneChosenInTheRoomsSettingAreSeenByBothAndDanced()
 	{
-		CreateRoom("Chosen");
+		_h.CreateRoom("Dance", "Chosen");
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobS");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		// The setting lists the dance songs of the room's mode (classic: every open song, the random row first) and
@@ -281,7 +269,7 @@ public class DanceJobTests
 	[Fact]
 	public void AWatcherOfALoneZeroScoreIsBackInTheRoomAndWatchesTheNextDanceToItsResult()
 	{
-		CreateRoom("Watched");
+		_h.CreateRoom("Dance", "Watched");
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobW");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		_h.Until(() => Room.CurrentRoom.SlotID(1) != 0);
@@ -318,7 +306,7 @@ public class DanceJobTests
 	[Fact]
 	public void ATaikoDanceChosenInTheRoomsSettingScoresItsDrumHitsAndReachesTheResult()
 	{
-		CreateRoom("Drums");
+		_h.CreateRoom("Dance", "Drums");
 		// The master's setting: mode 3, the taiko.
 		_h.Click(Waiting + "BottomRight/Grid/Setting");
 		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
@@ -379,7 +367,7 @@ public class DanceJobTests
 	[Fact]
 	public void ABubbleAndAVosDanceChosenInTheRoomsSettingScoreTheirTouchedNotes()
 	{
-		CreateRoom("Modes");
+		_h.CreateRoom("Dance", "Modes");
 		// The room's song first is Slow Waltz in Blue, charted for classic alone: the change to bubble leaves the room
 		// a song of that mode, Neon Heartbeat, which both modes then play.
 		_h.Click(Waiting + "BottomRight/Grid/Setting");

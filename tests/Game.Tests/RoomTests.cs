@@ -499,17 +499,6 @@ public class RoomJobTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 
-	private void MakeRoom(string name)
-	{
-		_h.Click("DanceHall");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow"));
-		_h.Click("NormalUI/DanceHallWindow/Mask/BR/Bottom/CreateRoom");
-		_h.Until(() => _h.Windows.Contains("CreateDanceRoomWindow"));
-		_h.Type("NormalUI/CreateDanceRoomWindow/Roomname", name);
-		_h.Click("NormalUI/CreateDanceRoomWindow/Ensure");
-		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow"));
-	}
-
 	private void LeaveRoom()
 	{
 		_h.Click(Waiting + "TopLeft/Return");
@@ -523,7 +512,7 @@ public class RoomJobTests
 	[Fact]
 	public void AnInteractionWithARoomPlayerChosenIsPlayedForBothAndPaidForOnce()
 	{
-		MakeRoom("Pats");
+		_h.CreateRoom("Dance", "Pats");
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobI");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
@@ -559,7 +548,7 @@ public class RoomJobTests
 	[Fact]
 	public void ARoomPropIsBoughtFromItsListAndPutInUse()
 	{
-		MakeRoom("Props");
+		_h.CreateRoom("Dance", "Props");
 		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID);
 		int gold = mine.Gold;
 		// The room's props: the two VIPs and the exp card, each priced by its shop row until one is held.
@@ -588,7 +577,7 @@ public class RoomJobTests
 	[Fact]
 	public void APresentToARoomPlayerChosenFirstReachesThem()
 	{
-		MakeRoom("Gifts");
+		_h.CreateRoom("Dance", "Gifts");
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobP");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
@@ -613,7 +602,7 @@ public class RoomJobTests
 	[Fact]
 	public void TheMountPanelOpensFromTheRoomAndComesBackAfterItsClose()
 	{
-		MakeRoom("Rides");
+		_h.CreateRoom("Dance", "Rides");
 		_h.Click(Waiting + "TopRight/ButtonMount");
 		_h.Until(() => PlayerInput.Lookup("NormalUI/MountWindow/Mask/Board/Background/btn_close") != null);
 		_h.Click("NormalUI/MountWindow/Mask/Board/Background/btn_close");
@@ -627,7 +616,7 @@ public class RoomJobTests
 	// Three other players take the seats and get ready: the master is offered the start.
 	private List<RoomTests.Player> FourReady(string name)
 	{
-		MakeRoom(name);
+		_h.CreateRoom("Dance", name);
 		List<RoomTests.Player> others = new List<RoomTests.Player>();
 		for (int i = 1; i < 4; i++)
 		{

@@ -32,7 +32,7 @@ public class SingTests
     [Fact]
     public void AQueuedSongStartsWithItsLyricsInTimeAndIsScored()
     {
-        CreateRoom("Karaoke");
+        _h.CreateRoom("KTV", "Karaoke");
         // The master sits on the first seat; the other seats are free.
         Room room = Room.CurrentRoom;
         Assert.Equal(new[] { 0, 255, 255, 255 }, room.RoomInfo.ktvpos);
@@ -172,7 +172,7 @@ public class SingTests
     [Fact]
     public void ASecondSongInARowStartsInANewSingGame()
     {
-        CreateRoom("Encore");
+        _h.CreateRoom("KTV", "Encore");
 
         // The singer stops the first song; the next one chosen starts in a new sing game window and shows its lines in time.
         SingController first = Choose();
@@ -189,7 +189,7 @@ public class SingTests
     [Fact]
     public void ASongQueuedBehindAnotherPlaysWithItsLyricsToItsResult()
     {
-        CreateRoom("Queue");
+        _h.CreateRoom("KTV", "Queue");
 
         // The classic tab (a tab at a time) lists the classic songs alone; the hot tab lists its own again.
         _h.Click(Waiting + "BottomRight/Normal/SelectSong");
@@ -223,17 +223,6 @@ public class SingTests
         LeaveRoom();
     }
 
-    private void CreateRoom(string name)
-    {
-        _h.Click("SingHall");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
-        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
-        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
-        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", name);
-        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
-        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
-    }
-
     private void LeaveRoom()
     {
         _h.Click(Waiting + "TopLeft/Return");
@@ -245,7 +234,7 @@ public class SingTests
     [Fact]
     public void LeavingAKtvRoomAfterAGuestsSongLeavesNoWindowOverTheHall()
     {
-        CreateRoom("Guests");
+        _h.CreateRoom("KTV", "Guests");
         // Another player enters and sings; its song's result shows, and the master takes the first seat again.
         SocialTests.Peer guest = new SocialTests.Peer(_h.Port, "ktvguest", _h);
         guest.Send(new BELROREN.CS_PacketRoomEtnerReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_ENTER, roomno = Room.CurrentRoom.RoomInfo.roomno });
@@ -360,7 +349,7 @@ public class SingTests
     [Fact]
     public void AListenersLikeAndDislikeCountOnTheSingersWindow()
     {
-        CreateRoom("Cheers");
+        _h.CreateRoom("KTV", "Cheers");
         Choose();
         // Another player enters the room while the song is sung, and likes it twice and dislikes it once.
         SocialTests.Peer listener = new SocialTests.Peer(_h.Port, "listener", _h);
@@ -379,7 +368,7 @@ public class SingTests
     [Fact]
     public void ASungSongIsSavedFromItsResultIntoTheMuseumAndItsShareOpens()
     {
-        CreateRoom("Keepsake");
+        _h.CreateRoom("KTV", "Keepsake");
         Choose();
         _h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60f);
         GameRecorder recorder = GameRecordManager.Instance.CurRecorder;

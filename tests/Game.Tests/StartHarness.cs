@@ -113,6 +113,20 @@ public sealed class StartHarness : IDisposable
         Until(() => Windows.Contains("CommunityWindow"));
     }
 
+    /// <summary>A room made from its hall's create window, as the player makes it: "Dance" (DanceHall, a dance room) or
+    /// "KTV" (SingHall, a KTV room); its waiting window open with its players.</summary>
+    public void CreateRoom(string kind, string name)
+    {
+        string hall = kind == "KTV" ? "Sing" : kind;
+        Click(hall + "Hall");
+        Until(() => Windows.Contains(hall + "HallWindow"));
+        Click("NormalUI/" + hall + "HallWindow/Mask/BR/Bottom/CreateRoom");
+        Until(() => Windows.Contains("Create" + kind + "RoomWindow"));
+        Type("NormalUI/Create" + kind + "RoomWindow/Roomname", name);
+        Click("NormalUI/Create" + kind + "RoomWindow/Ensure");
+        Until(() => Windows.Contains(kind == "KTV" ? "SingWattingWindow" : "DanceWaitingWindow") && Room.CurrentRoom.Players.Count > 0);
+    }
+
     /// <summary>The windows open now, by name.</summary>
     public List<string> Windows
     {

@@ -51,17 +51,6 @@ public class WindowTests
         return peer;
     }
 
-    private void CreateKtvRoom(string name)
-    {
-        _h.Click("SingHall");
-        _h.Until(() => _h.Windows.Contains("SingHallWindow"));
-        _h.Click("NormalUI/SingHallWindow/Mask/BR/Bottom/CreateRoom");
-        _h.Until(() => _h.Windows.Contains("CreateKTVRoomWindow"));
-        _h.Type("NormalUI/CreateKTVRoomWindow/Roomname", name);
-        _h.Click("NormalUI/CreateKTVRoomWindow/Ensure");
-        _h.Until(() => _h.Windows.Contains("SingWattingWindow") && Room.CurrentRoom.Players.Count > 0);
-    }
-
     private void Sing(bool heard = false)
     {
         Microphone.Sing(0.1f);
@@ -104,7 +93,7 @@ public class WindowTests
         // The pink pen not held yet, and the diamonds for it (as the role is given them back at the end).
         wallet.Pens.RemoveAll(p => p.itemcode == PinkPen);
         wallet.Diamond = Math.Max(diamonds, 20);
-        CreateKtvRoom("Danmu");
+        _h.CreateRoom("KTV", "Danmu");
         Sing();
         _h.Click(Game + "TopLeft/Head/btn");
         _h.Wait(0.5f);
@@ -150,7 +139,7 @@ public class WindowTests
     [Fact]
     public void AnotherSingersHeadShowsTheSingersCard()
     {
-        CreateKtvRoom("Cards");
+        _h.CreateRoom("KTV", "Cards");
         string nick = Unique("cardsinger");
         SocialTests.Peer singer = Peer(nick);
         singer.Send(new CS_PacketRoomEtnerReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_ENTER, roomno = Room.CurrentRoom.RoomInfo.roomno });
@@ -265,10 +254,11 @@ public class WindowTests
         {
             System.IO.File.Delete(old);
         }
-        CreateKtvRoom("Keep");
+        _h.CreateRoom("KTV", "Keep");
         Sing(true);
         SingController sung = PlayerInput.Lookup(Game + "LyricController").GetComponent<SingController>();
-        _h.Until(() => sung.musicTime > 12.5f);
+        // (Sung until the record holds the voice packets a replay buffers before it begins, PlayAudioData.m_FirstWaiteTimes.)
+        _h.Until(() => sung.musicTime > 12.5f && ((SingGameRecorder)GameRecordManager.Instance.CurRecorder)._ktvGameRecord.audioRecords.Count > PlayAudioData.m_FirstWaiteTimes);
         Microphone.Sing(0f);
         _h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60f);
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonSave");
