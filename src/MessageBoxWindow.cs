@@ -63,7 +63,7 @@ public class MessageBoxWindow : UIWindow
         Answer(false);
     }
 
-    void Answer(bool confirm)
+    protected void Answer(bool confirm)
     {
         OnBoolChange callback = _callback;
         _callback = null;

@@ -460,12 +460,18 @@ namespace GameServer
 				info.vos = stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_VOS).ConvertAll(x => x.star).Sum();
 				info.taiko = stars.FindAll(x => x.gamemode == GAMEMODE.SINGLE_GAMEMODE_TAIKO || x.gamemode == GAMEMODE.SINGLE_GAMEMODE_PAOPAO).ConvertAll(x => x.star).Sum();
 				info.friendpoint = Social.Point(state, acc.Usersn);
+				// The claw machine's points (Carnival.cs): a doll caught is one, of all time and of this week (from Monday).
+				List<DateTime> catches = Carnival.Of(state, acc.Usersn).Catches;
+				info.wawapoint = catches.Count;
+				info.weekday_value = catches.FindAll(d => d >= DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7))).Count;
 				rows.Add(info);
 			}
 			Func<PacketRankInfo, long> value = kind.StartsWith("RANK_TYPE_LEVEL") ? r => (long)r.level << 32 | (uint)Roles.Of(state, r.usersn).Exp
 				: type == RANK_TYPE.RANK_TYPE_KSONG ? r => r.ksong
 				: type == RANK_TYPE.RANK_TYPE_DANCE ? r => r.classic + r.vos + r.taiko
 				: kind.StartsWith("RANK_TYPE_FRIEND") ? r => r.friendpoint
+				: type == RANK_TYPE.RANK_TYPE_WAWA ? r => r.wawapoint
+				: type == RANK_TYPE.RANK_TYPE_WAWA_WEEK ? r => r.weekday_value
 				: (Func<PacketRankInfo, long>)(r => 0);
 			rows.Sort((a, b) => value(a) != value(b) ? value(b).CompareTo(value(a)) : a.usersn.CompareTo(b.usersn));
 			foreach (PacketRankInfo info in rows)
@@ -475,6 +481,8 @@ namespace GameServer
 				if (info.usersn == self.Usersn)
 				{
 					res.myrank = info.rank;
+					res.mywawapoint = info.wawapoint;
+					res.my_week_wawapoint = info.weekday_value;
 				}
 			}
 			return res;
@@ -490,6 +498,7 @@ namespace GameServer
 			info.nick = acc == null ? "" : acc.Nick;
 			info.level = role == null ? 1 : role.Level;
 			info.gender = role == null ? GENDER.GENDER_MALE : role.Gender;
+			info.viplevel = Shop.VipLevel(Shop.Of(state, usersn));
 			// The song recording the role uploaded last (Media.cs): the sing ranking's song and its play.
 			MEDIA_INFO song = Media.Of(state, usersn).FindLast(m => m.type == MEDIA_TYPE.MEDIA_KTV);
 			if (song != null)
