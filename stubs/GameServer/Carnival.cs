@@ -29,7 +29,7 @@ namespace GameServer
 		public int Grabs;
 		// The dolls caught, by item code, with their counts (the personal page's Wawa tab).
 		public SortedDictionary<int, int> Dolls = new SortedDictionary<int, int>();
-		// When each doll was caught (the claw ranking's points of all time and of the week, Review.cs).
+		// When each doll was caught (the claw ranking's points of all time and of the week, Tasks.Ranking).
 		public List<DateTime> Catches = new List<DateTime>();
 		// The coins bought today (the clawcoin tier of the next), the doll caught and not yet taken, the diamonds spent
 		// on coins in all (the claw exchange's progress) and its rewards taken, by threshold.

@@ -585,12 +585,7 @@ namespace GameServer
 					}
 					room.Slots[System.Array.IndexOf(room.Sessions, session)].staff = req.staff;
 					res.res = Done;
-					CS_PacketRoomSlotlistRes slots = new CS_PacketRoomSlotlistRes();
-					slots.slotinfo.AddRange(room.Slots);
-					foreach (Session s in room.Sessions.Where(x => x != null))
-					{
-						Rooms.Push(s, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SLOT_LIST, slots);
-					}
+					Rooms.Tell(room, null, PacketID2.ROOM_SLOT_LIST, Rooms.SlotList(session));
 					return res;
 				}
 				case PacketID2.SOCIAL_COUPLE_BLESS_DEL:

@@ -353,12 +353,7 @@ namespace GameServer
 					CS_PacketBabyWalkRes res = new CS_PacketBabyWalkRes { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_ROOM_WALK, usersn = acc.Usersn, finalstep = req.finalstep, posx = req.posx, posy = req.posy, posz = req.posz, dirx = req.dirx, diry = req.diry, dirz = req.dirz };
 					res.pos.AddRange(req.pos);
 					res.dir.AddRange(req.dir);
-					me.posx = req.posx;
-					me.posy = req.posy;
-					me.posz = req.posz;
-					me.dirx = req.dirx;
-					me.diry = req.diry;
-					me.dirz = req.dirz;
+					Rooms.Keep(me, req);
 					if (Nursery(c).House.Exists(u => u.baseinfo.usersn != acc.Usersn)) TellPartner(session, c, res);
 					return res;
 				}

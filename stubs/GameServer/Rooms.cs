@@ -303,7 +303,7 @@ namespace GameServer
 			return res;
 		}
 
-		private static object SlotList(Session session)
+		internal static object SlotList(Session session)
 		{
 			int slot;
 			RoomState room = RoomOf(session, out slot);
@@ -574,15 +574,20 @@ namespace GameServer
 			CS_PacketRoomWalkRes res = new CS_PacketRoomWalkRes { usersn = room.Slots[slot].baseinfo.usersn, finalstep = req.finalstep, posx = req.posx, posy = req.posy, posz = req.posz, dirx = req.dirx, diry = req.diry, dirz = req.dirz };
 			res.pos.AddRange(req.pos);
 			res.dir.AddRange(req.dir);
-			PacketSlotUserInfo user = room.Slots[slot];
-			user.posx = req.posx;
-			user.posy = req.posy;
-			user.posz = req.posz;
-			user.dirx = req.dirx;
-			user.diry = req.diry;
-			user.dirz = req.dirz;
+			Keep(room.Slots[slot], req);
 			Tell(room, session, PacketID2.ROOM_WALK, res);
 			return res;
+		}
+
+		/// <summary>Where a walk (a room's or the couple house's) leaves the role, kept on its slot or house entry.</summary>
+		public static void Keep(PacketSlotUserInfo user, dynamic walk)
+		{
+			user.posx = walk.posx;
+			user.posy = walk.posy;
+			user.posz = walk.posz;
+			user.dirx = walk.dirx;
+			user.diry = walk.diry;
+			user.dirz = walk.dirz;
 		}
 
 		private static void Updated(RoomState room)
