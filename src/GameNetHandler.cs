@@ -1184,9 +1184,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
                 Room.GetAnchorSongListReq();
             }
             Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_WorkLead, MsgAction.MA_WorkLead, WorkLead.Step.Enter_Room);
-            // The room's waiting scene: its waiting stage (wutai), else its stage.
-            SceneWaiting waiting = DataManager.Instance._sceneWaitingRooms.GetUnit(Room.CurrentRoom.RoomInfo.wutai, true);
-            SceneManager.Instance.ChangeScene(waiting != null ? waiting.model : DataManager.Instance._sceneDatas.GetUnit(Room.CurrentRoom.RoomInfo.stageid, true).model, Room.CurrentRoom.EnterRoomSceneFinish);
+            SceneManager.Instance.ChangeScene(Room.CurrentRoom.WaitingScene(), Room.CurrentRoom.EnterRoomSceneFinish);
 
             Singleton<LoversTreeMgr>.Instance.redPacketGains.Clear();
         }

@@ -44,6 +44,24 @@ public partial class Room
         }
     }
 
+    /// <summary>The room's waiting scene: its waiting stage (wutai), else its stage.</summary>
+    public string WaitingScene()
+    {
+        SceneWaiting waiting = DataManager.Instance._sceneWaitingRooms.GetUnit(_roomInfo.wutai, true);
+        return waiting != null ? waiting.model : DataManager.Instance._sceneDatas.GetUnit(_roomInfo.stageid, true).model;
+    }
+
+    /// <summary>The KTV stage's seats (SingRoomPosition) as the room's positions, each told its index.</summary>
+    public void TakeSeats()
+    {
+        SingRoomPosition[] seats = SceneManager.Instance.CurrentController.GetComponentsInChildren<SingRoomPosition>(true);
+        for (int i = 0; i < seats.Length && i < _positions.Length; i++)
+        {
+            seats[i].Init(i);
+            _positions[i] = seats[i];
+        }
+    }
+
     public void StartGame(bool replay = false)
     {
         Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Loading, MsgAction.MA_Start);
@@ -94,16 +112,10 @@ public partial class Room
                 KTVGameRecord record = ((SingGameRecorder)GameRecordManager.Instance.CurRecorder)._ktvGameRecord;
                 _songIds.Add(record.songId);
                 _songOwners.Add(_playerInfos[record.results[0].slot].baseinfo.usersn);
-                SceneWaiting waiting = DataManager.Instance._sceneWaitingRooms.GetUnit(_roomInfo.wutai, true);
-                SceneManager.Instance.ChangeScene(waiting != null ? waiting.model : DataManager.Instance._sceneDatas.GetUnit(_roomInfo.stageid, true).model, () =>
+                SceneManager.Instance.ChangeScene(WaitingScene(), () =>
                 {
                     _scene = SceneManager.Instance.CurrentController;
-                    SingRoomPosition[] seats = _scene.GetComponentsInChildren<SingRoomPosition>(true);
-                    for (int i = 0; i < seats.Length && i < _positions.Length; i++)
-                    {
-                        seats[i].Init(i);
-                        _positions[i] = seats[i];
-                    }
+                    TakeSeats();
                     StartGame(true);
                 });
                 return;

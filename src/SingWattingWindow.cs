@@ -25,12 +25,7 @@ public class SingWattingWindow : UIWindow
 
     protected override void OnOpen(params object[] pars)
     {
-        SingRoomPosition[] seats = SceneManager.Instance.CurrentController.GetComponentsInChildren<SingRoomPosition>(true);
-        for (int i = 0; i < seats.Length && i < Room.CurrentRoom._positions.Length; i++)
-        {
-            seats[i].Init(i);
-            Room.CurrentRoom._positions[i] = seats[i];
-        }
+        Room.CurrentRoom.TakeSeats();
         UIEventListener.Get(GetChild("Container/BottomRight/Normal/SelectSong")).onClick = OnSelectSong;
         UIEventListener.Get(GetChild("Container/TopLeft/Return")).onClick = OnReturn;
     }
