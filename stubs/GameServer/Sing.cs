@@ -118,7 +118,8 @@ namespace GameServer
 						Rooms.Push(session, PacketID.ROOM_PROTOCOL, PacketID2.ROOM_SET_SONG, Settings(ktv));
 						return true;
 					case PacketID2.ROOM_IAM_KA:
-						// The singer's network delay level, for the room to show.
+						// The singer's network delay level, for the room to show while the song lasts.
+						if (!ktv.Singing || ktv.Singers[0] != acc.Usersn) return true;
 						CS_PacketIAMKARes delay = new CS_PacketIAMKARes();
 						delay.usersn = acc.Usersn;
 						delay.level = Read<CS_PacketIAMKAReq>(body).level;

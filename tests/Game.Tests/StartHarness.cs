@@ -127,6 +127,21 @@ public sealed class StartHarness : IDisposable
         Until(() => Windows.Contains(kind == "KTV" ? "SingWattingWindow" : "DanceWaitingWindow") && Room.CurrentRoom.Players.Count > 0);
     }
 
+    /// <summary>The web services' stand-in (started once for the tests, on a free loopback port, if no test has started
+    /// it) keeping the uploads for this server.</summary>
+    public void WebServer()
+    {
+        if (GameServer.Web.Address == null)
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string root = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            GameServer.Web.Start(root);
+        }
+        GameServer.Web.State = Server;
+    }
+
     /// <summary>The windows open now, by name.</summary>
     public List<string> Windows
     {

@@ -128,11 +128,23 @@ public class TaskTests
         _h.Until(() => Array.Exists(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => l.text == "rankp" && RowOf(l).Find("labNum").GetComponent<UILabel>().text == "3"));
         List<int> stars = other.Ask<CS_PacketRankInfoRes>(new CS_PacketRankInfoReq { type = RANK_TYPE.RANK_TYPE_DANCE }, PacketID2.QUEST_RANK_INFO).rankinfo.ConvertAll(r => r.classic + r.vos + r.taiko);
         Assert.Equal(stars.OrderByDescending(n => n), stars);
-        // A song recording of the other player's, kept by the server as its uploads are (Media.cs): the sing list's row shows
-        // its song, and the selected row's play asks the server for it and plays it (a play of another's recording counts).
-        // (Its id past those of the museum's test, so it is listed after them there.)
+        // A song recording of the other player's, uploaded to the media server as the game uploads one (UpMediaFileInfo):
+        // the sing list's row shows its song, and the selected row's play asks the server for it and plays it (a play of
+        // another's recording counts).
+        _h.WebServer();
+        int sn = _h.Server.Accounts["rankp"].Usersn;
+        using (System.Net.Http.HttpClient http = new System.Net.Http.HttpClient())
+        {
+            // (Each name quoted, as the game's form writes it.)
+            System.Net.Http.MultipartFormDataContent form = new System.Net.Http.MultipartFormDataContent();
+            form.Add(new System.Net.Http.StringContent(httpconfuse.converToRc4(sn.ToString())), "\"usersn\"");
+            form.Add(new System.Net.Http.StringContent("Little Lantern"), "\"name\"");
+            form.Add(new System.Net.Http.StringContent(httpconfuse.converToRc4(((int)MEDIA_TYPE.MEDIA_KTV).ToString())), "\"type\"");
+            form.Add(new System.Net.Http.ByteArrayContent(new byte[] { 1, 2, 3 }), "\"upfile\"", "\"song.ktv\"");
+            Assert.True(http.PostAsync(Web.Address + "upload.php", form).Result.IsSuccessStatusCode);
+        }
         MEDIA_INFO song;
-        lock (_h.Server) Media.Of(_h.Server, _h.Server.Accounts["rankp"].Usersn).Add(song = new MEDIA_INFO { usersn = _h.Server.Accounts["rankp"].Usersn, nick = "rankp", type = MEDIA_TYPE.MEDIA_KTV, name = "Little Lantern", mediaid = 1UL << 40, date = "1700000000" });
+        lock (_h.Server) song = Media.Of(_h.Server, sn).Last();
         _h.Click(Rank + "SecondClassification/ScrollView/Grid/ToggleSing");
         UILabel singer = null;
         _h.Until(() => (singer = Array.Find(PlayerInput.Lookup(Rank + "Board/DragablePanel/Grid").GetComponentsInChildren<UILabel>(), l => l.text == "rankp" && RowOf(l).Find("SingRank/singName").GetComponent<UILabel>().text == "<<Little Lantern>>")) != null);

@@ -275,12 +275,15 @@ public class WindowTests
         string cell = "";
         for (Transform t = title.transform.parent; t != null; t = t.parent) cell = "/" + t.name + cell;
         _h.Click(cell.Substring(1) + "/play");
-        _h.Until(() => _h.Windows.Contains("SingGameWindow") && _h.Windows.Contains("WatchVideoReviewWindow"));
+        // The replay begins once PlayAudioData has m_FirstWaiteTimes packets decoded, fed one a frame and each decoded on
+        // its own thread: frames at the game's pace until it has begun, so that the thread decodes each on its own.
+        Func<Func<bool>, Func<bool>> paced = condition => () => { System.Threading.Thread.Sleep(33); return condition(); };
+        _h.Until(paced(() => _h.Windows.Contains("SingGameWindow") && _h.Windows.Contains("WatchVideoReviewWindow")));
         Assert.True(GameRecordManager.Instance.IsReplay);
         Assert.Equal(new[] { 20004 }, GameRecordManager.Instance.Room.Songs);
         Assert.Equal(new[] { RoleManager.Instance.UID }, GameRecordManager.Instance.Room.Singers);
         SingController c = PlayerInput.Lookup(Game + "LyricController").GetComponent<SingController>();
-        _h.Until(() => c.musicTime > 4.5f);
+        _h.Until(paced(() => c.musicTime > 4.5f));
         Assert.Equal("Little lantern", c._curLyric._lyric1.text);
         _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow") && !_h.Windows.Contains("WatchVideoReviewWindow"), 60f);
 
@@ -295,15 +298,7 @@ public class WindowTests
     // the game told its media server's address.
     private void MediaServer()
     {
-        if (Web.Address == null)
-        {
-            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            free.Start();
-            string root = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
-            Web.Start(root);
-        }
-        Web.State = _h.Server;
+        _h.WebServer();
         Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
         _h.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web.Address + "upload.php");
     }
