@@ -265,11 +265,6 @@ namespace GameServer
 			return res;
 		}
 
-		private static T Read<T>(byte[] body)
-		{
-			return Serializer.Deserialize<T>(new MemoryStream(body));
-		}
-
 		// So much gold, as a reward's answer shows it.
 		private static ShopUnzippedInfo Gift(int gold)
 		{
@@ -293,20 +288,20 @@ namespace GameServer
 			switch (id2)
 			{
 				case PacketID2.ROOM_PUSH_WATER:
-					res = new CS_PacketRoomPushWaterRes { usersn = usersn, op = Read<CS_PacketRoomPushWaterReq>(body).op };
+					res = new CS_PacketRoomPushWaterRes { usersn = usersn, op = Rooms.Read<CS_PacketRoomPushWaterReq>(body).op };
 					break;
 				case PacketID2.ROOM_SNS_ACTION:
-					me.action = Read<CS_PacketRoomSnsActionReq>(body).action;
+					me.action = Rooms.Read<CS_PacketRoomSnsActionReq>(body).action;
 					res = new CS_PacketRoomSnsActionRes { usersn = usersn, action = me.action };
 					break;
 				case PacketID2.ROOM_FLY_STATE:
-					me.flystate = Read<CS_PacketRoomFlyStateReq>(body).state;
+					me.flystate = Rooms.Read<CS_PacketRoomFlyStateReq>(body).state;
 					res = new CS_PacketRoomFlyStateRes { res = ret_error_code.ERROR_SUCCESS, usersn = usersn, state = me.flystate };
 					break;
 				case PacketID2.ROOM_PUSH_SWING:
 				{
 					// The swing's rider pushes it (points 0 and 1 ride the first, 2 and 3 the second).
-					int swing = Read<CS_PacketRoomPushSwingReq>(body).point;
+					int swing = Rooms.Read<CS_PacketRoomPushSwingReq>(body).point;
 					CS_PacketRoomPushSwingRes push = new CS_PacketRoomPushSwingRes { res = Refused, point = swing };
 					if (swing < 0 || swing >= fair.Swings.Length || me.pos != SOCIAL_ROOM_POS.POS_SWING || me.point / 2 != swing) return push;
 					push.speed = fair.Swings[swing] = Math.Min(fair.Swings[swing] + 1, Fair.SwingTop);
@@ -317,7 +312,7 @@ namespace GameServer
 				case PacketID2.ROOM_FIRE:
 				{
 					// The first NORMAL_FIRECNT slots take the match MATCH_ITEMCODE1, the SENIOR_FIRECNT after them MATCH_ITEMCODE2.
-					CS_PacketFireReq req = Read<CS_PacketFireReq>(body);
+					CS_PacketFireReq req = Rooms.Read<CS_PacketFireReq>(body);
 					CS_PacketFireRes fire = new CS_PacketFireRes { res = Refused, usersn = usersn, matchid = req.matchid, pos = req.pos };
 					int normal = Shop.Config("NORMAL_FIRECNT");
 					Wallet w = Shop.Of(session.State, usersn);
@@ -336,7 +331,7 @@ namespace GameServer
 				{
 					// The round's BUDAOWENG_CNT tumblers stand until BUDAOWENG_CD seconds after the last of the round before fell;
 					// a role that left the room has its tumbler stand again (as its clients do).
-					int idx = Read<CS_PacketBudaowenReq>(body).idx, count = Shop.Config("BUDAOWENG_CNT");
+					int idx = Rooms.Read<CS_PacketBudaowenReq>(body).idx, count = Shop.Config("BUDAOWENG_CNT");
 					CS_PacketBudaowenRes knock = new CS_PacketBudaowenRes { res = Refused, idx = idx, usersn = usersn };
 					Fairgoer goer = Goer(session.State, usersn);
 					foreach (int i in new List<int>(fair.Knocked.Keys))

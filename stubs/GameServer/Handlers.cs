@@ -231,7 +231,7 @@ namespace GameServer
 				case PacketID2.ROOM_ANCHOR_INFO:
 					return New("CS_PacketAchorInfoRes");
 				default:
-					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Interact.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Review.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Media.Build(this, id2, body) ?? Couple.Build(this, id2, body) ?? Pets.Build(this, id2, body) ?? Arena.Build(this, id2, body) ?? Carnival.Build(this, id2, body);
+					return Rooms.Build(this, this._account, id2, body) ?? Sing.Build(this, this._account, id2, body) ?? Dance.Build(this, this._account, id2, body) ?? Social.Build(this, id2, body) ?? Roles.Build(this, id2, body) ?? Interact.Build(this, id2, body) ?? Shop.Build(this, id2, body) ?? Guild.Build(this, id2, body) ?? Tasks.Build(this, id2, body) ?? Media.Build(this, id2, body) ?? Couple.Build(this, id2, body) ?? Pets.Build(this, id2, body) ?? Arena.Build(this, id2, body) ?? Carnival.Build(this, id2, body);
 			}
 		}
 	}

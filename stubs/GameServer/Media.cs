@@ -194,7 +194,7 @@ namespace GameServer
 				{
 					// A recording by its id (the sing ranking's play): any role's upload; an unknown id is refused.
 					CS_PacketMediaGetByIDReq byIdReq = Serializer.Deserialize<CS_PacketMediaGetByIDReq>(new MemoryStream(body));
-					CS_PacketMediaGetByIDRes byId = new CS_PacketMediaGetByIDRes { id1 = PacketID.MEDIA_PROTOCOL, id2 = id2, mediaid = byIdReq.mediaid, res = Roles.Refused };
+					CS_PacketMediaGetByIDRes byId = new CS_PacketMediaGetByIDRes { id1 = PacketID.MEDIA_PROTOCOL, id2 = id2, mediaid = byIdReq.mediaid };
 					foreach (List<MEDIA_INFO> role in s_Media.GetOrCreateValue(session.State).Values)
 					{
 						byId.info = byId.info ?? role.Find(m => (long)m.mediaid == byIdReq.mediaid);

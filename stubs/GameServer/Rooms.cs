@@ -179,7 +179,7 @@ namespace GameServer
 			return res;
 		}
 
-		private static T Read<T>(byte[] body)
+		internal static T Read<T>(byte[] body)
 		{
 			return Serializer.Deserialize<T>(new MemoryStream(body));
 		}

@@ -13,7 +13,7 @@
 // few a day) costs gold. Lottery exchange shop (ITEM_LOTTERY_SHOP): a lotteryshop row for its cost in lottery points,
 // got for each draw (config). Star shop (ITEM_EXCHANGE, no answer but the bag's): an exchangeshop row's item for ever,
 // for its fragcnt of its star token. Chat pens and bubbles (Tables/chat.json): one bought (CHAT_BUYPEN) for its price;
-// the bubble set (CHAT_SETPAOPAO) is the role's one in use, told in its userinfo (peninfo) and on its chat lines
+// the bubble and the pen set (CHAT_SETPAOPAO, CHAT_SETPEN: one held or a default) are the role's ones in use, told in its userinfo (peninfo) and on its chat lines
 // (bgcode). The top bar's gold and stamina: today's next buymoney/buytili tier for its diamonds (GAME_BUY_MONEY,
 // GAME_BUY_HEART), as many a day as the VIP level's row allows; the day's counts in GAME_DAILY_INFO.
 using System;
@@ -242,17 +242,14 @@ namespace GameServer
 					penBought.res = Told(session, BuyPen(w, pen.itemcode), ret_error_code.SUCCESS);
 					return penBought;
 				case PacketID2.CHAT_SETPAOPAO:
-					// A bubble held, or a default one (none held then in use), is the one in use.
 					CS_PacketSetPaoPaoReq paopao = Serializer.Deserialize<CS_PacketSetPaoPaoReq>(new MemoryStream(body));
 					CS_PacketSetPaoPaoRes paopaoSet = new CS_PacketSetPaoPaoRes();
-					ChatSettingInfo bubble;
-					paopaoSet.res = s_Chat.Value.TryGetValue(paopao.paopaocode, out bubble) && (bubble.def || w.Pens.Exists(p => p.itemcode == bubble.id)) ? ret_error_code.SUCCEED : Refused;
-					if (paopaoSet.res == ret_error_code.SUCCEED)
-					{
-						w.Pens.ForEach(p => p.inuse = p.type == PENBG_TYPE.TYPE_QIPAO ? p.itemcode == bubble.id : p.inuse);
-						BagChanged(session);
-					}
+					paopaoSet.res = SetPen(session, w, paopao.paopaocode, PENBG_TYPE.TYPE_QIPAO);
 					return paopaoSet;
+				case PacketID2.CHAT_SETPEN:
+					// The pen the bullet comments' window chose as it closed.
+					CS_PacketSetPenReq penSet = Serializer.Deserialize<CS_PacketSetPenReq>(new MemoryStream(body));
+					return new CS_PacketSetPenRes { pencode = penSet.pencode, res = SetPen(session, w, penSet.pencode, PENBG_TYPE.TYPE_COLOR_PEN) };
 				case PacketID2.GAME_RECHARGE_INFO:
 					CS_PacketRechargeInfoRes info = new CS_PacketRechargeInfoRes();
 					info.recharge = w.Recharged;
@@ -298,6 +295,27 @@ namespace GameServer
 			return null;
 		}
 
+		/// <summary>A chat pen or bubble of the kind held, or a default one (none of the kind held then in use), made the
+		/// role's one of that kind in use: refused when the table has no such row of the kind, or it is neither held nor a
+		/// default.</summary>
+		private static ret_error_code SetPen(Session session, Wallet w, int itemcode, PENBG_TYPE kind)
+		{
+			ChatSettingInfo row;
+			if (!s_Chat.Value.TryGetValue(itemcode, out row) || Kind(row) != kind || !(row.def || w.Pens.Exists(p => p.itemcode == itemcode)))
+			{
+				return Refused;
+			}
+			w.Pens.ForEach(p => p.inuse = p.type == kind ? p.itemcode == itemcode : p.inuse);
+			BagChanged(session);
+			return ret_error_code.SUCCEED;
+		}
+
+		// A chat row's kind: type 3 a bubble, else a pen.
+		private static PENBG_TYPE Kind(ChatSettingInfo row)
+		{
+			return row.type == 3 ? PENBG_TYPE.TYPE_QIPAO : PENBG_TYPE.TYPE_COLOR_PEN;
+		}
+
 		/// <summary>A chat pen or bubble for its days (0: for ever): refused when the table has no such row, it is held or
 		/// the money is short.</summary>
 		internal static ret_error_code BuyPen(Wallet w, int itemcode)
@@ -313,7 +331,7 @@ namespace GameServer
 			}
 			PenInfo pen = new PenInfo();
 			pen.itemcode = itemcode;
-			pen.type = row.type == 3 ? PENBG_TYPE.TYPE_QIPAO : PENBG_TYPE.TYPE_COLOR_PEN;
+			pen.type = Kind(row);
 			pen.remainsec = row.day > 0 ? row.day * 86400 : Forever;
 			w.Pens.Add(pen);
 			return ret_error_code.SUCCESS;

@@ -335,7 +335,8 @@ namespace GameServer
 				case PacketID2.QUEST_RANK_INFO:
 				{
 					CS_PacketRankInfoReq req = Serializer.Deserialize<CS_PacketRankInfoReq>(new MemoryStream(body));
-					if (!data.SawRanking)
+					// The claw machine's ranking (its own window's) is not the look at the rankings that the daily quest counts.
+					if (!data.SawRanking && req.type != RANK_TYPE.RANK_TYPE_WAWA && req.type != RANK_TYPE.RANK_TYPE_WAWA_WEEK)
 					{
 						data.SawRanking = true;
 						QuestsChanged(session);

@@ -44,18 +44,14 @@ public class MediaTests
         _game.Click("NormalUI/SysSet/Mask/BtnClose");
     }
 
-    // The web services' stand-in, once for the tests, at the customer service's address of the game's settings.
-    private static readonly string Web = StartWeb();
-
-    private static string StartWeb()
+    // The web services' stand-in (StartHarness.WebServer): its address.
+    private string Web
     {
-        System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-        free.Start();
-        string root = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
-        free.Stop();
-        GameServer.Web.Start(root);
-        GameServer.Web.State = null;
-        return root;
+        get
+        {
+            _game.WebServer();
+            return GameServer.Web.Address;
+        }
     }
 
     [Fact]
@@ -99,7 +95,7 @@ public class MediaTests
     // The media server's address is asked for on entering the hall (perhaps before the web stand-in was up).
     private void MediaServer()
     {
-        GameServer.Web.State = _game.Server;
+        _game.WebServer();
         Singleton<WebFileOperate>.Instance.sendPHPUrlReq();
         _game.Until(() => Singleton<WebFileOperate>.Instance.addurl == Web + "upload.php");
     }
