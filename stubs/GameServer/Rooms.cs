@@ -63,7 +63,15 @@ namespace GameServer
 			}
 			msg.id1 = id1;
 			msg.id2 = id2;
-			Write(stream, msg);
+			try
+			{
+				Write(stream, msg);
+			}
+			catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+			{
+				// The client has gone, its session not yet out of the live ones: the notice is dropped.
+				Console.WriteLine("notice not delivered: " + e.Message);
+			}
 		}
 
 		/// <summary>Messages to a client in one write, each framed as TCPClient reads it.</summary>

@@ -669,4 +669,17 @@ public class RoomJobTests
 		Assert.Throws<TimeoutException>(() => others[0].Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START, 500));
 		LeaveRoom();
 	}
+
+	[Fact]
+	public void APlayerGoneFromTheRoomIsToldNothingAndTheOneStillThereLeavesAndMakesANewRoom()
+	{
+		_h.CreateRoom("Dance", "Quits");
+		new RoomTests.Player(_h.Port, "quits").Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		// It quits: its connection is gone while its session is still among the live ones (as when two quit at once).
+		GameServer.Account gone = _h.Server.Accounts["quits"];
+		GameServer.Rooms.Connected().First(s => s.Key.Account == gone).Value.Socket.Shutdown(SocketShutdown.Send);
+		LeaveRoom();
+		_h.CreateRoom("Dance", "After");
+		LeaveRoom();
+	}
 }
