@@ -80,6 +80,13 @@ public static class SocialPrefabs
 			root.transform.Find("Mask/BoardRight/layerItems/SecondClassification/Scroll View/Grid/Toggle").gameObject.SetActive(false);
 		});
 		PlayerLoop.RegisterPrefab("WishPoolWindow", root => ShopPrefabs.Tabs(root, 76, "Container/Mask/Wish/Box/Toggles/", "AllWish", "FriendWish", "MyWish"));
+		// The city wheel (RollBorad.Init): the row beside the centre (Pos_1) 60 above it (Pos_0) at the scale 0.8.
+		PlayerLoop.RegisterPrefab("SelectCityWindow", root =>
+		{
+			Transform next = root.transform.Find("Mask/Background/Bord/City/Scroll View/Pos_1");
+			next.localPosition = new Vector3(0, 60, 0);
+			next.localScale = new Vector3(0.8f, 0.8f, 1);
+		});
 		PlayerLoop.RegisterPrefab("BabyTaskWindow", root => ShopPrefabs.Tabs(root, 75, "Mask/BoardLeft/select/selectGrid/", "selectToggle1", "selectToggle2"));
 	}
 

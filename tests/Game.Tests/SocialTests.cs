@@ -671,4 +671,28 @@ public class SocialTests
         Assert.DoesNotContain(listed.info, f => f.usersn == a.Usersn || f.usersn == other.Usersn || f.usersn == none.Usersn);
         Assert.Empty(ask(none).info);
     }
+
+    [Fact]
+    public void TheCityWheelTurnedARowOnThePersonalPageGivesTheNextCity()
+    {
+        const string card = "NormalUI/PersonalWindow/Mask/Board/personal_normal(Clone)/Base/", wheel = "NormalUI/SelectCityWindow/Mask/Background/";
+        int me = RoleManager.Instance.SelfData.ID;
+        _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnMine");
+        _h.Until(() => _h.Windows.Contains("PersonalWindow"));
+        // From Harbor City (held, or the first row preselected) a row's arc and a little up (RollBorad: 64.35 units) turns the
+        // wheel to Riverside, the City table's next row; as much down turns it back to the city the other tests find.
+        foreach (var turn in new[] { (66, "Riverside"), (-66, "Harbor City") })
+        {
+            _h.Click(card + "mine/ButtonCity");
+            _h.Until(() => _h.Windows.Contains("SelectCityWindow"));
+            _h.Wait(PlayerInput.Drag(wheel + "Bord/City", 0, turn.Item1, 1) + 1);
+            _h.Click(wheel + "Button_OK");
+            _h.Until(() => { lock (_h.Server) return GameServer.Roles.Of(_h.Server, me).Location == turn.Item2; });
+            Assert.Equal(turn.Item2, PlayerInput.Lookup(card + "Texts/city/LabelCity").GetComponent<UILabel>().text);
+        }
+        _h.Click("NormalUI/PersonalWindow/Mask/TopLeft/ButtonBack");
+        _h.Until(() => !_h.Windows.Contains("PersonalWindow"));
+    }
 }
