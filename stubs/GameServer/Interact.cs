@@ -4,7 +4,8 @@
 // the room, the sender and the one interacted with among them, is told who did it to whom. The master's refusal of the
 // start that everyone's readiness offered (ROOM_DONOT_START) is told to the room, whose clients wait again. A room VIP
 // used (ITEM_USE of 100063 or 100064, which Shop.cs takes from the bag) makes the role its kind of VIP for the item row's
-// value in hours, from now or, the same kind, from the end of the time left; its userinfo carries it (Fill).
+// value in hours, from now or, the same kind, from the end of the time left; its userinfo carries it (Fill), and
+// while it lasts, the lobby's list of the rooms it is the master of (Top).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -135,6 +136,14 @@ namespace GameServer
 					info.roomtopsec = top[1];
 				}
 			}
+		}
+
+		/// <summary>The room's master's room VIP code while it lasts, else 0: the room's roomtopcode in the hall's list (Rooms.cs).</summary>
+		public static int Top(RoomState room)
+		{
+			PacketBaseInfo info = new PacketBaseInfo();
+			Fill(room.Sessions.First(s => s != null).State, room.Info.mastersn, info);
+			return info.roomtopsec > DateTimeOffset.UtcNow.ToUnixTimeSeconds() ? info.roomtopcode : 0;
 		}
 	}
 }

@@ -107,6 +107,7 @@ namespace GameServer
 						CS_PacketRoomlistRes rooms = new CS_PacketRoomlistRes();
 						foreach (RoomState r in All.Values)
 						{
+							r.Info.roomtopcode = Interact.Top(r);
 							if (r.Info.roomkind == list.roomkind) rooms.roominfo.Add(r.Info);
 						}
 						return rooms;
@@ -594,6 +595,7 @@ namespace GameServer
 		{
 			CS_PacketRoomUpdateRes update = new CS_PacketRoomUpdateRes();
 			update.roominfo = room.Info;
+			update.roominfo.roomtopcode = Interact.Top(room);
 			foreach (Session s in s_Lobby) Push(s, PacketID.GAME_PROTOCOL, PacketID2.GAME_ROOM_UPDATE, update);
 		}
 

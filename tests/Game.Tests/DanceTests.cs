@@ -412,4 +412,30 @@ public class DanceJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	[Fact]
+	public void ARoomVipUsedFromTheRoomsPropsPinsTheRoomInAnotherPlayersHall()
+	{
+		_h.CreateRoom("Dance", "Pinned");
+		string props = "NormalUI/UsePropWindow/Mask/Board/item_list/Grid/item_0/";
+		_h.Click(Waiting + "TopLeft/ButtonItems");
+		_h.Until(() => PlayerInput.Lookup(props + "Buttons/btn_buy") != null);
+		Assert.Equal("Room VIP", PlayerInput.Lookup(props + "lab_name").GetComponent<UILabel>().text);
+		_h.Click(props + "Buttons/btn_buy");
+		_h.Until(() => _h.Windows.Contains("BuyPropWindow"));
+		_h.Click("NormalUI/BuyPropWindow/Mask/Board/btn_ok");
+		_h.Until(() => PlayerInput.Lookup(props + "Buttons/btn_use") != null);
+		_h.Click(props + "Buttons/btn_use");
+		_h.Until(() => PlayerInput.Lookup(props + "Using") != null);
+		// Another player's dance hall lists the room pinned by the master's Room VIP (room_8_.., pic_zhid_1).
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobV");
+		b.Send(new CS_PacketRoomlistReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_ROOM_LIST, roomkind = ROOMKIND.ROOMKIND_NORMAL });
+		int roomno = Room.CurrentRoom.RoomInfo.roomno;
+		Assert.Equal(100063, b.Expect<CS_PacketRoomlistRes>(PacketID2.GAME_ROOM_LIST).roominfo.Find(r => r.roomno == roomno).roomtopcode);
+		_h.Click("NormalUI/UsePropWindow/Mask/Board/Background/btn_close");
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }
