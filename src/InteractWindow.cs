@@ -139,14 +139,13 @@ public class InteractWindow : UIWindow
     void onBtnCloseClicked()
     {
         winTwn.PlayReverse();
-        // The 0.6 second delay lets the reverse tween finish before Root is deactivated. The
-        // window is hidden, not closed.
+        // The 0.6 second delay lets the reverse tween finish before the window closes.
         Singleton<TimerManager>.Instance.AddTimer(0.6f, callbackClose, 0);
     }
 
     void callbackClose(params object[] pars)
     {
-        Root.SetActive(false);
+        closeWin();
     }
 
     public void closeWin()
@@ -420,14 +419,11 @@ public class InteractWindow : UIWindow
     {
         ms.Position = 0;
         CS_PacketRoomActionRes res = ProtoBuf.Serializer.Deserialize<CS_PacketRoomActionRes>(ms);
-        // Only this player's own successful action hides the window. Actions by other players in
+        // Only this player's own successful action closes the window. Actions by other players in
         // the room arrive on the same packet and are ignored.
         if (res.res == 0 && res.sourcesn == RoleManager.Instance.SelfData.ID)
         {
-            Root.SetActive(false);
-            // The board anchor is moved back to y -360, and callbackWinTwn tweens the board toward
-            // this anchor the next time the window is shown.
-            boardTr.localPosition = new Vector3(0, -360, 0);
+            closeWin();
         }
     }
 

@@ -5,12 +5,14 @@ using UnityEngine;
 /// <summary>
 /// The room's player chooser of the gift window (pars 1) and the interaction window (pars 2): a row
 /// (PresentChoosePlayerWindowPlayerInfo) for each other player in a slot of Room.CurrentRoom. The row chosen
-/// (MA_Present) is set as the target (MA_PresentSetTarget): for a present with the send and a count of one, as
-/// PresentWindow reads them, for an interaction the player alone, as InteractWindow does; then the chooser closes.
+/// (MA_Present) is set as the target (MA_PresentSetTarget): for a present sent with the count the send window
+/// opened it with (pars 1, count), else not sent, as PresentWindow reads them; for an interaction the player alone,
+/// as InteractWindow does; then the chooser closes.
 /// </summary>
 public class PresentChoosePlayerWindow : UIWindow
 {
 	private int _type;
+	private int _count;
 	private GameObject _rowPfb;
 	private UIGrid _grid;
 
@@ -33,6 +35,7 @@ public class PresentChoosePlayerWindow : UIWindow
 	{
 		base.OnOpen(pars);
 		_type = (int)pars[0];
+		_count = pars.Length > 1 ? (int)pars[1] : 0;
 		int count = 0;
 		foreach (PacketSlotUserInfo player in Room.CurrentRoom != null ? Room.CurrentRoom.Players : new List<PacketSlotUserInfo>())
 		{
@@ -54,7 +57,7 @@ public class PresentChoosePlayerWindow : UIWindow
 		UIManager.CloseWindow(ConfigData.winName);
 		if (_type == 1)
 		{
-			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player, true, 1);
+			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player, _count > 0, _count);
 		}
 		else
 		{

@@ -4,7 +4,7 @@ using BELROREN;
 /// PresentWindow's send step for the picked present: type 0 a bag item (BagData), type 1 a shop item (ShopItem), then
 /// the target's usersn. It hands the item code, and for a shop item its price, to PresentWindow (MA_SetItem) as
 /// InteractSendWindow does; the count typed goes with the send: in a room to PresentWindow with the target
-/// (MA_PresentSetTarget), which sends it, or the player chooser opens; out of a room (a friend's present from the
+/// (MA_PresentSetTarget), which sends it, or to the player chooser, which hands it on; out of a room (a friend's present from the
 /// social menu) it sends the present to the target itself.
 /// </summary>
 public class PresentSendWindow : UIWindow
@@ -64,7 +64,7 @@ public class PresentSendWindow : UIWindow
         }
         else
         {
-            UIManager.OpenWindow("PresentChoosePlayerWindow", 1);
+            UIManager.OpenWindow("PresentChoosePlayerWindow", 1, count);
         }
         UIManager.CloseWindow(ConfigData.winName);
     }

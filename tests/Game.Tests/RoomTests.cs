@@ -599,6 +599,91 @@ public class RoomJobTests
 		LeaveRoom();
 	}
 
+	private const string Gift = "NormalUI/PresentWindow/Mask/Board/";
+
+	[Fact]
+	public void ThePlayerChosenAfterTheSendGetsTheCountTypedAndChoosingAloneSendsNothing()
+	{
+		_h.CreateRoom("Dance", "Roses");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobR");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID), theirs = GameServer.Shop.Of(_h.Server, _h.Server.Accounts["roomjobR"].Usersn);
+		int gold = mine.Gold;
+		_h.Click(Waiting + "BottomRight/Grid/Gift");
+		_h.Until(() => PlayerInput.Lookup(Gift + "item_list/item_0") != null);
+		int price = int.Parse(Label(Gift + "item_list/item_0/lab_price"));
+		_h.Click(Gift + "item_list/item_0");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
+		_h.Type("NormalUI/PresentSendWindow/Mask/Board/Count_Input", "3");
+		_h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		_h.Click(Chooser + "player_0");
+		CS_PacketItemSendPresentRes heard = b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
+		Assert.Equal(3, heard.itemcnt);
+		Assert.Equal(3, theirs.Bag[heard.itemcode].itemcnt);
+		// The gift window takes no target while a present waits for its answer.
+		_h.Until(() => !Room.CurrentRoom.waitPresentRes);
+		Assert.Equal(gold - 3 * price, mine.Gold);
+
+		// The gift window's own chooser, the present still picked: the target alone.
+		_h.Click(Gift + "Information/btn_choose");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		_h.Click(Chooser + "player_0");
+		_h.Until(() => !_h.Windows.Contains("PresentChoosePlayerWindow"));
+		Assert.Throws<TimeoutException>(() => b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT, 1000));
+		Assert.Equal(gold - 3 * price, mine.Gold);
+		_h.Click(Gift + "Background/btn_close");
+		_h.Until(() => !_h.Windows.Contains("PresentWindow"));
+		LeaveRoom();
+	}
+
+	[Fact]
+	public void APresentAfterTheInteractionsWindowWasClosedOrUsedIsNoInteraction()
+	{
+		_h.CreateRoom("Dance", "Hugs");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobH");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		// Every ROOM_ACTION sent is answered to its sender, refused or not.
+		int acts = 0;
+		BELROREN.HandleMsgCallback answer = ms => acts++;
+		Singleton<Client>.Instance._tcpClient.Dispatcher.Register(PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ACTION, answer);
+		void Present()
+		{
+			_h.Click(Waiting + "BottomRight/Grid/Gift");
+			_h.Until(() => PlayerInput.Lookup(Gift + "item_list/item_0") != null);
+			_h.Click(Gift + "Information/btn_choose");
+			_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+			_h.Click(Chooser + "player_0");
+			_h.Click(Gift + "item_list/item_0");
+			_h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
+			_h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
+			b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
+			_h.Until(() => !Room.CurrentRoom.waitPresentRes);
+			_h.Wait(1);
+			_h.Click(Gift + "Background/btn_close");
+			_h.Until(() => !_h.Windows.Contains("PresentWindow"));
+		}
+		_h.Click(Waiting + "BottomRight/Grid/Interact");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow/Mask/Board/item_list/item_0") != null);
+		_h.Click("NormalUI/InteractWindow/Mask/Board/Background/btn_close");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow") == null);
+		Present();
+		Assert.Equal(0, acts);
+		// A pat: its own answer closes the window.
+		_h.Click(Waiting + "BottomRight/Grid/Interact");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow/Mask/Board/item_list/item_0") != null);
+		_h.Click("NormalUI/InteractWindow/Mask/Board/item_list/item_0");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		_h.Click(Chooser + "player_0");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow") == null);
+		Present();
+		Singleton<Client>.Instance._tcpClient.Dispatcher.Unregister(PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ACTION, answer);
+		Assert.Equal(1, acts);
+		LeaveRoom();
+	}
+
 	[Fact]
 	public void TheMountPanelOpensFromTheRoomAndComesBackAfterItsClose()
 	{
