@@ -666,36 +666,7 @@ public class BagItem : LuaBehaviour
         }
         else if (_ItemData.Type == (int)ItemType.ExpendItem)
         {
-            if ((ItemSubType)_ItemData.SubType == ItemSubType.SubType_Ride)
-            {
-                // A mount and a Baozuo are mutually exclusive. Equipping one hides the other
-                // visually, but the other's stored ID is kept.
-                RoleManager.Instance.SelfData.MountID = _ItemData.ID;
-                RoleManager.Instance.Extra.ChangeBaozuo(0);
-                RoleManager.Instance.Extra.ChangeMount(RoleManager.Instance.SelfData.MountID, false);
-            }
-            else if ((ItemSubType)_ItemData.SubType == ItemSubType.SubType_Baozuo)
-            {
-                RoleManager.Instance.SelfData.BaozuoID = _ItemData.ID;
-                RoleManager.Instance.Extra.ChangeMount(0, false);
-                RoleManager.Instance.Extra.ChangeBaozuo(RoleManager.Instance.SelfData.BaozuoID);
-            }
-
-            // Equipping a mount or seat inside a room forces the player back to STAND and reports
-            // that posture to the room.
-            if (Room.CurrentRoom != null && Room.CurrentRoom.GetMyPlayer().action != EmojConfig.ActionType.STAND)
-            {
-                Room.CurrentRoom.GetMyPlayer().action = EmojConfig.ActionType.STAND;
-                Room.SendRoomTakePos((int)Room.CurrentRoom.GetMyPlayer().action);
-            }
-
-            CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
-            req.id1 = PacketID.ITEM_PROTOCOL;
-            req.id2 = PacketID2.ITEM_EQUIP;
-            req.itemcode = _ItemData.ID;
-            req.inuse = true;
-            Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
-    
+            PutOn(_ItemData, RoleManager.Instance.Extra);
             hasEquip.SetActive(true);
         }
         else if ((ItemSubType)_ItemData.SubType == ItemSubType.SubType_Manual)
@@ -795,6 +766,43 @@ public class BagItem : LuaBehaviour
                 Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemUseReq>(req);
             }
         }
+    }
+
+    /// <summary>
+    /// A ride or a throne put on, shown on the role given: the bag's use (its board's role), and a row of the mount
+    /// window (the room's own role).
+    /// </summary>
+    public static void PutOn(Item item, Role role)
+    {
+        if ((ItemSubType)item.SubType == ItemSubType.SubType_Ride)
+        {
+            // A mount and a Baozuo are mutually exclusive. Equipping one hides the other
+            // visually, but the other's stored ID is kept.
+            RoleManager.Instance.SelfData.MountID = item.ID;
+            role.ChangeBaozuo(0);
+            role.ChangeMount(RoleManager.Instance.SelfData.MountID, false);
+        }
+        else if ((ItemSubType)item.SubType == ItemSubType.SubType_Baozuo)
+        {
+            RoleManager.Instance.SelfData.BaozuoID = item.ID;
+            role.ChangeMount(0, false);
+            role.ChangeBaozuo(RoleManager.Instance.SelfData.BaozuoID);
+        }
+
+        // Equipping a mount or seat inside a room forces the player back to STAND and reports
+        // that posture to the room.
+        if (Room.CurrentRoom != null && Room.CurrentRoom.GetMyPlayer().action != EmojConfig.ActionType.STAND)
+        {
+            Room.CurrentRoom.GetMyPlayer().action = EmojConfig.ActionType.STAND;
+            Room.SendRoomTakePos((int)Room.CurrentRoom.GetMyPlayer().action);
+        }
+
+        CS_PacketItemEquipReq req = new CS_PacketItemEquipReq();
+        req.id1 = PacketID.ITEM_PROTOCOL;
+        req.id2 = PacketID2.ITEM_EQUIP;
+        req.itemcode = item.ID;
+        req.inuse = true;
+        Singleton<Client>.Instance._tcpClient.Channel.Send<CS_PacketItemEquipReq>(req);
     }
 
     public void UnSelect()

@@ -1,7 +1,7 @@
 // Stand-in for the dance windows' prefabs and the dance stages' spots (art the project does not hold): each
 // dance window's object carries its mode's dance game and note controller, and every object their inspector
 // fields name is there, blank, as a child named after the field ("<field>/<i>" for a list's entries). The room's
-// player chooser and props list hold their row templates, hidden.
+// player chooser, props list and mount panel hold their row templates, hidden.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -38,9 +38,10 @@ public static class DancePrefabs
 		PlayerLoop.RegisterPrefab("DanceWaitingWindow", root => ShopPrefabs.Tabs(root, 91, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
 		PlayerLoop.RegisterPrefab("WeddingWaitingWindow", root => ShopPrefabs.Tabs(root, 93, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
 		PlayerLoop.RegisterPrefab("DanceGame1v1MineRank", root => ShopPrefabs.Tabs(root, 94, "mask/br/page/", "Toggle1", "Toggle2"));
-		// The templates of the room player chooser's and the room props' rows, hidden.
+		// The templates of the room player chooser's, the room props' and the mount panel's rows, hidden.
 		PlayerLoop.RegisterPrefab("PresentChoosePlayerWindow", root => root.transform.Find("Mask/Board/Scroll View/Grid/PlayerInfo").gameObject.SetActive(false));
 		PlayerLoop.RegisterPrefab("UsePropWindow", root => root.transform.Find("Mask/Board/item_list/Grid/PropInfo").gameObject.SetActive(false));
+		PlayerLoop.RegisterPrefab("MountWindow", root => root.transform.Find("Mask/Board/Scroll View/Grid/MountInfo").gameObject.SetActive(false));
 	}
 
 	private static void Window(string name, Type game, Type controller, params string[] named)

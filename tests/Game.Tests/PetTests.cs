@@ -29,9 +29,11 @@ public class PetTests
 		Told(1);
 	}
 
-	// The server's pets as the client asks for them (as at the login).
+	// The server's pets as the client asks for them (as at the login); the client's list emptied first, so that the wait
+	// is for this answer and not the last test's pets (an answer coming later fills an open pet window twice).
 	private void Told(int pets)
 	{
+		PetManager.Instance.pets.Clear();
 		PetManager.Instance.petInfoReq();
 		_h.Until(() => PetManager.Instance.pets.Count == pets);
 	}
@@ -390,5 +392,34 @@ public class PetTests
 		_h.Until(() => CoupleHouse.CurrentHouse == null && _h.Windows.Contains("CommunityWindow"));
 		peer.Send(new CS_PacketCoupleBreakReq { id1 = PacketID.SOCIAL_PROTOCOL, id2 = PacketID2.SOCIAL_COUPLE_BREAK, title = "", content = "" });
 		_h.Until(() => RoleManager.Instance.SelfData.CoupleID == 0);
+	}
+
+	// In a dance room the mount panel lists the scooter held (as the shop's purchase leaves it); the row chosen is put on
+	// the room's own role (as the bag's use puts it on its board's), the server holds it in use, and the panel closes.
+	[Fact]
+	public void TheRoomsMountPanelPutsTheRideChosenOnTheRole()
+	{
+		const string rows = "NormalUI/MountWindow/Mask/Board/Scroll View/Grid/";
+		Give(Scooter, 1);
+		Singleton<GameNetHandler>.Instance.GetSelfUserInfoReq();
+		_h.Until(() => BagDataManager.Instance.IsContainsThisItemById(Scooter));
+		_h.Wait(2);
+		_h.CreateRoom("Dance", "Rides");
+		_h.Until(() => Room.CurrentRoom.GetMyRole() != null);
+		_h.Click("NormalUI/DanceWaitingWindow/Container/TopRight/ButtonMount");
+		_h.Until(() => PlayerInput.Lookup(rows + "mount_0") != null);
+		Assert.Equal("Cloud Scooter", Label(rows + "mount_0/lab_name"));
+		Assert.Null(PlayerInput.Lookup(rows + "mount_1"));
+		_h.Click(rows + "mount_0");
+		_h.Until(() => _wallet.Bag[Scooter].inuse);
+		Role me = Room.CurrentRoom.GetMyRole();
+		Assert.Equal(Scooter, me.MountID);
+		Assert.Equal(me.transform, me.GetComponentInChildren<Mount>().transform.parent);
+		Assert.Null(PlayerInput.Lookup("NormalUI/MountWindow"));
+		_h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		Use(Scooter, false);
 	}
 }
