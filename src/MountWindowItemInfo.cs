@@ -5,11 +5,8 @@ using UnityEngine;
 /// </summary>
 public class MountWindowItemInfo : ChildWindow
 {
-	public Item Data;
-
 	public MountWindowItemInfo(GameObject go, Item item, System.Action<Item> onChosen) : base(go)
 	{
-		Data = item;
 		GetChildComponent<UILabel>("lab_name").text = item.Name;
 		EventDelegate.Add(go.GetComponent<UIButton>().onClick, () => onChosen(item));
 	}
