@@ -138,11 +138,13 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>The room's master's room VIP code while it lasts, else 0: the room's roomtopcode in the hall's list (Rooms.cs).</summary>
+		/// <summary>The room's master's room VIP code while it lasts, else 0 (and for a room that nobody is in): the room's roomtopcode in the hall's list (Rooms.cs).</summary>
 		public static int Top(RoomState room)
 		{
+			Session any = Array.Find(room.Sessions, s => s != null);
+			if (any == null) return 0;
 			PacketBaseInfo info = new PacketBaseInfo();
-			Fill(room.Sessions.First(s => s != null).State, room.Info.mastersn, info);
+			Fill(any.State, room.Info.mastersn, info);
 			return info.roomtopsec > DateTimeOffset.UtcNow.ToUnixTimeSeconds() ? info.roomtopcode : 0;
 		}
 	}
