@@ -581,17 +581,8 @@ public class RoomJobTests
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobP");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
-		_h.Click(Waiting + "BottomRight/Grid/Gift");
-		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentWindow/Mask/Board/Information/btn_choose") != null);
-		_h.Click("NormalUI/PresentWindow/Mask/Board/Information/btn_choose");
-		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
-		_h.Click(Chooser + "player_0");
-		_h.Until(() => !_h.Windows.Contains("PresentChoosePlayerWindow"));
+		CS_PacketItemSendPresentRes heard = PresentChosenFirst(b);
 		Assert.Equal("roomjobP", Label("NormalUI/PresentWindow/Mask/Board/Information/Target/lab_name"));
-		_h.Click("NormalUI/PresentWindow/Mask/Board/item_list/item_0");
-		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
-		_h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
-		CS_PacketItemSendPresentRes heard = b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
 		Assert.Equal(RoleManager.Instance.UID, heard.sourcesn);
 		Assert.Equal(1, heard.itemcnt);
 		_h.Click("NormalUI/PresentWindow/Mask/Board/Background/btn_close");
@@ -600,6 +591,21 @@ public class RoomJobTests
 	}
 
 	private const string Gift = "NormalUI/PresentWindow/Mask/Board/";
+
+	// The gift window opened, B chosen with its btn_choose, then its first present sent: what B hears.
+	private CS_PacketItemSendPresentRes PresentChosenFirst(RoomTests.Player b)
+	{
+		_h.Click(Waiting + "BottomRight/Grid/Gift");
+		_h.Until(() => PlayerInput.Lookup(Gift + "Information/btn_choose") != null);
+		_h.Click(Gift + "Information/btn_choose");
+		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
+		_h.Click(Chooser + "player_0");
+		_h.Until(() => !_h.Windows.Contains("PresentChoosePlayerWindow"));
+		_h.Click(Gift + "item_list/item_0");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
+		_h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
+		return b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
+	}
 
 	[Fact]
 	public void ThePlayerChosenAfterTheSendGetsTheCountTypedAndChoosingAloneSendsNothing()
@@ -651,15 +657,7 @@ public class RoomJobTests
 		Singleton<Client>.Instance._tcpClient.Dispatcher.Register(PacketID.ROOM_PROTOCOL, PacketID2.ROOM_ACTION, answer);
 		void Present()
 		{
-			_h.Click(Waiting + "BottomRight/Grid/Gift");
-			_h.Until(() => PlayerInput.Lookup(Gift + "item_list/item_0") != null);
-			_h.Click(Gift + "Information/btn_choose");
-			_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
-			_h.Click(Chooser + "player_0");
-			_h.Click(Gift + "item_list/item_0");
-			_h.Until(() => PlayerInput.Lookup("NormalUI/PresentSendWindow/Mask/Board/btn_send") != null);
-			_h.Click("NormalUI/PresentSendWindow/Mask/Board/btn_send");
-			b.Expect<CS_PacketItemSendPresentRes>(PacketID2.ITEM_SEND_PRESENT);
+			PresentChosenFirst(b);
 			_h.Until(() => !Room.CurrentRoom.waitPresentRes);
 			_h.Wait(1);
 			_h.Click(Gift + "Background/btn_close");
