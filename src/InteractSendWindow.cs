@@ -27,7 +27,7 @@ public class InteractSendWindow : UIWindow
         PacketSlotUserInfo target = Room.CurrentRoom == null ? null : Room.CurrentRoom.Players.Find(player => player.slotstate == SLOT_STATE.STATE_EXIST && player.baseinfo.usersn == targetSn);
         if (targetSn != 0 && target != null)
         {
-            Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, target);
+            Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, target, false, 0);
         }
         else
         {

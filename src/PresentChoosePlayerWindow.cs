@@ -6,8 +6,8 @@ using UnityEngine;
 /// The room's player chooser of the gift window (pars 1) and the interaction window (pars 2): a row
 /// (PresentChoosePlayerWindowPlayerInfo) for each other player in a slot of Room.CurrentRoom. The row chosen
 /// (MA_Present) is set as the target (MA_PresentSetTarget): for a present sent with the count the send window
-/// opened it with (pars 1, count), else not sent, as PresentWindow reads them; for an interaction the player alone,
-/// as InteractWindow does; then the chooser closes.
+/// opened it with (pars 1, count), else not sent, as PresentWindow reads them; for an interaction the player, not
+/// sent (false, 0), as the gift window reads it when it is open too; then the chooser closes.
 /// </summary>
 public class PresentChoosePlayerWindow : UIWindow
 {
@@ -61,7 +61,7 @@ public class PresentChoosePlayerWindow : UIWindow
 		}
 		else
 		{
-			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player);
+			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player, false, 0);
 		}
 	}
 }

@@ -519,7 +519,10 @@ public class RoomJobTests
 		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID);
 		int gold = mine.Gold;
 
-		// The interactions' list is the shop's (the pat, not held, at its price); the pat asks for its target.
+		// The interactions' list is the shop's (the pat, not held, at its price); the pat asks for its target, the gift
+		// window open too.
+		_h.Click(Waiting + "BottomRight/Grid/Gift");
+		_h.Until(() => PlayerInput.Lookup(Gift + "Information/btn_choose") != null);
 		_h.Click(Waiting + "BottomRight/Grid/Interact");
 		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow/Mask/Board/item_list/item_0") != null);
 		Assert.Equal("50", Label("NormalUI/InteractWindow/Mask/Board/item_list/item_0/lab_price"));
@@ -527,13 +530,22 @@ public class RoomJobTests
 		_h.Until(() => PlayerInput.Lookup(Chooser + "player_0") != null);
 		Assert.Equal("roomjobI", Label(Chooser + "player_0/Content/lab_name"));
 		Assert.Null(PlayerInput.Lookup(Chooser + "player_1"));
+		// The gift window takes the player too, as no present sent: no error.
+		TextWriter log = Console.Error;
+		StringWriter errors = new StringWriter();
+		Console.SetError(errors);
 		_h.Click(Chooser + "player_0");
+		Console.SetError(log);
+		Assert.Equal("", errors.ToString());
 		CS_PacketRoomActionRes seen = b.Expect<CS_PacketRoomActionRes>(PacketID2.ROOM_ACTION);
 		Assert.Equal(new[] { RoleManager.Instance.UID, _h.Server.Accounts["roomjobI"].Usersn, 100060 }, new[] { seen.sourcesn, seen.targetsn, seen.itemcode });
 		// Its own action's answer hides the window.
 		_h.Until(() => PlayerInput.Lookup("NormalUI/InteractWindow") == null);
 		Assert.Equal(gold - 50, mine.Gold);
 		Assert.False(mine.Bag.ContainsKey(100060));
+		Assert.Equal("roomjobI", Label(Gift + "Information/Target/lab_name"));
+		_h.Click(Gift + "Background/btn_close");
+		_h.Until(() => !_h.Windows.Contains("PresentWindow"));
 		// The one interacted with plays it too: b's pat back holds this player's role for the pat's time.
 		Role role = Room.CurrentRoom.GetRole(RoleManager.Instance.UID);
 		_h.Until(() => !role.frozen);
