@@ -21,10 +21,6 @@ public partial class Room
     /// Asked by LeaveRoomReq, run once the room is left.
     /// </summary>
     private static MethodCallback1 sLeaveCallback;
-    /// <summary>
-    /// Whether the next slot list also places the roles again.
-    /// </summary>
-    private static bool sSlotRefreshRoles;
 
     private ROOMKIND roomkind
     {
@@ -90,14 +86,16 @@ public partial class Room
         return count;
     }
 
-    public static void GetRoomSlotReq(bool refreshRoles = false)
+    /// <summary>
+    /// The room's slots asked again: their answer (GetRoomSlotlistRes) takes them and draws the roles from them.
+    /// </summary>
+    public static void GetRoomSlotReq(bool sendinfo = true)
     {
         if (__Hitfix0_GetRoomSlotReq != null)
         {
-            __Hitfix0_GetRoomSlotReq(refreshRoles);
+            __Hitfix0_GetRoomSlotReq(sendinfo);
             return;
         }
-        sSlotRefreshRoles = refreshRoles;
         CS_PacketRoomSlotlistReq req = new CS_PacketRoomSlotlistReq();
         req.id1 = PacketID.ROOM_PROTOCOL;
         req.id2 = PacketID2.ROOM_SLOT_LIST;
@@ -114,10 +112,7 @@ public partial class Room
         ms.Position = 0;
         CS_PacketRoomSlotlistRes res = ProtoBuf.Serializer.Deserialize<CS_PacketRoomSlotlistRes>(ms);
         _playerInfos = res.slotinfo;
-        if (sSlotRefreshRoles)
-        {
-            UpdateRoles();
-        }
+        UpdateRoles();
         Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Room, MsgAction.MA_Refresh);
     }
 

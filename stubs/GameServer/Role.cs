@@ -219,7 +219,7 @@ namespace GameServer
 					return modRes;
 				case PacketID2.ITEM_EQUIP:
 					// An item of the role's bag (Shop.cs) put on or taken off; one worn item (or ride, or throne) a part: putting one on takes
-					// off what the role wore there. An item not in the bag is refused.
+					// off what the role wore there. An item not in the bag is refused. A role in a room is drawn anew there (Rooms.Wore).
 					CS_PacketItemEquipReq equipReq = Serializer.Deserialize<CS_PacketItemEquipReq>(new MemoryStream(body));
 					CS_PacketItemEquipRes equipRes = new CS_PacketItemEquipRes();
 					equipRes.itemcode = equipReq.itemcode;
@@ -237,6 +237,7 @@ namespace GameServer
 						}
 						held.inuse = equipReq.inuse;
 						equipRes.res = ret_error_code.SUCCEED;
+						Rooms.Wore(session, acc);
 					}
 					return equipRes;
 				case PacketID2.GAME_USERINFO_DETAIL:

@@ -588,6 +588,21 @@ namespace GameServer
 			return res;
 		}
 
+		/// <summary>What a role in a room wears (its ride among them), put on or taken off: its slot takes it, and the room's
+		/// other clients are told, for them to ask for the slots and draw the role anew.</summary>
+		public static void Wore(Session session, Account acc)
+		{
+			lock (All)
+			{
+				int slot;
+				RoomState room = RoomOf(session, out slot);
+				if (room == null) return;
+				room.Slots[slot].iteminfo.Clear();
+				room.Slots[slot].iteminfo.AddRange(Shop.Of(session.State, acc.Usersn).Bag.Values.Where(i => i.inuse));
+				Tell(room, session, PacketID2.ROOM_USER_UPDATE, new CS_PacketRoomUserUpdateRes { usersn = acc.Usersn });
+			}
+		}
+
 		/// <summary>Where a walk (a room's or the couple house's) leaves the role, kept on its slot or house entry.</summary>
 		public static void Keep(PacketSlotUserInfo user, dynamic walk)
 		{

@@ -422,4 +422,28 @@ public class PetTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 		Use(Scooter, false);
 	}
+
+	// A ride another player of the room puts on (ITEM_EQUIP, as its mount panel sends it) is drawn on that player where
+	// it stands, without its leaving the room and coming back.
+	[Fact]
+	public void ARidePutOnInTheRoomIsSeenByAnotherPlayerInIt()
+	{
+		_h.CreateRoom("Dance", "Seen");
+		RoomTests.Player rider = new RoomTests.Player(_h.Port, "ridepeer");
+		rider.Send(new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "ridepeer", gender = GENDER.GENDER_FEMALE });
+		rider.Expect<CS_PacketCreateCharRes>(PacketID2.GAME_CREATE_CHAR);
+		lock (_h.Server) Shop.Of(_h.Server, _h.Server.Accounts["ridepeer"].Usersn).Bag[Scooter] = new PacketItemInfo { itemcode = Scooter, itemcnt = 1, in_intime = true };
+		rider.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => PlayerInput.Lookup("Role Root/ridepeer") != null);
+		Vector3 there = PlayerInput.Lookup("Role Root/ridepeer").transform.position + new Vector3(0.5f, 0, 1f);
+		rider.Send(new CS_PacketRoomWalkReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_WALK, finalstep = true, posx = there.x, posy = there.y, posz = there.z, dirz = 1 });
+		_h.Until(() => Vector3.Distance(PlayerInput.Lookup("Role Root/ridepeer").transform.position, there) < 0.05f);
+		rider.Send(new CS_PacketItemEquipReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_EQUIP, itemcode = Scooter, inuse = true });
+		_h.Until(() => PlayerInput.Lookup("Role Root/ridepeer/mount_600001") != null, 2);
+		Assert.True(Vector3.Distance(PlayerInput.Lookup("Role Root/ridepeer").transform.position, there) < 0.05f);
+		_h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }
