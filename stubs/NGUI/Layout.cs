@@ -1,4 +1,5 @@
-// Stand-in for NGUI: grid, table, scroll view, spring panel and position, viewport and BetterList; layouts place their children.
+// Stand-in for NGUI: grid, table, scroll view, spring panel and position, viewport and BetterList; layouts place their children
+// (a grid sorting by name in their names' order).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -6,8 +7,10 @@ using UnityEngine;
 public class UIGrid : UIWidgetContainer
 {
 	public enum Arrangement { Horizontal, Vertical, CellSnap }
+	public enum Sorting { None, Alphabetic }
 
 	public Arrangement arrangement = Arrangement.Horizontal;
+	public Sorting sorting = Sorting.None;
 	public int maxPerLine;
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
@@ -25,7 +28,11 @@ public class UIGrid : UIWidgetContainer
 				list.Add(t);
 			}
 		}
-		if (this.onCustomSort != null)
+		if (this.sorting == Sorting.Alphabetic)
+		{
+			list.Sort((a, b) => string.Compare(a.name, b.name));
+		}
+		else if (this.onCustomSort != null)
 		{
 			list.Sort(this.onCustomSort);
 		}

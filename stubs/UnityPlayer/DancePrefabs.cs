@@ -33,8 +33,14 @@ public static class DancePrefabs
 		// The VOS window's two spotlights, which its controller finds by name.
 		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController), "SpriteLightL", "SpriteLightR");
 		// The tab rows of the rooms' hall (the dance modes), a dance or wedding room (the floor, the
-		// onlookers) and the arena's own ranks (its two pages) are a group each.
-		PlayerLoop.RegisterPrefab("DanceHallWindow", root => ShopPrefabs.Tabs(root, 90, "Mask/BR/Top/GridDance/", "Toggle0", "Toggle1", "Toggle2", "Toggle3", "Toggle4"));
+		// onlookers) and the arena's own ranks (its two pages) are a group each; the dance and carnival halls'
+		// rooms are a column sorted by name, the pinned rooms' first.
+		PlayerLoop.RegisterPrefab("DanceHallWindow", root =>
+		{
+			ShopPrefabs.Tabs(root, 90, "Mask/BR/Top/GridDance/", "Toggle0", "Toggle1", "Toggle2", "Toggle3", "Toggle4");
+			Rooms(root, "Mask/BR/Scroll View/Grid");
+		});
+		PlayerLoop.RegisterPrefab("CarnivalHallWindow", root => Rooms(root, "Mask/Scroll View/Grid"));
 		PlayerLoop.RegisterPrefab("DanceWaitingWindow", root => ShopPrefabs.Tabs(root, 91, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
 		PlayerLoop.RegisterPrefab("WeddingWaitingWindow", root => ShopPrefabs.Tabs(root, 93, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
 		PlayerLoop.RegisterPrefab("DanceGame1v1MineRank", root => ShopPrefabs.Tabs(root, 94, "mask/br/page/", "Toggle1", "Toggle2"));
@@ -42,6 +48,13 @@ public static class DancePrefabs
 		PlayerLoop.RegisterPrefab("PresentChoosePlayerWindow", root => root.transform.Find("Mask/Board/Scroll View/Grid/PlayerInfo").gameObject.SetActive(false));
 		PlayerLoop.RegisterPrefab("UsePropWindow", root => root.transform.Find("Mask/Board/item_list/Grid/PropInfo").gameObject.SetActive(false));
 		PlayerLoop.RegisterPrefab("MountWindow", root => root.transform.Find("Mask/Board/Scroll View/Grid/MountInfo").gameObject.SetActive(false));
+	}
+
+	private static void Rooms(GameObject root, string path)
+	{
+		UIGrid grid = root.transform.Find(path).GetComponent<UIGrid>();
+		grid.arrangement = UIGrid.Arrangement.Vertical;
+		grid.sorting = UIGrid.Sorting.Alphabetic;
 	}
 
 	private static void Window(string name, Type game, Type controller, params string[] named)

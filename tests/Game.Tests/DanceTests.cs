@@ -438,4 +438,22 @@ public class DanceJobTests
 		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
+
+	[Fact]
+	public void APinnedRoomIsListedAboveAnUnpinnedOneInAnotherPlayersHall()
+	{
+		// One player's room, then a room of a player whose Room VIP (bought and used as above) pins it.
+		RoomTests.Player plain = new RoomTests.Player(_h.Port, "dancejobW"), top = new RoomTests.Player(_h.Port, "dancejobX");
+		int first = plain.Create("").roomno;
+		RoomTests.Buy(top, 1100063);
+		top.Send(new CS_PacketItemUseReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_USE, itemcode = 100063, itemcnt = 1 });
+		top.Expect<CS_PacketItemUseRes>(PacketID2.ITEM_USE);
+		int pinned = top.Create("").roomno;
+		string rows = "NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/";
+		_h.Click("DanceHall");
+		_h.Until(() => PlayerInput.Lookup(rows + "room_8_" + pinned.ToString("00")) != null);
+		Assert.True(PlayerInput.Lookup(rows + "room_8_" + pinned.ToString("00")).transform.localPosition.y > PlayerInput.Lookup(rows + "room_9_" + first.ToString("00")).transform.localPosition.y);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }

@@ -191,7 +191,7 @@ public class RoomTests
 		return p.Expect<CS_PacketUserinfoSelfRes>(PacketID2.GAME_USERINFO_SELF).userinfo.baseinfo;
 	}
 
-	private static void Buy(Player p, int shopid)
+	internal static void Buy(Player p, int shopid)
 	{
 		p.Send(new CS_PacketItemShopBuyReq { id1 = PacketID.ITEM_PROTOCOL, id2 = PacketID2.ITEM_SHOP_BUY, shopbatch = new ShopBatch { shopid = { shopid }, buycnt = { 1 } } });
 		Assert.Equal(ret_error_code.SUCCESS, p.Expect<CS_PacketItemShopBuyRes>(PacketID2.ITEM_SHOP_BUY).res);
