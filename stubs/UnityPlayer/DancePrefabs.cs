@@ -33,13 +33,14 @@ public static class DancePrefabs
 		// The VOS window's two spotlights, which its controller finds by name.
 		Window("DanceControllerWindow", typeof(MusicDanceGame), typeof(VosDanceController), "SpriteLightL", "SpriteLightR");
 		// The tab rows of the rooms' hall (the dance modes), a dance or wedding room (the floor, the
-		// onlookers) and the arena's own ranks (its two pages) are a group each; the dance and carnival halls'
+		// onlookers) and the arena's own ranks (its two pages) are a group each; the dance, KTV and carnival halls'
 		// rooms are a column sorted by name, the pinned rooms' first.
 		PlayerLoop.RegisterPrefab("DanceHallWindow", root =>
 		{
 			ShopPrefabs.Tabs(root, 90, "Mask/BR/Top/GridDance/", "Toggle0", "Toggle1", "Toggle2", "Toggle3", "Toggle4");
 			Rooms(root, "Mask/BR/Scroll View/Grid");
 		});
+		PlayerLoop.RegisterPrefab("SingHallWindow", root => Rooms(root, "Mask/BR/Scroll View/Grid"));
 		PlayerLoop.RegisterPrefab("CarnivalHallWindow", root => Rooms(root, "Mask/Scroll View/Grid"));
 		PlayerLoop.RegisterPrefab("DanceWaitingWindow", root => ShopPrefabs.Tabs(root, 91, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
 		PlayerLoop.RegisterPrefab("WeddingWaitingWindow", root => ShopPrefabs.Tabs(root, 93, "Container/TopRight/PlayersContainer/BG/", "ToggleWuChi", "TogglePangGuan"));
