@@ -508,8 +508,8 @@ namespace GameServer
 			return true;
 		}
 
-		/// <summary>Takes the client out of its room: the others are told, the first one left becomes the master,
-		/// and an empty room is gone from the lobby's list. False when it was in none.</summary>
+		/// <summary>Takes the client out of its room: the others are told, the first one left becomes the master (told to the
+		/// room as on a seat change), and an empty room is gone from the lobby's list. False when it was in none.</summary>
 		private static bool Leave(Session session)
 		{
 			int slot;
@@ -547,6 +547,7 @@ namespace GameServer
 					if (seat >= 0) room.Info.ktvpos[seat] = 255;
 					room.Info.ktvpos[0] = next;
 				}
+				Tell(room, null, PacketID2.ROOM_SLOT_CHANGE_MASTER, new CS_PacketChangeMasterRes { res = ret_error_code.SUCCEED, slot = next });
 			}
 			Count(room);
 			Updated(room);

@@ -765,4 +765,31 @@ public class RoomJobTests
 		_h.CreateRoom("Dance", "After");
 		LeaveRoom();
 	}
+
+	[Fact]
+	public void AMasterGoneHandsTheRoomToTheNextWhoStartsItOnceTheOthersAreReady()
+	{
+		RoomTests.Player a = new RoomTests.Player(_h.Port, "goneA");
+		int roomno = a.Create("").roomno;
+		a.Send(new CS_PacketInviteReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, targetsn = { RoleManager.Instance.UID } });
+		_h.Until(() => _h.Windows.Contains("RoomAcceptInviteWindow"));
+		_h.Click("NormalUI/RoomAcceptInviteWindow/Mask/Background/OK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow") && Room.CurrentRoom.Players.Count > 0);
+		RoomTests.Player c = new RoomTests.Player(_h.Port, "goneC");
+		c.Enter(roomno, "");
+		a.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+		_h.Until(() => PlayerInput.Lookup("TopUI/Tip")?.GetComponent<UILabel>().text == "You are now the room's owner.");
+		_h.Until(() => PlayerInput.Lookup(Waiting + "BottomRight/Begin") != null);
+		c.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[2].ready);
+		_h.Click(Waiting + "BottomRight/Begin");
+		Assert.Equal(ret_error_code.SUCCEED, c.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
+		c.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		_h.Until(() => _h.Windows.Contains("ClassicsDanceWindow"));
+		c.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		LeaveRoom();
+	}
 }
