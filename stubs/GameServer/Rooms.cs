@@ -557,11 +557,14 @@ namespace GameServer
 		private static void Count(RoomState room)
 		{
 			room.Info.curmaleuser = 0;
+			room.Info.curfemaleuser = 0;
 			room.Info.curaudience = 0;
 			for (int i = 0; i < room.Slots.Length; i++)
 			{
 				if (room.Sessions[i] == null) continue;
-				if (i < Seats) room.Info.curmaleuser++; else room.Info.curaudience++;
+				if (i >= Seats) room.Info.curaudience++;
+				else if (room.Slots[i].baseinfo.gender == GENDER.GENDER_FEMALE) room.Info.curfemaleuser++;
+				else room.Info.curmaleuser++;
 			}
 		}
 

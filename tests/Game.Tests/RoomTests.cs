@@ -792,4 +792,17 @@ public class RoomJobTests
 		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
 		LeaveRoom();
 	}
+
+	[Fact]
+	public void AGirlAloneInARoomIsListedAsOneGirlInTheDanceHall()
+	{
+		RoomTests.Player girl = new RoomTests.Player(_h.Port, "roomgirl");
+		girl.Send(new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "roomgirl", gender = GENDER.GENDER_FEMALE });
+		string row = "NormalUI/DanceHallWindow/Mask/BR/Scroll View/Grid/room_9_" + girl.Create("").roomno.ToString("00") + "/Dance/SpriteP";
+		_h.Click("DanceHall");
+		_h.Until(() => PlayerInput.Lookup(row + "1") != null);
+		Assert.Equal(new[] { "pic_xingbie_woman", "pic_xingbie_gray", "pic_xingbie_gray", "pic_xingbie_gray" }, new[] { 1, 2, 3, 4 }.Select(i => PlayerInput.Lookup(row + i).GetComponent<UISprite>().spriteName));
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
 }
