@@ -432,7 +432,7 @@ public class PetTests
 		RoomTests.Player rider = new RoomTests.Player(_h.Port, "ridepeer");
 		rider.Send(new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "ridepeer", gender = GENDER.GENDER_FEMALE });
 		rider.Expect<CS_PacketCreateCharRes>(PacketID2.GAME_CREATE_CHAR);
-		lock (_h.Server) Shop.Of(_h.Server, _h.Server.Accounts["ridepeer"].Usersn).Bag[Scooter] = new PacketItemInfo { itemcode = Scooter, itemcnt = 1, in_intime = true };
+		RoomTests.Buy(rider, 1600001);
 		rider.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
 		_h.Until(() => PlayerInput.Lookup("Role Root/ridepeer") != null);
 		Vector3 there = PlayerInput.Lookup("Role Root/ridepeer").transform.position + new Vector3(0.5f, 0, 1f);
