@@ -92,8 +92,12 @@ public class StartTests
         const string Grid = "NormalUI/HallPlayersWindow/Container/BL/BG/Scroll View/Grid";
         _game.Click("DanceHall");
         _game.Until(() => _game.Windows.Contains("DanceHallWindow"));
-        // The list asked for on opening: a row a player in the game, below the grid of the list.
+        // The list asked for on opening, once its answer is in: a row a player in the game, below the grid of the list.
+        int lists = 0;
+        HandleMsgCallback listed = ms => lists++;
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Register(PacketID.GAME_PROTOCOL, PacketID2.GAME_USER_LIST, listed);
         _game.Click("NormalUI/DanceHallWindow/Mask/L/ButtonPlayers");
+        _game.Until(() => lists == 1);
         _game.Wait(1);
         UIWidget grid = PlayerInput.Lookup(Grid).GetComponent<UIWidget>();
         int rows = grid.height;
@@ -102,7 +106,8 @@ public class StartTests
         // Another player in the game is in the list opened after it came.
         TcpClient peer = Come(true);
         _game.Click("NormalUI/DanceHallWindow/Mask/L/ButtonPlayers");
-        _game.Until(() => grid.height > rows);
+        _game.Until(() => lists == 2 && grid.height > rows);
+        Singleton<Client>.Instance._tcpClient.Dispatcher.Unregister(PacketID.GAME_PROTOCOL, PacketID2.GAME_USER_LIST, listed);
         // Its row is the list's last, shown when the list fits on the screen.
         if (grid.height <= UnityEngine.Screen.height) Assert.Contains(Grid + "/PlayerItem(Clone)/name: Hall Peer", PlayerInput.Text(Grid));
         // It goes, and comes again, while the list is open.
@@ -130,6 +135,15 @@ public class StartTests
         GameServer.Rooms.Write(peer.GetStream(), new CS_PacketLoginLoginReq { id1 = PacketID.LOGIN_PROTOCOL, id2 = PacketID2.LOGIN_LOGIN, username = "hallpeer", passwd = "pw" },
             new CS_PacketCreateCharReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_CREATE_CHAR, nick = "Hall Peer", gender = GENDER.GENDER_FEMALE },
             new CS_PacketUserinfoSelfReq { id1 = PacketID.GAME_PROTOCOL, id2 = PacketID2.GAME_USERINFO_SELF });
+        // Its own info answered, it is in the game.
+        byte[] head = new byte[4], body;
+        do
+        {
+            peer.GetStream().ReadExactly(head);
+            body = new byte[(head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]];
+            peer.GetStream().ReadExactly(body);
+        }
+        while (ProtoBuf.Serializer.Deserialize<GameServer.Head>(new System.IO.MemoryStream(body)).id2 != (int)PacketID2.GAME_USERINFO_SELF);
         return peer;
     }
 }
