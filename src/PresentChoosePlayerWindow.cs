@@ -5,13 +5,12 @@ using UnityEngine;
 /// <summary>
 /// The room's player chooser of the gift window (pars 1) and the interaction window (pars 2): a row
 /// (PresentChoosePlayerWindowPlayerInfo) for each other player in a slot of Room.CurrentRoom. The row chosen
-/// (MA_Present) is set as the target (MA_PresentSetTarget): for a present sent with the count the send window
-/// opened it with (pars 1, count), else not sent, as PresentWindow reads them; for an interaction the player, not
-/// sent (false, 0), as the gift window reads it when it is open too; then the chooser closes.
+/// (MA_Present) is set as the target (MA_PresentSetTarget), sent with the count the send window opened it with (pars 1),
+/// else not sent (false, 0: the gift window's own chooser and an interaction), as PresentWindow reads them, also when
+/// it is open beside the interaction window; then the chooser closes.
 /// </summary>
 public class PresentChoosePlayerWindow : UIWindow
 {
-	private int _type;
 	private int _count;
 	private GameObject _rowPfb;
 	private UIGrid _grid;
@@ -34,7 +33,6 @@ public class PresentChoosePlayerWindow : UIWindow
 	protected override void OnOpen(params object[] pars)
 	{
 		base.OnOpen(pars);
-		_type = (int)pars[0];
 		_count = pars.Length > 1 ? (int)pars[1] : 0;
 		int count = 0;
 		foreach (PacketSlotUserInfo player in Room.CurrentRoom != null ? Room.CurrentRoom.Players : new List<PacketSlotUserInfo>())
@@ -55,13 +53,6 @@ public class PresentChoosePlayerWindow : UIWindow
 	{
 		PacketSlotUserInfo player = ((PresentChoosePlayerWindowPlayerInfo)pars[0]).Data;
 		UIManager.CloseWindow(ConfigData.winName);
-		if (_type == 1)
-		{
-			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player, _count > 0, _count);
-		}
-		else
-		{
-			Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player, false, 0);
-		}
+		Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Present, MsgAction.MA_PresentSetTarget, player, _count > 0, _count);
 	}
 }

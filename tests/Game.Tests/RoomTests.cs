@@ -509,13 +509,20 @@ public class RoomJobTests
 
 	private const string Chooser = "NormalUI/PresentChoosePlayerWindow/Mask/Board/Scroll View/Grid/";
 
+	// A dance room made, and another player in it, seen by this one.
+	private RoomTests.Player Joined(string room, string name)
+	{
+		_h.CreateRoom("Dance", room);
+		RoomTests.Player b = new RoomTests.Player(_h.Port, name);
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		return b;
+	}
+
 	[Fact]
 	public void AnInteractionWithARoomPlayerChosenIsPlayedForBothAndPaidForOnce()
 	{
-		_h.CreateRoom("Dance", "Pats");
-		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobI");
-		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
-		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		RoomTests.Player b = Joined("Pats", "roomjobI");
 		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID);
 		int gold = mine.Gold;
 
@@ -589,10 +596,7 @@ public class RoomJobTests
 	[Fact]
 	public void APresentToARoomPlayerChosenFirstReachesThem()
 	{
-		_h.CreateRoom("Dance", "Gifts");
-		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobP");
-		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
-		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		RoomTests.Player b = Joined("Gifts", "roomjobP");
 		CS_PacketItemSendPresentRes heard = PresentChosenFirst(b);
 		Assert.Equal("roomjobP", Label("NormalUI/PresentWindow/Mask/Board/Information/Target/lab_name"));
 		Assert.Equal(RoleManager.Instance.UID, heard.sourcesn);
@@ -622,10 +626,7 @@ public class RoomJobTests
 	[Fact]
 	public void ThePlayerChosenAfterTheSendGetsTheCountTypedAndChoosingAloneSendsNothing()
 	{
-		_h.CreateRoom("Dance", "Roses");
-		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobR");
-		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
-		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		RoomTests.Player b = Joined("Roses", "roomjobR");
 		GameServer.Wallet mine = GameServer.Shop.Of(_h.Server, RoleManager.Instance.UID), theirs = GameServer.Shop.Of(_h.Server, _h.Server.Accounts["roomjobR"].Usersn);
 		int gold = mine.Gold;
 		_h.Click(Waiting + "BottomRight/Grid/Gift");
@@ -659,10 +660,7 @@ public class RoomJobTests
 	[Fact]
 	public void APresentAfterTheInteractionsWindowWasClosedOrUsedIsNoInteraction()
 	{
-		_h.CreateRoom("Dance", "Hugs");
-		RoomTests.Player b = new RoomTests.Player(_h.Port, "roomjobH");
-		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
-		_h.Until(() => Room.CurrentRoom.Players[1].slotstate == SLOT_STATE.STATE_EXIST);
+		RoomTests.Player b = Joined("Hugs", "roomjobH");
 		// Every ROOM_ACTION sent is answered to its sender, refused or not.
 		int acts = 0;
 		BELROREN.HandleMsgCallback answer = ms => acts++;
@@ -732,6 +730,13 @@ public class RoomJobTests
 		Assert.Equal("30", Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Time"));
 		_h.Until(() => Label("NormalUI/MessageBoxCountDownWindow/Mask/Background/Time") == "10");
 		_h.Until(() => !_h.Windows.Contains("MessageBoxCountDownWindow"));
+		Danced(others);
+		LeaveRoom();
+	}
+
+	// The dance started: the others are told, sync, and end it; its result closed.
+	private void Danced(List<RoomTests.Player> others)
+	{
 		foreach (RoomTests.Player p in others)
 		{
 			Assert.Equal(ret_error_code.SUCCEED, p.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
@@ -745,7 +750,6 @@ public class RoomJobTests
 		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
 		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
 		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
-		LeaveRoom();
 	}
 
 	[Fact]
@@ -795,13 +799,7 @@ public class RoomJobTests
 		c.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
 		_h.Until(() => Room.CurrentRoom.Players[2].ready);
 		_h.Click(Waiting + "BottomRight/Begin");
-		Assert.Equal(ret_error_code.SUCCEED, c.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
-		c.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
-		_h.Until(() => _h.Windows.Contains("ClassicsDanceWindow"));
-		c.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
-		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
-		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		Danced(new List<RoomTests.Player> { c });
 		LeaveRoom();
 	}
 
