@@ -124,9 +124,10 @@ public class AdditiveMediaBag<T>
         {
             _datas.Add(t);
             _dataIndexs.Add(t);
-            // The count goes to the second-to-last page, since the last entry is taken to be the
-            // pending 0 marker.
-            _pages[_pages.Count - 2] = _pages[_pages.Count - 2] + 1;
+            // The count goes to the second-to-last page when the last entry is the pending 0
+            // marker, otherwise to the last page.
+            int last = (_pages.Count > 1 && _pages[_pages.Count - 1] == 0) ? _pages.Count - 2 : _pages.Count - 1;
+            _pages[last] = _pages[last] + 1;
         }
         if (_cmpfun != null)
         {
