@@ -23,6 +23,7 @@ public class AskForGift : UIWindow
     private string message = string.Empty;
     private UIInput inputMessage;
     private TrottingHorseLamp trottingHorseLamp;
+    private bool lampWasVisible;
     private GameObject m_curFriendGo;
     /// <summary>
     /// -1 means no friend chosen yet; the ask button refuses to send while it holds this value.
@@ -51,6 +52,7 @@ public class AskForGift : UIWindow
         InitUI();
         // The top bar's scrolling notice is hidden while this window is open.
         trottingHorseLamp = TopUI.Instance.transform.Find("TrottingHorseLamp").GetComponent<TrottingHorseLamp>();
+        lampWasVisible = trottingHorseLamp.Visible;
         trottingHorseLamp.SetVisible(false);
     }
 
@@ -134,6 +136,14 @@ public class AskForGift : UIWindow
         friendItem.SetActive(false);
         List<BELROREN.FriendInfo> friendInfos = SocialSystemMgr.Ins.FriendList;
         GameObject item;
+        foreach (Transform child in friendItem.transform.parent)
+        {
+            if (child.gameObject != friendItem)
+            {
+                child.gameObject.SetActive(false);
+                GameObject.Destroy(child.gameObject);
+            }
+        }
         for (int i = 0; i < friendInfos.Count; i++)
         {
             item = PrefabManager.Instantiate(friendItem, friendItem.transform.parent);
@@ -168,6 +178,8 @@ public class AskForGift : UIWindow
         // Clears the choice so a reopened window starts with no friend selected, though the
         // toggles themselves are not reset here.
         m_iChooseFriendID = -1;
+        if (lampWasVisible)
+            trottingHorseLamp.SetVisible(true);
     }
 
     void OnClickCloseAskGiftUI(GameObject go)
