@@ -139,6 +139,7 @@ public class AudioShareTool : LuaBehaviour
 		// Only KTV media is converted; anything else fails at once.
 		if (info.type != BELROREN.MEDIA_TYPE.MEDIA_KTV)
 		{
+			this._workdata = new AudioShareTool.WorkData();
 			this._thread.RunOnMain(delegate
 			{
 				this.WorkFail("Not Support!");
@@ -151,6 +152,12 @@ public class AudioShareTool : LuaBehaviour
 			if (File.Exists(info.localRecord.filepath))
 			{
 				this.StartConver(info.localRecord.filepath, info.type, info.upname);
+			}
+			else
+			{
+				this._workdata = new AudioShareTool.WorkData();
+				this.WorkFail("1004!");
+				return;
 			}
 		}
 		else if (info.media_info != null)
@@ -237,6 +244,7 @@ public class AudioShareTool : LuaBehaviour
 		// A file under 100 bytes is treated as incomplete and rebuilt.
 		if (_soundInfo.Length < 100L)
 		{
+			File.Delete(path);
 			this._thread.RunOnMain(delegate
 			{
 				this.DownVideoFileFinish();
@@ -249,6 +257,7 @@ public class AudioShareTool : LuaBehaviour
 		{
 			if (audio.error != null)
 			{
+				File.Delete(path);
 				this._thread.RunOnMain(delegate
 				{
 					this.DownVideoFileFinish();
@@ -259,6 +268,7 @@ public class AudioShareTool : LuaBehaviour
 				AudioClip clip = audio.audioClip;
 				if (clip == null)
 				{
+					File.Delete(path);
 					this._thread.RunOnMain(delegate
 					{
 						this.DownVideoFileFinish();
@@ -268,7 +278,7 @@ public class AudioShareTool : LuaBehaviour
 				{
 					this._thread.RunOnMain(delegate
 					{
-						this.ShareDone();
+						this.pushfile2www();
 					});
 				}
 			}
@@ -367,6 +377,12 @@ public class AudioShareTool : LuaBehaviour
 		string path = string.Format("{1}{0}-inst.mp3", this._workdata.songid, Singleton<ClientConfigs>.Instance.singSongUrl);
 		WWW bgaudio = new WWW(path);
 		yield return bgaudio;
+		if (!string.IsNullOrEmpty(bgaudio.error))
+		{
+			this.WorkFail(bgaudio.error);
+			bgaudio.Dispose();
+			yield break;
+		}
 		AudioClip clip = bgaudio.audioClip;
 		this._thread2.RunOnMain(delegate
 		{
@@ -388,6 +404,7 @@ public class AudioShareTool : LuaBehaviour
 		Debugger.Log(this._workdata.clip.loadType.ToString());
 		if (!this._workdata.clip.GetData(array, 0))
 		{
+			this.WorkFail("Not Support!");
 			return;
 		}
 		this._workdata.progressmax = 30;
@@ -407,10 +424,11 @@ public class AudioShareTool : LuaBehaviour
 		// Linear resampling to 44100 Hz. The length is computed as length/inrate*outrate with
 		// integer division first. For example, 100,000 samples at 48,000 Hz give 2 × 44,100 =
 		// 88,200.
-		float[] instream = this.resample(data, frequency, 44100);
 		float[] left;
 		float[] right;
-		this.separateChannel(instream, out left, out right, channels);
+		this.separateChannel(data, out left, out right, channels);
+		left = this.resample(left, frequency, 44100);
+		right = this.resample(right, frequency, 44100);
 		this._thread3.RunOnThread(delegate
 		{
 			this.SendNewBgData(left, right, 0, left.Length);
@@ -574,8 +592,11 @@ public class AudioShareTool : LuaBehaviour
 			// written.
 			this._mp3encoderfile.Write(this._encoderbuff, 0, num7);
 			this._mp3encoderfile.Flush();
-			// Each encoded block raises the progress target by 5.
-			this._workdata.progressmax += 5;
+			// Each encoded block raises the progress target by 5, staying below the 85 set when encoding ends.
+			if (this._workdata.progressmax + 5 < 85)
+			{
+				this._workdata.progressmax += 5;
+			}
 		}
 		this._converslot = num;
 		if (flag)
