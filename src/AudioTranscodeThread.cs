@@ -192,7 +192,7 @@ public class AudioTranscodeThread
                         mEncodeCallBack(mEncodeBuff, result, mTransformSize, time, endTime);
                     mTransformSize += result;
                 }
-                else if (!mExit && mIsEncode)
+                else if (!mExit && mIsEncode && mThreadBuffer.Length <= AudioTool.msMaxBufferLength)
                 {
                     MemoryStream temp = mThreadBuffer;
                     mThreadBuffer = mFailBuffer;
