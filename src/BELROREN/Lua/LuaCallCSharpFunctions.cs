@@ -353,9 +353,9 @@ namespace BELROREN.Lua
                 return null;
 
             byte[] buffer = new byte[ms.Length];
-            // Reads from the current Position, not from 0, so a stream already read to its end
-            // fills nothing.
-            ms.Read(buffer,0,buffer.Length); 
+            // Copies from the underlying buffer starting at offset, regardless of the current
+            // Position.
+            System.Array.Copy(ms.GetBuffer(), offset, buffer, 0, buffer.Length);
             return buffer;
         }
 
