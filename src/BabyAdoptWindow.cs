@@ -108,6 +108,23 @@ public class BabyAdoptWindow : UIWindow  {
 		gendergirl=this.GetChild("Container/NewBaby/Girl/gender");
 		genderrandom=this.GetChild ("Container/NewBaby/RandomBaby/gender");
 
+		topleft.SetActive(true);
+		btnNewBaby.gameObject.SetActive(true);
+		btnAdoptRandom.gameObject.SetActive(true);
+		btnAdoptBoy.gameObject.SetActive(true);
+		btnAdoptGirl.gameObject.SetActive(true);
+		btnCallBackBaby1.gameObject.SetActive(true);
+		btnCallBackBaby2.gameObject.SetActive(true);
+		boyLayer.SetActive(true);
+		girlLayer.SetActive(true);
+		randomLayer.SetActive(true);
+		oldBabyLayer1.SetActive(true);
+		oldBabyLayer2.SetActive(true);
+		genderboy.SetActive(true);
+		gendergirl.SetActive(true);
+		genderrandom.SetActive(true);
+		rendombabysprite.SetActive(true);
+
 		// Branch on current babies. The else-if chain only ever reads MyBabyInfo[0], so a first
 		// baby whose gender is neither male nor female gets no previews at all.
 		if (BabyManager.Instance.MyBabyInfo.Count == 0) 
