@@ -101,11 +101,17 @@ public class BadgeTaskWindow : UIWindow
 			else
 			{
 				cloneGo = GoPool[i];
+				cloneGo.SetActive(true);
 			}
 			// The row name carries the quest id. The click handlers read it back from the button's
 			// parent, so the buttons must stay direct children of the row.
 			cloneGo.name = badgeQuestInfoLst[i].id.ToString();
 			FillQuestItemInof(badgeQuestInfoLst[i], cloneGo);
+		}
+
+		for (int i = badgeQuestInfoLst.Count; i < GoPool.Count; i++)
+		{
+			GoPool[i].SetActive(false);
 		}
 
 		grid.Reposition();
@@ -308,7 +314,7 @@ public class BadgeTaskWindow : UIWindow
 		#region Callback Control
 		Singleton<Client>.Instance._tcpClient.Dispatcher.Unregister(PacketID.QUEST_PROTOCOL, PacketID2.QUEST_ACH_INFO, onGetQuestInfoRes);
 		Singleton<Client>.Instance._tcpClient.Dispatcher.Unregister(PacketID.QUEST_PROTOCOL, PacketID2.QUEST_ACH_GET, OnGetQuesetRewardRes);
-		Singleton<ClientMsgDispatcher>.Instance.Register(MsgHandle.MH_Badge, MsgAction.MA_Refresh, OnGetQuestInfo);
+		Singleton<ClientMsgDispatcher>.Instance.Unregister(MsgHandle.MH_Badge, MsgAction.MA_Refresh, OnGetQuestInfo);
 		#endregion
 		base.OnDestroy();
 	}
