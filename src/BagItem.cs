@@ -80,6 +80,7 @@ public class BagItem : LuaBehaviour
         // The delete button needs both the caller's permission and the item's CanDelete. The
         // switch below hides it again for anything currently worn.
         bool showdel = showDelete && _ItemData.CanDelete;
+        _ShowBtn = showdel;
 
         deleteBtn.gameObject.SetActive(showdel);
 
@@ -912,9 +913,9 @@ public class BagItem : LuaBehaviour
                 else
                 {
                     hasEquip.gameObject.SetActive(false);
-                    // Unlike SetData, this shows the delete button for any unworn item, whether or
-                    // not it is deletable.
-                    deleteBtn.gameObject.SetActive(true);
+                    // As in SetData, the delete button is shown only if the slot allows deletion
+                    // and the item is deletable.
+                    deleteBtn.gameObject.SetActive(_ShowBtn);
                 }
             }
             else if (_ItemData.Type == (int)ItemType.Pet)
@@ -927,7 +928,7 @@ public class BagItem : LuaBehaviour
                 else
                 {
                     hasEquip.gameObject.SetActive(false);
-                    deleteBtn.gameObject.SetActive(true);
+                    deleteBtn.gameObject.SetActive(_ShowBtn);
                 }
             }
             else if (_ItemData.Type == (int)ItemType.ExpendItem)
@@ -945,7 +946,7 @@ public class BagItem : LuaBehaviour
                 else
                 {
                     hasEquip.gameObject.SetActive(false);
-                    deleteBtn.gameObject.SetActive(true);
+                    deleteBtn.gameObject.SetActive(_ShowBtn);
                 }
             }
         }
