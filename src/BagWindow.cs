@@ -40,12 +40,12 @@ public class BagWindow : UIWindow
     private bool isRefreshEquip = false;
     private bool isRoposScrollview = false;
     //一级下包含二级标签数
-    private int[] _SecondClassificationNum = { 0, 7, 6, 6 };
+    private int[] _SecondClassificationNum = { 0, 6, 7, 6 };
 
     /// <summary>
     /// Language ids for the second-level tab labels, laid out flat in first-level order. Slice k
-    /// starts at the sum of the counts before it: Clothes uses 0..6, Decorations 7..12, Items
-    /// 13..18. The total, 19, must equal 0+7+6+6.
+    /// starts at the sum of the counts before it: Clothes uses 0..5, Decorations 6..12, Items
+    /// 13..18. The total, 19, must equal 0+6+7+6.
     /// </summary>
     private int[] _SecondClassificationName = { 103, 104, 105, 106, 107, 108, 
                                                 103, 109,8057,8223, 257, 110, 112,
@@ -375,8 +375,8 @@ public class BagWindow : UIWindow
                     if (idx < temp)
                     {
                         // SecondIdx + idx indexes the flat name table. Example: for Decorations,
-                        // SecondIdx has reached 0+7 = 7, so sub-tab 2 reads
-                        // _SecondClassificationName[9].
+                        // SecondIdx has reached 0+6 = 6, so sub-tab 2 reads
+                        // _SecondClassificationName[8].
                         second.transform.FindChild("Background/Label_fen").GetComponent<UILabel>().text = Helper.GetLanguage(_SecondClassificationName[SecondIdx + idx]);
                         second.transform.FindChild("Checkmark/Label_lv").GetComponent<UILabel>().text = Helper.GetLanguage(_SecondClassificationName[SecondIdx + idx]);
                     }
@@ -422,8 +422,8 @@ public class BagWindow : UIWindow
         //计算显示列表模式
         int mode = 0;
         // Builds a flat BagClassification value. A first-level tab with no subcategories still
-        // takes one slot. Example: Decorations (1) with sub 3 gives 1 (All) + 7 (Clothes) + 3 =
-        // 11. These numbers must stay in line with the enum order.
+        // takes one slot. Example: Decorations (1) with sub 3 gives 1 (All) + 6 (Clothes) + 3 =
+        // 10. These numbers must stay in line with the enum order.
         for (int i = 0; i < _SelectFrist; i++)
         {
             int temp = _SecondClassificationNum[i];
@@ -640,8 +640,13 @@ public class BagWindow : UIWindow
     private void OnResItemDelete(MemoryStream ms)
     {
         CS_PacketItemSellRes info = ProtoBuf.Serializer.Deserialize<CS_PacketItemSellRes>(ms);
+        if (!Helper.CheckServerErrorCode(info.res))
+        {
+            UpdateShopItems(true, true);
+            return;
+        }
 
-        // The server reply drops the whole entry for the deleted ID and removes it from
+        // A successful server reply drops the whole entry for the deleted ID and removes it from
         // BagDataManager, whatever count was left in the list.
         object obj = loopSrollViewItems.Find(
             delegate(object _obj)
