@@ -168,10 +168,11 @@ public class CWJiJinActivity : Activity
             return;
         }
 
-        // The callback sends the request without reading isConfirm2.
+        // The callback sends the request only when the player confirms.
         BELROREN.UIManager.OpenWindow("MessageBoxWindow", Helper.GetLanguage(9315), new OnBoolChange((bool isConfirm2) =>
         {
-            RequestBuyJiJin();
+            if (isConfirm2)
+                RequestBuyJiJin();
         }));
     }
 
