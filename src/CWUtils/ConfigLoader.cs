@@ -78,6 +78,10 @@ namespace CWUtils
             
             for (int i = 0; i < metaUnit.Count; i++)
             {
+                if (metaUnit[i].GetType() == typeof(System.Int64))
+                {
+                    metaUnit[i] = (int)(Int64)metaUnit[i];
+                }
                 // Loading stops at the first row OnGetUnit rejects, and rows already accepted
                 // stay.
                 if (OnGetUnit((MetaT)metaUnit[i]) == false)
