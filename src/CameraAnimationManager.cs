@@ -32,9 +32,9 @@ public class CameraAnimationManager
         float[] times = new float[array.Length];
         for (int i = 0; i < array.Length; i++)
         {
-            // Uses the current culture's number format. A malformed entry throws before anything
+            // Uses the invariant culture's number format. A malformed entry throws before anything
             // is stored.
-            times[i] = float.Parse(array[i]);
+            times[i] = float.Parse(array[i], System.Globalization.CultureInfo.InvariantCulture);
         }
         // Throws if the scene is already registered.
         mAnimations.Add(sceneName, times);
