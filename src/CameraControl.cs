@@ -615,8 +615,8 @@ public class CameraControl : LuaBehaviour
 
         // 设置动画
         mInitAnimator = true;
-        // This path uses "_Team" with a capital T, while the other team loads use "_team".
-        mAnimator.runtimeAnimatorController = ResourceManager.Load<RuntimeAnimatorController>(CameraAnimationManager.FilePath + mScene + "_Team" + ".controller");
+        // This path uses "_team" in lower case, matching the other team loads.
+        mAnimator.runtimeAnimatorController = ResourceManager.Load<RuntimeAnimatorController>(CameraAnimationManager.FilePath + mScene + "_team" + ".controller");
         mMainCamera.gameObject.SetActive(false);
         mMainCamera.gameObject.SetActive(true);
         StartCoroutine(StartPlayTeam(false));
