@@ -1377,9 +1377,9 @@ public class CarnivalWindow : DanceWaitingWindow
         int tgcnt = 0;
         for (int i = 0; i < _tumbleCfgCnt; i++)
         {
-            // Each roll lands in 0..19 and is then shifted down by one, floored at 0. Raw 0 and 1
-            // both map to slot 0, and raw 19 maps to 18. A slot already taken is rolled again.
-            int rd = random.Next() % 20;
+            // Each roll lands in 0..20 and is then shifted down by one, floored at 0. Raw 0 and 1
+            // both map to slot 0, and raw 20 maps to 19. A slot already taken is rolled again.
+            int rd = random.Next() % (tumblerPos.Length + 1);
             rd = rd <= 0 ? 0 : rd - 1;
             
             if (tumblerRandomIdx.Contains(rd))
@@ -1556,13 +1556,13 @@ public class CarnivalWindow : DanceWaitingWindow
 
             if (!Room.CurrentRoom.TumblersUsnLst.Contains(_res.usersn))
             {
-                // Insert runs only for a collector not already in the list. Insert shifts the
-                // later entries rather than overwriting the one at _res.idx.
-                Room.CurrentRoom.TumblersUsnLst.Insert(_res.idx, _res.usersn);
+                // The entry is set only for a collector not already in the list. It overwrites
+                // the one at _res.idx.
+                Room.CurrentRoom.TumblersUsnLst[_res.idx] = _res.usersn;
             }
 
             // The collected count is rebuilt from the list instead of incremented. That way the
-            // completion test below sees the state after the insert.
+            // completion test below sees the state after the update.
             _tumbleGetCnt = 0;
             for (int i = 0; i < Room.CurrentRoom.TumblersUsnLst.Count; i++)
             {
@@ -1833,9 +1833,10 @@ public class CarnivalWindow : DanceWaitingWindow
             yanhuoStatus[_res.pos] = true;
 
             _yanHuoPlayer = Room.CurrentRoom.GetRole(_res.usersn);
-            // The mount id stash is zeroed on every fire, while the seat stash is only written
-            // when a seat exists. ResetYanHuoStatus zeroes both afterwards.
+            // The mount and seat stashes are zeroed on every fire and written only when one
+            // exists. ResetYanHuoStatus zeroes both afterwards.
             _preQiChongId = 0;
+            _preBaoZuoId = 0;
             if (_yanHuoPlayer.Data.MountID != 0)
             {
                 _preQiChongId = _yanHuoPlayer.Data.MountID;
@@ -1890,7 +1891,17 @@ public class CarnivalWindow : DanceWaitingWindow
     }
     IEnumerator ResetYanHuoStatus(int idx, ShopUnzippedInfo rewards,int usn)
     {
+        // This firing's state is copied before the wait, since a later firing reuses the fields.
+        Role player = _yanHuoPlayer;
+        int preBaoZuoId = _preBaoZuoId;
+        int preQiChongId = _preQiChongId;
+        Item preHandTake = _preHandTake;
+        Item match = _match;
         yield return new WaitForSeconds(5f);
+        if (_yanHuoPlayer == player)
+        {
+            preQiChongId = _preQiChongId;
+        }
         yanhuoStatus[idx] = false;
         if (usn == RoleManager.Instance.SelfData.ID)
         {
@@ -1904,34 +1915,37 @@ public class CarnivalWindow : DanceWaitingWindow
             Helper.ShowReard(rewards);
         }
 
-        if (_yanHuoPlayer.Data.CanFly() && Room.CurrentRoom.IsPlayerFly(usn))
+        if (player.Data.CanFly() && Room.CurrentRoom.IsPlayerFly(usn))
         {
-            _yanHuoPlayer.PlayAnimation("fly", true, 0f, 1f);
+            player.PlayAnimation("fly", true, 0f, 1f);
         }
 
         // Removing the match and then restoring the seat, mount and hand item undoes the changes
         // made when the firework was lit, in reverse order.
-        _yanHuoPlayer.ChangePart(_match.Site, 0);
-        if (_preBaoZuoId != 0)
+        player.ChangePart(match.Site, 0);
+        if (preBaoZuoId != 0)
         {
-            _yanHuoPlayer.Data.BaozuoID = _preBaoZuoId;
-            _yanHuoPlayer.ShowBaozuo();
+            player.Data.BaozuoID = preBaoZuoId;
+            player.ShowBaozuo();
         }
-        if(_preQiChongId != 0)
+        if(preQiChongId != 0)
         {
-            _yanHuoPlayer.Data.MountID = _preQiChongId;
-            _yanHuoPlayer.ShowMount();
+            player.Data.MountID = preQiChongId;
+            player.ShowMount();
         }
-        if (_preHandTake != null)
+        if (preHandTake != null)
         {
-            _yanHuoPlayer.ChangePart(_preHandTake.Site, _preHandTake.ID);
+            player.ChangePart(preHandTake.Site, preHandTake.ID);
         }
 
         // Clearing _yanHuoPlayer makes OnRefreshYanHuaZuoJi ignore mount updates once the firework
         // sequence is over.
-        _yanHuoPlayer = null;
-        _preQiChongId = 0;
-        _preBaoZuoId = 0;
+        if (_yanHuoPlayer == player)
+        {
+            _yanHuoPlayer = null;
+            _preQiChongId = 0;
+            _preBaoZuoId = 0;
+        }
     }
 
 
