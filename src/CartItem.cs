@@ -73,7 +73,7 @@ public class CartItem : LuaBehaviour
         _OnNumChange = onNumChange;
         _OnDelete = onDelete;
 
-        if (IsInDiscount)
+        if (_CurData.NeedVipLv == 0 && IsInDiscount && _CurData.Discount < 100)
         {
             // Discount is a percentage. For example, Discount 80 gives a factor of 0.8, and a Cost
             // of 99 then shows and books floor(79.2) = 79.
@@ -419,14 +419,14 @@ public class CartItem : LuaBehaviour
         // SetData.
         _Num++;
         ShopDataManager.Instance.SelectShopItemNums[_CurData.ShopID] = _Num;
-        // One unit's floored price is added per click. The label instead floors the whole product.
+        // The difference between the floored whole-line prices is added per click, like the label.
         if (_CurData.CostType == CostType.Diamond)
         {
-            ShopDataManager.Instance.GermCutoffCost += Mathf.FloorToInt(_CurData.Cost * cutOffGrade);
+            ShopDataManager.Instance.GermCutoffCost += Mathf.FloorToInt(_CurData.Cost * cutOffGrade * _Num) - Mathf.FloorToInt(_CurData.Cost * cutOffGrade * (_Num - 1));
         }
         else
         {
-            ShopDataManager.Instance.GoldCutoffCost += Mathf.FloorToInt(_CurData.Cost * cutOffGrade);
+            ShopDataManager.Instance.GoldCutoffCost += Mathf.FloorToInt(_CurData.Cost * cutOffGrade * _Num) - Mathf.FloorToInt(_CurData.Cost * cutOffGrade * (_Num - 1));
         }
 
         _OnNumChange(_CurData, _Num);
@@ -447,11 +447,11 @@ public class CartItem : LuaBehaviour
         ShopDataManager.Instance.SelectShopItemNums[_CurData.ShopID] = _Num;
         if (_CurData.CostType == CostType.Diamond)
         {
-            ShopDataManager.Instance.GermCutoffCost -= Mathf.FloorToInt(_CurData.Cost * cutOffGrade);
+            ShopDataManager.Instance.GermCutoffCost -= Mathf.FloorToInt(_CurData.Cost * cutOffGrade * (_Num + 1)) - Mathf.FloorToInt(_CurData.Cost * cutOffGrade * _Num);
         }
         else
         {
-            ShopDataManager.Instance.GoldCutoffCost -= Mathf.FloorToInt(_CurData.Cost * cutOffGrade);
+            ShopDataManager.Instance.GoldCutoffCost -= Mathf.FloorToInt(_CurData.Cost * cutOffGrade * (_Num + 1)) - Mathf.FloorToInt(_CurData.Cost * cutOffGrade * _Num);
         }
 
 
