@@ -439,6 +439,7 @@ public class CartSaveWindow : UIWindow {
 
             if (_CostDiamond != 0) {
                 price.text = _CostDiamond.ToString();
+                price.gameObject.SetActive(true);
                 gemrSpr.gameObject.SetActive(true);
                 goldSpr.gameObject.SetActive(false);
             } else {
