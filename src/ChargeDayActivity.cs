@@ -170,7 +170,7 @@ public class ChargeDayActivity : Activity
             go.SetActive(true);
             go.name = cacheList[i].getid.ToString();
 
-            FillCommomReward(go, cacheList[i]);
+            FillCommomReward(go, cacheList[i],i);
         }
 
         for (int j = i; j < chargePerDayRewardGos.Count; j++)
@@ -189,7 +189,7 @@ public class ChargeDayActivity : Activity
         }
     }
 
-    void FillCommomReward(GameObject go, BELROREN.ActivityInfo info)
+    void FillCommomReward(GameObject go, BELROREN.ActivityInfo info,int _gotMaskIdx)
     {
         bool isGot = false;
         
@@ -198,8 +198,8 @@ public class ChargeDayActivity : Activity
         UISprite finishFlag = Helper.GetElement<UISprite>(go, "SprFinish");
         GameObject BtnGoto = Helper.GetGo(go, "BtnGoto");
         GameObject BtnGet = Helper.GetGo(go, "BtnGet");
-        // Any set bit marks every row claimed, unlike the per-row bit test in the other panels.
-        isGot = chargeSomeDayProcess.gotmask != 0;
+        // Each row is marked claimed by its own bit, indexed by the row's place in the list.
+        isGot = (chargeSomeDayProcess.gotmask & (1 << _gotMaskIdx)) != 0;
         if (isGot)
         {
             BtnGoto.SetActive(false);
