@@ -18,6 +18,7 @@ public class ChatCellBgs : LuaBehaviour
     public int _depth = 0;
 
     private bool _isstart = false;
+    private bool _flipset = false;
 	
 	private GameObject _label;
 	private Vector3 _labelpos;
@@ -31,9 +32,12 @@ public class ChatCellBgs : LuaBehaviour
 		{
 			Transform ctran = transform.GetChild(i);
 			ChatCellBg cb = ctran.GetComponent<ChatCellBg>();
-			// Placeholder children only supply flip and depth (the last one wins) and are then
-			// destroyed; styles are created later on demand.
-			_flip = cb.flip;
+			// Placeholder children only supply flip (unless already set) and depth (the last one wins)
+			// and are then destroyed; styles are created later on demand.
+			if (!_flipset)
+			{
+				_flip = cb.flip;
+			}
 			_depth = cb.depth;
 			Destroy(ctran.gameObject);
 		}
@@ -160,6 +164,7 @@ public class ChatCellBgs : LuaBehaviour
         set
         {
             _flip = value;
+            _flipset = true;
             // Before Start the value is kept and passed to children when they are created.
             if (!_isstart)
             {
