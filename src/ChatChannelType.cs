@@ -45,6 +45,8 @@ public class ChatChannelType
     /// </summary>
     public static bool operator ==(ChatChannelType lhs, ChatChannelType rhs)
     {
+        if (ReferenceEquals(lhs, rhs)) return true;
+        if (ReferenceEquals(lhs, null) || ReferenceEquals(rhs, null)) return false;
         if (lhs._ch.Count == rhs._ch.Count)
         {
             foreach (var ch in lhs._ch)
