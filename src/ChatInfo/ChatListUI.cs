@@ -202,6 +202,7 @@ namespace ChatInfo
 			ClearTask();
 			chatScrollView.ResetPosition();
 			inbottom = false;
+			likebottom = false;
 			CheckAllChatState();
 		}
 
