@@ -82,6 +82,7 @@ public class ChatRecordWindow : UIWindow
         }
         else if (pars.Length >= 2)
         {
+            _recordType = RecordType.Normal;
             _channel = (ChatChannel) ((int) pars[0]);
             _targetsn = (int) pars[1];
         }
