@@ -54,6 +54,7 @@ public class ChooseServerInfo : ChildWindow
             return;
         }
 
+        m_Root.SetActive(true);
         _serverInfo = serverInfo;
         // Both name labels are cleared first, so only the one matching the current status shows
         // text when the row is reused.
