@@ -58,7 +58,10 @@ public class ClientMsgDispatcher : Singleton<ClientMsgDispatcher>
             }
             // Recorded so a dispatch already iterating its snapshot skips this handler. Until the
             // outermost dispatch ends, an equal delegate is skipped even if registered again.
-            m_removeList.Add(msg);
+            if (_dispatchflag > 0)
+            {
+                m_removeList.Add(msg);
+            }
         }
     }
 
