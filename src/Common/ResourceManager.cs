@@ -1057,9 +1057,9 @@ namespace Common
                 if (Singleton<ResourceManager>.Instance.mResourceConfig.ContainsKey(tempFile))
                 {
                     ResourceKey resKey = Singleton<ResourceManager>.Instance.mResourceConfig.GetUnit(tempFile);
-                    string fullName = Singleton<ResourceManager>.Instance.mStreamingAssetsPath + resKey.key;
+                    string fullName = Singleton<ResourceManager>.Instance.mDataPath + resKey.key;
                     if (!File.Exists(fullName))
-                        fullName = Singleton<ResourceManager>.Instance.mDataPath + resKey.key;
+                        fullName = Singleton<ResourceManager>.Instance.mStreamingAssetsPath + resKey.key;
 
                     byte[] buff = null;
                     try
