@@ -42,8 +42,10 @@ public class ConstellationManager
     /// <param name="dayOfYear"></param>
     public string GetConstellation(int dayOfYear)
     {
-        // Picks the last sign in Begin order that matches; the || makes any sign whose End is at
-        // or after dayOfYear match too, so the result depends on insertion order of Begin values.
-        return mConstellations.Values.Last(constellation => constellation.Begin <= dayOfYear || !(constellation.End < dayOfYear)).Name;
+        // Picks the last sign in Begin order that matches; a sign whose End is before its Begin
+        // wraps past the year end and matches on either side of it.
+        return mConstellations.Values.Last(constellation => constellation.Begin <= constellation.End
+            ? (constellation.Begin <= dayOfYear && !(constellation.End < dayOfYear))
+            : (constellation.Begin <= dayOfYear || !(constellation.End < dayOfYear))).Name;
     }
 }
