@@ -72,8 +72,18 @@ public class ConstellationTipWindow : UIWindow
 
         UIGrid grid = Helper.GetElement<UIGrid>(_root, "Mask/Background/Board/Scroll View/Grid");
         GameObject txtItem = Helper.GetGo(_root, "Mask/Background/Board/Scroll View/Grid/labItem");
-        // Each opening clones the template row again with no clearing, so rows from an earlier
-        // OnOpen stay in the grid. Numbers start at 1.
+        // Rows from an earlier OnOpen are removed, keeping only the template, before cloning
+        // again. Numbers start at 1.
+        for (int i = grid.transform.childCount - 1; i >= 0; i--)
+        {
+            Transform child = grid.transform.GetChild(i);
+            if (child.gameObject == txtItem)
+            {
+                continue;
+            }
+            child.SetParent(null);
+            UnityEngine.Object.Destroy(child.gameObject);
+        }
         for (int i = 0; i < msg.Length; i++)
         {
             GameObject go = PrefabManager.Instantiate(txtItem, grid.transform);
