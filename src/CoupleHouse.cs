@@ -644,7 +644,7 @@ public class CoupleHouse
                 // the paired animations line up.
                 baby.transform.localPosition = role.transform.localPosition;
 
-                if (otherrolemotion != "null")
+                if (otherrolemotion != "null" && otherrole)
                 {
                     otherrole.PlayBaby(otherrolemotion, otherrolemotionlength);
                     otherrole.transform.localEulerAngles = Vector3.zero;
