@@ -260,7 +260,7 @@ class CoupleInfoWindow : MoveInterface
             setUI();
             // The avatar is reselected only while the panel is still. During a move, the move
             // callbacks decide the selection.
-            if (!_moveHelper.ismove)
+            if (!_moveHelper.ismove && Singleton<LoversTreeMgr>.Instance.coupleInfo != null)
             {
                 CoupleAvatar.selectCoupleId(Singleton<LoversTreeMgr>.Instance.coupleInfo.coupleid);
             }
