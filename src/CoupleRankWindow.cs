@@ -581,13 +581,16 @@ class CoupleRankWindow : MoveInterface
     protected override void endMoveWork()
     {
         base.endMoveWork();
-        // When moving in, rebuild the current tab; the friend tab falls back to the bless board
-        // here.
+        // When moving in, rebuild the current tab.
         if (_isenter)
         {
             if (_xingfuselect.value)
             {
                 onWeddingRoomSelect();
+            }
+            else if (_haoyouselect.value)
+            {
+                onFriendSelect();
             }
             else
             {
