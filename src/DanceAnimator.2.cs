@@ -348,22 +348,22 @@ public class DanceAnimator : MonoBehaviour
             return false;
         }
         bool isCouple = false;
+        int stateNr;
         switch (mLastMotionNr)
         {
             case 2:
-                DoPlay(19);
+                stateNr = 19;
                 break;
             case 3:
-                DoPlay(21);
+                stateNr = 21;
                 break;
             default:
                 Debug.LogWarning("[DanceAnimator] PlayShowTime错误：没有对应的舞曲");
                 return false;
         }
 
-        // DoPlay has already run above, so the progress stored here applies from the next DoPlay
-        // on. Only values below 99 are stored. The default 9 passes this test, so a call without a
-        // progress sets mStartProgress to 9.
+        // The progress stored here is used by the DoPlay below. Only values below 99 are stored.
+        // The default 9 passes this test, so a call without a progress sets mStartProgress to 9.
         if (InProgress < 99)
         {
             if (isCouple)
@@ -396,6 +396,7 @@ public class DanceAnimator : MonoBehaviour
         // couple show-time methods and StopDance refuse until PlayBack resets it.
         mCurShowTime = SpecialShowTime.Showtime;
         mLastShowTime = SpecialShowTime.NormalPlay;
+        DoPlay(stateNr);
         return true;
     }
 
