@@ -491,6 +491,7 @@ public class DanceAnimator : LuaBehaviour
 		else
         {
 			m_Animator.speed = oldspeed;
+			m_LastTime = Time.realtimeSinceStartup;
 		}
 	}
 	float oldspeed;
