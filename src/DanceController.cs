@@ -206,14 +206,14 @@ public class DanceController : LuaBehaviour
 	/// <summary>
 	/// Advances the judge line by one tick and applies any tempo change crossed on the way. Each
 	/// change found is removed from the list and the rest of the tick is spent at the new rate, so
-	/// one tick may cross several changes. The last entry in the list is never applied, because the
-	/// check needs more than one entry left.
+	/// one tick may cross several changes. Every entry in the list is applied once the line
+	/// reaches it.
 	/// </summary>
 	private float MoveLine(float startline, float ticktime)
 	{
 		float endline = startline + ticktime * m_LinePerSecond;
 
-		if (m_AllBmpNotes.Count > 1) {
+		if (m_AllBmpNotes.Count > 0) {
 			// The range is closed at the start and open at the end, so a change that lies exactly
 			// on the new end line is taken on the next tick rather than twice.
 			if (m_AllBmpNotes [0].Line >= startline && m_AllBmpNotes [0].Line < endline) {
@@ -702,9 +702,9 @@ public class DanceController : LuaBehaviour
 		
 	public virtual void UpdateCombo(DanceScore score)
 	{
-		// Only Bad breaks the combo and ends all-combo. TaiguHit neither adds to the combo nor
+		// Only Bad and Miss break the combo and end all-combo. TaiguHit neither adds to the combo nor
 		// resets it.
-		if (score == DanceScore.DS_Bad)
+		if (score == DanceScore.DS_Bad || score == DanceScore.DS_Miss)
 		{
 			m_ComboNum = 0;
             allcombo = false;
