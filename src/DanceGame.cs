@@ -785,10 +785,9 @@ public class DanceGame : LuaBehaviour
                     int iBlue = 0;
                     for (int i = 0; i < 4; i++)
                     {
-                        // Skips slots whose team has no entry. Empty slots (0) are not skipped
-                        // here, and the branches below either test != 0 or assume the slot is
-                        // filled.
-                        if (m_SlotSn[i] != 0 && !teamshowtime[index].ContainsKey(m_RoleDatas[m_SlotSn[i]].mTeamIdx))
+                        // Skips empty slots (0) and slots whose team has no entry, so the
+                        // branches below only see filled slots.
+                        if (m_SlotSn[i] == 0 || !teamshowtime[index].ContainsKey(m_RoleDatas[m_SlotSn[i]].mTeamIdx))
                         {
                             continue;
                         }
