@@ -96,6 +96,7 @@ public class DanceGame1v1MineRank : UIWindow{
             UIManager.CloseWindow(UINames.RoleBoardWindow.ToString(), true);
         }
         Singleton<LocalTextureCache>.Instance.CleanAllImage();
+        _selectusersn = -1;
         base.OnClose();
     }
 
