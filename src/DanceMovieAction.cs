@@ -194,7 +194,7 @@ class DanceMovieTalk:DanceMovieAction
 			}
 		}
 
-		if (Input.touchCount>0)
+		else if (Input.touchCount>0)
 		{
 			if (Input.GetTouch(0).phase == TouchPhase.Began && _quickstop)
 			{
