@@ -87,6 +87,7 @@ public class DanceResultWindow : UIWindow
     protected EffectTarget _effect;
 
     protected IEnumerator tickdownCoroutine;
+    private PacketRecord _selfRecord;
 
 
     protected override void OnInit()
@@ -292,12 +293,12 @@ public class DanceResultWindow : UIWindow
                 ResultItem item = new ResultItem(go);
                 _items.Add(item);
                 _items[index].Open();
-                // SetInfo reads _results[index], not _results[i], so once a slot is skipped each
-                // row shows the record of an earlier position in the list.
-                _items[index].SetInfo(_results[index], index);
+                // SetInfo reads _results[i], the record of the listed slot, while index is the row
+                // position.
+                _items[index].SetInfo(_results[i], index);
                 // selfIndex is set from i (the position in _results), and later picks both the
                 // self record and the rank sprite; it stays 0 when no listed slot matches selfsn.
-                if (room.SlotID(_results[index].slot) == selfsn)
+                if (room.SlotID(_results[i].slot) == selfsn)
                     selfIndex = i;
                 index++;
             }
@@ -315,6 +316,7 @@ public class DanceResultWindow : UIWindow
         _buttons.transform.localPosition = _buttonsStartPos + new Vector3(0, centeroffset);
 
         PacketRecord data = _results[selfIndex];
+        _selfRecord = data;
         _selfhotgoals = data.favorite_degree;
         _myScore.text = data.score.ToString();
         // rank_panding indexes _rateName directly, so it must lie in 0..6, with 6 the highest
@@ -442,12 +444,12 @@ public class DanceResultWindow : UIWindow
             // Intimacy starts from ringbuf and, when a pet contributed, adds the pet share scaled
             // to the non-pet gain. Example: closepoint 30, petclose 10, ringbuf 20 => max =
             // 20*100/20 = 100, plus = 10*100/100 = 10, shown value 30. A ringbuf of 0, or a max of
-            // 0, divides by zero.
+            // 0, adds no pet share.
             int closepoint = data.ringbuf;
-            if (data.petclose > 0)
+            if (data.petclose > 0 && data.ringbuf > 0)
             {
                 int max = (data.closepoint - data.petclose) * 100 / data.ringbuf;
-                int plus = (data.petclose) * 100 / max;
+                int plus = max > 0 ? (data.petclose) * 100 / max : 0;
                 closepoint += plus;
             }
             _qinmidu1.text = string.Format("+{0}", data.closepoint);
@@ -701,7 +703,7 @@ public class DanceResultWindow : UIWindow
         if (Singleton<sdkhelper>.Instance.sdk == "taiguo")
         {
             _effect.HideEffect();
-            _selfgrid.StopCoroutine(tickdownCoroutine);
+            _grid.StopCoroutine(tickdownCoroutine);
             TopTouchEffect.Instance.transform.parent.gameObject.SetActive(false);
             var filename = "test.jpg";
 
@@ -979,19 +981,19 @@ public class DanceResultWindow : UIWindow
         for (var i = 0; i < 3; i++)
         {
             var bonus = 1 << i;
-            // Stars come from the first record in _results, which is not always the own record
-            // picked by selfIndex.
-            if ((_results[0].star_desc & bonus) != 0)
+            // Stars come from the own record picked by selfIndex.
+            if ((_selfRecord.star_desc & bonus) != 0)
             {
                 _stars[i].SetActive(true);
             }
         }
 
-        // tickdownCoroutine keeps a separate, never-started enumerator; share stops that one,
-        // while the countdown actually running is the one started on the next line.
+        // tickdownCoroutine keeps the running countdown so share can stop it.
         if (_tickDownLabel)
+        {
             tickdownCoroutine = tickdown(_autoclosetime);
-        _grid.StartCoroutine((tickdown(_autoclosetime)));
+            _grid.StartCoroutine(tickdownCoroutine);
+        }
 
     }
 
