@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -58,7 +59,9 @@ public class DancingManager
 		SortedList<float, MotionData> sortedList = new SortedList<float, MotionData>();
 		string[] separator = new string[]
 		{
-			Environment.NewLine
+			"\r\n",
+			"\n",
+			"\r"
 		};
 		string[] array = content.Split(new string[]
 		{
@@ -70,7 +73,7 @@ public class DancingManager
 			if (!string.IsNullOrEmpty(text.Trim()))
 			{
 				string[] array2 = text.Trim().Split(separator, StringSplitOptions.RemoveEmptyEntries);
-				MotionData motionData = new MotionData(array2[1].Trim(), float.Parse(array2[0]), float.Parse(array2[2]), float.Parse(array2[3]), float.Parse(array2[4]));
+				MotionData motionData = new MotionData(array2[1].Trim(), float.Parse(array2[0], CultureInfo.InvariantCulture), float.Parse(array2[2], CultureInfo.InvariantCulture), float.Parse(array2[3], CultureInfo.InvariantCulture), float.Parse(array2[4], CultureInfo.InvariantCulture));
 				sortedList.Add(motionData.BeginTime, motionData);
 			}
 		}
