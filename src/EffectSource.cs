@@ -71,11 +71,14 @@ public class EffectSource : LuaBehaviour
     /// 停止播放音效
     /// </summary>
     public void Stop(AudioClip clip) {
-        // Takes a fresh source from the pool rather than finding the one playing this clip, and
-        // starts no timer to return it.
-        AudioSource source = getAudioSource();
-        source.clip = clip;
-        source.Stop();
+        // Stops the busy sources holding this clip; the timer started in Play returns them to the pool.
+        foreach (var source in _busylist)
+        {
+            if (source.clip == clip)
+            {
+                source.Stop();
+            }
+        }
     }
     /// <summary>
     /// 播放音源 需要播放完毕
