@@ -235,9 +235,9 @@ public class FirstWindow : UIWindow
             // The old list is cleared only after a successful download, so a failed request keeps
             // the previous switches.
             Singleton<ClientConfigs>.Instance.globalSwitch.Clear();
-            // One integer per line; int.Parse throws on any line that is not a number, including
-            // an empty last line, which stops the coroutine before the contact button is updated.
-            string[] lines = www.text.Split('\n');
+            // One integer per line; empty lines are skipped, and int.Parse throws on any other line
+            // that is not a number, which stops the coroutine before the contact button is updated.
+            string[] lines = www.text.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < lines.Length; i++)
             {
                 Singleton<ClientConfigs>.Instance.globalSwitch.Add(int.Parse(lines[i]));
