@@ -78,9 +78,9 @@ public class FriendShipWindow : UIWindow
         OriPerDayPos = panelPerDay.transform.localPosition;
         OriGiftPos = panelGift.transform.localPosition;
         OriRankPos = panelRank.transform.localPosition;
-        _perDayTaskClass = new FriendShipPerDayTask(_perDayBoard);
-        _giftClass = new FriendShipGift(_giftBoard);
-        _rankClass = new FriendShipRank(_rankBoard);
+        if (_perDayTaskClass == null) _perDayTaskClass = new FriendShipPerDayTask(_perDayBoard);
+        if (_giftClass == null) _giftClass = new FriendShipGift(_giftBoard);
+        if (_rankClass == null) _rankClass = new FriendShipRank(_rankBoard);
 
         _perDayToggle.onChange.Add(new EventDelegate(onPerDaySel));
         _giftToggle.onChange.Add(new EventDelegate(onGiftSel));
@@ -108,7 +108,7 @@ public class FriendShipWindow : UIWindow
         // Resetting position and clipOffset together returns the scroll view to its top; 77
         // matches the list tabs' starting offset, while rank uses 0.
         panelPerDay.clipOffset = new Vector2(0f, 77f);
-        _perDayTaskClass.SetData(_perDayTaskIds, _perDayTaskProcess, true);
+        if (_perDayTaskIds != null) _perDayTaskClass.SetData(_perDayTaskIds, _perDayTaskProcess, true);
         _perDayBoard.SetActive(true);
         _giftBoard.SetActive(false);
         _rankBoard.SetActive(false);
@@ -119,7 +119,7 @@ public class FriendShipWindow : UIWindow
         if (!_giftToggle.value) return;
         panelGift.transform.localPosition = new Vector3(OriGiftPos.x, OriGiftPos.y, OriGiftPos.z);
         panelGift.clipOffset = new Vector2(0f, 77f);
-        _giftClass.SetData(_giftGotIds, _myFriendShipPoint, true);
+        if (_giftGotIds != null) _giftClass.SetData(_giftGotIds, _myFriendShipPoint, true);
         _perDayBoard.SetActive(false);
         _giftBoard.SetActive(true);
         _rankBoard.SetActive(false);
@@ -133,7 +133,7 @@ public class FriendShipWindow : UIWindow
         _perDayBoard.SetActive(false);
         _giftBoard.SetActive(false);
         _rankBoard.SetActive(true);
-        _rankClass.SetData(_myFriendShipPoint, rankLst, true);   
+        if (rankLst != null) _rankClass.SetData(_myFriendShipPoint, rankLst, true);   
     }
 
     void OnGotFriendShipQuestInfoRes(MemoryStream ms)
@@ -148,8 +148,9 @@ public class FriendShipWindow : UIWindow
         _giftGotIds = packet.gotrewardid;           //已获取礼物的IDs
         rankLst = packet.friendinfo;                //好友排行
         // Selecting the daily tab here triggers onPerDaySel, which draws the first page with the
-        // fresh data; if the toggle was already on, onChange may not fire.
-        _perDayToggle.value = true;
+        // fresh data; if the toggle was already on, onChange may not fire, so it is called directly.
+        if (_perDayToggle.value) onPerDaySel();
+        else _perDayToggle.value = true;
     }
 
     void OnGotRewardRes(MemoryStream ms)
