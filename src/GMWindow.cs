@@ -148,8 +148,8 @@ public class GMWindow : UIWindow
 
     private void UpdateToggle()
     {
-        askTag.SetActive(!isAsk);
-        answerTag.SetActive(isAsk);
+        askTag.SetActive(isAsk);
+        answerTag.SetActive(!isAsk);
 
         if (isAsk)
         {
@@ -333,6 +333,7 @@ public class AskWindow : ChildWindow
             Singleton<GMManager>.Instance.SubmitImage(mono, (data) =>
             {
                 photo.RemoveAt(0);
+                UpdatePhotos();
                 urls.Add(data.msg);
                 UploadPhotoOrSubmitRecord();
             }, path);
