@@ -25,10 +25,13 @@ public partial class GameUpdater
     {
       // A missing key yields the empty default, which skips the suffix below.
       string stringFromKey = UnitySettingManager.GetStringFromKey("UnityResourceVersion", string.Empty);
-      // Keeps the first (index of '.' + 1) * 2 characters. With "1.2.3" and BuildNumber "45" that
-      // gives "1.2." + "45" = "1.2.45". If there is no '.', the prefix is empty. If AppVersion is
-      // shorter than that length, Substring throws.
-      string result = this.AppVersion.Substring(0, (this.AppVersion.IndexOf('.') + 1) * 2) + this.BuildNumber;
+      // Keeps the first two components and their trailing '.'. With "1.2.3" and BuildNumber "45" that
+      // gives "1.2." + "45" = "1.2.45". If there is no '.', the prefix is empty. If there is only one
+      // '.', the whole AppVersion followed by '.' is used.
+      int firstDot = this.AppVersion.IndexOf('.');
+      int secondDot = firstDot < 0 ? -1 : this.AppVersion.IndexOf('.', firstDot + 1);
+      string prefix = firstDot < 0 ? string.Empty : (secondDot < 0 ? this.AppVersion + "." : this.AppVersion.Substring(0, secondDot + 1));
+      string result = prefix + this.BuildNumber;
       if (!string.IsNullOrEmpty(stringFromKey))
       {
         result += ("." + stringFromKey);
