@@ -102,7 +102,7 @@ public partial class GameUpdater : LuaBehaviour
         {
             try
             {
-                FileInfo info = new FileInfo(Application.persistentDataPath + "/log.txt");
+                FileInfo info = new FileInfo(Application.persistentDataPath + "/error.txt");
                 if (info.Length > 0)
                 {
                     if (File.Exists(Application.persistentDataPath + "/temp.txt"))
@@ -352,6 +352,7 @@ public partial class GameUpdater : LuaBehaviour
         }
         else
         {
+            if (Room.CurrentRoom == null) yield break;
             if (RoleManager.Instance.UID == Room.CurrentRoom.RoomInfo.mastersn)
             {
                 BELROREN.UIManager.OpenWindow("MessageBoxCountDownWindow", Helper.GetLanguage(8036), Helper.GetGlobalConfig("ROOM_START_TIME_4"),
