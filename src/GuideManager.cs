@@ -511,20 +511,20 @@ public class GuideManager : Singleton<GuideManager>
                     UnityEngine.Object.DestroyImmediate(this.weakGuideGo);
                 }
             }
-            // Leaving the tutorial chain: tear down mask and guide window so no UI is left
-            // blocking input.
-            if (this.curentGuide == null)
+        }
+        // Leaving the tutorial chain: tear down mask and guide window so no UI is left
+        // blocking input.
+        if (this.curentGuide == null)
+        {
+            if (this.isOpenGuideMaskWindow)
             {
-                if (this.isOpenGuideMaskWindow)
-                {
-                    UIManager.CloseWindow("GuideMaskWindow", true);
-                    this.isOpenGuideMaskWindow = false;
-                }
-                if (!string.IsNullOrEmpty(this.openingGuideWindow))
-                {
-                    UIManager.CloseWindow(this.openingGuideWindow, true);
-                    this.openingGuideWindow = String.Empty;
-                }
+                UIManager.CloseWindow("GuideMaskWindow", true);
+                this.isOpenGuideMaskWindow = false;
+            }
+            if (!string.IsNullOrEmpty(this.openingGuideWindow))
+            {
+                UIManager.CloseWindow(this.openingGuideWindow, true);
+                this.openingGuideWindow = String.Empty;
             }
         }
     }
@@ -591,7 +591,7 @@ public class GuideManager : Singleton<GuideManager>
     /// </summary>
     private void FinishiGuide()
     {
-        if (this.curentGuide.force)
+        if (guideUnits[this.curentGuide.unit][0].force)
         {
             unfinishForceGuides.Remove(this.curentGuide.unit);
         }
