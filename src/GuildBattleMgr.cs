@@ -615,8 +615,9 @@ public class GuildBattleMgr : Singleton<GuildBattleMgr> {
     public void UpRecord() {
         // _upfileres: 1 means the save failed, 2 means compression produced no file, 3 means the
         // read or send threw, and 5 means the server rejected the upload. 0 means still pending.
-        // The value is not reset here.
+        // The value is reset here for each new upload.
         UpRecordFinish = false;
+        _upfileres = 0;
         _upfileclock = Time.realtimeSinceStartup;
         string tmpfile = Singleton<DirContainer>.Instance.museum + "/guildbattletmp.replay";
         if (File.Exists(tmpfile)) {
@@ -716,8 +717,9 @@ public class GuildBattleMgr : Singleton<GuildBattleMgr> {
             if (File.Exists(museumpath)) {
                 File.Delete(museumpath);
             }
-            FileStream downloadfile = new FileStream(museumpath, FileMode.Create);
-            SevenZipHelper.DecompressFile(packet.replay, downloadfile);
+            using (FileStream downloadfile = new FileStream(museumpath, FileMode.Create)) {
+                SevenZipHelper.DecompressFile(packet.replay, downloadfile);
+            }
         }
     }
 
