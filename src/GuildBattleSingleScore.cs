@@ -196,7 +196,7 @@ public class GuildBattleSingleScore : UIWindow
 					// num4 is the 1-based position in the sorted list for this song. Only
 					// completed entries add a rank score.
 					int num4 = ++num2;
-					num3 += (m.iscomplete ? Singleton<GuildBattleMgr>.Instance.GetBattleRankScore(num4) : 0);
+					num3 = (m.iscomplete ? Singleton<GuildBattleMgr>.Instance.GetBattleRankScore(num4) : 0);
 					int num5 = -1;
 					// A player is looked up in the own list first, then the rival list. Entries
 					// found in neither add no score.
