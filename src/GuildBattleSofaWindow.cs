@@ -121,6 +121,8 @@ public class GuildBattleSofaWindow : UIWindow
         _guildid = guildid;
         _guildname = guildname;
         _guildidx = guildslot;
+        _player.Clear();
+        _roledata.Clear();
         _topname.text = _guildname;
         _normalname.text = _guildname;
         _topguild.SetActive(_guildidx == 0);
@@ -255,7 +257,7 @@ public class GuildBattleSofaWindow : UIWindow
         // Only accept the reply for the next expected slot, so _roledata stays in the same order
         // as _player. A reply that arrives out of order is dropped, and the lounge is then never
         // filled.
-        if (_player.Contains(rd.ID) && _player[_roledata.Count] == rd.ID)
+        if (_player.Contains(rd.ID) && _roledata.Count < _player.Count && _player[_roledata.Count] == rd.ID)
         {
             _roledata.Add(rd);
             // Seat everyone only once all requested players have answered. With an empty _player
