@@ -86,11 +86,14 @@ public class GuildIconDetailWindow : UIWindow
     if (GuildManager.Instance.iconList.Contains(iconId))
     {
       // The next tier is taken to be the config entry at iconId + 1. If the badge is owned but no
-      // such entry exists, nextGuildBadgeCfg is never assigned here and keeps whatever value it
-      // had before.
+      // such entry exists, nextGuildBadgeCfg is set to null.
       if (DataManager.Instance._guildBadgeDatas.ContainsKey(iconId + 1))
       {
         nextGuildBadgeCfg = DataManager.Instance._guildBadgeDatas.GetUnit(iconId + 1);
+      }
+      else
+      {
+        nextGuildBadgeCfg = null;
       }
     }
     else
@@ -104,6 +107,8 @@ public class GuildIconDetailWindow : UIWindow
     if (GuildManager.Instance.iconList.Contains(iconId))
     {
       promoteLab.text = Helper.GetLanguage(2343);
+      equipSpr.color = Color.white;
+      equipBtn.enabled = true;
       if (nextGuildBadgeCfg == null)
       {
         // When the badge is owned and has no next tier, the promote button is only tinted black
