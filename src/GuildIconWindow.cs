@@ -161,6 +161,17 @@ public class GuildIconWindow : UIWindow
 
 		Transform iconInfoTran = iconInfoGO.transform;
 
+		//清除上次打开时生成的徽章
+		for (int i = iconView.transform.childCount - 1; i >= 0; i--)
+		{
+			Transform child = iconView.transform.GetChild(i);
+			if (child.gameObject != iconInfoGO && child.name.StartsWith("icon_"))
+			{
+				UnityEngine.Object.Destroy(child.gameObject);
+			}
+		}
+		iconInfoList.Clear();
+
 		for (int i = 0; i < iconList.Count; i++)
 		{
 			GameObject iconInfo = PrefabManager.Instantiate(iconInfoGO, iconView.transform);
