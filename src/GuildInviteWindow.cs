@@ -158,8 +158,9 @@ public class GuildInviteWindow : UIWindow
 	{
 		targetUsers.Clear();
 		// This works by index because the candidates list and itemInfoList are assumed to line up.
-		// On the friends tab, row selections are still read only up to candidates.Count.
-		for (int i = 0; i < candidates.Count; i++)
+		// On the friends tab, row selections are read up to friends.Count.
+		int count = topBtnsTog[0].value ? friends.Count : candidates.Count;
+		for (int i = 0; i < count; i++)
 		{
 			if (itemInfoList[i].getSelectStatus())
 			{
@@ -345,7 +346,14 @@ public class GuildInviteWindow : UIWindow
 				UserListInfo info = candidates.Find(item => item.usersn == sn);
 				candidates.Remove(info);
 			}
-			showCandidates();
+			if (topBtnsTog[0].value)
+			{
+				showFriends();
+			}
+			else
+			{
+				showCandidates();
+			}
 		}
 		else
 		{
