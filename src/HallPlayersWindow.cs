@@ -21,6 +21,7 @@ public class HallPlayersWindow : UIWindow
     bool _showPlayers = true;
 
     bool _needRepos = false;
+    bool _firstDraw = true;
 
     private TableView.TableScrollView<HallPlayerItem> tableScrollView;
 
@@ -59,6 +60,7 @@ public class HallPlayersWindow : UIWindow
         _toggleFriends = GetChildComponent<UIToggle>("Container/BL/BG/ToggleFriends");
         _playerItemPfb = GetChild("Container/BL/BG/Scroll View/Grid/PlayerItem");
         _playerItemPfb.SetActive(false);
+        _firstDraw = true;
 
         UIEventListener.Get(GetChild("Container")).onClick = OnClickClose;
         EventDelegate.Add(_togglePlayers.onChange, OnSwitchToggle);
@@ -111,17 +113,19 @@ public class HallPlayersWindow : UIWindow
         {
             tableScrollView.SetProgress(p);
         }
+        _needRepos = false;
 
-        // A saved position for the shown tab overrides the one above; it is updated only when an
-        // item is selected.
-        if (HallPlayersWindow.showonline && _showPlayers)
+        // On the first draw after opening, a saved position for the shown tab overrides the one
+        // above; it is updated only when an item is selected.
+        if (_firstDraw && HallPlayersWindow.showonline && _showPlayers)
         {
             tableScrollView.SetProgress(lastonlinepos);
         }
-        else if (HallPlayersWindow.showfriend && !_showPlayers)
+        else if (_firstDraw && HallPlayersWindow.showfriend && !_showPlayers)
         {
             tableScrollView.SetProgress(lastfriendpos);
         }
+        _firstDraw = false;
 
         // Records the shown tab so a later open and the selection handler know which saved
         // position applies.
