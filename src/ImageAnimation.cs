@@ -69,6 +69,7 @@ public class ImageAnimation : LuaBehaviour
         if (String.IsNullOrEmpty(namefix))
         {
             _txtlist.Clear();
+            _namefix = null;
             _delaytime = delaytime;
         }
         else if (namefix != _namefix)
