@@ -102,20 +102,14 @@ public class InputVideoReviewWindow : UIWindow
         // ascending id.
         _configs.Sort((a,b)=>
         {
-            // If both a and b are default this still returns -1, so the order between two default
-            // pens is not consistent.
-            if (a.def)
-                return -1;
-            if (b.def)
-                return 1;
+            // If both a and b are default, they are ordered by the rules below like any other pair.
+            if (a.def != b.def)
+                return a.def ? -1 : 1;
             bool aisower = ChatManager.Instance.checkChatItemHold(a.id);
             bool bisower = ChatManager.Instance.checkChatItemHold(b.id);
             if(aisower==bisower)
             {
-                if (a.id < b.id)
-                    return -1;
-                else
-                    return 1;
+                return a.id.CompareTo(b.id);
             }
             else
             {
@@ -392,7 +386,7 @@ class PenCell
                 // Rounds the remaining time up to whole days, e.g. 90000 seconds is 1 full day
                 // plus 3600 seconds, shown as 2 days; exact multiples such as 86400 stay at 1.
                 int day = pench.remainsec / 24 / 3600;
-                if (day * 24 * 3600 > pench.remainsec)
+                if (day * 24 * 3600 < pench.remainsec)
                     day++;
                 _title.text = string.Format(Helper.GetLanguage(171), day);
             }
