@@ -142,7 +142,7 @@ public class Item2ItemActivity : Activity
         // Rewards3.
         item1.SetActive(rewardsCount == 1);
         item2.SetActive(rewardsCount == 2);
-        item3.SetActive(rewardsCount == 3);
+        item3.SetActive(rewardsCount != 1 && rewardsCount != 2);
         GameObject parContainer;
         if (rewardsCount == 1)
             parContainer = item1;
