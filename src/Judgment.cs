@@ -107,7 +107,16 @@ internal class ItemTypeJudgmentExpression : AbstractJudgment
         {
             if (expression.Contains("#"))
             {
+                if (expression.Equals("!#"))
+                {
+                    node = new NegatedJudgment(this.CreateExpression(bracketExpression));
+                    return;
+                }
                 expression = expression.Replace("#", bracketExpression);
+            }
+            else if (expression.Contains("(") || expression.Contains(")"))
+            {
+                return;
             }
             //校验是否为合法数据
             node = this.CreateExpression(expression);
@@ -123,7 +132,7 @@ internal class ItemTypeJudgmentExpression : AbstractJudgment
             // precedes the first operator.
             if (left.Contains("#"))
             {
-                left = left.Replace("#", bracketExpression);
+                left = left.Replace("#", "(" + bracketExpression + ")");
             }
             string right = expression.Substring(index + 1);
             if (isAnd)
@@ -190,5 +199,20 @@ internal class ItemTypeJudgmentExpression : AbstractJudgment
             return false;
         }
         return node.Judgment();
+    }
+
+    private class NegatedJudgment : AbstractJudgment
+    {
+        private AbstractJudgment inner;
+
+        public NegatedJudgment(AbstractJudgment inner)
+        {
+            this.inner = inner;
+        }
+
+        public override bool Judgment()
+        {
+            return !this.inner.Judgment();
+        }
     }
 }
