@@ -8,6 +8,7 @@ using System.Collections.Generic;
 internal class JudgmentExpression : AbstractJudgment
 {
     private AbstractJudgment node;
+    private bool negate;
 
     public JudgmentExpression(string expression, List<int> list)
     {
@@ -73,7 +74,16 @@ internal class JudgmentExpression : AbstractJudgment
         {
             if (expression.Contains("#"))
             {
+                if (expression[0] == '!')
+                {
+                    negate = true;
+                    expression = expression.Substring(1);
+                }
                 expression = expression.Replace("#", bracketExpression);
+            }
+            else if (expression.Contains("(") || expression.Contains(")"))
+            {
+                return;
             }
             node = this.CreateExpression(expression, list);
         }
@@ -84,7 +94,7 @@ internal class JudgmentExpression : AbstractJudgment
             string left = expression.Substring(0, index);
             if (left.Contains("#"))
             {
-                left = left.Replace("#", bracketExpression);
+                left = left.Replace("#", "(" + bracketExpression + ")");
             }
             string right = expression.Substring(index + 1);
             if (isAnd)
@@ -122,6 +132,6 @@ internal class JudgmentExpression : AbstractJudgment
             Debugger.LogError("The expression format is error 3!");
             return false;
         }
-        return node.Judgment();
+        return negate ? !node.Judgment() : node.Judgment();
     }
 }
