@@ -111,8 +111,17 @@ internal class ItemJudgmentExpression : AbstractJudgment
             if (expression.Contains("#"))
             {
                 // The bracket group was the whole expression, so its contents are restored and
-                // parsed again.
+                // parsed again; a leading "!" negates the whole group.
+                if (expression[0] == '!')
+                {
+                    this.negate = true;
+                    expression = expression.Substring(1);
+                }
                 expression = expression.Replace("#", inner);
+            }
+            else if (expression.Contains("(") || expression.Contains(")"))
+            {
+                return;
             }
             this.node = this.CreateExpression(expression);
         }
@@ -123,7 +132,7 @@ internal class ItemJudgmentExpression : AbstractJudgment
             string left = expression.Substring(0, split);
             if (left.Contains("#"))
             {
-                left = left.Replace("#", inner);
+                left = left.Replace("#", "(" + inner + ")");
             }
             string right = expression.Substring(split + 1);
             if (isAnd)
@@ -174,10 +183,11 @@ internal class ItemJudgmentExpression : AbstractJudgment
             Debugger.LogError("The expression format is error 3!");
             return false;
         }
-        return this.node.Judgment();
+        return this.negate ? !this.node.Judgment() : this.node.Judgment();
     }
 
     private AbstractJudgment node;
+    private bool negate;
 }
 internal class ContainItemTypeJudgment : AbstractJudgment
 {
