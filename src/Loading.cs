@@ -101,14 +101,11 @@ public class Loading : LuaBehaviour
 
         if (path == string.Empty)
         {
+            // Reached when neither the type nor group 999 matched: no background to load.
             Debugger.LogError("imgName is null");
-            // Reached when neither the type nor group 999 matched, and this needs group 999 to
-            // exist.
-            item = UnityEngine.Random.Range(0, LoadingBgs[999].Count);
-            path = PathManager.Instance.GetUIPrefabPath(string.Format("LoadingTexture/{0}", LoadingBgs[999][item]));
         }
 
-        Texture text = ResourceManager.Load<Texture>(path);
+        Texture text = path == string.Empty ? null : ResourceManager.Load<Texture>(path);
         if (text == null)
         {
             Debugger.LogError(string.Format("load texture : {0} fail!", path));
