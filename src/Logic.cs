@@ -102,6 +102,9 @@ public class DanceGame1v1FightBegin : UIWindow {
         // needs both the slot data and _curroom before Work runs.
         PauseGame();
         setContent();
+        if (_leftdata == null || _rightdata == null) {
+            return;
+        }
         InitRole();
 
         // Work only runs when the root carries a MonoBehaviour. Without one the game stays parked
@@ -160,8 +163,7 @@ public class DanceGame1v1FightBegin : UIWindow {
         if (_leftdata == null || _rightdata == null) {
             Debugger.Log("DanceGame1v1FightBegin OnRoleLeaveRoom");
             OnRoleLeaveRoom(new object[] { 0 });
-            // The early return leaves the labels empty, but OnOpen still calls InitRole and starts
-            // Work afterwards.
+            // The early return leaves the labels empty, and OnOpen then skips InitRole and Work.
             return;
         }
 
