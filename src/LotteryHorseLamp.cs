@@ -81,8 +81,8 @@ public class LotteryHorseLamp : LuaBehaviour
 
     void Update()
     {
-        // Scrolling stops once the queue is empty; the current text stays where it is.
-        if (m_HorseLampMsgList.Count>0)
+        // Scrolling stops once the queue is empty and the current text has scrolled out.
+        if (m_HorseLampMsgList.Count>0 || !string.IsNullOrEmpty(mCurrentContent))
         {
             foreach (UILabel one in mLabels)
             {
@@ -130,6 +130,15 @@ public class LotteryHorseLamp : LuaBehaviour
 
     private void UpdateContent()
     {
+        if (m_HorseLampMsgList.Count == 0)
+        {
+            mCurrentContent = null;
+            foreach (UILabel one in mLabels)
+            {
+                one.text = string.Empty;
+                Helper.GetElement<UISprite>(one.gameObject, "Sprite").gameObject.SetActive(false);
+            }
+        }
         if (m_HorseLampMsgList.Count>0)
         {
             // Messages are shown first-in first-out, and each is removed from the list as it is
