@@ -24,8 +24,12 @@ public class LoveLetterWindow : UIWindow
             foreach (int friendId in RoleManager.Instance.SelfData.Friends)
             {
                 string friendName = RoleManager.Instance.GetRoleData(friendId).Name;
+                // Names are the keys, so only the first friend with a given name is listed.
+                if (m_FriendIds.ContainsKey(friendName))
+                {
+                    continue;
+                }
                 m_FriendList.items.Add(friendName);
-                // Names are the keys, so two friends with the same name make Add throw.
                 m_FriendIds.Add(friendName, friendId);
             }
         }
