@@ -63,9 +63,8 @@ public class LoversTreeRank : UIWindow, ChatInfo.ChatWindowUpdate
         // Seeds the cache with the player's own couple so selecting it needs no request.
         if (RoleManager.Instance.SelfData.CoupleID > 0u)
         {
-            // Add throws if this id is already cached from an earlier open of the same window
-            // instance.
-            _dic.Add(Singleton<LoversTreeMgr>.Instance.coupleInfo.coupleid, Singleton<LoversTreeMgr>.Instance.coupleInfo);
+            // Replaces any entry already cached for this id from an earlier open or a reply.
+            _dic[Singleton<LoversTreeMgr>.Instance.coupleInfo.coupleid] = Singleton<LoversTreeMgr>.Instance.coupleInfo;
         }
         updateHelp = new ChatInfo.UpdateHelp();
         // The reply arrives in onRankingRes, which calls SetUI again once the ranking is filled.
@@ -89,6 +88,7 @@ public class LoversTreeRank : UIWindow, ChatInfo.ChatWindowUpdate
         // Reset the avatars to the player's own and close the name board so they do not outlive
         // the ranking view.
         updateHelp.Destroy();
+        _preid = -1;
         Singleton<LoversTreeMgr>.Instance.CloseCoupleNameBoard();
         Singleton<LoversTreeMgr>.Instance.setSelfAvatar();
         Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_LoversTree, MsgAction.MA_CoupleChange, new object[] { LoversTreeMgr.UITag.RankClose });
@@ -97,6 +97,9 @@ public class LoversTreeRank : UIWindow, ChatInfo.ChatWindowUpdate
     private void SetUI()
     {
         List<BELROREN.PacketRankInfo> ranking = Singleton<LoversTreeMgr>.Instance.coupleRanking;
+        bool restore = holdpos;
+        TableView.TableScrollView<Element>.Progress savedPos = curPos;
+        int savedSelect = curselect;
         if (ranking != null && ranking.Count > 0)
         {
             // Closeness level dominates, with exp as a tiebreak; level 3 with 250 exp scores
@@ -126,15 +129,16 @@ public class LoversTreeRank : UIWindow, ChatInfo.ChatWindowUpdate
             tableScrollView.setData(0, new object[] { new elementClick(onElementClick) });
             // -1 matches no couple id, so the look button and late couple-info replies do nothing.
             _curcoupleid = -1;
+            _preid = -1;
             Singleton<LoversTreeMgr>.Instance.closeAvatar();
             Singleton<LoversTreeMgr>.Instance.CloseCoupleNameBoard();
         }
-        if (holdpos)
+        if (restore)
         {
-            tableScrollView.SetProgress(curPos);
+            tableScrollView.SetProgress(savedPos);
             // Restores the row chosen before the window was last closed; onElementClick ignores it
             // if the ranking is now shorter.
-            onElementClick(curselect);
+            onElementClick(savedSelect);
         }
     }
 
@@ -155,6 +159,7 @@ public class LoversTreeRank : UIWindow, ChatInfo.ChatWindowUpdate
                 element.setSelect(element.slot == slot);
             }
             holdpos = true;
+            curselect = slot;
             // Saved on every selection so a reopened window returns to this scroll position.
             curPos = tableScrollView.GetProgress();
         }
@@ -198,7 +203,7 @@ public class LoversTreeRank : UIWindow, ChatInfo.ChatWindowUpdate
         BELROREN.CS_PacketRankInfoRes res = ProtoBuf.Serializer.Deserialize<BELROREN.CS_PacketRankInfoRes>(ms);
         // The rank reply is shared by all ranking types; only the couple ranking redraws this
         // window.
-        if (res.type == BELROREN.RANK_TYPE.RANK_TYPE_COUPLE)
+        if (res.type == BELROREN.RANK_TYPE.RANK_TYPE_COUPLE && Opened)
         {
             SetUI();
         }
