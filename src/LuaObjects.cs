@@ -67,6 +67,7 @@ public class LuaObjects : Singleton<LuaObjects>
             CSharpCallLuaFunctions.LuaDelegate(luaObj, funcname, true, ms);
         });
 
+        DelServerMsgDelegate(obj, id1, id2, funcname);
         Singleton<Client>.Instance._tcpClient.Dispatcher.Register_int(id1, id2, message);
 
         //在C#中记录 
@@ -75,9 +76,8 @@ public class LuaObjects : Singleton<LuaObjects>
         {
             _serverDelegates.Add(hashid, new Dictionary<string, BELROREN.HandleMsgCallback>());
         }
-        // Registering the same obj and funcname again replaces the stored delegate but leaves the
-        // earlier one registered with the dispatcher, and it can no longer be unregistered from
-        // here.
+        // Registering the same obj and funcname again first unregisters the earlier delegate
+        // (using the ids passed in this call) and then replaces the stored delegate.
         _serverDelegates[hashid][funcname] = message;
     }
 
@@ -104,6 +104,7 @@ public class LuaObjects : Singleton<LuaObjects>
             CSharpCallLuaFunctions.LuaDelegate(luaObj, funcname, useparams, pars);
         });
 
+        DelClientMsgDelegate(obj, id1, id2, funcname);
         Singleton<ClientMsgDispatcher>.Instance.Register_int(id1, id2, message);
 
         //在C#中记录 
