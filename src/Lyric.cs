@@ -175,7 +175,8 @@ public class Lyric
         List<object> list = new List<object>();
         while (content.Contains("("))
         {
-            int startIndex = content.IndexOf(")");
+            int startIndex = content.IndexOf(")", content.IndexOf("("));
+            if (startIndex == -1) { break; }
             content = content.Substring(0, content.IndexOf("(")) + content.Substring(startIndex + 1, content.Length - startIndex - 1);
         }
         content = content.Replace('_', ' ');
