@@ -206,6 +206,7 @@ public class MuseumWindow : UIWindow, ChatInfo.ChatWindowUpdate
 		// None. That path restores the saved curPage and scroll position instead of starting at
 		// page 0 and the top.
 		MuseumWindow.curTabState = MuseumWindow.TabState.None;
+		this.OnSwitchClick();
 	}
 
 	private void dataInit()
