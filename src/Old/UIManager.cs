@@ -76,6 +76,7 @@ public class UIManager
                 UnityEngine.Object.Destroy(mCurrentNode);
             }         
             // mCurrent changes now, but Show builds the screen three frames later.
+            mPrevious = mCurrent;
             mCurrent = ui;
             Game.Instance.DelayFrames(3, Show, new object[] { ui, data });
 
