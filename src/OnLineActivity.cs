@@ -333,7 +333,10 @@ public class OnLineActivity : Activity
         _isOnlineTime = true;
         int time = (int)pars[0];
         if (Root == null || Root.transform.root == null || !Root.transform.root.gameObject.activeSelf || time < 0)//activity window close
+        {
+            _isOnlineTime = false;
             return;
+        }
         UILabel label = pars[1] as UILabel;
          _btnOnLineGo = pars[2] as GameObject;
         time--;
@@ -343,6 +346,7 @@ public class OnLineActivity : Activity
         {
             Game.Instance.StartCoroutine(ShowBtnGo());
             label.gameObject.SetActive(false);
+            _isOnlineTime = false;
             return;
         }
         GetTime(time);
