@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -51,13 +52,13 @@ public class OsuData {
                     {
                         String[] tokens = str.Split(':');
                         // The value after the first colon, e.g. "SliderMultiplier:1.4" gives 1.4.
-                        sliderMultiplier = float.Parse(tokens[1]);
+                        sliderMultiplier = float.Parse(tokens[1], CultureInfo.InvariantCulture);
                     }
                     break;
                 case OSUParseState.OSUParseState_Timing:
                     {
                         String[] tokens = str.Split(',');
-                        div = float.Parse(tokens[1]);
+                        div = float.Parse(tokens[1], CultureInfo.InvariantCulture);
                         // For example a beat length of 500 ms gives 120 bpm.
                         var bpm = 60000.0f / div;
                         data.mBpm = bpm;
@@ -126,7 +127,7 @@ public class OsuData {
                         if ((type & 2) > 0)
                         {
                             int count = int.Parse(tokens[6]);
-                            float length = float.Parse(tokens[7]) * count / sliderMultiplier;
+                            float length = float.Parse(tokens[7], CultureInfo.InvariantCulture) * count / sliderMultiplier;
                             // For example length 140, one repeat, multiplier 1.4 gives 100 units,
                             // which is 8 lines, one beat.
                             int endLine =line + (int)(length * 8 / 100.0f + 0.5f);
