@@ -63,6 +63,7 @@ public class OutLineMultiLabel
         while (str.Length / 2 > _childs.Count)
         {
             var clone = PrefabManager.Instantiate(_root.gameObject, _root.transform.parent);
+            clone.name = string.Format(_suffstr, _root.GetInstanceID());
             _childs.Add(clone.GetComponent<UILabel>());
         }
         string preStr = string.Empty;
