@@ -141,14 +141,17 @@ public class Overlook : MonoBehaviour
             float dy = delta.y * camParamCur.deltay * 2;
             // Zoom moves only while z is still between defaultpos.z and distantpos.z in the
             // direction of travel, so a single step can overshoot a bound a little.
-            if ((transform.position.z < camParamCur.distantpos.z && dy > 0) || ((transform.position.z > camParamCur.defaultpos.z) && dy < 0))
+            float minz = Mathf.Min(camParamCur.defaultpos.z, camParamCur.distantpos.z);
+            float maxz = Mathf.Max(camParamCur.defaultpos.z, camParamCur.distantpos.z);
+            if ((transform.position.z < maxz && dy > 0) || ((transform.position.z > minz) && dy < 0))
             {
                 float state = 0f;
-                if (transform.position.z <= camParamCur.defaultpos.z)
+                float t = Mathf.InverseLerp(camParamCur.defaultpos.z, camParamCur.distantpos.z, transform.position.z);
+                if (t <= 0f)
                 {
                     state = 0f;
                 }
-                else if (transform.position.z >= camParamCur.distantpos.z)
+                else if (t >= 1f)
                 {
                     state = 1f;
                 }
