@@ -157,6 +157,12 @@ public class PersonalCouple : ChildWindow
                 m_HasNoCouple.SetActive(false);
                 m_OtherHasNoCouple.SetActive(true);
             }
+            else
+            {
+                m_HasCouple.SetActive(false);
+                m_HasNoCouple.SetActive(false);
+                m_OtherHasNoCouple.SetActive(false);
+            }
             return;
         }
 
