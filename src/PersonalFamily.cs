@@ -373,6 +373,10 @@ public class PersonalFamily : ChildWindow
     /// </summary>
     private void OnGuildInfoRes(MemoryStream ms)
     {
+        if (!isMine)
+        {
+            return;
+        }
         setMineUI();
     }
 }
