@@ -151,7 +151,7 @@ public partial class PersonalPhoto : ChildWindow
         photoItemList.Clear();
         photoDelBtnList.Clear();
 
-        int num = mediainfoList.Count;
+        int num = null == mediainfoList ? 0 : mediainfoList.Count;
         // The owner gets one extra cell past the photos, with a null info, that acts as the add
         // button.
         if (isMine)//自己的话加一个添加按钮
@@ -164,7 +164,7 @@ public partial class PersonalPhoto : ChildWindow
             elementList.Add(go);
 
             MEDIA_INFO info = null;
-            if (i < mediainfoList.Count)
+            if (null != mediainfoList && i < mediainfoList.Count)
                 info = mediainfoList[i];
 
             GameObject photo1 = Helper.GetGo(go, "photo1");
@@ -357,10 +357,10 @@ public partial class PersonalPhoto : ChildWindow
         {
             // A visitor's maxphotonum is 0, so the limit check below always triggers the tip for
             // anyone but the owner.
-            int count = mediainfoList.Count;
+            int count = null == mediainfoList ? 0 : mediainfoList.Count;
             // At the cap, the tip depends on whether a higher VIP level exists that could raise
             // it.
-            if (maxphotonum <= mediainfoList.Count)
+            if (maxphotonum <= count)
             {
                 int maxVip = 0;
                 foreach (VipLevelInfo info in Singleton<DataManager>.Instance._vipInfoDatas.GetUnits().Values)
