@@ -204,6 +204,7 @@ public class PersonalVideo : ChildWindow
             {
                 vedioItem = vedioItemGoLst[i];
                 videoItem = videoItemLst[i];
+                vedioItem.SetActive(true);
                 videoItem.setObject(vedioItem, mediainfoList[i], mIsMgrVideo, isMine);
             }
         }
