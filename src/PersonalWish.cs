@@ -159,7 +159,7 @@ public class PersonalWish : ChildWindow
 
     /// <summary>
     /// Rebuilds the wish's shop ids and counts into the shape the wish window takes, with an empty
-    /// avatar per entry; a shop id appearing twice would make Add throw.
+    /// avatar per entry; a shop id appearing again is skipped.
     /// </summary>
     void onWishAgainClick(WishInfo info)
     {
@@ -168,6 +168,8 @@ public class PersonalWish : ChildWindow
         Dictionary<int, Dictionary<int, string>> items = new Dictionary<int, Dictionary<int, string>>();
         for (int i = 0; i < lwi.shopbatch.shopid.Count; i++)
         {
+            if (items.ContainsKey(lwi.shopbatch.shopid[i]))
+                continue;
             Dictionary<int, string> countAndAvatar = new Dictionary<int, string>();
             countAndAvatar.Add(lwi.shopbatch.buycnt[i], string.Empty);
             items.Add(lwi.shopbatch.shopid[i], countAndAvatar);
