@@ -213,6 +213,7 @@ public class PetWindow : UIWindow
     {
         Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_MainCamera, MsgAction.MA_Hide, false);
         UIManager.CloseWindow("PetAvatarBoardWindow", true);
+        boardOpened = false;
         TopUI.Instance.HideAll();
     }
 
@@ -488,8 +489,17 @@ public class PetWindow : UIWindow
 
     private void showFoods()
     {
-        // The list is cleared, but earlier food objects are not destroyed. Each info reply
+        // Earlier food objects are destroyed and the list is cleared. Each info reply
         // instantiates a new set at 125-unit spacing.
+        Transform foodParent = foodGO.transform.parent;
+        for (int k = foodParent.childCount - 1; k >= 0; k--)
+        {
+            GameObject child = foodParent.GetChild(k).gameObject;
+            if (child != foodGO && child.name.StartsWith("food_"))
+            {
+                UnityEngine.Object.Destroy(child);
+            }
+        }
         petFoodList.Clear();
 
         List<Item> foodItems = ItemDataManager.Instance.GetPetFoodItems();
@@ -582,7 +592,7 @@ public class PetWindow : UIWindow
             }
         }
         
-        if (!flag)
+        if (!flag && PetManager.Instance.pets.Count > 0)
         {
             Singleton<TimerManager>.Instance.AddFarmeTimer(1, cbClick, petList[0].btn.gameObject);
         }        
