@@ -278,7 +278,7 @@ public class PlayAudioData : LuaBehaviour
                     if (beginPos < m_NowEndPos)
                     {
                         int firstPartBeginPos = beginPos - m_NowBeginPos;
-                        int firstPartLen = m_NowEndPos - beginPos;
+                        int firstPartLen = Mathf.Min(m_NowEndPos - beginPos, len);
 
                         System.Array.Copy(pcmArr, 0, m_NowData, firstPartBeginPos, firstPartLen);
 
@@ -312,13 +312,13 @@ public class PlayAudioData : LuaBehaviour
                     if (m_LastPlayPos > playPos)
                     {
                         // playPos here is in frames while the array is in floats, so these bounds
-                        // use frames and floats together.
-                        System.Array.Clear(m_PlayingData, 0, playPos);
-                        System.Array.Clear(m_PlayingData, m_LastPlayPos, m_MaxDataLength - m_LastPlayPos);
+                        // are doubled to floats.
+                        System.Array.Clear(m_PlayingData, 0, playPos * 2);
+                        System.Array.Clear(m_PlayingData, m_LastPlayPos * 2, m_MaxDataLength - m_LastPlayPos * 2);
                     }
                     else
                     {
-                        System.Array.Clear(m_PlayingData, m_LastPlayPos, playPos - m_LastPlayPos);
+                        System.Array.Clear(m_PlayingData, m_LastPlayPos * 2, (playPos - m_LastPlayPos) * 2);
                     }
                     m_AudioSource.clip.SetData(m_PlayingData, 0);
                     m_LastPlayPos = playPos;
@@ -380,7 +380,7 @@ public class PlayAudioData : LuaBehaviour
         if (m_LastPos != -1)
         {
             int timeSamples = m_AudioSource.timeSamples * 2;
-            if (timeSamples > m_LastPos)
+            if (timeSamples >= m_LastPos)
             {
                 int clearLen = timeSamples - m_LastPos;
                 System.Array.Clear(m_PlayingData, m_LastPos, clearLen);
