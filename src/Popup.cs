@@ -23,8 +23,8 @@ public class Popup : LuaBehaviour
 
         // Stretches the collider over the whole screen, offset from the popup's own position, so a
         // click anywhere reaches OnClick and hides it.
-        mCollider.size = new Vector3(Screen.width, Screen.height, 1);
-        mCollider.center = new Vector3(Screen.width * 0.5f - location.x, Screen.height * 0.5f - location.y);
+        mCollider.size = new Vector3(Screen.width * UIRoot.GetPixelSizeAdjustment(gameObject), Screen.height * UIRoot.GetPixelSizeAdjustment(gameObject), 1);
+        mCollider.center = new Vector3(Screen.width * 0.5f - location.x, Screen.height * 0.5f - location.y) * UIRoot.GetPixelSizeAdjustment(gameObject);
     }
 
     public void Hide()
