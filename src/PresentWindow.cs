@@ -186,6 +186,8 @@ public class PresentWindow : UIWindow
 
         //预置信息群初始化
         itemList = new List<PresentWindowItemInfo>();
+        bagDatas.Clear();
+        shopItems.Clear();
         //物品信息初始化
         List<BagData> roomPresents = BagDataManager.Instance.GetRoomPresentItems();
         List<BagData> otherPresents = BagDataManager.Instance.GetOtherPresentItems();
