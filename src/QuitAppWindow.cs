@@ -21,9 +21,9 @@ public class QuitAppWindow : UIWindow
 
     private long m_opentick;
     /// <summary>
-    /// DateTime ticks are 100 ns, so 10,000,000 ticks is 10 seconds.
+    /// DateTime ticks are 100 ns, so 10,000,000 ticks is 1 second.
     /// </summary>
-    private long m_showtime = 10000000L; //十秒钟之后用户没有操作则直接退出
+    private long m_showtime = 10000000L; //一秒钟之后用户没有操作则直接退出
 
     /// <summary>
     /// UIWindow初始化
@@ -118,12 +118,12 @@ public class QuitAppWindow : UIWindow
     }
 
     /// <summary>
-    /// True once ten seconds have passed since opening. The window does not close itself; the
+    /// True once one second has passed since opening. The window does not close itself; the
     /// caller decides.
     /// </summary>
     public bool TryClose()
     {
-        //打开窗口十秒种后就直接关闭
+        //打开窗口一秒种后就直接关闭
         if (DateTime.Now.Ticks - m_opentick >= m_showtime)
         {
             return true;
