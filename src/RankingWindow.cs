@@ -1226,9 +1226,9 @@ public class RankingWindow : UIWindow
                 vip.gameObject.SetActive( _rankInfo.viplevel > 0 );
 
                 GameObject btnplay = Helper.GetGo(singGo, "btnPlay");
-                // The play button set up above stays on only for the first row when filling
+                // The play button set up above stays on only for the selected row when filling
                 // singing rows.
-                if ( idx != 0 )
+                if ( idx != currentselectidx )
                 {
                     btnplay.SetActive(false);
                 }
