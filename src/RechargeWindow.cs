@@ -90,7 +90,11 @@ public class RechargeWindow : UIWindow
 
     List<VipWindowItemInfo> itemList = new List<VipWindowItemInfo>();
 
-    List<int> gotRewardVipLevels;
+    List<int> gotRewardVipLevels = new List<int>();
+
+    bool vipTablesBuilt;
+
+    float vipTwnBaseX;
 
     int selfVipLevel;
 
@@ -238,8 +242,8 @@ public class RechargeWindow : UIWindow
         TopUI.Instance.Show(TopName.Riches);
 
         // The response arrives asynchronously and fills gotRewardVipLevels, which showVipDesc
-        // reads. Until it arrives, that list is unset, so nothing may call showVipDesc before
-        // then.
+        // reads. Until it arrives, that list holds no levels or the ones from an earlier
+        // response.
         sendRechargeInfoReq();
 
         selfVipLevel = RoleManager.Instance.SelfData.VIPLevel;
@@ -276,7 +280,7 @@ public class RechargeWindow : UIWindow
             Debugger.Log("RechargeWindow error params");
         }
 
-        // The pages are built on every open. Clones made on an earlier open are not removed here.
+        // The pages are built on the first open and reused afterwards; later opens only realign the container.
         setVipTables();
 
         // The main camera is hidden while this window is open and shown again in OnClose.
@@ -714,6 +718,14 @@ public class RechargeWindow : UIWindow
     /// </summary>
     void setVipTables()
     {
+        if (vipTablesBuilt)
+        {
+            vipView.ResetPosition();
+            vipTwn.transform.localPosition = new Vector3(vipTwnBaseX - (TABLE_DISTANCE * (currentDescLevel - 1)), vipTwn.transform.localPosition.y, vipTwn.transform.localPosition.z);
+            return;
+        }
+        vipTablesBuilt = true;
+        vipTwnBaseX = vipTwn.transform.localPosition.x;
         Transform tmpVipTableTran = vipTable.transform;
         Dictionary<object, VipLevelInfo> vipInfoMap = Singleton<DataManager>.Instance._vipInfoDatas.GetUnits();
         // Level 1 reuses the existing table_1 page, so cloning starts at level 2. The loop runs
