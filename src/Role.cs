@@ -1750,8 +1750,8 @@ public class Role : LuaBehaviour
         {
             return;
         }
-        // This reads player.pos before the null check below, so player must not be null here.
-        if (player.pos != SOCIAL_ROOM_POS.POS_NONE)
+        // An avatar that is already placed on an object cannot use another one.
+        if (player != null && player.pos != SOCIAL_ROOM_POS.POS_NONE)
         {
             return;
         }
