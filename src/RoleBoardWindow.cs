@@ -38,6 +38,7 @@ public class RoleBoardWindow : UIWindow
         // Defaults to flying and the player's own data when no parameters are given.
         m_Fly = true;
         m_Data = RoleManager.Instance.SelfData;
+        bottomCenter = 0;
 
         if (pars.Length > 0)
         {
