@@ -261,9 +261,9 @@ public partial class RoleController : MonoBehaviour
         {
             return;
         }
-        // Passes PAT_NONE, so the queue step does not call PlayAniAndRegState; only the rebind and
-        // direction-animator updates run.
-        AddQueueAnii(pAniName, pLoop, PlayAniType.PAT_NONE, pDelay, pSpeed);
+        // Passes PAT_QUEUE, so the queue step calls PlayAniAndRegState after the rebind and before
+        // the direction-animator updates run.
+        AddQueueAnii(pAniName, pLoop, PlayAniType.PAT_QUEUE, pDelay, pSpeed);
     }
 
     /// <summary>
@@ -375,6 +375,7 @@ public partial class RoleController : MonoBehaviour
         // of moves continues until a finish branch ends it.
         m_AfterMoving = delegate()
         {
+            this.EndMoving();
             this.MoveToObject(DURATION, target, mid, index + 1, targetPos, MaxOffset);
         };
         // This branch covers no target, or a target that stands exactly on targetPos.
@@ -840,10 +841,10 @@ public partial class RoleController : MonoBehaviour
             if (bChangeDir) m_Animator.Rebind();
             waitTime = Mathf.Max(0, waitTime);//smallest value
             // Long waits are capped at DURATION and the animation sped up to fit. Example: a wait
-            // of 3 gives speed 1.5 / 3 = 0.5 and a wait of 1.5.
+            // of 3 gives speed 3 / 1.5 = 2 and a wait of 1.5.
             if (waitTime > DURATION)
             {
-                m_Animator.speed = DURATION / waitTime;
+                m_Animator.speed = waitTime / DURATION;
                 waitTime = DURATION;
             }
             else
