@@ -377,8 +377,16 @@ public class RoleController : LuaBehaviour
 					mul =  2;
 				}
 	            // SimpleMove takes a speed in units per second, not a per-frame offset, and
-	            // applies gravity itself, so deltaTime is not multiplied in here.
-	            controller.SimpleMove(transform.forward * speed *mul);
+	            // applies gravity itself, so deltaTime is multiplied in only when the disabled
+	            // controller is bypassed.
+	            if(controller.enabled)
+	            {
+	                controller.SimpleMove(transform.forward * speed *mul);
+	            }
+	            else
+	            {
+	                transform.position += transform.forward * speed * mul * Time.deltaTime;
+	            }
 	            CheckRangeZ();
 	        }
 	        yield return new WaitForEndOfFrame();
@@ -639,11 +647,11 @@ public class RoleController : LuaBehaviour
 	public void IgnoreGravity(bool ignore)
 	{
         mUseGravity = !ignore;
-        if (ignore)
+        if (null != controller)
 		{
-			// Destroying the controller is permanent; later SimpleMove calls in MoveForward and
-			// the Position getter depend on it still existing.
-			Destroy(controller);
+			// The controller is only disabled, so it can be enabled again and later SimpleMove
+			// calls in MoveForward and the Position getter can still reach it.
+			controller.enabled = !ignore;
 		}
 	}
 
