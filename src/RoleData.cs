@@ -533,8 +533,9 @@ public class RoleData
 
         mVIPLevel = pkt.baseinfo.vip;				//成员变量 vip等级
 
-        // Bag limit is written for any user packet, not only the player's own.
-        BagDataManager.Instance.BagLimit = pkt.baseinfo.baglimit;					//成员变量 背包容量
+        // Bag limit is written only for the player's own user packet.
+        if (mID == RoleManager.Instance.UID)
+            BagDataManager.Instance.BagLimit = pkt.baseinfo.baglimit;					//成员变量 背包容量
 
         mPopularLevel = pkt.baseinfo.popularlevel;	//成员变量 魅力等级
         mPopul = pkt.baseinfo.popularexp;			//成员变量 魅力值
@@ -658,7 +659,8 @@ public class RoleData
         mRoomTopCode = pkt.baseinfo.roomtopcode;
         mRoomTopTime = pkt.baseinfo.roomtopsec;
 
-        RoleManager.Instance.isBindPhoneNumber = pkt.baseinfo.mobile;
+        if (mID == RoleManager.Instance.UID)
+            RoleManager.Instance.isBindPhoneNumber = pkt.baseinfo.mobile;
     }
 
     /// <summary>
@@ -1084,7 +1086,9 @@ public class RoleData
     /// <returns></returns>
     public bool IsFriend(int id)
     {
-        // mFriendList is never filled in this class, so it must be set before this is called.
+        // mFriendList is never filled in this class; without a list no id counts as a friend.
+        if (mFriendList == null)
+            return false;
         foreach (var i in mFriendList)
         {
             if (i == id)
@@ -1200,13 +1204,13 @@ public class RoleData
     public uint Guild
     {
         get { return mGuild; }
-        set { mGuild = 0; }
+        set { mGuild = value; }
     }
 
     public int GuildIcon
     {
         get { return mGuildIcon; }
-        set { mGuildIcon = 0; }
+        set { mGuildIcon = value; }
     }
 
     /// <summary>
