@@ -25,6 +25,7 @@ public class RoleDressingWindow : UIWindow
 
         // The board is closed and reopened even if already open so it takes the self data and mode
         // 2; the flag records that it must be restored on return.
+        RoleBoardHasOpen = false;
         RoleBoardWindow roleBoardWindow = BELROREN.UIManager.GetWindow(UINames.RoleBoardWindow.ToString()) as RoleBoardWindow;
         if (roleBoardWindow != null && roleBoardWindow.IsOpen())
         {
@@ -78,6 +79,11 @@ public class RoleDressingWindow : UIWindow
     protected override void OnClose()
     {
         BELROREN.UIManager.CloseWindow(UINames.RoleBoardWindow.ToString(), true);       
+        foreach (RoleDressingItem dressingItem in itemDict.Values)
+        {
+            GameObject.Destroy(dressingItem.gameObject);
+        }
+        itemDict.Clear();
     }
 
 
