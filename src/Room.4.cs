@@ -652,6 +652,7 @@ public partial class Room
 				if (data == null)
 				{
 					Debugger.LogWarning("ChallengeDaceMgr.Ins.TryCreateNpcRole() == null.");
+					return false;
 				}
        		}
 
