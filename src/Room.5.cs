@@ -584,10 +584,12 @@ public partial class Room {
             BELROREN.PacketSlotUserInfo source = CurrentRoom.Players.Find(userInfo => userInfo.slotstate == BELROREN.SLOT_STATE.STATE_EXIST && userInfo.baseinfo.usersn == res.sourcesn);
             BELROREN.PacketSlotUserInfo target = CurrentRoom.Players.Find(userInfo => userInfo.slotstate == BELROREN.SLOT_STATE.STATE_EXIST && userInfo.baseinfo.usersn == res.targetsn);
             Item item = ItemDataManager.Instance.GetItem(res.itemcode);
-            // source and target must both be present in the room. Find returns null for a player
-            // who has left.
-            string text = string.Format(Helper.GetLanguage(9180), new object[] { ItemDataManager.GetPlayerNameColorStr(), UserNameLabelClick.FixUserName(source.baseinfo.usersn, source.baseinfo.nick), UserNameLabelClick.FixUserName(target.baseinfo.usersn, target.baseinfo.nick), res.itemcnt, item.Name });
-            Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Chat, MsgAction.MA_RoomTip, new object[] { text });
+            // The line is shown only when source and target are both present in the room. Find
+            // returns null for a player who has left.
+            if (source != null && target != null) {
+                string text = string.Format(Helper.GetLanguage(9180), new object[] { ItemDataManager.GetPlayerNameColorStr(), UserNameLabelClick.FixUserName(source.baseinfo.usersn, source.baseinfo.nick), UserNameLabelClick.FixUserName(target.baseinfo.usersn, target.baseinfo.nick), res.itemcnt, item.Name });
+                Singleton<ClientMsgDispatcher>.Instance.Dispatch(MsgHandle.MH_Chat, MsgAction.MA_RoomTip, new object[] { text });
+            }
         }
         // The local send lock is released on any reply from this user, whatever the result code.
         if (res.sourcesn == RoleManager.Instance.UID) {
