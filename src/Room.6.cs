@@ -353,9 +353,10 @@ public partial class Room
             return;
         }
         // A role that is walking ignores the push action so it does not break the movement.
-        if (CurrentRoom.GetRole(res.usersn).mController.mMoving)
+        Role role = CurrentRoom.GetRole(res.usersn);
+        if (!role || role.mController.mMoving)
             return;
-        CurrentRoom.GetRole(res.usersn).TakeActionOnPos(res.op);
+        role.TakeActionOnPos(res.op);
     }
 
 
