@@ -24,26 +24,26 @@ public partial class Room
 
 			return;
 		}
-		// The stored rotation applied is always the first entry, but the entry removed is the
-		// last, so with more than one saved value the applied and removed entries differ.
+		// The stored rotation applied is the first entry, saved before the first of the role's
+		// interactions, and every saved entry is dropped with it.
 		if (roleAngles.ContainsKey(role) && roleAngles[role].Count > 0) {
 			if (role) {
 				role.setRotation(roleAngles[role] [0]);
 			}
-			roleAngles[role].RemoveAt(roleAngles[role].Count - 1);
+			roleAngles[role].Clear();
 
 		}
 
 		
 		// Position is restored after rotation, and unfreezing and dropping hangings only happen
-		// when a saved position exists; a destroyed role still has its saved entry popped.
+		// when a saved position exists; a destroyed role still has its saved entries dropped.
 		if (rolePos.ContainsKey(role) && rolePos[role].Count > 0) {
             if (role) {
 				role.SetPosition(rolePos[role] [0]);
 				role.UnFrozen();
 				role.DelAllHangings();
 			}
-			rolePos[role].RemoveAt(rolePos[role].Count - 1);
+			rolePos[role].Clear();
 		}
 	}
 	public void SwitchFly(int userSn, FLY_STATE state)
@@ -200,8 +200,12 @@ public partial class Room
 			return;
 		}
 
-		// A new controller object is created on every call; the local anchor sends audio, everyone
-		// else receives.
+		// A new controller object is created on every call, replacing the previous one, which is
+		// destroyed at once so that its OnDestroy stops the shared microphone and buffer before the
+		// new one starts them; the local anchor sends audio, everyone else receives.
+		if (roomAudioController != null) {
+			GameObject.DestroyImmediate (roomAudioController.gameObject);
+		}
 		GameObject go = new GameObject ("RoomAudioController");
 		roomAudioController = go.AddComponent<RoomAudioController> ();
 		if (anchorInfo.usersn == RoleManager.Instance.UID) {
