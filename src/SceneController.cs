@@ -309,9 +309,9 @@ public class SceneController : LuaBehaviour
             bool storable = IsPlainFileName(fileName);
             var file = Singleton<DirContainer>.Instance.photo + fileName;
             Texture2D image = null;
-            // cacheImg fills in index order. An index is cached only after its image has loaded,
+            // cacheImg holds one slot per index. A slot is filled only after its image has loaded,
             // so a failed download is retried on the next pass.
-            if (cacheImg.Count > i)
+            if (cacheImg.Count > i && cacheImg[i] != null)
             {
                 image = cacheImg[i];
             }
@@ -335,10 +335,11 @@ public class SceneController : LuaBehaviour
             // the next photo.
             if (image != null)
             {
-                if (cacheImg.Count <= i)
+                while (cacheImg.Count <= i)
                 {
-                    cacheImg.Add(image);
+                    cacheImg.Add(null);
                 }
+                cacheImg[i] = image;
                 m_anchorPhoto.material.mainTexture = image;
                 yield return new WaitForSeconds(10f);
             }
