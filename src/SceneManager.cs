@@ -159,6 +159,7 @@ public class SceneManager
 
 	public void SetCurrentScene(Scene scene)
 	{
+		this.mPreviousScene = this.mCurrentScene;
 		this.mCurrentScene = scene;
 	}
 
