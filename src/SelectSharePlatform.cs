@@ -39,6 +39,7 @@ public class SelectSharePlatform : UIWindow
         {
             _url2 = pars[2] as string;
         }
+        _closecallback = null;
         if (pars.Length > 3)
         {
             // Run from OnClose, so it fires on every close, including the one each share button
