@@ -296,6 +296,7 @@ public class ShopItemInfo : LuaBehaviour
                 scale.from = _Temp.transform.localScale;
                 scale.to = Vector3.zero;
                 iTween.moveTo(_Temp, 0.3f, 0f, _FlyPanel.transform.localPosition);
+                UnityEngine.Object.Destroy(_Temp, 0.3f);
             }
             return;
         }
