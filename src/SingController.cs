@@ -522,7 +522,7 @@ public class SingController : LuaBehaviour
         {
             if (_isReplay)
             {
-                float time = Time.realtimeSinceStartup;
+                pauseTime = Time.realtimeSinceStartup;
                 return;
             }
 
@@ -536,9 +536,8 @@ public class SingController : LuaBehaviour
         {
             if (_isReplay)
             {
-                // pauseTime is never assigned in the shown code, so this shift uses its value as
-                // it stands.
-                float tempTime = pauseTime - Time.realtimeSinceStartup;
+                // pauseTime is taken when pausing, so the paused duration is removed from the clock.
+                float tempTime = Time.realtimeSinceStartup - pauseTime;
                 _adjustTime -= tempTime;
                 return;
             }
