@@ -816,8 +816,8 @@ public class SingGameWindow : UIWindow
         }
         // Toggle on plays the original track; toggle off plays only the accompaniment, with a tip.
         // Both sources keep playing, and only the mute flags switch.
-        SoundController.Instance.MusicAudioOrigin.mute = _toggleMode.value;
-        SoundController.Instance.MusicAudioAccompany.mute = !_toggleMode.value;
+        SoundController.Instance.MusicAudioOrigin.mute = !_toggleMode.value;
+        SoundController.Instance.MusicAudioAccompany.mute = _toggleMode.value;
     }
 
     void OnSwithPlayerList()
