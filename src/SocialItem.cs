@@ -275,7 +275,8 @@ internal class SocialItem
 			SocialItem.__Hitfix0_OnButtonIcon(this.__Hitfix_xluaStateTable, go);
 			return;
 		}
-		// Tapping the icon selects the row visually without invoking the selection callback.
+		// Tapping the icon reports the selection like a row click and then selects the row visually.
+		this.OnClickItem(go);
 		this.SetSelect(true);
 	}
 
