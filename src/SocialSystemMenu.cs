@@ -243,7 +243,9 @@ public class SocialSystemMenu : UIWindow
     void OnSwitchPersonalBoard(params object[] b)
     {
         int personalBoardID = (int)b[0];
+        object[] oldparam = m_oldparam;
         ShowInfo(personalBoardID, m_Data, m_Return.activeSelf);
+        m_oldparam = oldparam;
     }
 
     /// <summary>
