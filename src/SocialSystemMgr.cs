@@ -375,7 +375,7 @@ public class SocialSystemMgr
     {
         if (IsBlack(_usersn))
         {
-            SendDelFriendtReq(_usersn);
+            SendDelBlackListtReq(_usersn);
         }
         if (!IsFriend(_usersn))
         {
