@@ -822,13 +822,13 @@ public class SocialSystemWindow : UIWindow, ChatInfo.ChatWindowUpdate
             }
 
             // Equal distances fall back to comparing usersn so the order stays stable. The tie
-            // rule returns 1 when a and b have the same usersn, including a compared with itself.
+            // rule returns 0 when a and b have the same usersn, including a compared with itself.
             if (dis1 < dis2)
                 return -1;
             else if (dis1 > dis2)
                 return 1;
             else
-                return a.usersn < b.usersn ? -1 : 1;
+                return a.usersn.CompareTo(b.usersn);
         };
 
         //icon字体 状态是第一排序
@@ -847,6 +847,8 @@ public class SocialSystemWindow : UIWindow, ChatInfo.ChatWindowUpdate
 
             // Between two offline players, the user whose usersn equals couplesn comes first, then
             // friends, then the nearer player.
+            if (a.usersn == b.usersn)
+                return 0;
             if (a.usersn == Singleton<LoversTreeMgr>.Instance.couplesn)
                 return -1;
             if (b.usersn == Singleton<LoversTreeMgr>.Instance.couplesn)
@@ -950,6 +952,7 @@ public class SocialSystemWindow : UIWindow, ChatInfo.ChatWindowUpdate
         {
             // 没有附近的人信息也要把信息重置 不然下一页信息会出问题(其实是下一页重复了)
             nearbyInfos.NewPageReach(res.info, res.pageNo);
+            m_ShowNearByBatch = 1;
         }
 
         if (m_CurType == (int)SocialSystemType.NEARBY)
