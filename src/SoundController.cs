@@ -526,8 +526,9 @@ public class SoundController : LuaBehaviour
 
         yield return new WaitForSeconds(0.5f);
 
+        m_ShortClip = null;
         ResourceManager.LoadAsync<AudioClip>(string.Format("Optional/SingSongs/{0}.mp3", id), LoadMoAudioCallBack);
-        if (m_ShortClip.loadState != AudioDataLoadState.Loaded)
+        while (m_ShortClip == null || m_ShortClip.loadState != AudioDataLoadState.Loaded)
         {
             yield return 0;
         }
