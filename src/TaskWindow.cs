@@ -1090,8 +1090,8 @@ public class TaskWindow : UIWindow
     }
     private void RequestJiFenReward(GlobalConfigEnum point)
     {
-        // Only one chest claim may be in flight. waitMsg is cleared only on a successful response,
-        // so after a server error, further chest claims are ignored until the window is rebuilt.
+        // Only one chest claim may be in flight. waitMsg is cleared when the response arrives,
+        // whether it reports success or an error.
         if (waitMsg)
         {
             return;
@@ -1106,9 +1106,9 @@ public class TaskWindow : UIWindow
     private void OnGetPointRewardRes(MemoryStream ms)
     {
         CS_PacketPointRewardGetRes res = Serializer.Deserialize<CS_PacketPointRewardGetRes>(ms);
+        waitMsg = false;
         if (Helper.CheckServerErrorCode(res.res))
         {
-            waitMsg = false;
             // curPointRewardId must still hold the clicked chest's gift id here. It is reset to 0
             // only after the reward window has opened.
             AliCollection.gainItems(Helper.GetLanguage(9088), Singleton<DataManager>.Instance._giftDatas.GetUnit(curPointRewardId).itemcode, Singleton<DataManager>.Instance._giftDatas.GetUnit(curPointRewardId).itemcnt);
