@@ -42,8 +42,8 @@ public class TotalServerActivity:UIWindow
     }
 
     /// <summary>
-    /// InitElement runs on every open, so the back-button handler and the player list entries are
-    /// added again each time the window opens.
+    /// InitElement runs on every open, so the back-button handler is added again each time the
+    /// window opens; the player list is rebuilt from a cleared list.
     /// </summary>
     protected override void OnOpen(params object[] pars)
     {
@@ -84,6 +84,7 @@ public class TotalServerActivity:UIWindow
         EventDelegate.Add(btnBack.onClick, OnClickBack);
 
         labMyPoint.text = progressData.process.ToString();
+        lstPlayerValueData.Clear();
         // Names and values are parallel lists; a values list shorter than the names list throws
         // here.
         for(int i=0;i<ActivityMgr.Ins.totalServerActivityName.Count;i++)
@@ -121,6 +122,7 @@ public class TotalServerActivity:UIWindow
             else
             {
                 count = 0;
+                heartSlider.value = 1;
                 for (int i = 0; i < lstActivityInfo.Count; i++)
                 {
                     count += lstActivityInfo[i].goal2;
@@ -201,6 +203,7 @@ public class TotalServerActivity:UIWindow
             }
             else
             {
+                progressBar.value = 1;
                 for (int i = 0; i < lstActivityInfo.Count; i++)
                 {
                     if (ActivityMgr.Ins.TotalServerActivityProgress < lstActivityInfo[i].goal2)
