@@ -27,8 +27,9 @@ public class TumblerTimeCount : LuaBehaviour
     {
         this.TotalTime = (float)totalTime;
         this.CurrentTime = 0f;
-        // Ticks every second after a 0.3 second delay. Calling this again without cancelling adds
-        // a second repeating call.
+        // Ticks every second after a 0.3 second delay. Any running countdown is cancelled first,
+        // so only one repeating call exists.
+        base.CancelInvoke("CountDown");
         base.InvokeRepeating("CountDown", 0.3f, 1f);
     }
 
