@@ -272,9 +272,9 @@ public class VosDanceController : DanceController
 			float length = speed * m_SpeedRate * ((int)note.StartLine + 10000);
 			Vector3 position = m_StartPos[(int)note.KeyIndex] + direction * length;
 			GameObject noteobj = null;
-			// Start pieces use the left prefab for indices up to DKI_Right4 and the right prefab
+			// Start pieces use the left prefab for indices up to DKI_Left4 and the right prefab
 			// above it, following the DanceKeyIndex order.
-			if ((int)note.KeyIndex <= (int)DanceKeyIndex.DKI_Right4)
+			if ((int)note.KeyIndex <= (int)DanceKeyIndex.DKI_Left4)
 			{
 				noteobj = CreateLongStartLeft(position);
 			}
@@ -1247,7 +1247,7 @@ public class VosDanceController : DanceController
 		}
 		// Sliding into a key first tries to continue a long note, and only if that fails judges it
 		// like a fresh press.
-		if (!CheckKeyMoveIn(key.m_KeyId) && CheckKeyRate(key.m_KeyId))
+		if (CheckKeyMoveIn(key.m_KeyId) || CheckKeyRate(key.m_KeyId))
 		{
 			if (m_isGuide && !m_isNewBee)
 			{
