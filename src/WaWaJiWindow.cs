@@ -455,9 +455,10 @@ public class WaWaJiWindow : UIWindow
 
 	void OnMoveZhuaZi(params object[] pars)
 	{
-		// Steering is accepted only after Start and before Grab. Otherwise m_dir keeps its last
-		// value, which does not reset it to NoMove.
+		// Steering is accepted only after Start and before Grab. Otherwise m_dir is reset to
+		// NoMove.
 		if (isResetStart == false || isAnimPlaying == true) {
+			m_dir = ZhuaZiDir.NoMove;
 			return;
 		}
 		Vector2 dragtmp = (Vector2)pars [0];
@@ -562,6 +563,7 @@ public class WaWaJiWindow : UIWindow
         btnGrapEffect.HideEffect();
         RequestWaWaTokenUse();
         isAnimPlaying = true;
+        m_dir = ZhuaZiDir.NoMove;
         timeCoundDown.SetPlayingStatus(isAnimPlaying);
 
         // These three coroutines share one timeline: the claw descends over 2.0s, then closes at
@@ -928,10 +930,10 @@ public class WaWaJiWindow : UIWindow
         var res = Serializer.Deserialize<CS_PacketBudaowenRes>(ms);
         if (Helper.CheckServerErrorCode(res.res))
         {
-            // A user serial is inserted only once, at the index the server gives.
+            // A user serial is set only once, at the index the server gives.
             if (!Room.CurrentRoom.TumblersUsnLst.Contains(res.usersn))
             {
-                Room.CurrentRoom.TumblersUsnLst.Insert(res.idx, res.usersn);
+                Room.CurrentRoom.TumblersUsnLst[res.idx] = res.usersn;
             }
         }
     }
