@@ -223,6 +223,11 @@ public class WeddingMarchWindow : UIWindow
 			_time = 0;
 			_break = false;
 		}
+
+		public bool pending()
+		{
+			return !_break;
+		}
 	}
 
 	protected override bool OnUpdate(float f)
@@ -286,7 +291,7 @@ public class WeddingMarchWindow : UIWindow
     }
 
 	/// <summary>
-	/// Checks only the list that receives additions. A track that ends while others still have
+	/// Checks both lists for ticks that have not fired. A track that ends while others still have
 	/// pending ticks therefore does not end the wedding.
 	/// </summary>
 	bool IsTickEmpty()
@@ -295,11 +300,21 @@ public class WeddingMarchWindow : UIWindow
         {
             return __Hitfix0_IsTickEmpty.Invoke(__Hitfix_xluaStateTable);
         }
-		if (_uselist1)
+		foreach (Tick t in _Tick1)
 		{
-			return _Tick2.Count == 0;
+			if (t.pending())
+			{
+				return false;
+			}
 		}
-		return _Tick1.Count == 0;
+		foreach (Tick t in _Tick2)
+		{
+			if (t.pending())
+			{
+				return false;
+			}
+		}
+		return true;
 	}
 
 	void InitCfg()
@@ -936,13 +951,20 @@ public class WeddingMarchWindow : UIWindow
 			if (_BestGirl2)
 				GameObject.Destroy(_BestGirl2.gameObject);
 		}else{
-			GameObject.Destroy(_male.gameObject);
-			GameObject.Destroy(_female.gameObject);
-			GameObject.Destroy(_witness.gameObject);
-			GameObject.Destroy(_BestMan1.gameObject);
-			GameObject.Destroy(_BestMan2.gameObject);
-			GameObject.Destroy(_BestGirl1.gameObject);
-			GameObject.Destroy(_BestGirl2.gameObject);
+			if (_male)
+				GameObject.Destroy(_male.gameObject);
+			if (_female)
+				GameObject.Destroy(_female.gameObject);
+			if (_witness)
+				GameObject.Destroy(_witness.gameObject);
+			if (_BestMan1)
+				GameObject.Destroy(_BestMan1.gameObject);
+			if (_BestMan2)
+				GameObject.Destroy(_BestMan2.gameObject);
+			if (_BestGirl1)
+				GameObject.Destroy(_BestGirl1.gameObject);
+			if (_BestGirl2)
+				GameObject.Destroy(_BestGirl2.gameObject);
 		}
 
 
