@@ -196,9 +196,9 @@ public class WishPoolWindow : UIWindow
     }
     private void setElementUI(TableView.ElementBase goItem)
     {
-        // The row is named after the owner's usersn. OnClickLookWishInfo and OnClickWishAgain
+        // The row is named after the wish id. OnClickLookWishInfo and OnClickWishAgain
         // parse this name back to find the wish.
-        goItem.root.name = WishLst[goItem.slot].usersn.ToString();
+        goItem.root.name = WishLst[goItem.slot].id.ToString();
         FillWishItem(goItem.root, WishLst[goItem.slot],true);
     }
 
@@ -223,6 +223,7 @@ public class WishPoolWindow : UIWindow
         GameObject wishDone = Helper.GetGo(wishGo, "wishDone");//已完成
         SingleSoundRecord singlesound = Helper.GetElement<SingleSoundRecord>(wishGo, "singlesound");
         singlesound.gameObject.SetActive(false);
+        wishLabel.gameObject.SetActive(true);
         UIButton delBtn = Helper.GetElement<UIButton>(wishGo, "ButtonDel");
         if (manager)
         {
@@ -460,42 +461,37 @@ public class WishPoolWindow : UIWindow
         Singleton<Client>.Instance._tcpClient.Channel.Send(data);
     }
 
-    /// <summary>
-    /// Returns the first wish in the current list owned by userSn, or null if there is none. If a
-    /// user has several wishes in the list, only the first one is found.
-    /// </summary>
-    WishInfo GetWishInfoItemByUsn(int userSn)
+    private WishInfo GetWishInfoItemById(int id)
     {
-        WishInfo _wishInfoItem = null;
         for (int i = 0; i < WishLst.Count; ++i)
         {
-            if (WishLst[i].usersn == userSn)
+            if (WishLst[i].id == id)
             {
-                _wishInfoItem = WishLst[i];
-                break;
+                return WishLst[i];
             }
         }
-        return _wishInfoItem;
+        return null;
     }
 
     void OnClickLookWishInfo(GameObject go)
     {
-        int usersn = int.Parse(go.transform.parent.name);
-        WishInfo wish = GetWishInfoItemByUsn(usersn);
+        int wishId = int.Parse(go.transform.parent.name);
+        WishInfo wish = GetWishInfoItemById(wishId);
         BELROREN.UIManager.OpenWindow(UINames.WishListWindow.ToString(), wish);
     }
 
 
     void OnClickWishAgain(GameObject go)
     {
-        int usersn = int.Parse(go.transform.parent.name);
-        WishInfo wish = GetWishInfoItemByUsn(usersn);
+        int wishId = int.Parse(go.transform.parent.name);
+        WishInfo wish = GetWishInfoItemById(wishId);
         Dictionary<int, Dictionary<int, string>> props = new Dictionary<int, Dictionary<int, string>>();
         for (int i = 0; i < wish.shopbatch.shopid.Count; ++i)
         {
+            // The buy count is stored as the inner key. A repeated shopid in the batch is skipped.
+            if (props.ContainsKey(wish.shopbatch.shopid[i]))
+                continue;
             Dictionary<int, string> batchcnt = new Dictionary<int, string>();
-            // The buy count is stored as the inner key. A repeated shopid in the batch would make
-            // Add throw.
             batchcnt.Add(wish.shopbatch.buycnt[i], string.Empty);
             props.Add(wish.shopbatch.shopid[i], batchcnt);
         }
@@ -728,11 +724,11 @@ public class WishPoolWindow : UIWindow
 
         if (Helper.CheckServerErrorCode(res.res))
         {
-            // The usersn is inserted at the index the server sent, and only if it is not already
+            // The usersn is set at the index the server sent, and only if it is not already
             // in the list, so the list holds no duplicates.
             if (!Room.CurrentRoom.TumblersUsnLst.Contains(res.usersn))
             {
-                Room.CurrentRoom.TumblersUsnLst.Insert(res.idx, res.usersn);
+                Room.CurrentRoom.TumblersUsnLst[res.idx] = res.usersn;
             }
         }
     }
