@@ -166,9 +166,9 @@ public class sdkhelper : Singleton<sdkhelper>
         // KeyNotFoundException before any config lookup.
         _sdk = cmd["sdk"];
         _platform = cmd["platform"];
-        // When "platformSource" is absent, TryGetValue sets _source to null rather than keeping
-        // "standard", so only configs whose source is null can match.
-        cmd.TryGetValue("platformSource", out _source);
+        // When "platformSource" is absent, _source falls back to "standard".
+        if(!cmd.TryGetValue("platformSource", out _source))
+            _source = "standard";
         // The channel config is matched only once. Later platform replies still overwrite _sdk,
         // _platform and _source, but the first match is kept.
         if(_channelConfig == null)
