@@ -259,20 +259,15 @@ public class ChatSettingWindow : UIWindow
 	/// </summary>
 	int chatSettingSort(ChatSettingInfo a , ChatSettingInfo b)
 	{
-		if (a.def)
+		if (a.def != b.def)
 		{
-			return -1;
-		}
-		if (b.def)
-		{
-			return 1;
+			return a.def ? -1 : 1;
 		}
 		bool aHold = ChatManager.Instance.checkChatItemHold(a.id);
 		bool bHold = ChatManager.Instance.checkChatItemHold(b.id);
 		if (aHold == bHold)
 		{
-			// Equal ids give 1, never 0.
-			return a.id < b.id?-1:1;
+			return a.id.CompareTo(b.id);
 		}
 		if (aHold)
 		{
