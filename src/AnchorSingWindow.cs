@@ -715,8 +715,8 @@ public class AnchorSingWindow : UIWindow {
 	void OnSwitchToggle()
 	{
 		// On means the original track plays and the accompaniment is muted; off is the reverse.
-		SoundController.Instance.MusicAudioOrigin.mute = _toggleMode.value;
-		SoundController.Instance.MusicAudioAccompany.mute = !_toggleMode.value;
+		SoundController.Instance.MusicAudioOrigin.mute = !_toggleMode.value;
+		SoundController.Instance.MusicAudioAccompany.mute = _toggleMode.value;
 	}
 
 	/// <summary>
