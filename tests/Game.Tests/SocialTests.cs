@@ -400,6 +400,51 @@ public class SocialTests
         _h.Click(win + "ButtonClose");
         _h.Until(() => _h.Windows.Contains("CommunityWindow"));
     }
+
+    [Fact]
+    public void AFriendshipWindowOpenedAgainShowsEachDailyQuestOnceWithTheServersNewProgress()
+    {
+        const string win = "NormalUI/FriendShipWindow/mask/";
+        const string grid = win + "Boards/perDay/Panel/Grid";
+        int me = RoleManager.Instance.SelfData.ID;
+        int quests = DataManager.Instance._friendTaskInfoDatas.GetUnits().Count;
+        Peer peer = new Peer(_h.Port, "againpeer", _h);
+        for (int open = 0; open < 2; open++)
+        {
+            if (open == 1)
+            {
+                // A friend made in between, through the social page.
+                FindOnTheSocialPage(peer);
+                _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonAddFriend");
+                _h.Until(() => PlayerInput.Lookup("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonDelFriend") != null);
+                BackFromTheSocialPage();
+            }
+            _h.Click("NormalUI/CommunityWindow/Bottom/BtnMenu");
+            _h.Until(() => PlayerInput.Lookup("NormalUI/HallMenuWindow/Container/Grid/BtnFriendShip") != null);
+            _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnFriendShip");
+            _h.Until(() => PlayerInput.Lookup(grid + "/Item(Clone)") != null);
+            _h.Wait(1);
+            // One row a quest of the table; the second ("Make three friends") counts the friends the server holds now.
+            UnityEngine.Transform rows = PlayerInput.Lookup(grid).transform;
+            Assert.Equal(quests, Enumerable.Range(0, rows.childCount).Count(i => rows.GetChild(i).gameObject.activeSelf && rows.GetChild(i).name == "Item(Clone)"));
+            int friends = GameServer.Social.Of(_h.Server, me).Friends.Count;
+            if (friends >= 3) Assert.NotNull(PlayerInput.Lookup(grid + "/Item(Clone)[1]/SprFinish"));
+            else Assert.Contains(PlayerInput.Text(grid + "/Item(Clone)[1]/Progress/LabProgress"), t => t.Contains(friends + "/3"));
+            _h.Click(win + "ButtonClose");
+            _h.Until(() => _h.Windows.Contains("CommunityWindow"));
+        }
+
+        // The friend deleted again, as the friendship's point stood before.
+        FindOnTheSocialPage(peer);
+        _h.Until(() => PlayerInput.Lookup("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonDelFriend") != null);
+        _h.Wait(1);
+        _h.Click("NormalUI/SocialSystemMenu/Mask/BottomLeft/ButtonDelFriend");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+        _h.Until(() => !GameServer.Social.Of(_h.Server, me).Friends.Contains(peer.Usersn));
+        BackFromTheSocialPage();
+    }
+
     private const string Page = "NormalUI/SocialSystemWindow/Mask/BottomRight/";
 
     /// <summary>The social page from the lobby menu, the other player searched by number (the menu on it then offered).</summary>
