@@ -124,7 +124,7 @@ public class CarnivalTests
         lock (_h.Server) GameServer.Carnival.Wishes(_h.Server).Add(new WishInfo { id = 1, usersn = other, nick = "wisher", title = "a rose", remainsec = 3600 });
         EnterOwnRoom();
         _h.Touch("Scene/penquan");
-        _h.Until(() => PlayerInput.Lookup(Pool + "WishPool/DragablePanel/Grid/" + other) != null);
+        _h.Until(() => PlayerInput.Lookup(Pool + "WishPool/DragablePanel/Grid/1/LabName")?.GetComponent<UILabel>().text == "wisher");
         _h.Click("NormalUI/WishPoolWindow/Container/TopLeft/btnClose");
         _h.Until(() => _h.Windows.Contains("CarnivalWindow") && !_h.Windows.Contains("WishPoolWindow"));
         BackToHall();
