@@ -165,6 +165,19 @@ public class ShopTests
         BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
     }
 
+    // The bag's decorations tab: its second-level tabs are its seven, from All to Rings.
+    [Fact]
+    public void TheBagsDecorationsTabShowsItsKindsFromAll()
+    {
+        const string Second = Bag + "SecondClassification/Scroll View/Grid/";
+        Menu("BtnBag", "BagWindow");
+        _h.Click(Bag + "FirstClassification/ToggleDecorations");
+        _h.Until(() => PlayerInput.Lookup(Second + "item_00") != null);
+        Assert.Equal("All", Label(Second + "item_00/Background/Label_fen"));
+        Assert.Equal("Rings", Label(Second + "item_06/Background/Label_fen"));
+        BackToHall("BagWindow", "NormalUI/BagWindow/Mask/TopLeft/Return");
+    }
+
     // The bag's icon extends the bag: with no extension card held, once confirmed, for the card's price in diamonds
     // (shop row 1100008: 20), by the card's ten places, shown as the bag's new limit.
     [Fact]
@@ -235,6 +248,8 @@ public class ShopTests
         Settle();
         _h.Click("NormalUI/CommunityWindow/FunctionTR/BtnVip");
         _h.Until(() => _h.Windows.Contains("Vip") && Label(Vip + "Information/lab_vip_level") == "VIP 1");
+        // The level pages, made at the first open, are not made again.
+        Assert.Null(PlayerInput.Lookup(Vip + "VipPanel/vip_list/Twn/table_2[1]"));
         _h.Click(Vip + "VipPanel/btn_get");
         _h.Until(() => _h.Windows.Contains("RewardWindow"));
         _h.Until(() => PlayerInput.Lookup(Vip + "VipPanel/spr_got") != null);
