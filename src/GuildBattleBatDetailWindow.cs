@@ -166,7 +166,7 @@ public class GuildBattleBatDetailWindow : UIWindow
 	private void onXxClick(GuildBattleSongInfo info)
 	{
 		// Song details open only once the own guild has played the song; the last argument is true
-		// when the own guild is the blue side.
+		// when the own guild is the red side (the lower id).
 		if (GetSongState(info.id) == 3)
 		{
 			UIManager.OpenWindow("GuildBattleSongDetailWindow",
