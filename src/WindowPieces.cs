@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -181,7 +182,7 @@ public class DanceMovieWindow : UIWindow
             foreach (string point in row.movetrace.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] xyz = point.Split(',');
-                cell.movetrace.Add(new Vector3(float.Parse(xyz[0]), float.Parse(xyz[1]), xyz.Length > 2 ? float.Parse(xyz[2]) : 0));
+                cell.movetrace.Add(new Vector3(float.Parse(xyz[0], CultureInfo.InvariantCulture), float.Parse(xyz[1], CultureInfo.InvariantCulture), xyz.Length > 2 ? float.Parse(xyz[2], CultureInfo.InvariantCulture) : 0));
             }
             cell.movetime = row.movetime;
             cell.type = row.type;
