@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using UnityEngine;
@@ -63,17 +64,17 @@ internal class LocalConfigFile
                 BELROREN.WeddingPlanning cfg = new BELROREN.WeddingPlanning();
 
                 cfg.talk = cols[0];
-                cfg.time1 = float.Parse(cols[1]);
+                cfg.time1 = float.Parse(cols[1], CultureInfo.InvariantCulture);
                 cfg.maleanim = cols[2];
-                cfg.time2 = float.Parse(cols[3]);
+                cfg.time2 = float.Parse(cols[3], CultureInfo.InvariantCulture);
                 cfg.femaleanim = cols[4];
-                cfg.time3 = float.Parse(cols[5]);
+                cfg.time3 = float.Parse(cols[5], CultureInfo.InvariantCulture);
                 cfg.witness = cols[6];
-                cfg.time4 = float.Parse(cols[7]);
+                cfg.time4 = float.Parse(cols[7], CultureInfo.InvariantCulture);
                 cfg.groomsman = cols[8];
-                cfg.time5 = float.Parse(cols[9]);
+                cfg.time5 = float.Parse(cols[9], CultureInfo.InvariantCulture);
                 cfg.bridesmaid = cols[10];
-                cfg.time6 = float.Parse(cols[11]);
+                cfg.time6 = float.Parse(cols[11], CultureInfo.InvariantCulture);
 
                 _cfg.Add(cfg);
             }
