@@ -199,6 +199,39 @@ public class DanceJobTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 	[Fact]
+	public void AWinnerWhoLeavesBeforeTheResultLeavesThePlayersOwnScoreInItsRowAndPanel()
+	{
+		_h.CreateRoom("Dance", "Left");
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobL");
+		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+		_h.Click(Waiting + "BottomRight/Begin");
+		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		// b hits a perfect note and wins; the player hits none.
+		PacketInGameEcho hit = new PacketInGameEcho();
+		hit.panding.Add((PANJUNG)4);
+		b.Send(new CS_PacketGameInGameReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_INGAME, echo = hit });
+		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
+		// The records are in; b leaves the room before the result window shows them.
+		_h.Until(() => GameRecordManager.Instance.CurRecorder is DanceRecorder r && r.baseInfo.results.Count == 2, 60);
+		b.Send(new CS_PacketRoomLeaveReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_LEAVE });
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		PacketRecord self = ((DanceRecorder)GameRecordManager.Instance.CurRecorder).baseInfo.results.Find(r => r.nick == RoleManager.Instance.SelfData.Name);
+		Assert.Equal(0, self.score);
+		// b's row is gone: the one row and the panel show the player's own record.
+		Assert.Equal("0", Label("Grid/0/lab_score"));
+		Assert.Equal("0", Label("SelfResult/LabelScore"));
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
 	public void ASongAndASceneChosenInTheRoomsSettingAreSeenByBothAndDanced()
 	{
 		_h.CreateRoom("Dance", "Chosen");
