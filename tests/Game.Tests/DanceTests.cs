@@ -447,6 +447,46 @@ public class DanceJobTests
 	}
 
 	[Fact]
+	public void AVosNoteLetPassBreaksTheComboTheWindowShows()
+	{
+		_h.CreateRoom("Dance", "Combo");
+		_h.Click(Waiting + "BottomRight/Grid/Setting");
+		_h.Until(() => _h.Windows.Contains("DanceSettingWindow"));
+		_h.Click("NormalUI/DanceSettingWindow/Mode/2");
+		UILabel song = PlayerInput.Lookup(Waiting + "Top/Clip/LabelSongName").GetComponent<UILabel>();
+		_h.Until(() => Room.CurrentRoom.RoomInfo.gamemode == GAMEMODE.GAMEMODE_RECORDER && song.text == "Neon Heartbeat");
+		_h.Click(Waiting + "BottomRight/Begin");
+		_h.Until(() => _h.Windows.Contains("DanceControllerWindow"));
+		VosDanceController dance = PlayerInput.Lookup("NormalUI/DanceControllerWindow/m_Controller").GetComponent<VosDanceController>();
+		_h.Until(() => dance.m_JudgeLine > 0);
+		List<ShortNote> notes = new List<ShortNote>();
+		foreach (List<ShortNote> key in ((Dictionary<DanceKeyIndex, List<ShortNote>>)typeof(DanceController)
+			.GetField("m_AllShortNotes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dance)).Values)
+			notes.AddRange(key.FindAll(n => n.notestate == NOTESTATE.NOTESTATE_UNJUDGED));
+		notes.Sort((x, y) => x.Line.CompareTo(y.Line));
+		// The song's four notes: the second is let pass, the others touched on their keys as the line reaches them.
+		Assert.Equal(4, notes.Count);
+		for (int i = 0; i < notes.Count; i++)
+		{
+			if (i == 1) continue;
+			ShortNote note = notes[i];
+			_h.Until(() => dance.m_JudgeLine >= note.Line - 0.5f);
+			_h.Touch("NormalUI/DanceControllerWindow/m_Controller/m_Keys/" + System.Array.FindIndex(dance.m_Keys, k => k.m_KeyId == note.KeyIndex));
+		}
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		PacketRecord self = ((DanceRecorder)GameRecordManager.Instance.CurRecorder).baseInfo.results[0];
+		Assert.Equal(1, self.miss);
+		// The combo counts the two hits after the miss.
+		Assert.Equal("2", PlayerInput.Lookup("NormalUI/DanceControllerWindow").GetComponent<DanceGame>().m_Combo.text);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("DanceControllerWindow"));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
 	public void ARoomVipUsedFromTheRoomsPropsPinsTheRoomInAnotherPlayersHall()
 	{
 		_h.CreateRoom("Dance", "Pinned");
