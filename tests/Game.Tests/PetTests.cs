@@ -147,6 +147,26 @@ public class PetTests
 		ClosePets();
 	}
 
+	// The material's tip, opened again, lists its lines once, as the first time.
+	[Fact]
+	public void TheMaterialsTipOpenedAgainListsItsLinesOnce()
+	{
+		const string Tip = "NormalUI/ConstellationTipWindow/Mask/Background/";
+		OpenPets();
+		int[] rows = new int[2];
+		for (int i = 0; i < 2; i++)
+		{
+			_h.Click(Board + "TopRight/Material/Button");
+			_h.Until(() => _h.Windows.Contains("ConstellationTipWindow"));
+			rows[i] = GameObject.Find(Tip + "Board/Scroll View/Grid").GetComponentsInChildren<UILabel>().Count(l => l.gameObject.name == "Label" && l.transform.parent.name == "labItem(Clone)");
+			_h.Click(Tip + "OKOne");
+			_h.Until(() => !_h.Windows.Contains("ConstellationTipWindow"));
+		}
+		Assert.True(rows[0] > 0);
+		Assert.Equal(rows[0], rows[1]);
+		ClosePets();
+	}
+
 	// An item as the shop's purchase leaves it, put in use or taken off as the bag's slot does (BagItem.OnUse: the bag
 	// window's list shows no slots yet, issue 21); the userinfo that follows tells the role.
 	private void Use(int itemcode, bool inuse)
