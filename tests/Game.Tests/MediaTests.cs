@@ -5,7 +5,7 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
-// Issue 24's jobs: the guide, GM, photos and videos, uploads and shares, reconnecting; issue 19's comments on a photo. They run in the order of
+// The guide, GM, photos and videos, uploads and shares, reconnecting, and the comments on a photo. They run in the order of
 // their names: the relogin resets the game (its guide too), so it goes last.
 [Collection("Start")]
 [TestCaseOrderer("ByName", "Game.Tests")]

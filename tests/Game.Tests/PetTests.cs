@@ -168,7 +168,7 @@ public class PetTests
 	}
 
 	// An item as the shop's purchase leaves it, put in use or taken off as the bag's slot does (BagItem.OnUse: the bag
-	// window's list shows no slots yet, issue 21); the userinfo that follows tells the role.
+	// window's list shows no slots yet); the userinfo that follows tells the role.
 	private void Use(int itemcode, bool inuse)
 	{
 		Give(itemcode, 1);

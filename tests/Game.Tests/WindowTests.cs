@@ -5,7 +5,7 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
-// Issue 56's windows beside a song, the claw machine, the museum, a photo's comments and the pets: a danmaku sent while a
+// The windows beside a song, the claw machine, the museum, a photo's comments and the pets: a danmaku sent while a
 // song plays (its pen chosen), another singer's card, the claw ranking and its prize preview, a saved song replayed to
 // its end, a face put in a photo's comment, a pet renamed and a material bought from its tip.
 [Collection("Start")]
