@@ -10,7 +10,7 @@ using UnityEngine;
 /// </summary>
 public partial class Room
 {
-    // Hotfix hooks of Room.7's methods; they stay null unless a script binds them.
+    // Hotfix hooks of the methods in Room.SocialRoles.cs; they stay null unless a script binds them.
     private static System.Action<XLua.LuaTable, bool> aqk, aql, aqm;
     private static System.Action<XLua.LuaTable, object[]> aqn;
     private static System.Func<int, string> aqo;
