@@ -11,10 +11,10 @@ using UnityEngine;
 /// </summary>
 public class DancingEditorController : MonoBehaviour
 {
-	private static MethodCallback1 vd;
-	private static MethodCallback1 ve;
+	private static MethodCallback1 startHandlers;
+	private static MethodCallback1 destroyHandlers;
 
-	private static DancingEditorController vf;
+	private static DancingEditorController instance;
 	/// <summary>
 	/// The events are static, so handlers stay subscribed across controller instances until
 	/// removed.
@@ -31,7 +31,7 @@ public class DancingEditorController : MonoBehaviour
 				DancingEditorController.__Hitfix0_add_onStart.Invoke(value);
 				return;
 			}
-			vd = (MethodCallback1)Delegate.Combine(vd, value);
+			startHandlers = (MethodCallback1)Delegate.Combine(startHandlers, value);
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		remove
@@ -41,7 +41,7 @@ public class DancingEditorController : MonoBehaviour
 				DancingEditorController.__Hitfix0_remove_onStart.Invoke(value);
 				return;
 			}
-			vd = (MethodCallback1)Delegate.Remove(vd, value);
+			startHandlers = (MethodCallback1)Delegate.Remove(startHandlers, value);
 		}
 	}
 
@@ -55,7 +55,7 @@ public class DancingEditorController : MonoBehaviour
 				DancingEditorController.__Hitfix0_add_onDestroy.Invoke(value);
 				return;
 			}
-			ve = (MethodCallback1)Delegate.Combine(ve, value);
+			destroyHandlers = (MethodCallback1)Delegate.Combine(destroyHandlers, value);
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		remove
@@ -65,7 +65,7 @@ public class DancingEditorController : MonoBehaviour
 				DancingEditorController.__Hitfix0_remove_onDestroy.Invoke(value);
 				return;
 			}
-			ve = (MethodCallback1)Delegate.Remove(ve, value);
+			destroyHandlers = (MethodCallback1)Delegate.Remove(destroyHandlers, value);
 		}
 	}
 
@@ -77,7 +77,7 @@ public class DancingEditorController : MonoBehaviour
 			{
 				return DancingEditorController.__Hitfix0_get_Instance.Invoke();
 			}
-			return vf;
+			return instance;
 		}
 		private set
 		{
@@ -86,7 +86,7 @@ public class DancingEditorController : MonoBehaviour
 				DancingEditorController.__Hitfix0_set_Instance.Invoke(value);
 				return;
 			}
-			vf = value;
+			instance = value;
 		}
 	}
 
@@ -135,9 +135,9 @@ public class DancingEditorController : MonoBehaviour
 			DancingEditorController.__Hitfix0_Start.Invoke(this.__Hitfix_xluaStateTable);
 			return;
 		}
-		if (DancingEditorController.vd != null)
+		if (DancingEditorController.startHandlers != null)
 		{
-			DancingEditorController.vd();
+			DancingEditorController.startHandlers();
 		}
 	}
 	
@@ -150,9 +150,9 @@ public class DancingEditorController : MonoBehaviour
 			DancingEditorController.__Hitfix0_OnDestroy.Invoke(this.__Hitfix_xluaStateTable);
 			return;
 		}
-		if (DancingEditorController.ve != null)
+		if (DancingEditorController.destroyHandlers != null)
 		{
-			DancingEditorController.ve();
+			DancingEditorController.destroyHandlers();
 		}
 	}
 	
@@ -179,11 +179,11 @@ public class DancingEditorController : MonoBehaviour
 		{
 			return DancingEditorController.__Hitfix0_loadMusic.Invoke(this.__Hitfix_xluaStateTable, path, callback);
 		}
-		DancingEditorController.ae a = new DancingEditorController.ae();
+		DancingEditorController.LoadMusicIterator a = new DancingEditorController.LoadMusicIterator();
 		a.path = path;
 		a.callback = callback;
-		a.vj = path;
-		a.vk = callback;
+		a.pathCopy = path;
+		a.callbackCopy = callback;
 		return a;
 	}
 	
@@ -208,43 +208,43 @@ public class DancingEditorController : MonoBehaviour
 		{
 			return DancingEditorController.__Hitfix0_delay.Invoke(this.__Hitfix_xluaStateTable, duration, callback, arguments);
 		}
-		DancingEditorController.af a = new DancingEditorController.af();
+		DancingEditorController.DelayIterator a = new DancingEditorController.DelayIterator();
 		a.duration = duration;
 		a.callback = callback;
 		a.arguments = arguments;
-		a.vn = duration;
-		a.vo = callback;
-		a.vp = arguments;
+		a.durationCopy = duration;
+		a.callbackCopy = callback;
+		a.argumentsCopy = arguments;
 		return a;
 	}
 	
 	/// <summary>
-	/// Coroutine for loadMusic. vh is the state: 0 not started, 1 waiting on the download, -1
-	/// finished. vj and vk hold the same arguments as path and callback; only path and callback are
-	/// read.
+	/// Coroutine for loadMusic. state is 0 not started, 1 waiting on the download, -1 finished.
+	/// pathCopy and callbackCopy hold the same arguments as path and callback; only path and
+	/// callback are read.
 	/// </summary>
-	private sealed class ae : IEnumerator, IDisposable, IEnumerator<object>
+	private sealed class LoadMusicIterator : IEnumerator, IDisposable, IEnumerator<object>
 	{
 		internal string path;
 
-		internal WWW vg;
+		internal WWW www;
 
 		internal AudioClipLoadCallback callback;
 
-		internal int vh;
+		internal int state;
 
-		internal object vi;
+		internal object current;
 
-		internal string vj;
+		internal string pathCopy;
 
-		internal AudioClipLoadCallback vk;
+		internal AudioClipLoadCallback callbackCopy;
 
 		object IEnumerator<object>.Current
 		{
 			[System.Diagnostics.DebuggerHidden]
 			get
 			{
-				return this.vi;
+				return this.current;
 			}
 		}
 
@@ -253,30 +253,30 @@ public class DancingEditorController : MonoBehaviour
 			[System.Diagnostics.DebuggerHidden]
 			get
 			{
-				return this.vi;
+				return this.current;
 			}
 		}
 
 		public bool MoveNext()
 		{
-			int state = this.vh;
+			int state = this.state;
 			// The state is set to -1 before a step runs, so a step that throws leaves the
 			// enumerator finished instead of repeating that step.
-			this.vh = -1;
+			this.state = -1;
 			switch (state)
 			{
 			case 0:
-				this.vg = new WWW(this.path);
+				this.www = new WWW(this.path);
 				// Yielding the WWW makes Unity resume this coroutine only after the request
 				// completes.
-				this.vi = this.vg;
-				this.vh = 1;
+				this.current = this.www;
+				this.state = 1;
 				return true;
 			case 1:
 				// Runs once with whatever clip the request produced; a null callback throws here,
 				// after the download.
-				this.callback(this.vg.audioClip);
-				this.vh = -1;
+				this.callback(this.www.audioClip);
+				this.state = -1;
 				break;
 			}
 			return false;
@@ -285,7 +285,7 @@ public class DancingEditorController : MonoBehaviour
 		[System.Diagnostics.DebuggerHidden]
 		public void Dispose()
 		{
-			this.vh = -1;
+			this.state = -1;
 		}
 
 		[System.Diagnostics.DebuggerHidden]
@@ -296,10 +296,10 @@ public class DancingEditorController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same layout as ae: vl is 0 before start, 1 while waiting, -1 when done; vm is the value
-	/// yielded.
+	/// Same layout as LoadMusicIterator: state is 0 before start, 1 while waiting, -1 when done;
+	/// current is the value yielded.
 	/// </summary>
-	private sealed class af : IEnumerator, IDisposable, IEnumerator<object>
+	private sealed class DelayIterator : IEnumerator, IDisposable, IEnumerator<object>
 	{
 		internal float duration;
 
@@ -307,22 +307,22 @@ public class DancingEditorController : MonoBehaviour
 
 		internal object[] arguments;
 
-		internal int vl;
+		internal int state;
 
-		internal object vm;
+		internal object current;
 
-		internal float vn;
+		internal float durationCopy;
 
-		internal MulticastDelegate vo;
+		internal MulticastDelegate callbackCopy;
 
-		internal object[] vp;
+		internal object[] argumentsCopy;
 
 		object IEnumerator<object>.Current
 		{
 			[System.Diagnostics.DebuggerHidden]
 			get
 			{
-				return this.vm;
+				return this.current;
 			}
 		}
 
@@ -331,28 +331,28 @@ public class DancingEditorController : MonoBehaviour
 			[System.Diagnostics.DebuggerHidden]
 			get
 			{
-				return this.vm;
+				return this.current;
 			}
 		}
 
 		public bool MoveNext()
 		{
-			int state = this.vl;
-			this.vl = -1;
+			int state = this.state;
+			this.state = -1;
 			switch (state)
 			{
 			case 0:
 				// WaitForSeconds counts scaled time, so a timeScale of 0 holds the callback back
 				// indefinitely.
-				this.vm = new WaitForSeconds(this.duration);
-				this.vl = 1;
+				this.current = new WaitForSeconds(this.duration);
+				this.state = 1;
 				return true;
 			case 1:
 				// Arguments are bound at runtime. A count or type mismatch with the callback's
 				// signature throws here, and exceptions from the callback arrive wrapped in
 				// TargetInvocationException.
 				this.callback.DynamicInvoke(this.arguments);
-				this.vl = -1;
+				this.state = -1;
 				break;
 			}
 			return false;
@@ -361,7 +361,7 @@ public class DancingEditorController : MonoBehaviour
 		[System.Diagnostics.DebuggerHidden]
 		public void Dispose()
 		{
-			this.vl = -1;
+			this.state = -1;
 		}
 
 		[System.Diagnostics.DebuggerHidden]
