@@ -15,7 +15,7 @@ public class Client : Singleton<Client>
 
 	private float _pingTime;
 
-	private TCPClient vq;
+	private TCPClient tcpClient;
 
 	private XLua.LuaTable __Hitfix_xluaStateTable;
 	private static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
@@ -37,7 +37,7 @@ public class Client : Singleton<Client>
 				Client.__Hitfix0_set__tcpClient.Invoke(this.__Hitfix_xluaStateTable, value);
 				return;
 			}
-			this.vq = value;
+			this.tcpClient = value;
 		}
 		get
 		{
@@ -45,7 +45,7 @@ public class Client : Singleton<Client>
 			{
 				return Client.__Hitfix0_get__tcpClient.Invoke(this.__Hitfix_xluaStateTable);
 			}
-			return this.vq;
+			return this.tcpClient;
 		}
 	}
 
