@@ -7,11 +7,11 @@ public class MultiShopItemInfo : ShopItemInfo
 {
     public UILabel countLabel;
 
-    private MethodCallback1 bdi;
+    private MethodCallback1 buyFinishHandlers;
     public event MethodCallback1 onBuyFinish
     {
-        add { bdi += value; }
-        remove { bdi -= value; }
+        add { buyFinishHandlers += value; }
+        remove { buyFinishHandlers -= value; }
     }
 
     private int mCount = 0;
@@ -54,8 +54,8 @@ public class MultiShopItemInfo : ShopItemInfo
         if (result)
         {
             TopUI.Instance.ShowTip(Helper.GetLanguage(1146), 0.5f);
-            if (bdi != null)
-                bdi();
+            if (buyFinishHandlers != null)
+                buyFinishHandlers();
         }
     }
 }
