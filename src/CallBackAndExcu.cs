@@ -11,9 +11,9 @@ public class CallBackAndExcu : LuaBehaviour
 
 	public void ExcuWorkList()
 	{
-		StartCoroutine (a ());
+		StartCoroutine (ExecuteNextFrame ());
 	}
-	IEnumerator a()
+	IEnumerator ExecuteNextFrame()
 	{
 		yield return 0;
 		EventDelegate.Execute (onFinished);
