@@ -71,7 +71,7 @@ public class ListNaiveBoyWindow : UIWindow
     private void setData(bool save = false)
     {
         TableView.TableScrollView<TableView.ElementBase>.Progress progress = _table.GetProgress();
-        _table.setData((int)_inviteTaskInfos.Count, new Action<ElementBase>(setCell));
+        _table.setData(_inviteTaskInfos.Count, new Action<ElementBase>(setCell));
         if (save)
         {
             _table.SetProgress(progress);
