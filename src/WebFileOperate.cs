@@ -62,7 +62,7 @@ class UpMediaFileInfo
                 ins.Seek (0,SeekOrigin.End);
                 byte[] filebyte = new byte[ins.Position];
                 ins.Seek (0,SeekOrigin.Begin);
-                ins.Read(filebyte,0,(int)filebyte.Length);
+                ins.Read(filebyte,0,filebyte.Length);
                 ins.Close();
                 
                 WWWForm form = new WWWForm();
