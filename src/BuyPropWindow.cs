@@ -155,7 +155,7 @@ public class BuyPropWindow : UIWindow
 		var res = Serializer.Deserialize<CS_PacketItemShopBuyRes>(ms);
 		// Only a result of 0 counts as success and closes the window; any other result leaves it
 		// open with no message.
-		if ((int)res.res == 0)
+		if (res.res == ret_error_code.SUCCESS)
         {
             TopUI.Instance.ShowTip(Helper.GetLanguage(1146));
             UIManager.CloseWindow(ConfigData.winName);

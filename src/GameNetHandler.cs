@@ -207,7 +207,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
     void LoginLoginRes(MemoryStream ms)
     {
         CS_PacketLoginLoginRes res = Serializer.Deserialize<CS_PacketLoginLoginRes>(ms);
-        if ((int)res.res == 0 || res.res == ret_error_code.ERROR_LOGIN_ALREADY_LOGIN)
+        if (res.res == ret_error_code.SUCCESS || res.res == ret_error_code.ERROR_LOGIN_ALREADY_LOGIN)
         {
             Singleton<Client>.Instance.ServerTime = (uint)res.time;
             Singleton<Client>.Instance.setLoginedServers(res.gslist);
@@ -387,7 +387,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
         CS_PacketEnterGameRes res = Serializer.Deserialize<CS_PacketEnterGameRes>(ms);
         Debugger.Log(res.res);
 
-        if ((int)res.res == 0 || res.res == ret_error_code.ERROR_ENTERGAME_ALREADY)
+        if (res.res == ret_error_code.SUCCESS || res.res == ret_error_code.ERROR_ENTERGAME_ALREADY)
         {
             _createRole = false;
             ReportData.EnterServerTag(res.gsid);
