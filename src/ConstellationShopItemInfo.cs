@@ -225,7 +225,7 @@ public class ConstellationShopItemInfo : LuaBehaviour
                         if (_ItemData.Site < (int)ItemSiteType.ITEM_SITE_WEAPON)
                         {
                             RolePart site = (RolePart)_ItemData.Site;
-                            if (site == RolePart.Coat || (int)site == 0)
+                            if (site == RolePart.Coat || site == RolePart.All)
                             {
                                 RoleManager.Instance.Extra.PlayAnimation("daiji008", true);
                             }
