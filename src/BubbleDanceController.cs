@@ -740,7 +740,7 @@ public class BubbleDanceController : DanceController
 	{
 		foreach (ShortNote note in m_AllShortNotes[DanceKeyIndex.DKI_Left1])
 		{
-			if (m_JudgeLine > note.Line + rateLine[1] && note.notestate == 0)
+			if (m_JudgeLine > note.Line + rateLine[1] && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 			{
 				UpdateScore(DanceScore.DS_Miss, note.NoteObject.transform.localPosition);
 				note.OnMiss();
@@ -755,7 +755,7 @@ public class BubbleDanceController : DanceController
 			foreach (LongNote note in m_AllLongNotes[DanceKeyIndex.DKI_Left1])
 			{
 				// Long notes with NoteNum 7 are never auto-missed here.
-				if (m_JudgeLine > note.StartLine + rateLine[1] && note.notestate == 0 && note.NoteNum != 7)
+				if (m_JudgeLine > note.StartLine + rateLine[1] && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED && note.NoteNum != 7)
 				{
 					LongNotesMissed(note);
 				}
@@ -783,7 +783,7 @@ public class BubbleDanceController : DanceController
 		foreach (ShortNote note in m_AllShortNotes[DanceKeyIndex.DKI_Left1])
 		{
 			float line = Math.Abs(note.Line - m_JudgeLine);
-			if (line < currentLine && note.notestate == 0)
+			if (line < currentLine && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 			{
 				Vector3 pos = m_EffectCamera.WorldToScreenPoint(note.NoteObject.transform.position);
 				float distance = Mathf.Sqrt(Mathf.Pow(touchpos.x - pos.x, 2) + Mathf.Pow(touchpos.y - pos.y, 2));
@@ -814,7 +814,7 @@ public class BubbleDanceController : DanceController
 			foreach (LongNote note in m_AllLongNotes[DanceKeyIndex.DKI_Left1])
 			{
 				float line = Math.Abs(note.StartLine - m_JudgeLine);
-				if (line < currentLine && note.notestate == 0)
+				if (line < currentLine && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 				{
 					Vector3 pos = m_EffectCamera.WorldToScreenPoint(note.NoteObject.transform.position);
 					float distance = Mathf.Sqrt(Mathf.Pow(touchpos.x - pos.x, 2) + Mathf.Pow(touchpos.y - pos.y, 2));
@@ -846,7 +846,7 @@ public class BubbleDanceController : DanceController
 		{
 			// In guide mode, the judge line is clamped back to the note's line and play pauses
 			// until the player touches, so the note cannot pass by.
-			if (m_isGuide && !m_isNewBee && !m_isPause && note.notestate == 0 && m_JudgeLine >= note.Line)
+			if (m_isGuide && !m_isNewBee && !m_isPause && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED && m_JudgeLine >= note.Line)
 			{
 				m_JudgeLine = note.Line;
 				m_isPause = true;
@@ -1054,7 +1054,7 @@ public class BubbleDanceController : DanceController
 			}
 			// Auto play taps exactly on the line. A matching end follows 0.2 seconds later on the
 			// same id.
-			if (m_Auto && note.notestate == 0 && m_JudgeLine >= note.Line)
+			if (m_Auto && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED && m_JudgeLine >= note.Line)
 			{
 				int id = autotouchid;
 				OnTouchBegin(id, m_EffectCamera.WorldToScreenPoint(note.NoteObject.transform.position));
@@ -1095,7 +1095,7 @@ public class BubbleDanceController : DanceController
 
 	private void UpdateHoldNote(LongNote note)
 	{
-		if (m_isGuide && !m_isNewBee && !m_isPause && note.notestate == 0 && m_JudgeLine >= note.StartLine)
+		if (m_isGuide && !m_isNewBee && !m_isPause && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED && m_JudgeLine >= note.StartLine)
 		{
 			m_JudgeLine = note.StartLine;
 			m_isPause = true;
@@ -1307,7 +1307,7 @@ public class BubbleDanceController : DanceController
 			note.HoldBarObject.GetComponent<UIProgressBar>().value = (m_JudgeLine - note.StartLine) / (note.EndLine - note.StartLine-2);
 		}
 
-		if (note.notestate == 0)
+		if (note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 		{
 			note.HoldBarObject.GetComponent<UIProgressBar>().foregroundWidget.alpha = 0.5f;
 			note.HoldBarObject.GetComponent<UIProgressBar>().backgroundWidget.alpha = 0.5f;
@@ -1367,7 +1367,7 @@ public class BubbleDanceController : DanceController
 		// note's own TouchID.
 		if (m_Auto)
 		{
-			if (note.notestate == 0 && m_JudgeLine >= note.StartLine)
+			if (note.notestate == NOTESTATE.NOTESTATE_UNJUDGED && m_JudgeLine >= note.StartLine)
 			{
 				OnTouchBegin(autotouchid, m_EffectCamera.WorldToScreenPoint(note.NoteObject.transform.position));
 			}
@@ -1380,7 +1380,7 @@ public class BubbleDanceController : DanceController
 
     private void UpdateLongNote(LongNote note)
     {
-		if (m_isGuide && !m_isNewBee && !m_isPause && note.notestate == 0 && m_JudgeLine >= note.StartLine)
+		if (m_isGuide && !m_isNewBee && !m_isPause && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED && m_JudgeLine >= note.StartLine)
 		{
 			m_JudgeLine = note.StartLine;
 			m_isPause = true;
@@ -1844,7 +1844,7 @@ public class BubbleDanceController : DanceController
 		// marker once EndLine is reached.
 		if (m_Auto)
 		{
-			if (note.notestate == 0 && m_JudgeLine >= note.StartLine)
+			if (note.notestate == NOTESTATE.NOTESTATE_UNJUDGED && m_JudgeLine >= note.StartLine)
 			{
 				OnTouchBegin(autotouchid, m_EffectCamera.WorldToScreenPoint(note.NoteObject.transform.position));
 			}
