@@ -154,8 +154,8 @@ public partial class Room
 
 	void StopSing(bool isReady)
 	{
-		if (aqk != null) {
-			aqk(__Hitfix_xluaStateTable, isReady);
+		if (__Hitfix0_StopSing != null) {
+			__Hitfix0_StopSing(__Hitfix_xluaStateTable, isReady);
 			return;
 		}
 
@@ -169,8 +169,8 @@ public partial class Room
 
 	void StopPut(bool isReady)
 	{
-		if (aql != null) {
-			aql(__Hitfix_xluaStateTable, isReady);
+		if (__Hitfix0_StopPut != null) {
+			__Hitfix0_StopPut(__Hitfix_xluaStateTable, isReady);
 			return;
 		}
 
@@ -182,8 +182,8 @@ public partial class Room
 
 	void StopDice(bool isReady)
 	{
-		if (aqm != null) {
-			aqm(__Hitfix_xluaStateTable, isReady);
+		if (__Hitfix0_StopDice != null) {
+			__Hitfix0_StopDice(__Hitfix_xluaStateTable, isReady);
 			return;
 		}
 
@@ -195,8 +195,8 @@ public partial class Room
 
 	void onQieHouTai(object[] args)
 	{
-		if (aqn != null) {
-			aqn(__Hitfix_xluaStateTable, args);
+		if (__Hitfix0_onQieHouTai != null) {
+			__Hitfix0_onQieHouTai(__Hitfix_xluaStateTable, args);
 			return;
 		}
 
@@ -525,9 +525,9 @@ public partial class Room
 
     private static string getLuaNickName(int sn)
     {
-        if (aqo != null)
+        if (__Hitfix0_getLuaNickName != null)
         {
-            return aqo(sn);
+            return __Hitfix0_getLuaNickName(sn);
         }
         // Returns an empty string when no occupied slot has this sn.
         for (int i = 0; i < CurrentRoom.Players.Count; ++i)
@@ -544,18 +544,18 @@ public partial class Room
 
     private static string nickHandler(string name)
     {
-        if (aqp == null) {
+        if (__Hitfix0_nickHandler == null) {
 			// Wraps the name in NGUI colour markup; the closing [-] restores the previous colour.
 			return string.Format("[{0}]{1}[-]", ChatManager.NICKCOLOR, name);
 		}
-        return aqp(name);
+        return __Hitfix0_nickHandler(name);
 
 	}
 
 	private static RoleData getServant(WEDDING_STAFF staff)
 	{
-		if (aqq != null) {
-			return aqq(staff);
+		if (__Hitfix0_getServant != null) {
+			return __Hitfix0_getServant(staff);
 		}
 
 		// Returns the first occupied slot holding this staff role, or null if none.
@@ -572,10 +572,10 @@ public partial class Room
 
     private static string messageNickHandler(string name)
     {
-        if (aqr == null) {
+        if (__Hitfix0_messageNickHandler == null) {
 			return string.Format("[{0}]{1}[-]", ChatManager.NICKCOLOR, name);
 		}
-        return aqr(name);
+        return __Hitfix0_messageNickHandler(name);
 
 	}    
     #endregion

@@ -11,11 +11,11 @@ using UnityEngine;
 public partial class Room
 {
     // Hotfix hooks of the methods in Room.SocialRoles.cs; they stay null unless a script binds them.
-    private static System.Action<XLua.LuaTable, bool> aqk, aql, aqm;
-    private static System.Action<XLua.LuaTable, object[]> aqn;
-    private static System.Func<int, string> aqo;
-    private static System.Func<string, string> aqp, aqr;
-    private static System.Func<WEDDING_STAFF, RoleData> aqq;
+    private static System.Action<XLua.LuaTable, bool> __Hitfix0_StopSing, __Hitfix0_StopPut, __Hitfix0_StopDice;
+    private static System.Action<XLua.LuaTable, object[]> __Hitfix0_onQieHouTai;
+    private static System.Func<int, string> __Hitfix0_getLuaNickName;
+    private static System.Func<string, string> __Hitfix0_nickHandler, __Hitfix0_messageNickHandler;
+    private static System.Func<WEDDING_STAFF, RoleData> __Hitfix0_getServant;
 
     /// <summary>
     /// Asked by LeaveRoomReq, run once the room is left.
