@@ -67,7 +67,7 @@ namespace BELROREN
       /// <summary>
       /// All hooks are static and shared by every instance.
       /// </summary>
-      private static __Gen_Hotfix_Delegate1103 dvi = null;
+      private static __Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         private static __Gen_Hotfix_Delegate1235 __Hitfix0_get_id1 = null;
         private static __Gen_Hotfix_Delegate1236 __Hitfix0_set_id1 = null;
         private static __Gen_Hotfix_Delegate1237 __Hitfix0_get_id2 = null;
@@ -79,9 +79,9 @@ namespace BELROREN
  /// </summary>
  IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
         {
-            if (dvi != null) 
+            if (__Hitfix0_GetExtensionObject != null) 
             {
-                return dvi.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             // Allocation happens only if createIfMissing is true.
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

@@ -82,7 +82,7 @@ namespace BELROREN
         /// Static hooks apply to all instances, including ones created before the hook was set.
         /// </summary>
         private static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor = null;
-      private static __Gen_Hotfix_Delegate1103 dvj = null;
+      private static __Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         private static __Gen_Hotfix_Delegate1235 __Hitfix0_get_id1 = null;
         private static __Gen_Hotfix_Delegate1236 __Hitfix0_set_id1 = null;
         private static __Gen_Hotfix_Delegate1237 __Hitfix0_get_id2 = null;
@@ -96,9 +96,9 @@ namespace BELROREN
  /// </summary>
  IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
         {
-            if (dvj != null) 
+            if (__Hitfix0_GetExtensionObject != null) 
             {
-                return dvj.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             // Nothing is allocated unless createIfMissing is true.
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

@@ -80,7 +80,7 @@ namespace BELROREN
         /// Hook fields are static, so setting one changes every instance.
         /// </summary>
         private static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor = null;
-      private static __Gen_Hotfix_Delegate1103 dvl = null;
+      private static __Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         private static __Gen_Hotfix_Delegate1235 __Hitfix0_get_id1 = null;
         private static __Gen_Hotfix_Delegate1236 __Hitfix0_set_id1 = null;
         private static __Gen_Hotfix_Delegate1237 __Hitfix0_get_id2 = null;
@@ -94,9 +94,9 @@ namespace BELROREN
  /// </summary>
  IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
         {
-            if (dvl != null) 
+            if (__Hitfix0_GetExtensionObject != null) 
             {
-                return dvl.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             // The store is allocated only if createIfMissing is true.
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

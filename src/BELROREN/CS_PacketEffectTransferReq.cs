@@ -20,7 +20,7 @@ namespace BELROREN
 		private global::ProtoBuf.IExtension extensionObject;
 		private XLua.LuaTable __Hitfix_xluaStateTable;
 		private static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor = null;
-		private static XLua.__Gen_Hotfix_Delegate1103 eir = null;
+		private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
 		private static XLua.__Gen_Hotfix_Delegate1235 __Hitfix0_get_id1 = null;
 		private static XLua.__Gen_Hotfix_Delegate1236 __Hitfix0_set_id1 = null;
 		private static XLua.__Gen_Hotfix_Delegate1237 __Hitfix0_get_id2 = null;
@@ -50,9 +50,9 @@ namespace BELROREN
 		/// </summary>
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 		{
-			if (eir != null)
+			if (__Hitfix0_GetExtensionObject != null)
 			{
-				return eir(__Hitfix_xluaStateTable, (bool)createIfMissing);
+				return __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, (bool)createIfMissing);
 			}
 			
 			return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

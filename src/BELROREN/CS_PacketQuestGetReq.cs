@@ -68,7 +68,7 @@ namespace BELROREN
       /// <summary>
       /// Static hooks apply to all instances at once.
       /// </summary>
-      private static __Gen_Hotfix_Delegate1103 dvg = null;
+      private static __Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         private static __Gen_Hotfix_Delegate1235 __Hitfix0_get_id1 = null;
         private static __Gen_Hotfix_Delegate1236 __Hitfix0_set_id1 = null;
         private static __Gen_Hotfix_Delegate1237 __Hitfix0_get_id2 = null;
@@ -81,9 +81,9 @@ namespace BELROREN
  /// </summary>
  IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
         {
-            if (dvg != null) 
+            if (__Hitfix0_GetExtensionObject != null) 
             {
-                return dvg.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }

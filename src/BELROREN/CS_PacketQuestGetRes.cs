@@ -83,7 +83,7 @@ namespace BELROREN
         /// ones.
         /// </summary>
         private static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor = null;
-      private static __Gen_Hotfix_Delegate1103 dvh = null;
+      private static __Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         private static __Gen_Hotfix_Delegate1235 __Hitfix0_get_id1 = null;
         private static __Gen_Hotfix_Delegate1236 __Hitfix0_set_id1 = null;
         private static __Gen_Hotfix_Delegate1237 __Hitfix0_get_id2 = null;
@@ -98,9 +98,9 @@ namespace BELROREN
  /// </summary>
  IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
         {
-            if (dvh != null) 
+            if (__Hitfix0_GetExtensionObject != null) 
             {
-                return dvh.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             // The store is only allocated when createIfMissing is true.
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

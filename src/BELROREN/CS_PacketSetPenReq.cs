@@ -66,7 +66,7 @@ namespace BELROREN
       /// <summary>
       /// Static hooks affect all instances at once.
       /// </summary>
-      private static __Gen_Hotfix_Delegate1103 dvm = null;
+      private static __Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         private static __Gen_Hotfix_Delegate1235 __Hitfix0_get_id1 = null;
         private static __Gen_Hotfix_Delegate1236 __Hitfix0_set_id1 = null;
         private static __Gen_Hotfix_Delegate1237 __Hitfix0_get_id2 = null;
@@ -78,9 +78,9 @@ namespace BELROREN
  /// </summary>
  IExtension IExtensible.GetExtensionObject(bool createIfMissing) 
         {
-            if (dvm != null) 
+            if (__Hitfix0_GetExtensionObject != null) 
             {
-                return dvm.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             // Nothing is allocated unless createIfMissing is true.
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);

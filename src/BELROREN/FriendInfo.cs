@@ -12,12 +12,12 @@ namespace BELROREN
     
     private global::ProtoBuf.IExtension extensionObject;
     /// <summary>
-    /// When dgr is installed, protobuf-net's unknown-field storage is handed over entirely to the
+    /// When __Hitfix0_GetExtensionObject is installed, protobuf-net's unknown-field storage is handed over entirely to the
     /// script and extensionObject is never touched, so fields carried through only by the local
     /// store are not seen while the patch is active.
     /// </summary>
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-      { return (dgr != null) ? dgr(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+      { return (__Hitfix0_GetExtensionObject != null) ? __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     
     private XLua.LuaTable __Hitfix_xluaStateTable;
     private int _usersn;
@@ -211,7 +211,7 @@ namespace BELROREN
     /// this type at once, including instances that already exist. Those instances keep whatever
     /// state table they were built with, which may be null.
     /// </summary>
-    static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor = null; static XLua.__Gen_Hotfix_Delegate1103 dgr = null;
+    static XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor = null; static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
     static XLua.__Gen_Hotfix_Delegate81 __Hitfix0_get_usersn = null; static XLua.__Gen_Hotfix_Delegate102 __Hitfix0_set_usersn = null;
     static XLua.__Gen_Hotfix_Delegate51 __Hitfix0_get_name = null; static XLua.__Gen_Hotfix_Delegate54 __Hitfix0_set_name = null;
     static XLua.__Gen_Hotfix_Delegate81 __Hitfix0_get_level = null; static XLua.__Gen_Hotfix_Delegate102 __Hitfix0_set_level = null;

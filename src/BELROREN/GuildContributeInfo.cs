@@ -31,15 +31,15 @@ namespace BELROREN
             }
         }
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dgx;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject;
         
         private ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
             
             // When this hook is set, unknown protobuf fields are routed to Lua and extensionObject
             // is never touched.
-            if (dgx != null) {
-                return dgx(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing);
             }
             return global::ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
         }

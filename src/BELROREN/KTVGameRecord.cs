@@ -37,14 +37,14 @@ namespace BELROREN
     
 		private global::ProtoBuf.IExtension extensionObject;
 
-        private static XLua.__Gen_Hotfix_Delegate1103 ddn = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
     /// <summary>
-    /// When ddn is set it fully replaces protobuf-net's extension storage, so unknown fields kept
+    /// When __Hitfix0_GetExtensionObject is set it fully replaces protobuf-net's extension storage, so unknown fields kept
     /// in extensionObject are bypassed for as long as it stays installed.
     /// </summary>
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { 
-            if (ddn != null) return ddn(this.__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) return __Hitfix0_GetExtensionObject(this.__Hitfix_xluaStateTable, createIfMissing);
                       return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
           }
 		

@@ -13,7 +13,7 @@ namespace BELROREN
         /// including objects already built.
         /// </summary>
         static private XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
-        static XLua.__Gen_Hotfix_Delegate1103 ddx;
+        static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject;
 		private int _itemcode;
 
 
@@ -144,7 +144,7 @@ namespace BELROREN
         {
 			// The fallback creates the extension store lazily. When createIfMissing is false and
 			// no unknown fields were read, the result can be null.
-			return ddx != null ? ddx(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+			return __Hitfix0_GetExtensionObject != null ? __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 	}
 	
@@ -156,7 +156,7 @@ namespace BELROREN
 	{
         private XLua.LuaTable __Hitfix_xluaStateTable;
         static private XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
-        static XLua.__Gen_Hotfix_Delegate1103 ddy;
+        static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject;
 		private int _guildid;
 
 
@@ -366,7 +366,7 @@ namespace BELROREN
 		
         ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         {
-			return ddy != null ? ddy(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+			return __Hitfix0_GetExtensionObject != null ? __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 	}
 	
@@ -379,7 +379,7 @@ namespace BELROREN
 	{
         private XLua.LuaTable __Hitfix_xluaStateTable;
         static private XLua.__Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
-        static XLua.__Gen_Hotfix_Delegate1103 ddz;
+        static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject;
 		private PacketBaseInfo _baseinfo;
 
 
@@ -471,7 +471,7 @@ namespace BELROREN
 		
         ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         {
-			return ddz != null ? ddz(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+			return __Hitfix0_GetExtensionObject != null ? __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing) : global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 	}
 	

@@ -28,10 +28,10 @@ namespace BELROREN
     
 		private global::ProtoBuf.IExtension extensionObject;
 
-        private static XLua.__Gen_Hotfix_Delegate1103 ddr = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { 
-            if (ddr != null) return ddr(this.__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) return __Hitfix0_GetExtensionObject(this.__Hitfix_xluaStateTable, createIfMissing);
                       return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
           }
 		

@@ -60,7 +60,7 @@ namespace BELROREN
       	/// </summary>
       	private LuaTable __Hitfix_xluaStateTable;
         private static __Gen_Hotfix_Delegate50 _c__Hitfix0_ctor;
-        private static __Gen_Hotfix_Delegate1103 dds;
+        private static __Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject;
         /// <summary>
         /// Each property checks its own static delegate on every access; when set, the getter
         /// returns the script's value and the setter returns without touching the backing field, so
@@ -171,7 +171,7 @@ namespace BELROREN
             // When a patch supplies this delegate it fully replaces extension handling, and
             // unknown fields are then stored wherever the script chooses rather than in
             // extensionObject.
-            if (dds != null) { return dds(__Hitfix_xluaStateTable, createIfMissing); }
+            if (__Hitfix0_GetExtensionObject != null) { return __Hitfix0_GetExtensionObject(__Hitfix_xluaStateTable, createIfMissing); }
             // Keeps fields this class does not declare, so a message with newer tags survives a
             // read and write round trip.
             return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);

@@ -39,15 +39,15 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzs = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         /// <summary>
         /// protobuf-net calls this to stash fields it does not recognize; the patch, if present,
         /// fully replaces the default storage. createIfMissing false may return null when nothing
         /// unknown was read.
         /// </summary>
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzs != null) {
-                return dzs.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
@@ -126,10 +126,10 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzt = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzt != null) {
-                return dzt.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
@@ -221,10 +221,10 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzu = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzu != null) {
-                return dzu.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
@@ -303,10 +303,10 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzv = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzv != null) {
-                return dzv.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
@@ -394,10 +394,10 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzw = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzw != null) {
-                return dzw.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
@@ -474,10 +474,10 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzx = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzx != null) {
-                return dzx.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
@@ -568,10 +568,10 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzy = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzy != null) {
-                return dzy.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
@@ -723,10 +723,10 @@ namespace BELROREN
         private IExtension extensionObject;
         
         
-        private static XLua.__Gen_Hotfix_Delegate1103 dzz = null;
+        private static XLua.__Gen_Hotfix_Delegate1103 __Hitfix0_GetExtensionObject = null;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing) { 
-            if (dzz != null) {
-                return dzz.Invoke(__Hitfix_xluaStateTable, createIfMissing);
+            if (__Hitfix0_GetExtensionObject != null) {
+                return __Hitfix0_GetExtensionObject.Invoke(__Hitfix_xluaStateTable, createIfMissing);
             }
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); 
         }
