@@ -31,7 +31,7 @@ public class DanceController : LuaBehaviour
 
 
 	protected float[] rateTime = new float[] { 1.0f,0.4f,0.3f,0.2f,0.1f };
-	protected float[] ami = new float[] {16f,6.4f,4.8f,3.2f,1.6f};
+	protected float[] judgeDistances = new float[] {16f,6.4f,4.8f,3.2f,1.6f};
 
 	public uint m_ComboNum = 0;
 	protected UILabel m_Combo;
@@ -441,16 +441,16 @@ public class DanceController : LuaBehaviour
 	}
 
 	/// <summary>
-	/// Tighter thresholds give a higher score. Index i is both the threshold in ami and the
+	/// Tighter thresholds give a higher score. Index i is both the threshold in judgeDistances and the
 	/// DanceScore value. The loop starts at 2 and keeps the last threshold that still fits, so the
-	/// tightest one wins. A distance greater than ami[2] stays DS_Bad.
+	/// tightest one wins. A distance greater than judgeDistances[2] stays DS_Bad.
 	/// </summary>
 	public virtual DanceScore GetScore(float time)
 	{
 		DanceScore ret = DanceScore.DS_Bad;
 		for (int i = 2; i < 5; i++)
 		{
-			if (time <= ami[i]  )
+			if (time <= judgeDistances[i]  )
 				ret = (DanceScore)i;
 		}
 
@@ -458,7 +458,7 @@ public class DanceController : LuaBehaviour
 	}
 
 	/// <summary>
-	/// A note counts as missed once the judge line is more than ami[1] lines past it. Each key's
+	/// A note counts as missed once the judge line is more than judgeDistances[1] lines past it. Each key's
 	/// list is walked in order and stops at the first note that is still inside its window, so the
 	/// lists must be sorted by line.
 	/// </summary>
@@ -470,7 +470,7 @@ public class DanceController : LuaBehaviour
 			{
 				foreach (var note in m_AllShortNotes[(DanceKeyIndex)i])
 				{
-					if (m_JudgeLine > ((note.Line) + ami[1]) && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
+					if (m_JudgeLine > ((note.Line) + judgeDistances[1]) && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 					{
 						// Notes with NoteNum 255 are never missed. Once passed they are scored
 						// Perfect and marked judged without any input.
@@ -485,7 +485,7 @@ public class DanceController : LuaBehaviour
                         	note.OnMiss();
                         }
 					}
-					else if (m_JudgeLine < ((note.Line) + ami[1]))
+					else if (m_JudgeLine < ((note.Line) + judgeDistances[1]))
 					{
 						break;
 					}
@@ -496,7 +496,7 @@ public class DanceController : LuaBehaviour
 			var longNote = m_CurrentLongNotes[i];
 			if(longNote != null)
 			{
-				if(m_JudgeLine > ((longNote.StartLine) + ami[1]) && longNote.notestate == NOTESTATE.NOTESTATE_UNJUDGED && longNote.NoteNum != 7)
+				if(m_JudgeLine > ((longNote.StartLine) + judgeDistances[1]) && longNote.notestate == NOTESTATE.NOTESTATE_UNJUDGED && longNote.NoteNum != 7)
 				{
 					LongNotesMissed(longNote, (DanceKeyIndex)i);
 				}
@@ -506,11 +506,11 @@ public class DanceController : LuaBehaviour
 			{
 				foreach (var noteLong in m_AllLongNotes[(DanceKeyIndex)i])
 				{
-					if (m_JudgeLine > ((noteLong.StartLine) + ami[1]) && noteLong.notestate == NOTESTATE.NOTESTATE_UNJUDGED&& noteLong.NoteNum != 7)
+					if (m_JudgeLine > ((noteLong.StartLine) + judgeDistances[1]) && noteLong.notestate == NOTESTATE.NOTESTATE_UNJUDGED&& noteLong.NoteNum != 7)
 					{
                         LongNotesMissed(noteLong, (DanceKeyIndex)i);
                     }
-					else if (m_JudgeLine < ((noteLong.StartLine) + ami[1]))
+					else if (m_JudgeLine < ((noteLong.StartLine) + judgeDistances[1]))
 					{
 						break;
 					}
@@ -578,7 +578,7 @@ public class DanceController : LuaBehaviour
 	}
 
 	/// <summary>
-	/// Returns the first unjudged note on this key within ami[1] lines of the judge line, filtered
+	/// Returns the first unjudged note on this key within judgeDistances[1] lines of the judge line, filtered
 	/// by the low two bits of NoteNum when presstag is not 0. While the guide is running without a
 	/// pause, nothing can be hit.
 	/// </summary>
@@ -590,26 +590,26 @@ public class DanceController : LuaBehaviour
         }
 
         ShortNote retNote = null;
-		float ami = this.ami[1];
+		float closestDistance = this.judgeDistances[1];
 
 		if (m_AllShortNotes.ContainsKey(key))
 		{
 			foreach (var note in m_AllShortNotes[key])
 			{
 				float a = System.Math.Abs(note.Line - m_JudgeLine);
-				if (a < ami && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
+				if (a < closestDistance && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 				{
                     if (presstag == 0 ||presstag == (note.NoteNum & 3))
                     {
                         retNote = note;
-                        ami = a;
+                        closestDistance = a;
                         break;
                     }
 				}
 
 				// The search stops once notes are beyond the hit window, because the list is
 				// sorted.
-				if (note.Line > m_JudgeLine + this.ami[1])
+				if (note.Line > m_JudgeLine + this.judgeDistances[1])
 				{
 					break;
 				}
@@ -630,21 +630,21 @@ public class DanceController : LuaBehaviour
         }
 
         LongNote retNote = null;
-		float ami = this.ami[1];
+		float closestDistance = this.judgeDistances[1];
 
 		if (m_AllLongNotes.ContainsKey(key))
 		{
 			foreach (var note in m_AllLongNotes[key])
 			{
 				float a = System.Math.Abs(note.StartLine - m_JudgeLine);
-				if (a < ami && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
+				if (a < closestDistance && note.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 				{
 					if (presstag == 0 || presstag == (note.NoteNum & 3))
 					{
                         if (note.NoteNum != 7)
                         {
                             retNote = note;
-                            ami = a;
+                            closestDistance = a;
                         }
                         
 						

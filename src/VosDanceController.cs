@@ -472,7 +472,7 @@ public class VosDanceController : DanceController
 				}
 			}
 
-			if (note.notestate == NOTESTATE.NOTESTATE_JUDGED || (m_JudgeLine > note.Line + ami[0] && note.notestate == NOTESTATE.NOTESTATE_MISSED))
+			if (note.notestate == NOTESTATE.NOTESTATE_JUDGED || (m_JudgeLine > note.Line + judgeDistances[0] && note.notestate == NOTESTATE.NOTESTATE_MISSED))
 			{
 				if (note.NoteObject)
 				{
@@ -1111,7 +1111,7 @@ public class VosDanceController : DanceController
 			}
 			length = Mathf.Abs(note.Line - m_JudgeLine);
 			//当前key在判定范围内
-			if (length <= ami[1])
+			if (length <= judgeDistances[1])
 			{
 				note.NoteObject.SetActive(false);
 				ShowHitEffect(key);
@@ -1131,7 +1131,7 @@ public class VosDanceController : DanceController
 			{
 				length = Mathf.Abs(ln.StartLine - m_JudgeLine);
 				//当前key在判定范围内
-				if (length <= ami[1])
+				if (length <= judgeDistances[1])
 				{
 					lastNum[(int)ln.KeyIndex] = 0;
 					StartPressEffect(key);
@@ -1158,7 +1158,7 @@ public class VosDanceController : DanceController
 		{
 			length = Mathf.Abs(ln.StartLine - m_JudgeLine);
 			//当前key在判定范围内
-			if (length <= ami[1])
+			if (length <= judgeDistances[1])
 			{
 				lastNum[(int)ln.KeyIndex] = 0;
 				SetCurrentLongNote(ln);
@@ -1188,9 +1188,9 @@ public class VosDanceController : DanceController
 			return;
 		}
 		m_CurrentLongNotes[(int)keyId] = null;
-		// Letting go more than ami[1] lines before EndLine counts as a miss; otherwise the hold is
+		// Letting go more than judgeDistances[1] lines before EndLine counts as a miss; otherwise the hold is
 		// judged and the next chained segment becomes current.
-		if (m_JudgeLine < ln.EndLine - ami[1] && ln.notestate == NOTESTATE.NOTESTATE_INJUDGE)
+		if (m_JudgeLine < ln.EndLine - judgeDistances[1] && ln.notestate == NOTESTATE.NOTESTATE_INJUDGE)
 		{
 			LongNotesMissed(ln, keyId);
 		}
@@ -1282,8 +1282,8 @@ public class VosDanceController : DanceController
 		}
 		GetKey(keyId).PressEffectEnd();
 		m_CurrentLongNotes[(int)keyId] = null;
-		// Leaving a key is only accepted within ami[1] lines of EndLine on either side.
-		if (m_JudgeLine < ln.EndLine - ami[1] || m_JudgeLine > ln.EndLine + ami[1])
+		// Leaving a key is only accepted within judgeDistances[1] lines of EndLine on either side.
+		if (m_JudgeLine < ln.EndLine - judgeDistances[1] || m_JudgeLine > ln.EndLine + judgeDistances[1])
 		{
 			if (ln.notestate == NOTESTATE.NOTESTATE_INJUDGE)
 			{
@@ -1311,7 +1311,7 @@ public class VosDanceController : DanceController
 			if (ln.notestate == NOTESTATE.NOTESTATE_UNJUDGED)
 			{
 				float length = Mathf.Abs(m_JudgeLine - ln.StartLine);
-				if (length <= ami[1])
+				if (length <= judgeDistances[1])
 				{
 					lastNum[(int)keyId] = 0;
 					StartPressEffect(keyId);
