@@ -195,7 +195,7 @@ public class CoupleHouse
                     }
                     // The baby follows its owner only while the owner stands free (pos 0); if the
                     // owner uses furniture or there is no owner it stops following.
-                    if (m_BabyDatas[i].usersn != 0 && (int)owner.player.pos == 0)
+                    if (m_BabyDatas[i].usersn != 0 && owner.player.pos == SOCIAL_ROOM_POS.POS_NONE)
                     {
                         m_Babies[i].Follow(owner);
                     }
@@ -748,7 +748,7 @@ public class CoupleHouse
             Vector3 position = Vector3.zero, direction = Vector3.zero;
             // Position and direction are taken from the reply only when standing up (pos 0); for
             // furniture use zero vectors are passed.
-            if ((int)pos == 0)
+            if (pos == SOCIAL_ROOM_POS.POS_NONE)
             {
                 position.x = res.posx;
                 position.y = res.posy;
