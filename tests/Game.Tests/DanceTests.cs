@@ -137,6 +137,17 @@ public class DanceJobTests
 		return BELROREN.UIManager.GetWindow("DanceResultWindow").Root.transform.Find(path).GetComponent<UILabel>().text;
 	}
 
+	/// <summary>The other player in the room is ready, the master begins, and the other takes the start and syncs.</summary>
+	private CS_PacketGameStartRes Begin(RoomTests.Player b)
+	{
+		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
+		_h.Until(() => Room.CurrentRoom.Players[1].ready);
+		_h.Click(Waiting + "BottomRight/Begin");
+		CS_PacketGameStartRes start = b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		return start;
+	}
+
 	[Fact]
 	public void AClassicDanceWithItsNotesHitOutscoresTheMissesAndTheResultShowsTheServersAnswer()
 	{
@@ -144,12 +155,7 @@ public class DanceJobTests
 		int exp = GameServer.Roles.Of(_h.Server, RoleManager.Instance.UID).Exp;
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobB");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
-		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
-		_h.Until(() => Room.CurrentRoom.Players[1].ready);
-
-		_h.Click(Waiting + "BottomRight/Begin");
-		Assert.Equal(ret_error_code.SUCCEED, b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START).res);
-		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		Assert.Equal(ret_error_code.SUCCEED, Begin(b).res);
 		_h.Until(() => PlayerInput.Lookup(Keys + "m_ButtonBeat") != null);
 		DanceController dance = PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Controller").GetComponent<DanceController>();
 		// The song's steps (music/Classic/10001-1): keys 1 and 2 on the first note's line, 3, 1 and 2 on the second's;
@@ -204,11 +210,7 @@ public class DanceJobTests
 		_h.CreateRoom("Dance", "Left");
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobL");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
-		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
-		_h.Until(() => Room.CurrentRoom.Players[1].ready);
-		_h.Click(Waiting + "BottomRight/Begin");
-		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
-		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		Begin(b);
 		// b hits a perfect note and wins; the player hits none.
 		PacketInGameEcho hit = new PacketInGameEcho();
 		hit.panding.Add((PANJUNG)4);
@@ -254,11 +256,7 @@ public class DanceJobTests
 		Assert.Equal("Neon Street", PlayerInput.Lookup(Waiting + "Top/LabelSceneName").GetComponent<UILabel>().text);
 
 		// The dance is that song on that stage.
-		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
-		_h.Until(() => Room.CurrentRoom.Players[1].ready);
-		_h.Click(Waiting + "BottomRight/Begin");
-		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
-		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		Begin(b);
 		_h.Until(() => _h.Windows.Contains("ClassicsDanceWindow"));
 		DanceGame game = PlayerInput.Lookup("NormalUI/ClassicsDanceWindow").GetComponent<DanceGame>();
 		_h.Until(() => game.m_SongData != null);
@@ -275,11 +273,7 @@ public class DanceJobTests
 		_h.Click("NormalUI/DanceSettingWindow/Songs/Grid/01_49997");
 		_h.Click("NormalUI/DanceSettingWindow/Close");
 		_h.Until(() => song.text == "Slow Waltz in Blue");
-		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
-		_h.Until(() => Room.CurrentRoom.Players[1].ready);
-		_h.Click(Waiting + "BottomRight/Begin");
-		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
-		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		Begin(b);
 		b.Send(new CS_PacketGameEndReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAMEEND });
 		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
 		Assert.Equal("Slow Waltz in Blue-ClassicEasy", Label("SelfResult/gamemodetip"));
@@ -347,12 +341,7 @@ public class DanceJobTests
 		_h.Until(() => Room.CurrentRoom.RoomInfo.gamemode == GAMEMODE.GAMEMODE_CHALLENGE);
 		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobT");
 		b.Enter(Room.CurrentRoom.RoomInfo.roomno, "");
-		b.Send(new CS_PacketRoomReadyReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_READY, ready = true });
-		_h.Until(() => Room.CurrentRoom.Players[1].ready);
-
-		_h.Click(Waiting + "BottomRight/Begin");
-		b.Expect<CS_PacketGameStartRes>(PacketID2.ROOM_GAME_START);
-		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		Begin(b);
 		const string drum = "NormalUI/TaiguDanceWindow/m_Controller/";
 		_h.Until(() => PlayerInput.Lookup(drum + "m_LeftBtn") != null);
 		DanceController dance = PlayerInput.Lookup("NormalUI/TaiguDanceWindow/m_Controller").GetComponent<DanceController>();
