@@ -20,9 +20,9 @@ public class MovePipeLine : LuaBehaviour
 		{
 			cd = target.AddComponent<MovePipeLine>();
 		}
-		cd.move(pos,time);
 		cd._callback = fun;
 		cd._tick = tick;
+		cd.move(pos,time);
 	}
 	
 	void move(List<Vector3> pos,List<float> time)
@@ -33,9 +33,8 @@ public class MovePipeLine : LuaBehaviour
 	
 	IEnumerator work(List<Vector3> pos,List<float> time)
 	{
-		// Mismatched or empty lists end at once through the callback; the Begin call assigns
-		// _callback only after move returns, so a non-null callback must already be on the
-		// component.
+		// Mismatched or empty lists end at once through the callback, which Begin assigns before
+		// move.
 		if (pos.Count != time.Count || pos.Count == 0)
 		{
 			_callback();
