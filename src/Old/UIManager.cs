@@ -145,7 +145,7 @@ public class UIManager
     }
     public Vector3 GetScreenPosition(Transform element)
     {
-        return mCamera.cachedCamera.WorldToViewportPoint(element.position);
+        return mCamera.cachedCamera.WorldToScreenPoint(element.position);
     }
     /// <summary>
     /// True only when no mask is set and no NGUI camera is handling an event.
