@@ -556,13 +556,17 @@ public partial class RoleController : MonoBehaviour
     /// <param name="endLocation">End location.</param>
     /// <param name="time">Time.</param>
     /// <param name="changeAngle">Change angle.</param>
-    private void StepTo(Vector3 endLocation, Quaternion changeAngle, float time)
+    private void StepTo(Vector3 endLocation, Quaternion changeAngle, float time, ActionCallBack after = null)
     {
         // 人物往指定传送阵移动时只需要 X轴距离或Z轴距离达到一定程读即认为已经到达，
         // 将玩家稍作移动。有利于做相应的特效。
         if (RoomManager.Instance.CheckTransferAO(transform.position, endLocation))
         {
             this.mMoving = false;
+            if (after != null)
+            {
+                after();
+            }
             return;
         }
 
@@ -597,11 +601,11 @@ public partial class RoleController : MonoBehaviour
             }
             else
             {
-                // Without a move animation the role moves with no callback, so no arrival
-                // animation plays and the rotation is not applied.
+                // Without a move animation the role moves with only the caller's callback, so no
+                // arrival animation plays and the rotation is not applied.
                 ani_name = GameData.getConfigData(GameData.ROLE_NAME_START_WAIT);
                 EndMoving();
-                AddAction((endLocation - transform.position).normalized, null);
+                AddAction((endLocation - transform.position).normalized, after);
                 return;
             }
             PlayAnimation(ani_name, false, fWaitTime);
@@ -613,6 +617,10 @@ public partial class RoleController : MonoBehaviour
                 StepToCallBack(endLocation, changeAngle);
                 PlayAnimation(CheckAniutil.getArriveAni(mDirAnimator.callbackState));
                 EndMoving();
+                if (after != null)
+                {
+                    after();
+                }
                 // 角色是有准备动画的，所以可以触发准备动画播放完之后开始触发移动
             });
          }
@@ -892,12 +900,12 @@ public partial class RoleController : MonoBehaviour
         character.IgnoreGravity(true);
 
         // Passes the difference of the two points, not the end point, to StepTo as the target
-        // location. The after argument is not used.
+        // location; after runs when the step arrives.
         Vector3 destination = endLocation - beginLocation;
 
         character.transform.Rotate(lEndAngle.ToEulerAngles());
 
-        character.StepTo(destination, lEndAngle, DURATION);
+        character.StepTo(destination, lEndAngle, DURATION, after);
     }
 
     /// <summary>
