@@ -943,14 +943,14 @@ public partial class RoleController : MonoBehaviour
     public static void MoveStepTweenIgnoreGravity(RoleController character, Vector3 beginLocation, Vector3 endLocation, Quaternion lEndAngle, BELROREN.SOCIAL_ROOM_POS enterType, ActionCallBack after)
     {
         Vector3 stepTo = endLocation - beginLocation;
-        // MIDDLE, PARTA and PARTB flip x scale to -1 and step with no callback. Other positions
-        // only turn halfway, then scale to 1.4 with z negative.
+        // MIDDLE, PARTA and PARTB flip x scale to -1 and step, after running at the step's end.
+        // Other positions only turn halfway, then scale to 1.4 with z negative, and run after.
         if (enterType == BELROREN.SOCIAL_ROOM_POS.MIDDLE || enterType == BELROREN.SOCIAL_ROOM_POS.PARTA || enterType == BELROREN.SOCIAL_ROOM_POS.PARTB)
         {
             // 转换人物层次
             character.transform.localScale = new Vector3(-1, 1, 1);
             character.IgnoreGravity(true);
-            character.StepTo(stepTo, lEndAngle, 1.5f);
+            character.StepTo(stepTo, lEndAngle, 1.5f, after);
         }
         else
         {
@@ -969,6 +969,10 @@ public partial class RoleController : MonoBehaviour
             if (character.transform.localScale.x > 0 && Math.Abs(character.transform.localScale.z) == 1)
             {
                 character.transform.localScale = new Vector3(1.4f, 1.4f, -1.4f);
+            }
+            if (after != null)
+            {
+                after();
             }
         }
     }
