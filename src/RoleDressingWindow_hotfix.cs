@@ -47,14 +47,14 @@ public class RoleDressingWindow : UIWindow
             List<Item> items = ItemDataManager.Instance.GetGroupItems(item.Group);
             itemGO = GetChild("Mask/Right/Item");
             Transform itemTrans = itemGO.transform;
-            // Copies of the template are stacked 145 below it, wrapping every four, so item 5 sits
-            // level with item 1; the template itself stays unused.
+            // Copies of the template are stacked 145 below it, one below another; the template
+            // itself stays unused.
             for (int i = 0; i < items.Count; i++)
             {
                 GameObject itemTmpGO = PrefabManager.Instantiate(itemGO, itemTrans.parent);
                 itemTmpGO.name = "item_" + i;
                 itemTmpGO.SetActive(true);
-                itemTmpGO.transform.localPosition = new Vector3(itemTrans.localPosition.x, itemTrans.localPosition.y - 145f * (i % 4), itemTrans.localPosition.z);
+                itemTmpGO.transform.localPosition = new Vector3(itemTrans.localPosition.x, itemTrans.localPosition.y - 145f * i, itemTrans.localPosition.z);
 
                 RoleDressingItem transItem = new RoleDressingItem(itemTmpGO);
                 // Buttons are the keys, so clicks are matched through UIButton.current.

@@ -193,6 +193,17 @@ public class RoleTests
     }
 
     [Fact]
+    public void ASetOfFivePiecesListsTheFifthBelowTheFourth()
+    {
+        Helper.OpenRoleDressing(ItemDataManager.Instance.GetItem(200201), () => { });
+        _game.Until(() => _game.Windows.Contains("RoleDressingWindow"));
+        const string Right = "NormalUI/RoleDressingWindow/Mask/Right/";
+        float y3 = PlayerInput.Lookup(Right + "item_3").transform.localPosition.y, y4 = PlayerInput.Lookup(Right + "item_4").transform.localPosition.y;
+        _game.Click("NormalUI/RoleDressingWindow/Mask/TopLeft/Return");
+        Assert.Equal(y3 - 145f, y4);
+    }
+
+    [Fact]
     public void AnItemTappedInTheBagIsPutOnTheRoleAndTheServerKeepsItWorn()
     {
         RoleData self = RoleManager.Instance.SelfData;
