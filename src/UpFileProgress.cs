@@ -19,6 +19,6 @@ public class UpFileProgress : VS.UIToolkit.IUploadProgressbar
 
     void IUploadProgressbar.End(ChunkUploadResult error)
     {
-        ToolkitUI.GetInstance.ShowMessage("上传文件成功!");
+        ToolkitUI.GetInstance.ShowMessage(error == null ? "上传文件成功!" : "上传文件失败!");
     }
 }
