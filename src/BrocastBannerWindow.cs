@@ -77,6 +77,8 @@ public class BrocastBannerWindow : UIWindow
             Debugger.LogError("no message");
             return;
         }
+        if (m_CallbackHandler != null)
+            m_CallbackHandler((int)m_uItemId);
         UIManager.CloseWindow(ConfigData.winName);
     }
 
