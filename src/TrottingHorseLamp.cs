@@ -181,9 +181,9 @@ public class TrottingHorseLamp : LuaBehaviour
             gameObject.transform.localScale = Vector3.one;
             mLabels.Add(gameObject.GetComponent<UILabel>());
         }
+            Reset();
             if (!Visible)
             {
-                Reset();
                 SetVisible(true);
             }
         }
