@@ -25,6 +25,8 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
 
     private EffectWindow effWindow = null;
     private string _machineDes = null;
+    // The account's password, kept for this session's logins only and never saved.
+    public string _password;
 
     public bool _ignoreGoldChange;
 
@@ -177,7 +179,7 @@ public partial class GameNetHandler : Singleton<GameNetHandler>
     public void LoginLoginReq(string uname, string pwd, string json = null)
     {
         PlayerPrefs.SetString("USERNAME", uname);
-        PlayerPrefs.SetString("PASSWORD", pwd);
+        _password = pwd;
 
         if (string.IsNullOrEmpty(json))
         {
