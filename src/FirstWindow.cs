@@ -155,8 +155,8 @@ public class FirstWindow : UIWindow
             webUserRole.SetActive(false);
         }
 
-        // Without a live connection the relogin window reconnects with the stored name and
-        // password and then enters the server.
+        // Without a live connection the relogin window reconnects with the stored name and the
+        // session's password and then enters the server.
         if (Singleton<Client>.Instance._tcpClient.Connected)
         {
             Singleton<GameNetHandler>.Instance.EnterGameReq(lastServerId);
@@ -164,7 +164,7 @@ public class FirstWindow : UIWindow
         else
         {
             UIManager.OpenWindow("ReloginWindow", (int)GameNetHandler.ReLoginSucessCallback.EnterGame, lastServerId,
-                PlayerPrefs.GetString("USERNAME"), PlayerPrefs.GetString("PASSWORD"));
+                PlayerPrefs.GetString("USERNAME"), Singleton<GameNetHandler>.Instance._password);
         }
 
         // The button is disabled until EnterGameRes reports a failure, which blocks repeated enter
