@@ -38,7 +38,7 @@ public class LoginWindow : UIWindow
         EventDelegate.Add(mRegister.onClick, onRegister);
 
         mUsername.value = PlayerPrefs.GetString("USERNAME");
-        mPassword.value = PlayerPrefs.GetString("PASSWORD");
+        mPassword.value = Singleton<GameNetHandler>.Instance._password;
     }
 
     private void onLogin()
@@ -49,7 +49,7 @@ public class LoginWindow : UIWindow
             return;
         }
         PlayerPrefs.SetString("USERNAME", mUsername.value);
-        PlayerPrefs.SetString("PASSWORD", mPassword.value);
+        Singleton<GameNetHandler>.Instance._password = mPassword.value;
         if (Singleton<Client>.Instance._tcpClient.Connected)
         {
             Singleton<GameNetHandler>.Instance.LoginLoginReq(mUsername.value, mPassword.value);

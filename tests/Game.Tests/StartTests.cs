@@ -68,6 +68,22 @@ public class StartTests
     }
 
     [Fact]
+    public void ThePasswordLoggedInWithIsNotSavedInThePrefsFile()
+    {
+        _game.EnterHall("starter");
+        UIManager.OpenWindow("LoginWindow");
+        UnityEngine.PlayerPrefs.SetString("PASSWORD", "");
+
+        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Username_Input", _game.Server.Accounts.Single(a => a.Value.Usersn == RoleManager.Instance.UID).Key);
+        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Password_Input", "pw");
+        _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
+        _game.Until(() => _game.Windows.Contains("FirstWindow"));
+
+        Assert.DoesNotContain("PASSWORD\tpw", System.IO.File.ReadAllText(System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, "PlayerPrefs.txt")));
+        UIManager.OpenWindow("CommunityWindow");
+    }
+
+    [Fact]
     public void TheServerChosenFromTheStartScreensListIsTheOneToEnter()
     {
         _game.EnterHall("starter");
