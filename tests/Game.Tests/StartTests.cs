@@ -60,25 +60,11 @@ public class StartTests
         _game.Until(() => TopUI.Instance.GetComponentsInChildren<UILabel>(true).Any(l => l.text == refused));
         Assert.Contains("LoginWindow", _game.Windows);
 
-        // The right one logs in (and is the password the game keeps for its next login).
-        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Password_Input", "pw");
-        _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
-        _game.Until(() => _game.Windows.Contains("FirstWindow"));
-        UIManager.OpenWindow("CommunityWindow");
-    }
-
-    [Fact]
-    public void ThePasswordLoggedInWithIsNotSavedInThePrefsFile()
-    {
-        _game.EnterHall("starter");
-        UIManager.OpenWindow("LoginWindow");
+        // The right one logs in (and is the password the game keeps for this session's logins, never in the prefs file).
         UnityEngine.PlayerPrefs.SetString("PASSWORD", "");
-
-        _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Username_Input", _game.Server.Accounts.Single(a => a.Value.Usersn == RoleManager.Instance.UID).Key);
         _game.Type("NormalUI/LoginWindow/Mask/Board/Information/Password_Input", "pw");
         _game.Click("NormalUI/LoginWindow/Mask/Board/Bottom/Login_Button");
         _game.Until(() => _game.Windows.Contains("FirstWindow"));
-
         Assert.DoesNotContain("PASSWORD\tpw", System.IO.File.ReadAllText(System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, "PlayerPrefs.txt")));
         UIManager.OpenWindow("CommunityWindow");
     }
