@@ -1106,6 +1106,10 @@ public static class Helper
                             }
                         });
                     }
+                    else
+                    {
+                        isTraceing = false;
+                    }
                 }
                 ));
                 return;

@@ -352,6 +352,29 @@ public class TaskTests
         BackToHall("NormalUI/BadgeTaskWindow/Mask/TopLeft/btnClose", "NormalUI/BadgeFactoryWindow/Mask/TopLeft/btnClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
+    // A trace out of a room asks first to leave it; declined, the player stays in the room and the trace is over.
+    [Fact]
+    public void ATraceDeclinedInARoomEndsTheTrace()
+    {
+        lock (_h.Server) { Mine.Traced.Remove((TraceWindowType)69); Mine.Done.Remove(71008); }
+        _h.CreateRoom("Dance", "Stay");
+        _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/ButtonMenu");
+        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
+        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
+        _h.Until(() => _h.Windows.Contains("TaskWindow"));
+        _h.Click(Task + "Title/DailyTog");
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71008") != null);
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71008/background/btnGetTaskReward");
+        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
+        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/Cancel");
+        Assert.NotNull(Room.CurrentRoom);
+        Assert.True(Helper.CanOpenGuide);
+        _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
+        _h.Until(() => PlayerInput.Lookup("NormalUI/DanceWaitingWindow/Container/TopLeft/Return") != null);
+        _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
+        BackToHall("NormalUI/DanceHallWindow/Mask/TL/Back");
+    }
+
     [Fact]
     public void TheMuseumFromItsTaskTraceListsTheServersSongsAndCountsAPlay()
     {
