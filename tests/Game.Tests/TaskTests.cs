@@ -295,12 +295,12 @@ public class TaskTests
         CS_PacketSignInfoRes info = p.Ask<CS_PacketSignInfoRes>(new CS_PacketSignInfoReq(), PacketID2.GAME_SIGN_INFO);
         Assert.Equal(1, info.signday);
         Assert.True(info.signed_today);
-        // One day signed: the first growth task is taken, its next one waits for three.
+        // One day signed: the first growth task is taken, its next one waits for three (the guild battle's beside it).
         Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80001 }, PacketID2.GAME_GROWTASK_GET).res);
         Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80002 }, PacketID2.GAME_GROWTASK_GET).res);
         CS_PacketGrowTaskInfoRes grow = p.Ask<CS_PacketGrowTaskInfoRes>(new CS_PacketGrowTaskInfoReq(), PacketID2.GAME_GROWTASK_INFO);
-        Assert.Equal(new List<int> { 80002 }, grow.taskid);
-        Assert.Equal(new List<int> { 1 }, grow.process);
+        Assert.Equal(new List<int> { 80002, 80101 }, grow.taskid);
+        Assert.Equal(new List<int> { 1, 1 }, grow.process);
     }
 
     [Fact]
