@@ -988,6 +988,10 @@ public static class Helper
                             isTraceing = false;
                         });
                     }
+                    else
+                    {
+                        isTraceing = false;
+                    }
                 }));
         }
         else

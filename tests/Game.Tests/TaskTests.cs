@@ -352,19 +352,19 @@ public class TaskTests
         BackToHall("NormalUI/BadgeTaskWindow/Mask/TopLeft/btnClose", "NormalUI/BadgeFactoryWindow/Mask/TopLeft/btnClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
     }
 
-    // A trace out of a room asks first to leave it; declined, the player stays in the room and the trace is over.
-    [Fact]
-    public void ATraceDeclinedInARoomEndsTheTrace()
+    // The task window opened from a dance room's menu.
+    private void OpenTasksInARoom(string room)
     {
-        lock (_h.Server) { Mine.Traced.Remove((TraceWindowType)69); Mine.Done.Remove(71008); }
-        _h.CreateRoom("Dance", "Stay");
+        _h.CreateRoom("Dance", room);
         _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/ButtonMenu");
         _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
         _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
         _h.Until(() => _h.Windows.Contains("TaskWindow"));
-        _h.Click(Task + "Title/DailyTog");
-        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71008") != null);
-        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71008/background/btnGetTaskReward");
+    }
+
+    // The leave-room confirm of a trace declined: the player stays in the room and the trace is over; then out to the hall.
+    private void DeclineTheTraceAndLeave()
+    {
         _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
         _h.Click("NormalUI/MessageBoxWindow/Mask/Background/Cancel");
         Assert.NotNull(Room.CurrentRoom);
@@ -373,6 +373,31 @@ public class TaskTests
         _h.Until(() => PlayerInput.Lookup("NormalUI/DanceWaitingWindow/Container/TopLeft/Return") != null);
         _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
         BackToHall("NormalUI/DanceHallWindow/Mask/TL/Back");
+    }
+
+    [Fact]
+    public void ATraceDeclinedInARoomEndsTheTrace()
+    {
+        lock (_h.Server) { Mine.Traced.Remove((TraceWindowType)69); Mine.Done.Remove(71008); }
+        OpenTasksInARoom("Stay");
+        _h.Click(Task + "Title/DailyTog");
+        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71008") != null);
+        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71008/background/btnGetTaskReward");
+        DeclineTheTraceAndLeave();
+    }
+
+    // The guild battle's growth task traces to a song room.
+    [Fact]
+    public void AGuildBattleTraceDeclinedInARoomEndsTheTrace()
+    {
+        const string Growth = Task + "GrowthTaskBoard/";
+        OpenTasksInARoom("Guild");
+        _h.Click(Task + "Title/GrowthTog");
+        _h.Until(() => PlayerInput.Lookup(Growth + "LeftDragablePanel/Grid/80101") != null);
+        _h.Click(Growth + "LeftDragablePanel/Grid/80101");
+        _h.Until(() => PlayerInput.Lookup(Growth + "GrowthTasks/Dance/LabDesc").GetComponent<UILabel>().text == "Dance 10 songs of the guild battle.");
+        _h.Click(Growth + "GrowthTasks/Dance/btnGoto");
+        DeclineTheTraceAndLeave();
     }
 
     [Fact]
