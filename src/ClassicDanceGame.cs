@@ -335,9 +335,10 @@ public class ClassicDanceGame : DanceGame
                 StartCoroutine("OnGirlsTime");
                 for (var i = 0; i < 4; ++i)
                 {
-                    // Every role is first faced forward before being placed; this loop does not
-                    // check for an empty slot before indexing the roles.
-                    m_Roles[m_SlotSn[i]].transform.LookAt(m_Roles[m_SlotSn[i]].transform.position + Vector3.forward);
+                    // Every role is first faced forward before being placed; an empty slot has no
+                    // role to face.
+                    if (m_SlotSn[i] != 0)
+                        m_Roles[m_SlotSn[i]].transform.LookAt(m_Roles[m_SlotSn[i]].transform.position + Vector3.forward);
                     if (m_SlotSn[i] != 0 && m_RoleDatas[m_SlotSn[i]].mTeamIdx == TEAMIDX.TEAM_RED && m_RoleDatas[m_SlotSn[i]].Gender == Gender.Boy)
                     {
                         iTween.moveTo(m_Roles[m_SlotSn[i]].gameObject, 0.5f, 0, mRoom.Scene.positionsCoupleSingle[1].position, iTween.EasingType.easeOutQuad);

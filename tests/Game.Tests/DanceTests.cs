@@ -372,6 +372,38 @@ public class DanceJobTests
 		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
 	}
 
+	[Fact]
+	public void AWatcherOfACoupleDanceOfOneSeesTheScoreOfTheGirlsPart()
+	{
+		// Another player's couple room (song 10004: its second step opens the girls' part) takes the player by invite;
+		// the player goes to watch, and b, on the red side, dances alone.
+		RoomTests.Player b = new RoomTests.Player(_h.Port, "dancejobC");
+		b.Send(new CS_PacketRoomCreateReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CREATE, roomname = "c", roomkind = ROOMKIND.ROOMKIND_NORMAL, gamemode = GAMEMODE.GAMEMODE_CLASSICS, musicid = 10004, musicdiff = 1, stage = 1, teammode = 2 });
+		b.Expect<CS_PacketRoomEnterRes>(PacketID2.ROOM_ENTER);
+		b.Send(new CS_PacketInviteReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_INVITE, targetsn = { RoleManager.Instance.UID } });
+		_h.Until(() => _h.Windows.Contains("RoomAcceptInviteWindow"));
+		_h.Click("NormalUI/RoomAcceptInviteWindow/Mask/Background/OK");
+		_h.Until(() => _h.Windows.Contains("DanceWaitingWindow") && Room.CurrentRoom.Players.Count > 0 && Room.CurrentRoom.SlotID(1) != 0);
+		_h.Click(Waiting + "BottomRight/Watch");
+		_h.Until(() => !Room.CurrentRoom.PlayerInSofa(RoleManager.Instance.UID));
+		b.Send(new CS_PacketChangeTeamReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_CHANGE_TEAM, team = TEAMIDX.TEAM_RED });
+		_h.Until(() => Room.CurrentRoom.Players[0].teamidx == TEAMIDX.TEAM_RED);
+		b.Send(new CS_PacketGameStartReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_START });
+		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow") != null && PlayerInput.Lookup("NormalUI/ClassicsDanceWindow").GetComponent<DanceGame>().m_SongData != null);
+		b.Send(new CS_PacketGameSyncReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_SYNC });
+		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Go") == null);
+		// The go shown and gone, the music plays; b's two perfect notes, the second in the girls' part: the red side's score counts both.
+		PacketInGameEcho hit = new PacketInGameEcho();
+		hit.panding.Add((PANJUNG)4);
+		for (int i = 0; i < 2; i++) b.Send(new CS_PacketGameInGameReq { id1 = PacketID.ROOM_PROTOCOL, id2 = PacketID2.ROOM_GAME_INGAME, echo = hit });
+		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_ScoreCoupleRed").GetComponent<UILabel>().text == "800", 10);
+		_h.Click("NormalUI/ClassicsDanceWindow/m_Back");
+		_h.Click("NormalUI/MessageBoxWindow/Mask/Background/OK");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
 	/// <summary>The path of an object as the player names it, "name[i]" for the i-th active one of its name.</summary>
 	private static string PathOf(UnityEngine.Transform t)
 	{
