@@ -569,9 +569,10 @@ public class ClassicDanceGame : DanceGame
                     case ReadyGoState.STATE_READY:
                         if (m_MusicTime >= m_SongData.WaitTime + m_SongData.BeatTime*8)
                         {
-                            // The 1 sprite stays shown through the ready phase and is hidden only
-                            // when go appears.
+                            // The 1 sprite and ready stay shown through the ready phase and are
+                            // hidden only when go appears.
                             m_Spirt1.SetActive(false);
+                            m_Ready.SetActive(false);
                             SoundController.Instance.PlaySoundEffect(2052);
                             m_Go.SetActive(true);
                             m_ReadyGoState = ReadyGoState.STATE_GO;

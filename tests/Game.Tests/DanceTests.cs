@@ -373,6 +373,24 @@ public class DanceJobTests
 	}
 
 	[Fact]
+	public void AClassicDancesReadyIsGoneOnceItsGoHasShown()
+	{
+		_h.CreateRoom("Dance", "Ready");
+		_h.Click(Waiting + "BottomRight/Begin");
+		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Go") != null);
+		// The countdown's go shows and is gone a beat later: the ready shown before it is gone too.
+		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Go") == null);
+		Assert.Null(PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Ready"));
+		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
+	[Fact]
 	public void AWatcherOfACoupleDanceOfOneSeesTheScoreOfTheGirlsPart()
 	{
 		// Another player's couple room (song 10004: its second step opens the girls' part) takes the player by invite;
