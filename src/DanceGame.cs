@@ -675,11 +675,11 @@ public class DanceGame : LuaBehaviour
                         {
                             iTween.moveTo(m_Roles[m_SlotSn[i]].gameObject, 0.5f, 0, mRoom.Scene.positionsTeamShowTime[1].position, iTween.EasingType.easeOutQuad);
                         }
-                        else if (m_Roles[m_SlotSn[i]] && m_RoleDatas[m_SlotSn[i]].Gender == Gender.Boy)
+                        else if (m_SlotSn[i] != 0 && m_Roles[m_SlotSn[i]] && m_RoleDatas[m_SlotSn[i]].Gender == Gender.Boy)
                         {
                             iTween.moveTo(m_Roles[m_SlotSn[i]].gameObject, 0.5f, 0, mRoom.Scene.positionsTeamShowTime[2].position, iTween.EasingType.easeOutQuad);
                         }
-                        else if (m_Roles[m_SlotSn[i]] && m_RoleDatas[m_SlotSn[i]].Gender == Gender.Girl)
+                        else if (m_SlotSn[i] != 0 && m_Roles[m_SlotSn[i]] && m_RoleDatas[m_SlotSn[i]].Gender == Gender.Girl)
                         {
                             iTween.moveTo(m_Roles[m_SlotSn[i]].gameObject, 0.5f, 0, mRoom.Scene.positionsTeamShowTime[3].position, iTween.EasingType.easeOutQuad);
                         }
