@@ -172,8 +172,8 @@ public class PlayAudioData : LuaBehaviour
     }
 
     /// <summary>
-    /// Only stops taking new chunks; Update keeps playing until the written data has been consumed
-    /// and then stops the source.
+    /// Only stops taking new chunks; Update still stages the queued ones and flushes them, and keeps
+    /// playing until the written data has been consumed and then stops the source.
     /// </summary>
     public void StopPlay()
     {
@@ -210,8 +210,6 @@ public class PlayAudioData : LuaBehaviour
             return;
         }
         int count = m_DataEnds.Count;
-        // After StopPlay, queued chunks are no longer consumed.
-        count = m_Begin ? count : 0;
         for (int i = 0; i < count; i++)
         {
             // Always takes the head of the queue and removes it below, so the loop drains chunks
@@ -327,8 +325,12 @@ public class PlayAudioData : LuaBehaviour
         }
         else
         {
-            // Once input has stopped, playback ends when the play cursor, in frames, reaches the
-            // ring position of the last written end.
+            // Once input has stopped, what is staged is flushed to the clip, and playback ends
+            // when the play cursor, in frames, reaches the ring position of the last written end.
+            if (m_NowEndPos > m_NowBeginPos)
+            {
+                SetAudioData();
+            }
             if (playPos >= m_NowEndPos % m_MaxDataLength / 2)
             {
                 m_AudioSource.Stop();

@@ -92,14 +92,15 @@ public class SingTests
         SingController c = At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
 
         // Its voice goes over the room's link as its client sends it: the microphone's samples (a 441 Hz square wave of
-        // 0.1) in AAC, 0.2 s a packet, after a delay probe that tells the link where it is.
+        // 0.1) in AAC, 0.2 s a packet, after a delay probe that tells the link where it is; three more once it is heard.
+        int tail = 0;
         using (System.Net.Sockets.UdpClient udp = new System.Net.Sockets.UdpClient("127.0.0.1", link.port))
         {
             byte[] probe = new byte[12];
             System.BitConverter.GetBytes(uid).CopyTo(probe, 0);
             udp.Send(probe, probe.Length);
             byte[] pcm = new byte[8820 * 2], aac = new byte[AudioTool.msMaxBufferLength];
-            int sung = 0, sent = 0;
+            int sung = 0, sent = 0, extra = 3;
             _h.Until(() =>
             {
                 for (int i = 0; i < 8820; i++) System.BitConverter.GetBytes((short)(((sung + i) / 50 & 1) == 0 ? 3276 : -3276)).CopyTo(pcm, i * 2);
@@ -114,8 +115,9 @@ public class SingTests
                 sung += 8820;
                 sent += length;
                 _h.Wait(0.2f);
-                return Heard() > 0f;
+                return Heard() > 0f && extra-- == 0;
             });
+            tail = sung;
         }
         // What the listener plays is the voice at the level it was sung; its song's clock starts from the voice.
         Assert.InRange(Heard(), 0.09f, 0.11f);
@@ -123,6 +125,10 @@ public class SingTests
 
         singer.Send(new BELROREN.CS_PacketGameEndReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_GAMEEND, score = 100 });
         _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
+        // The last packet, still staged when the song ended, is written to the clip and played out.
+        float[] last = new float[8820 * 2];
+        AudioClip clip = UnityEngine.Object.FindObjectOfType<PlayAudioData>().GetComponent<AudioSource>().clip;
+        _h.Until(() => clip.GetData(last, tail - 8820) && System.Array.Exists(last, v => v != 0f), 10f);
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         _h.Click(Waiting + "TopLeft/Return");
