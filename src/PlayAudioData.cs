@@ -326,17 +326,21 @@ public class PlayAudioData : LuaBehaviour
         else
         {
             // Once input has stopped, what is staged is flushed to the clip, and playback ends
-            // when the play cursor, in frames, reaches the ring position of the last written end.
+            // when the play cursor, in frames, reaches the ring position of the last written end:
+            // the cursor loops the ring, so that is when the end lies between where it was last
+            // seen and where it is now.
             if (m_NowEndPos > m_NowBeginPos)
             {
                 SetAudioData();
             }
-            if (playPos >= m_NowEndPos % m_MaxDataLength / 2)
+            int ring = m_MaxDataLength / 2;
+            if ((m_NowEndPos % m_MaxDataLength / 2 - m_LastPlayPos + ring) % ring <= (playPos - m_LastPlayPos + ring) % ring)
             {
                 m_AudioSource.Stop();
                 Debugger.Log("PlayAudioData::Play finish");
                 m_PlayFinish = true;
             }
+            m_LastPlayPos = playPos;
         }
     }
 

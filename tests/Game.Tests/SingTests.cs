@@ -92,8 +92,9 @@ public class SingTests
         SingController c = At<SingController>("NormalUI/SingGameWindow/Container/LyricController");
 
         // Its voice goes over the room's link as its client sends it: the microphone's samples (a 441 Hz square wave of
-        // 0.1) in AAC, 0.2 s a packet, after a delay probe that tells the link where it is; three more once it is heard.
-        int tail = 0;
+        // 0.1) in AAC, 0.2 s a packet, after a delay probe that tells the link where it is; three more once it is heard. Its
+        // frames start 5.6 s on, as a voice sung for a while does, so those last three wrap past the end of the listener's 10 s ring.
+        int tail = 0, skip = 8820 * 28;
         using (System.Net.Sockets.UdpClient udp = new System.Net.Sockets.UdpClient("127.0.0.1", link.port))
         {
             byte[] probe = new byte[12];
@@ -106,7 +107,7 @@ public class SingTests
                 for (int i = 0; i < 8820; i++) System.BitConverter.GetBytes((short)(((sung + i) / 50 & 1) == 0 ? 3276 : -3276)).CopyTo(pcm, i * 2);
                 int size = pcm.Length;
                 int length = AudioTool.EncodeAudio(pcm, ref size, aac);
-                BELROREN.AudioUDPPackage package = new BELROREN.AudioUDPPackage { length = length, pos = sent, begin = sung, end = sung + 8820, time = -3f + sung / 44100f };
+                BELROREN.AudioUDPPackage package = new BELROREN.AudioUDPPackage { length = length, pos = sent, begin = skip + sung, end = skip + sung + 8820, time = -3f + sung / 44100f };
                 package.buffer = new byte[length];
                 System.Array.Copy(aac, package.buffer, length);
                 MemoryStream ms = new MemoryStream();
@@ -117,7 +118,7 @@ public class SingTests
                 _h.Wait(0.2f);
                 return Heard() > 0f && extra-- == 0;
             });
-            tail = sung;
+            tail = skip + sung;
         }
         // What the listener plays is the voice at the level it was sung; its song's clock starts from the voice.
         Assert.InRange(Heard(), 0.09f, 0.11f);
@@ -125,10 +126,11 @@ public class SingTests
 
         singer.Send(new BELROREN.CS_PacketGameEndReq { id1 = BELROREN.PacketID.ROOM_PROTOCOL, id2 = BELROREN.PacketID2.ROOM_GAMEEND, score = 100 });
         _h.Until(() => _h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("SingGameWindow"));
-        // The last packet, still staged when the song ended, is written to the clip and played out.
+        // The last packet, still staged when the song ended, is written to the clip, and the listener plays on towards it.
         float[] last = new float[8820 * 2];
-        AudioClip clip = UnityEngine.Object.FindObjectOfType<PlayAudioData>().GetComponent<AudioSource>().clip;
-        _h.Until(() => clip.GetData(last, tail - 8820) && System.Array.Exists(last, v => v != 0f), 10f);
+        AudioSource source = UnityEngine.Object.FindObjectOfType<PlayAudioData>().GetComponent<AudioSource>();
+        _h.Until(() => source.clip.GetData(last, tail - 8820) && System.Array.Exists(last, v => v != 0f), 10f);
+        Assert.True(source.isPlaying);
         _h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
         BELROREN.UIManager.CloseWindow("DanceResultWindow", true);
         _h.Click(Waiting + "TopLeft/Return");
