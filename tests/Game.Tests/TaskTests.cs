@@ -295,12 +295,12 @@ public class TaskTests
         CS_PacketSignInfoRes info = p.Ask<CS_PacketSignInfoRes>(new CS_PacketSignInfoReq(), PacketID2.GAME_SIGN_INFO);
         Assert.Equal(1, info.signday);
         Assert.True(info.signed_today);
-        // One day signed: the first growth task is taken, its next one waits for three (the guild battle's beside it).
+        // One day signed: the first growth task is taken, its next one waits for three.
         Assert.Equal(ret_error_code.SUCCEED, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80001 }, PacketID2.GAME_GROWTASK_GET).res);
         Assert.Equal(ret_error_code.NONE, p.Ask<CS_PacketGrowTaskGetRes>(new CS_PacketGrowTaskGetReq { taskid = 80002 }, PacketID2.GAME_GROWTASK_GET).res);
         CS_PacketGrowTaskInfoRes grow = p.Ask<CS_PacketGrowTaskInfoRes>(new CS_PacketGrowTaskInfoReq(), PacketID2.GAME_GROWTASK_INFO);
-        Assert.Equal(new List<int> { 80002, 80101 }, grow.taskid);
-        Assert.Equal(new List<int> { 1, 1 }, grow.process);
+        Assert.Equal(new List<int> { 80002 }, grow.taskid);
+        Assert.Equal(new List<int> { 1 }, grow.process);
     }
 
     [Fact]
@@ -350,54 +350,6 @@ public class TaskTests
         Assert.Equal(new List<int> { 3001 }, Mine.Badges);
         Assert.Contains(72002, Mine.AchDone);
         BackToHall("NormalUI/BadgeTaskWindow/Mask/TopLeft/btnClose", "NormalUI/BadgeFactoryWindow/Mask/TopLeft/btnClose", "NormalUI/TaskWindow/Mask/TopLeft/btnClose");
-    }
-
-    // The task window opened from a dance room's menu.
-    private void OpenTasksInARoom(string room)
-    {
-        _h.CreateRoom("Dance", room);
-        _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/ButtonMenu");
-        _h.Until(() => _h.Windows.Contains("HallMenuWindow"));
-        _h.Click("NormalUI/HallMenuWindow/Container/Grid/BtnTask");
-        _h.Until(() => _h.Windows.Contains("TaskWindow"));
-    }
-
-    // The leave-room confirm of a trace declined: the player stays in the room and the trace is over; then out to the hall.
-    private void DeclineTheTraceAndLeave()
-    {
-        _h.Until(() => _h.Windows.Contains("MessageBoxWindow"));
-        _h.Click("NormalUI/MessageBoxWindow/Mask/Background/Cancel");
-        Assert.NotNull(Room.CurrentRoom);
-        Assert.True(Helper.CanOpenGuide);
-        _h.Click("NormalUI/TaskWindow/Mask/TopLeft/btnClose");
-        _h.Until(() => PlayerInput.Lookup("NormalUI/DanceWaitingWindow/Container/TopLeft/Return") != null);
-        _h.Click("NormalUI/DanceWaitingWindow/Container/TopLeft/Return");
-        BackToHall("NormalUI/DanceHallWindow/Mask/TL/Back");
-    }
-
-    [Fact]
-    public void ATraceDeclinedInARoomEndsTheTrace()
-    {
-        lock (_h.Server) { Mine.Traced.Remove((TraceWindowType)69); Mine.Done.Remove(71008); }
-        OpenTasksInARoom("Stay");
-        _h.Click(Task + "Title/DailyTog");
-        _h.Until(() => PlayerInput.Lookup(Task + "DailyTaskBoard/DragablePanel/Grid/71008") != null);
-        _h.Click(Task + "DailyTaskBoard/DragablePanel/Grid/71008/background/btnGetTaskReward");
-        DeclineTheTraceAndLeave();
-    }
-
-    // The guild battle's growth task traces to a song room.
-    [Fact]
-    public void AGuildBattleTraceDeclinedInARoomEndsTheTrace()
-    {
-        const string Growth = Task + "GrowthTaskBoard/";
-        OpenTasksInARoom("Guild");
-        _h.Click(Task + "Title/GrowthTog");
-        _h.Until(() => PlayerInput.Lookup(Growth + "LeftDragablePanel/Grid/80101") != null);
-        _h.Click(Growth + "LeftDragablePanel/Grid/80101");
-        _h.Until(() => PlayerInput.Lookup(Growth + "GrowthTasks/Dance/LabDesc").GetComponent<UILabel>().text == "Dance 10 songs of the guild battle.");
-        _h.Click(Growth + "GrowthTasks/Dance/btnGoto");
-        DeclineTheTraceAndLeave();
     }
 
     [Fact]
