@@ -137,6 +137,17 @@ public class DanceJobTests
 		return BELROREN.UIManager.GetWindow("DanceResultWindow").Root.transform.Find(path).GetComponent<UILabel>().text;
 	}
 
+	/// <summary>The result taken (OK) and the dance's window gone, then out of the room and its hall to the community.</summary>
+	private void ResultToHall(string danceWindow)
+	{
+		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
+		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains(danceWindow));
+		_h.Click(Waiting + "TopLeft/Return");
+		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
+		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
+		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+	}
+
 	/// <summary>The other player in the room is ready, the master begins, and the other takes the start and syncs.</summary>
 	private CS_PacketGameStartRes Begin(RoomTests.Player b)
 	{
@@ -225,12 +236,7 @@ public class DanceJobTests
 		// b's row is gone: the one row and the panel show the player's own record.
 		Assert.Equal("0", Label("Grid/0/lab_score"));
 		Assert.Equal("0", Label("SelfResult/LabelScore"));
-		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
-		_h.Click(Waiting + "TopLeft/Return");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
-		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
-		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		ResultToHall("ClassicsDanceWindow");
 	}
 
 	[Fact]
@@ -322,12 +328,7 @@ public class DanceJobTests
 		Round(4);
 		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
 		Assert.Equal("400", Label("Grid/0/lab_score"));
-		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
-		_h.Click(Waiting + "TopLeft/Return");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
-		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
-		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		ResultToHall("ClassicsDanceWindow");
 	}
 
 	[Fact]
@@ -364,12 +365,7 @@ public class DanceJobTests
 		Assert.True(records[0].score > records[1].score);
 		Assert.Equal(records[0].score.ToString(), Label("SelfResult/LabelScore"));
 
-		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("TaiguDanceWindow"));
-		_h.Click(Waiting + "TopLeft/Return");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
-		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
-		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		ResultToHall("TaiguDanceWindow");
 	}
 
 	[Fact]
@@ -382,12 +378,7 @@ public class DanceJobTests
 		_h.Until(() => PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Go") == null);
 		Assert.Null(PlayerInput.Lookup("NormalUI/ClassicsDanceWindow/m_Ready"));
 		_h.Until(() => _h.Windows.Contains("DanceResultWindow"), 60);
-		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("ClassicsDanceWindow"));
-		_h.Click(Waiting + "TopLeft/Return");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
-		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
-		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		ResultToHall("ClassicsDanceWindow");
 	}
 
 	[Fact]
@@ -517,12 +508,7 @@ public class DanceJobTests
 		Assert.Equal(1, self.miss);
 		// The combo counts the two hits after the miss.
 		Assert.Equal("2", PlayerInput.Lookup("NormalUI/DanceControllerWindow").GetComponent<DanceGame>().m_Combo.text);
-		_h.Click("NormalUI/DanceResultWindow/Buttons/ButtonOK");
-		_h.Until(() => !_h.Windows.Contains("DanceResultWindow") && !_h.Windows.Contains("DanceControllerWindow"));
-		_h.Click(Waiting + "TopLeft/Return");
-		_h.Until(() => _h.Windows.Contains("DanceHallWindow") && Room.CurrentRoom == null);
-		_h.Click("NormalUI/DanceHallWindow/Mask/TL/Back");
-		_h.Until(() => _h.Windows.Contains("CommunityWindow"));
+		ResultToHall("DanceControllerWindow");
 	}
 
 	[Fact]
